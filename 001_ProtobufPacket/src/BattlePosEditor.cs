@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty marker component.
+/// </summary>
+[ExecuteInEditMode]
+public class BattlePosEditor : MonoBehaviour
+{
+}

@@ -1,0 +1,18 @@
+using Games.GlobeDefine;
+using ProtobufPacket;
+
+
+/// <summary>
+/// 进阶奖励
+/// </summary>
+public class GC_CARD_STAR_AWARD_SYNC_Handler
+{
+    public static void ReceivePacket(GC_CARD_STAR_AWARD_SYNC packet)
+    {
+        // Full sync of star rewards, applied only while the reward data exists.
+        if (GameManager.PlayerDataPool.PlayerCardStarAward != null)
+        {
+            GameManager.PlayerDataPool.PlayerCardStarAward.HandlePacket(packet);
+        }
+    }
+}

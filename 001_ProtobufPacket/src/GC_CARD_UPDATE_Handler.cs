@@ -1,0 +1,13 @@
+using ProtobufPacket;
+
+public class GC_CARD_UPDATE_Handler
+{
+    public static void ReceivePacket(GC_CARD_UPDATE packet)
+    {
+        // Applied only while the card bag exists.
+        if (GameManager.PlayerDataPool.PlayerCardBag != null)
+        {
+            GameManager.PlayerDataPool.PlayerCardBag.HandlePacket(packet);
+        }
+    }
+}

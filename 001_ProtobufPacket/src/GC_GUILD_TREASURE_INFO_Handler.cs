@@ -1,0 +1,20 @@
+using ProtobufPacket;
+using UnityEngine;
+
+public class GC_GUILD_TREASURE_INFO_Handler
+{
+	/// <summary>
+	/// The treasure window redraws even if the info could not be stored.
+	/// </summary>
+	public static void ReceivePacket(GC_GUILD_TREASURE_INFO packet)
+	{
+		if (GameManager.PlayerDataPool != null && GameManager.PlayerDataPool.GuildTreasureData != null)
+		{
+			GameManager.PlayerDataPool.GuildTreasureData.ReceivePacket(packet);
+		}
+		if (GuildMainRoot.Ins != null)
+		{
+			GuildMainRoot.Ins.RefreshTreasureUI();
+		}
+	}
+}

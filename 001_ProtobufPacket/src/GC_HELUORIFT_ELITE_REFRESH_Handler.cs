@@ -1,0 +1,11 @@
+using ProtobufPacket;
+
+public class GC_HELUORIFT_ELITE_REFRESH_Handler
+{
+	/// <summary>
+	/// The packet is accepted and dropped: no data or screen changes on this message.
+	/// </summary>
+	public static void ReceivePacket(GC_HELUORIFT_ELITE_REFRESH packet)
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using Games;
+using ProtobufPacket;
+
+public class GC_RICHMAN_SYNC_Handler
+{
+    public static void ReceivePacket(GC_RICHMAN_SYNC packet)
+    {
+        // Dispatched by overload on the packet type.
+        GameManager.PlayerDataPool.RichmanData.HandlePacket(packet);
+    }
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using Games;
+using ProtobufPacket;
+
+public class GC_RICHMAN_USEMAGIC_Handler
+{
+    public static void ReceivePacket(GC_RICHMAN_USEMAGIC packet)
+    {
+        // Dispatched by overload on the packet type.
+        GameManager.PlayerDataPool.RichmanData.HandlePacket(packet);
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class GC_SYNC_NPCMISC_CD_Handler
+{
+    public static void ReceivePacket(ProtobufPacket.GC_SYNC_NPCMISC_CD packet)
+    {
+        if (null != GameManager.m_NPCMiscManager)
+        {
+            GameManager.m_NPCMiscManager.HandlePacket(packet);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using Games;
+using ProtobufPacket;
+using Games.CopyScene.Online;
+using Games.LogicObj;
+using Games.Table;
+using Network;
+using Networks;
+/// <summary>
+/// 觉醒副本进度同步的包接收类，每个同步时间进行一次数据更新。
+/// </summary>
+public class GC_UPDATE_AWAKEN_COPY_SCENE_Handler 
+{
+    /// <summary>
+    /// Applies progress only when the awakening copy scene data exists.
+    /// </summary>
+    public static void ReceivePacket(GC_UPDATE_AWAKEN_COPY_SCENE packet)
+    {
+        if (GameManager.PlayerDataPool == null)
+        {
+            return;
+        }
+        if(GameManager.PlayerDataPool.m_AwakenCopyScene == null)
+        {
+            return;
+        }
+        GameManager.PlayerDataPool.m_AwakenCopyScene.UpdateProgress(packet);
+    }
+}

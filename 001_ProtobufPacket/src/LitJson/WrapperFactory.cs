@@ -1,0 +1,7 @@
+namespace LitJson
+{
+    /// <summary>
+    /// Makes a new IJsonWrapper.
+    /// </summary>
+    public delegate IJsonWrapper WrapperFactory();
+}

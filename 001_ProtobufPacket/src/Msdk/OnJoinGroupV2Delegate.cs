@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace Msdk
+{
+    /// <summary>
+    /// Callback carrying a GroupRet.
+    /// </summary>
+    public delegate void OnJoinGroupV2Delegate(GroupRet ret);
+}

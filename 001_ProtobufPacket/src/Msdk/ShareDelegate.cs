@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace Msdk
+{
+    /// <summary>
+    /// Callback carrying a ShareRet.
+    /// </summary>
+    public delegate void ShareDelegate(ShareRet ret);
+}

@@ -1,0 +1,11 @@
+namespace Msdk
+{
+    /// <summary>
+    /// ISCREATED is 0 and ISJOINED 1.
+    /// </summary>
+    public enum eStatusType
+    {
+        ISCREATED,
+        ISJOINED
+    }
+}

@@ -1,0 +1,8 @@
+namespace ProtobufPacket {
+	namespace cStructData {
+	}
+
+} // end PtotobufPacket
+
+namespace ProtobufPacketExpand {
+} // end ProtobufPacketExpand
