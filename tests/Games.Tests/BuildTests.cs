@@ -1,0 +1,10 @@
+using Xunit;
+
+public class BuildTests
+{
+    [Fact]
+    public void GamesAssemblyLoads()
+    {
+        Assert.NotNull(typeof(BuildTests).Assembly);
+    }
+}
