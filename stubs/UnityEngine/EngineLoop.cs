@@ -257,6 +257,8 @@ namespace UnityEngine
 
         internal static bool IsRegistered(GameObject go) { return s_Objects.Contains(go); }
 
+        internal static IEnumerable<GameObject> AllObjects() { return new List<GameObject>(s_Objects); }
+
         internal static int RootIndex(Transform t) { return s_Roots.IndexOf(t.gameObject); }
 
         internal static void RegisterTree(GameObject go)

@@ -33,7 +33,7 @@ namespace UnityEngine
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
         public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
 
-        internal Matrix4x4 localToWorldMatrix
+        public Matrix4x4 localToWorldMatrix
         {
             get
             {
