@@ -35,6 +35,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<PendingDestroy> s_Destroys = new List<PendingDestroy>();
+        static readonly List<Animation> s_Animations = new List<Animation>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_Messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
         static int s_ActiveScene = -1;
@@ -117,6 +118,7 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_Destroys.Clear();
+            s_Animations.Clear();
             s_PendingLoads.Clear();
             s_ActiveScene = -1;
             s_LastTickTime = -1;
@@ -174,6 +176,8 @@ namespace UnityEngine
 
             CallAll(behaviours, "Update");
             ResumeCoroutines(false);
+            foreach (Animation a in s_Animations.ToArray())
+                if (!a.Advance(Time.deltaTime)) s_Animations.Remove(a);
             RunInvokes();
             CallAll(behaviours, "LateUpdate");
             ResumeCoroutines(true);
@@ -544,6 +548,12 @@ namespace UnityEngine
         {
             foreach (Coroutine c in s_Coroutines)
                 if (ReferenceEquals(c.m_Owner, owner)) c.m_Done = true;
+        }
+
+        // an Animation that plays is advanced each frame until it stops
+        internal static void Animate(Animation a)
+        {
+            if (!s_Animations.Contains(a)) s_Animations.Add(a);
         }
 
         // ---- Invoke timers
