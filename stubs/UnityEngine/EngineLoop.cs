@@ -36,6 +36,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<PendingDestroy> s_Destroys = new List<PendingDestroy>();
         static readonly List<Animation> s_Animations = new List<Animation>();
+        static readonly List<Action> s_NextFrame = new List<Action>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_Messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
         static int s_ActiveScene = -1;
@@ -119,6 +120,7 @@ namespace UnityEngine
             s_Invokes.Clear();
             s_Destroys.Clear();
             s_Animations.Clear();
+            s_NextFrame.Clear();
             s_PendingLoads.Clear();
             s_ActiveScene = -1;
             s_LastTickTime = -1;
@@ -149,6 +151,8 @@ namespace UnityEngine
             Time.unscaledTime += deltaSeconds;
             Time.time += Time.deltaTime;
 
+            Action[] later = s_NextFrame.ToArray();
+            s_NextFrame.Clear();
             DoSceneLoads();
             MonoBehaviour[] behaviours = s_Behaviours.ToArray();
             foreach (MonoBehaviour mb in behaviours)
@@ -178,6 +182,11 @@ namespace UnityEngine
             ResumeCoroutines(false);
             foreach (Animation a in s_Animations.ToArray())
                 if (!a.Advance(Time.deltaTime)) s_Animations.Remove(a);
+            foreach (Action a in later)
+            {
+                try { a(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             RunInvokes();
             CallAll(behaviours, "LateUpdate");
             ResumeCoroutines(true);
@@ -555,6 +564,9 @@ namespace UnityEngine
         {
             if (!s_Animations.Contains(a)) s_Animations.Add(a);
         }
+
+        // work the engine does on the next frame (a video reaching its end)
+        internal static void NextFrame(Action a) { s_NextFrame.Add(a); }
 
         // ---- Invoke timers
 
