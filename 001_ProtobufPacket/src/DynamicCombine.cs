@@ -144,13 +144,13 @@ public class DynamicCombine : MonoBehaviour
                 if (group.filters[idx] != null && group.renderers[idx] != null)
                 {
                     // 创建一个 CombineInstance，用来存储 MeshFilter 组件中的 Mesh 数据，
-                    var combine = new CombineInstance();
-                    combine.mesh = group.filters[idx].sharedMesh;
+                    var instance = new CombineInstance();
+                    instance.mesh = group.filters[idx].sharedMesh;
                     // 并将该 CombineInstance 的变换设置为与相邻的一样（相当于直接复制了 Mesh）
-                    combine.transform = group.filters[idx].transform.localToWorldMatrix;
-                    combine.lightmapScaleOffset = group.renderers[idx].lightmapScaleOffset;
+                    instance.transform = group.filters[idx].transform.localToWorldMatrix;
+                    instance.lightmapScaleOffset = group.renderers[idx].lightmapScaleOffset;
                     // 最后把创建的 CombineInstance 放到列表中
-                    combines.Add(combine);
+                    combines.Add(instance);
                     
                     // The first valid renderer is the template for lightmap, shadows, layer and
                     // any uvAnimation of the merged object.

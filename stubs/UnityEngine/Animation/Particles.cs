@@ -12,10 +12,19 @@ namespace UnityEngine
         internal ParticleSystemSimulationSpace m_SimulationSpace;
         internal float m_RateOverTime = 10f;
         internal bool m_Playing;
+        internal bool m_StartRotation3D;
+        internal Vector3 m_StartRotation;
 
         public struct MinMaxCurve
         {
             public float constant { get; set; }
+
+            public static implicit operator MinMaxCurve(float constant)
+            {
+                MinMaxCurve c = new MinMaxCurve();
+                c.constant = constant;
+                return c;
+            }
         }
 
         public struct MainModule
@@ -26,6 +35,30 @@ namespace UnityEngine
             {
                 get { return m_System.m_SimulationSpace; }
                 set { m_System.m_SimulationSpace = value; }
+            }
+
+            public bool startRotation3D
+            {
+                get { return m_System.m_StartRotation3D; }
+                set { m_System.m_StartRotation3D = value; }
+            }
+
+            public MinMaxCurve startRotationX
+            {
+                get { return m_System.m_StartRotation.x; }
+                set { m_System.m_StartRotation.x = value.constant; }
+            }
+
+            public MinMaxCurve startRotationY
+            {
+                get { return m_System.m_StartRotation.y; }
+                set { m_System.m_StartRotation.y = value.constant; }
+            }
+
+            public MinMaxCurve startRotationZ
+            {
+                get { return m_System.m_StartRotation.z; }
+                set { m_System.m_StartRotation.z = value.constant; }
             }
         }
 

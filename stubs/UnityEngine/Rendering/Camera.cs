@@ -34,6 +34,15 @@ namespace UnityEngine
         public bool allowMSAA { get; set; }
         public RenderTexture targetTexture { get; set; }
         public Matrix4x4 projectionMatrix { get; set; }
+        public bool layerCullSpherical { get; set; }
+
+        // per-layer cull distances; 0 means the far plane
+        float[] m_LayerCullDistances = new float[32];
+        public float[] layerCullDistances
+        {
+            get { return (float[])m_LayerCullDistances.Clone(); }
+            set { if (value != null && value.Length == 32) m_LayerCullDistances = (float[])value.Clone(); }
+        }
         internal Shader m_ReplacementShader;
         internal string m_ReplacementTag;
 

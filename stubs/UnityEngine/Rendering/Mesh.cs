@@ -79,6 +79,68 @@ namespace UnityEngine
 
         public void SetTriangles(int[] triangles, int submesh) { SetTriangles(new List<int>(triangles), submesh); }
 
+        internal Bounds bounds { get; private set; }
+        internal bool m_Readable = true;
+
+        public void RecalculateBounds()
+        {
+            if (m_Vertices.Length == 0) { bounds = new Bounds(Vector3.zero, Vector3.zero); return; }
+            Vector3 min = m_Vertices[0], max = m_Vertices[0];
+            foreach (Vector3 v in m_Vertices)
+            {
+                min = new Vector3(Mathf.Min(min.x, v.x), Mathf.Min(min.y, v.y), Mathf.Min(min.z, v.z));
+                max = new Vector3(Mathf.Max(max.x, v.x), Mathf.Max(max.y, v.y), Mathf.Max(max.z, v.z));
+            }
+            bounds = new Bounds((min + max) * 0.5f, max - min);
+        }
+
+        public void UploadMeshData(bool markNoLongerReadable) { if (markNoLongerReadable) m_Readable = false; }
+
+        // the meshes put into this one: vertices moved by each matrix, lightmap uvs placed by each scale/offset
+        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices, bool hasLightmapData)
+        {
+            List<Vector3> verts = new List<Vector3>(), normals = new List<Vector3>();
+            List<Vector2> uv0 = new List<Vector2>(), uv1 = new List<Vector2>();
+            List<Color32> colors = new List<Color32>();
+            List<int[]> subs = new List<int[]>();
+            List<int> merged = new List<int>();
+            foreach (CombineInstance ci in combine)
+            {
+                Mesh src = ci.mesh;
+                if (src == null) continue;
+                int offset = verts.Count;
+                Matrix4x4 mat = ci.transform;
+                foreach (Vector3 v in src.m_Vertices) verts.Add(useMatrices ? mat.MultiplyPoint3x4(v) : v);
+                for (int i = 0; i < src.m_Vertices.Length; i++)
+                {
+                    normals.Add(i < src.m_Normals.Length ? (useMatrices ? mat.MultiplyVector(src.m_Normals[i]).normalized : src.m_Normals[i]) : Vector3.zero);
+                    colors.Add(i < src.m_Colors.Length ? src.m_Colors[i] : new Color32(255, 255, 255, 255));
+                    Vector2[] a = src.GetUV(0), b = src.GetUV(1);
+                    uv0.Add(i < a.Length ? a[i] : Vector2.zero);
+                    Vector2 l = i < b.Length ? b[i] : Vector2.zero;
+                    Vector4 so = ci.lightmapScaleOffset;
+                    uv1.Add(hasLightmapData ? new Vector2(l.x * so.x + so.z, l.y * so.y + so.w) : l);
+                }
+                foreach (int[] tris in src.m_SubMeshes)
+                {
+                    int[] moved = new int[tris.Length];
+                    for (int i = 0; i < tris.Length; i++) moved[i] = tris[i] + offset;
+                    if (mergeSubMeshes) merged.AddRange(moved);
+                    else subs.Add(moved);
+                }
+            }
+            Clear();
+            m_Vertices = verts.ToArray();
+            m_Normals = normals.ToArray();
+            m_Colors = colors.ToArray();
+            m_UVs[0] = uv0.ToArray();
+            m_UVs[1] = uv1.ToArray();
+            m_SubMeshes.Clear();
+            if (mergeSubMeshes) m_SubMeshes.Add(merged.ToArray());
+            else m_SubMeshes.AddRange(subs);
+            if (m_SubMeshes.Count == 0) m_SubMeshes.Add(new int[0]);
+        }
+
         // each vertex normal is the normalised sum of the normals of the triangles that use it
         public void RecalculateNormals()
         {

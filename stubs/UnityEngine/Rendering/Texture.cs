@@ -156,6 +156,8 @@ namespace UnityEngine
         public int antiAliasing { get; set; } = 1;
         public bool autoGenerateMips { get; set; } = true;
 
+        public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0); }
+
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer)
         {
             return new RenderTexture(width, height, depthBuffer);
