@@ -309,6 +309,13 @@ namespace UnityEngine
             if (!s_Objects.Contains(go) || go.m_Destroyed || go.m_Destroying) return;
             foreach (Component c in go.m_Components.ToArray())
             {
+                Animation anim = c as Animation;
+                if ((object)anim != null && !anim.m_AutoPlayed && go.activeInHierarchy)
+                {
+                    // a legacy Animation plays its clip when its object first becomes active
+                    anim.m_AutoPlayed = true;
+                    if (anim.playAutomatically && anim.clip != null) anim.Play();
+                }
                 MonoBehaviour mb = c as MonoBehaviour;
                 if (mb == null || mb.m_Destroyed) continue;
                 if (s_BehaviourSet.Add(mb)) s_Behaviours.Add(mb);

@@ -48,6 +48,7 @@ namespace UnityEngine
     {
         readonly List<AnimationState> m_States = new List<AnimationState>();
         readonly List<string> m_Queue = new List<string>();
+        internal bool m_AutoPlayed;
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;

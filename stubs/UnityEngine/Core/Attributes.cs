@@ -13,24 +13,20 @@ namespace UnityEngine
     {
     }
 
-    public class PropertyAttribute : Attribute
-    {
-    }
-
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class HeaderAttribute : PropertyAttribute
+    public class HeaderAttribute : Attribute
     {
         public readonly string header;
         public HeaderAttribute(string header) { this.header = header; }
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class SpaceAttribute : PropertyAttribute
+    public class SpaceAttribute : Attribute
     {
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : PropertyAttribute
+    public sealed class RangeAttribute : Attribute
     {
         public readonly float min;
         public readonly float max;
@@ -38,14 +34,14 @@ namespace UnityEngine
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public class TooltipAttribute : PropertyAttribute
+    public class TooltipAttribute : Attribute
     {
         public readonly string tooltip;
         public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ColorUsageAttribute : PropertyAttribute
+    public sealed class ColorUsageAttribute : Attribute
     {
         public readonly bool showAlpha;
         public readonly bool hdr;

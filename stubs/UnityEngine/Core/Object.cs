@@ -195,7 +195,7 @@ namespace UnityEngine
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         if (!engineType && !IsSerialized(f)) continue;
-                        f.SetValue(pair.Value, engineType ? Remap(f.GetValue(pair.Key), map) : CopyValue(f.GetValue(pair.Key), map, 0));
+                        f.SetValue(pair.Value, engineType ? CopyEngineValue(f.GetValue(pair.Key), map, 0) : CopyValue(f.GetValue(pair.Key), map, 0));
                     }
                 }
             }
@@ -223,6 +223,39 @@ namespace UnityEngine
             Object mapped;
             if (o != null && map.TryGetValue(o, out mapped)) return mapped;
             return value;
+        }
+
+        // an engine component's own state (lists, property sets, animation states) is copied, not shared
+        static object CopyEngineValue(object value, Dictionary<Object, Object> map, int depth)
+        {
+            if (value == null || value is string || value is Object || value is Delegate) return Remap(value, map);
+            Type t = value.GetType();
+            if (t.IsPrimitive || t.IsEnum || t.IsValueType || depth > 4) return value;
+            if (t.IsArray)
+            {
+                Array src = (Array)value;
+                Array dst = Array.CreateInstance(t.GetElementType(), src.Length);
+                for (int i = 0; i < src.Length; i++) dst.SetValue(CopyEngineValue(src.GetValue(i), map, depth + 1), i);
+                return dst;
+            }
+            if (value is IList && t.IsGenericType)
+            {
+                IList dst = (IList)Activator.CreateInstance(t);
+                foreach (object item in (IList)value) dst.Add(CopyEngineValue(item, map, depth + 1));
+                return dst;
+            }
+            if (value is IDictionary && t.IsGenericType)
+            {
+                IDictionary dst = (IDictionary)Activator.CreateInstance(t);
+                foreach (DictionaryEntry e in (IDictionary)value) dst[e.Key] = CopyEngineValue(e.Value, map, depth + 1);
+                return dst;
+            }
+            if (t.Assembly != typeof(Object).Assembly) return value;
+            object copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
+            for (Type bt = t; bt != null && bt != typeof(object); bt = bt.BaseType)
+                foreach (FieldInfo f in bt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    f.SetValue(copy, CopyEngineValue(f.GetValue(value), map, depth + 1));
+            return copy;
         }
 
         static object CopyValue(object value, Dictionary<Object, Object> map, int depth)

@@ -90,7 +90,7 @@ namespace UnityEngine
             return m;
         }
 
-        public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
+        internal static Matrix4x4 Multiply(Matrix4x4 a, Matrix4x4 b)
         {
             Matrix4x4 r = new Matrix4x4();
             for (int i = 0; i < 4; i++)

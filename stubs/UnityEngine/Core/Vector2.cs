@@ -11,7 +11,7 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        public float this[int index]
+        internal float this[int index]
         {
             get { return index == 0 ? x : y; }
             set { if (index == 0) x = value; else y = value; }
@@ -28,7 +28,7 @@ namespace UnityEngine
         public void Set(float newX, float newY) { x = newX; y = newY; }
 
         public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
-        public static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
+        internal static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
         public static float Angle(Vector2 from, Vector2 to)
         {
             float denom = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);

@@ -14,13 +14,13 @@ namespace UnityEngine
         public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public Vector4(float x, float y, float z) { this.x = x; this.y = y; this.z = z; this.w = 0f; }
 
-        public float this[int index]
+        internal float this[int index]
         {
             get { switch (index) { case 0: return x; case 1: return y; case 2: return z; default: return w; } }
             set { switch (index) { case 0: x = value; break; case 1: y = value; break; case 2: z = value; break; default: w = value; break; } }
         }
 
-        public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
+        internal static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
 
         public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
         public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }

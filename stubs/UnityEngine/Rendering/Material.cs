@@ -47,7 +47,7 @@ namespace UnityEngine
     }
 
     // a set of named shader values (colours, floats, vectors, textures)
-    public class PropertySet
+    internal class PropertySet
     {
         internal readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
 
