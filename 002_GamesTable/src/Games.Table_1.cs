@@ -5,7 +5,6 @@ namespace Games.Table
     /// <summary>
     /// 表格数据管理总类
     /// </summary>
-    [Serializable]
     public partial class TableManager
     {
         /// <summary>
