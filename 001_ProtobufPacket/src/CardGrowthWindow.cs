@@ -1,6 +1,5 @@
 using Games;
 using Games.GlobeDefine;
-using Pandora;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -97,8 +97,8 @@ public class CardLoveController : UIControllerBase<CardLoveController>
         Dictionary<string, string> dicInfo = new Dictionary<string, string>();
         // del counts whole seconds since the screen was enabled, so the report carries how long
         // the player stayed on this screen.
-        dicInfo.Add("zizhuqingyuanTime", Games.MsdkController.GetReportTime(del));
-        Games.MsdkController.WGReportEvent("zizhuqingyuan", dicInfo, true);
+        dicInfo.Add("zizhuqingyuanTime", MsdkController.GetReportTime(del));
+        MsdkController.WGReportEvent("zizhuqingyuan", dicInfo, true);
         UIManager.SetMainCameraStatesOnUIChange(Games.GlobeDefine.MAINCAMERA_HIDE_UI.CARDLOVE, false);
     }
 

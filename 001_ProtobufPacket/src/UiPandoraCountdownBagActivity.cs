@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pandora;
 
 /// <summary>
 /// 砸蛋抢红包活动

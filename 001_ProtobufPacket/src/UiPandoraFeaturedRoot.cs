@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pandora;
 using GCGame;
 
 public class UiPandoraFeaturedRoot : MonoBehaviour

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pandora;
 
 /// <summary>
 /// 好友助力活动，对应砍价

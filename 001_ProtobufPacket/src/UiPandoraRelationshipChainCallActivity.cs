@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pandora;
 
 /// <summary>
 /// 邀请关系链，对应亲友伙伴

@@ -2,7 +2,6 @@ using System;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using ProtobufPacket;
-using Pandora;
 
 namespace ProtobufPacket
 {

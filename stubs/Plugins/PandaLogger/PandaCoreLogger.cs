@@ -1,0 +1,10 @@
+// Stand-in for PandaLogger: plain; the table files only name its logger type in an alias.
+namespace PandaLogger
+{
+    public class Core
+    {
+        public class PandaCoreLogger
+        {
+        }
+    }
+}
