@@ -1,0 +1,24 @@
+// Stand-in for NGUI's AnimationOrTween enums: plain, the play directions and enable/disable conditions of tweens.
+namespace AnimationOrTween
+{
+    public enum Direction
+    {
+        Reverse = -1,
+        Toggle = 0,
+        Forward = 1,
+    }
+
+    public enum EnableCondition
+    {
+        DoNothing = 0,
+        EnableThenPlay = 1,
+        IgnoreDisabledState = 2,
+    }
+
+    public enum DisableCondition
+    {
+        DisableAfterReverse = -1,
+        DoNotDisable = 0,
+        DisableAfterForward = 1,
+    }
+}
