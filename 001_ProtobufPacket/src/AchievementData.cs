@@ -408,8 +408,8 @@ public class AchievementData
 		// 如果状态相同,则按照大类型
 		if (left.CurStatus == right.CurStatus)
 		{
-            var l = Games.Table.TableManager.GetAchievementByID(left.AchievementId);
-            var r = Games.Table.TableManager.GetAchievementByID(right.AchievementId);
+            var l = Games.Table.TableManager.GetAchievementByID(left.AchievementId, 0);
+            var r = Games.Table.TableManager.GetAchievementByID(right.AchievementId, 0);
             if (l != null && r != null)
             {
                 //对单纯排名的任务系统优先级进行调整
@@ -473,8 +473,8 @@ public class AchievementData
 
 		// 不同状态按照 待领取--未开始--已完成
 		{
-			var l = Games.Table.TableManager.GetAchievementByID(left.AchievementId);
-			var r = Games.Table.TableManager.GetAchievementByID(right.AchievementId);
+			var l = Games.Table.TableManager.GetAchievementByID(left.AchievementId, 0);
+			var r = Games.Table.TableManager.GetAchievementByID(right.AchievementId, 0);
 			if (l != null && r != null)
 			{
 				//对单纯排名的任务系统优先级进行调整

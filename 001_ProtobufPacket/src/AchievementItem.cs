@@ -84,10 +84,10 @@ public class AchievementItem : MonoBehaviour
         // when slots run out.
         if (tab.ActivityAwardExtraId != -1 && AwardExtraTool.GetAwardExtraValid(tab.ActivityAwardExtraId,out retType,out showId))
         {
-            Tab_AwardExtraRule awardExtraRule = TableManager.GetAwardExtraRuleByID(showId);
+            Tab_AwardExtraRule awardExtraRule = TableManager.GetAwardExtraRuleByID(showId, 0);
             if (awardExtraRule != null)
             {
-                Tab_DropPreview dropPreview = TableManager.GetDropPreviewByID(awardExtraRule.DropPreviewId);
+                Tab_DropPreview dropPreview = TableManager.GetDropPreviewByID(awardExtraRule.DropPreviewId, 0);
                 if (dropPreview != null)
                 {
                     for (int j = 0; j < dropPreview.getDropPreviewCount(); j++)
@@ -356,7 +356,7 @@ public class AchievementItem : MonoBehaviour
         }
         else if (tab.ClassId == (int)AchievementType.AchievementType_StoryLine)
         {
-            Tab_StoryLine tabStory = TableManager.GetStoryLineByID(tab.GetNeedParambyIndex(0));
+            Tab_StoryLine tabStory = TableManager.GetStoryLineByID(tab.GetNeedParambyIndex(0), 0);
             string name= string.Empty;
             if (tabStory!=null)
             {
@@ -420,10 +420,10 @@ public class AchievementItem : MonoBehaviour
             string nameString = string.Empty;
             string hardString = string.Empty;
 
-            Tab_StoryLevelSub subTab = TableManager.GetStoryLevelSubByID(tab.GetNeedParambyIndex(1));
+            Tab_StoryLevelSub subTab = TableManager.GetStoryLevelSubByID(tab.GetNeedParambyIndex(1), 0);
             if (subTab != null)
             {
-                Tab_StoryLevel tabTtory = TableManager.GetStoryLevelByID(subTab.BaseId);
+                Tab_StoryLevel tabTtory = TableManager.GetStoryLevelByID(subTab.BaseId, 0);
                 if (tabTtory != null)
                 {
                     nameString = tabTtory.ChapterName;
@@ -507,7 +507,7 @@ public class AchievementItem : MonoBehaviour
             return;
         }
 
-        Tab_Achievement tab = TableManager.GetAchievementByID(m_Achievement.AchievementId);
+        Tab_Achievement tab = TableManager.GetAchievementByID(m_Achievement.AchievementId, 0);
         if (tab == null)
         {
             return;
@@ -528,13 +528,13 @@ public class AchievementItem : MonoBehaviour
         }
 
         // The gain lookup uses the same GainId that decides whether the go button is shown.
-        Tab_Achievement tabAchievement = TableManager.GetAchievementByID(m_Achievement.AchievementId);
+        Tab_Achievement tabAchievement = TableManager.GetAchievementByID(m_Achievement.AchievementId, 0);
         if (tabAchievement == null)
         {
             return;
         }
         
-        Tab_ItemGain tab = TableManager.GetItemGainByID(tabAchievement.GainId);
+        Tab_ItemGain tab = TableManager.GetItemGainByID(tabAchievement.GainId, 0);
         if (tab == null)
         {
             return;
@@ -577,7 +577,7 @@ public class AchievementItem : MonoBehaviour
             return;
         }
 
-        Tab_Achievement tab = TableManager.GetAchievementByID(m_Achievement.AchievementId);
+        Tab_Achievement tab = TableManager.GetAchievementByID(m_Achievement.AchievementId, 0);
         if (tab == null)
         {
             return;

@@ -57,7 +57,7 @@ public class ArenaScene : Scene
         }
         m_Hero = hero;
 
-        Games.Table.Tab_Hero tab_hero = Games.Table.TableManager.GetHeroByID(m_Hero.HeroId);
+        Games.Table.Tab_Hero tab_hero = Games.Table.TableManager.GetHeroByID(m_Hero.HeroId, 0);
         if (tab_hero == null)
         {
             return;

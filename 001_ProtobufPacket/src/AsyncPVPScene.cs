@@ -55,7 +55,7 @@ public class AsyncPVPScene : LobbyScene
         if (ObjManager.MainPlayer != null && LoginData.user != null)
         {
             bool bChange = false;
-            Tab_TeleportPoint point = TableManager.GetTeleportPointByID(AsyncPVPTeleportId);
+            Tab_TeleportPoint point = TableManager.GetTeleportPointByID(AsyncPVPTeleportId, 0);
             if (point == null)
             {
                 ObjManager.MainPlayer.transform.position = GetTerrainPosition(new Vector3(LoginData.user.posX, 0.0f, LoginData.user.posZ), out bChange);

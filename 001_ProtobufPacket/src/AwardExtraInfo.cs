@@ -91,7 +91,7 @@ public class AwardExtraInfo
 
     public bool Init(int nAwardExtraId, DateTime curTime)
     {
-        Tab_AwardExtra extraTab = TableManager.GetAwardExtraByID(nAwardExtraId);
+        Tab_AwardExtra extraTab = TableManager.GetAwardExtraByID(nAwardExtraId, 0);
         if(extraTab == null)
         {
             return false;

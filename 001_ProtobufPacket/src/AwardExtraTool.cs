@@ -17,7 +17,7 @@ public class AwardExtraTool
         {
             return false;
         }
-        Tab_AwardExtra tabExtra = TableManager.GetAwardExtraByID(nAwardExtraId);
+        Tab_AwardExtra tabExtra = TableManager.GetAwardExtraByID(nAwardExtraId, 0);
         if (tabExtra == null)
         {
             return false;
@@ -54,7 +54,7 @@ public class AwardExtraTool
         
     public static bool IsAwardExtraOpen(int nOpenId, DateTime dateTime)
     {
-        Tab_AwardExtraOpen tabOpen = TableManager.GetAwardExtraOpenByID(nOpenId);
+        Tab_AwardExtraOpen tabOpen = TableManager.GetAwardExtraOpenByID(nOpenId, 0);
         if (tabOpen == null)
         {
             return false;
@@ -89,7 +89,7 @@ public class AwardExtraTool
         // makes CalOpen false for it.
         startDate = curDate;
         endDate = curDate;
-        Tab_AwardExtraOpen tabOpen = TableManager.GetAwardExtraOpenByID(nOpenId);
+        Tab_AwardExtraOpen tabOpen = TableManager.GetAwardExtraOpenByID(nOpenId, 0);
         if (tabOpen == null)
         {
             return false;
@@ -105,7 +105,7 @@ public class AwardExtraTool
             return false;
         }
 
-        Tab_CopySceneOpen copyOpenRow = TableManager.GetCopySceneOpenByID(tabOpen.OpenRule);
+        Tab_CopySceneOpen copyOpenRow = TableManager.GetCopySceneOpenByID(tabOpen.OpenRule, 0);
         if(copyOpenRow == null)
         {
             return false;

@@ -11,7 +11,7 @@ public class BattleHelpBuffItem : MonoBehaviour
 
     public void Init(int helpId)
     {
-        t_BattleHelp = TableManager.GetBattleHelpBuffByID(helpId);
+        t_BattleHelp = TableManager.GetBattleHelpBuffByID(helpId, 0);
         if (t_BattleHelp == null)
         {
             return;

@@ -57,7 +57,7 @@ public class BattleHeroSelectItem : MonoBehaviour
         {
             m_TalismanObject.SetActive(true);
 
-            Tab_Talisman talismanTab = TableManager.GetTalismanByID(hero.CurTalismanId);
+            Tab_Talisman talismanTab = TableManager.GetTalismanByID(hero.CurTalismanId, 0);
             if (null != talismanTab)
             {
                 m_TalismanIcon.spriteName = talismanTab.Icon;
@@ -89,14 +89,14 @@ public class BattleHeroSelectItem : MonoBehaviour
             return;
         }
 
-        Tab_Hero tabHero = TableManager.GetHeroByID(heroId);
+        Tab_Hero tabHero = TableManager.GetHeroByID(heroId, 0);
         if (null == tabHero)
         {
             gameObject.SetActive(false);
             return;
         }
 
-        Tab_HeroSkinData heroSkinData = TableManager.GetHeroSkinDataByID(tabHero.DefaultSkin);
+        Tab_HeroSkinData heroSkinData = TableManager.GetHeroSkinDataByID(tabHero.DefaultSkin, 0);
         if (null == heroSkinData)
         {
             gameObject.SetActive(false);

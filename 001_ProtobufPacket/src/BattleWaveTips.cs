@@ -16,7 +16,7 @@ public class BattleWaveTips : MonoBehaviour
 
         int battleTabId = BattleController.CurBattleController.BattleTabID;
         int waveIndex = BattleController.CurBattleController.waveIndex;
-        Tab_Battle battleTab = TableManager.GetBattleByID(battleTabId);
+        Tab_Battle battleTab = TableManager.GetBattleByID(battleTabId, 0);
 
         // A missing battle entry returns without hiding, so the object keeps its previous
         // visibility.
@@ -24,7 +24,7 @@ public class BattleWaveTips : MonoBehaviour
 
         // waveIndex is one-based, and wave tables are zero-based. For example, wave 1 reads index
         // 0.
-        Tab_BattleWave waveTab = TableManager.GetBattleWaveByID(battleTab.GetWavebyIndex(waveIndex - 1));
+        Tab_BattleWave waveTab = TableManager.GetBattleWaveByID(battleTab.GetWavebyIndex(waveIndex - 1), 0);
 
         if (null == waveTab)
         {
@@ -32,7 +32,7 @@ public class BattleWaveTips : MonoBehaviour
             return;
         }
 
-        tipsTab = TableManager.GetBattleWaveTipsByID(waveTab.BattleWaveTipsId);
+        tipsTab = TableManager.GetBattleWaveTipsByID(waveTab.BattleWaveTipsId, 0);
 
         if (null == tipsTab)
         {

@@ -27,11 +27,11 @@ public class BossSkillIcon : MonoBehaviour
     /// </summary>
     public void Refresh(int skillId, Obj_Char connChar)
     {
-        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId);
+        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId, 0);
         if (tab ==null)
             return;
 
-        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID);
+        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID, 0);
         if (tabBase == null)
             return;
 
@@ -105,7 +105,7 @@ public class BossSkillIcon : MonoBehaviour
     {
         if (ConnChar == null || ConnChar.BattleRoleData == null)
             return 0;
-        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId);
+        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId, 0);
         if (tab == null || tab.Cooldown <=0)
             return 0;
         // Subtracts one so the count reaches 1 on the last blocked round; with cooldown 5 used on

@@ -13,11 +13,11 @@ public class BossSkillTips : MonoBehaviour
     /// </summary>
     public void Refresh(Vector3 pos, int skillId)
     {
-        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId);
+        Tab_SkillEx tab = TableManager.GetSkillExByID(skillId, 0);
         if (tab == null)
             return;
 
-        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID);
+        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID, 0);
         if (tabBase == null)
             return;
 

@@ -17,7 +17,7 @@ public class BuffIconItem : MonoBehaviour
             return false;
         }
 
-        Tab_Impact tab = TableManager.GetImpactByID(info.impactID);
+        Tab_Impact tab = TableManager.GetImpactByID(info.impactID, 0);
         //配置表里面有记录的
         if (tab == null)
         {
@@ -52,7 +52,7 @@ public class BuffIconItem : MonoBehaviour
         }
 
 
-        Tab_Impact tab = TableManager.GetImpactByID(info.impactID);
+        Tab_Impact tab = TableManager.GetImpactByID(info.impactID, 0);
         if (tab == null)
         {
             SetActive(false);

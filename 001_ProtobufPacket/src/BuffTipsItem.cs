@@ -31,7 +31,7 @@ public class BuffTipsItem : MonoBehaviour
             return;
         }
 
-        Tab_Impact tab = TableManager.GetImpactByID(impactId);
+        Tab_Impact tab = TableManager.GetImpactByID(impactId, 0);
         if (tab == null)
         {
             return;

@@ -54,14 +54,14 @@ public class CardAwakeFormulaWindow : MonoBehaviour
         }
 
         // 拿到高级物品的表
-        Tab_Item tabHighItem = TableManager.GetItemByID(item.DataID);
+        Tab_Item tabHighItem = TableManager.GetItemByID(item.DataID, 0);
         if (tabHighItem == null)
         {
             return;
         }
         // The awakening-item row supplies the level and class used to find the material one level
         // below.
-        Tab_CardAwakeningItem awakenItem = TableManager.GetCardAwakeningItemByID(item.DataID);
+        Tab_CardAwakeningItem awakenItem = TableManager.GetCardAwakeningItemByID(item.DataID, 0);
         if (awakenItem == null)
         {
             return;
@@ -91,7 +91,7 @@ public class CardAwakeFormulaWindow : MonoBehaviour
             {
                 continue;
             }
-            Tab_Item tabLowItem = TableManager.GetItemByID(tabAwaken.Id);
+            Tab_Item tabLowItem = TableManager.GetItemByID(tabAwaken.Id, 0);
             if (tabLowItem == null)
             {
                 continue;
@@ -122,7 +122,7 @@ public class CardAwakeFormulaWindow : MonoBehaviour
     {
         // Runs for both Show and pack-change events; it stops early when the source material is
         // unresolved.
-        Tab_Item tabLowItem = TableManager.GetItemByID(m_LowItemId);
+        Tab_Item tabLowItem = TableManager.GetItemByID(m_LowItemId, 0);
         if (tabLowItem == null)
         {
             return;
@@ -135,7 +135,7 @@ public class CardAwakeFormulaWindow : MonoBehaviour
         m_LowCountLabel.text = StrDictionary.GetDicByID(8517, nLowCount);
 
         // 获得高级物品的表
-        Tab_Item tabHighItem = TableManager.GetItemByID(m_HighItemId);
+        Tab_Item tabHighItem = TableManager.GetItemByID(m_HighItemId, 0);
         if (tabHighItem == null)
         {
             return;

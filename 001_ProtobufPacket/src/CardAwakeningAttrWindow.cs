@@ -24,7 +24,7 @@ public class CardAwakeningAttrWindow : MonoBehaviour
             return;
         }
         this.gameObject.SetActive(true);
-        Tab_CardAwakeningDesc tabAwakening = TableManager.GetCardAwakeningDescByID(card.CardId);
+        Tab_CardAwakeningDesc tabAwakening = TableManager.GetCardAwakeningDescByID(card.CardId, 0);
         if (tabAwakening == null)
         {
             return;

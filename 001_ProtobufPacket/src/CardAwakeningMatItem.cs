@@ -18,7 +18,7 @@ public class CardAwakeningMatItem : MonoBehaviour
     // 初始化
     public void Init(int nItemId, int nNeedCount, bool bOpen)
     {
-        Tab_CardAwakeningItem tabAwaken = TableManager.GetCardAwakeningItemByID(nItemId);
+        Tab_CardAwakeningItem tabAwaken = TableManager.GetCardAwakeningItemByID(nItemId, 0);
         if (tabAwaken == null)
         {
             return;
@@ -67,7 +67,7 @@ public class CardAwakeningMatItem : MonoBehaviour
     private bool IsCanMake(int nItemId, int nNeedCount)
     {
         // 是否有上一个等级
-        Tab_CardAwakeningItem tabAwaken = TableManager.GetCardAwakeningItemByID(nItemId);
+        Tab_CardAwakeningItem tabAwaken = TableManager.GetCardAwakeningItemByID(nItemId, 0);
         // Level 0 or below has nothing to combine from.
         if (tabAwaken == null || tabAwaken.Level <= 0)
         {

@@ -247,11 +247,11 @@ public class CardAwakeningRootWindow : MonoBehaviour
         {
             
             // 是否有额外任务
-            Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId);
+            Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId, 0);
             if (tabEx != null && tabEx.Mission != -1)
             {
                 m_MissionBtn.SetActive(true);
-                Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission);
+                Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission, 0);
                 if (tabMis != null)
                 {
                     // 图片
@@ -389,12 +389,12 @@ public class CardAwakeningRootWindow : MonoBehaviour
         {
             if (m_ChooseAwakeningSkill != -1)
             {
-                Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(m_ChooseAwakeningSkill);
+                Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(m_ChooseAwakeningSkill, 0);
                 if (tabSkillEx == null)
                 {
                     return;
                 }
-                Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.BaseID);
+                Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.BaseID, 0);
                 if (tabSkillBase == null)
                 {
                     return;
@@ -450,14 +450,14 @@ public class CardAwakeningRootWindow : MonoBehaviour
         }
 
         // 看是否有任务
-        Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId);
+        Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId, 0);
         if (tabEx == null)
         {
             return;
         }
 
         // 任务表
-        Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission);
+        Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission, 0);
         if (tabMis == null)
         {
             return;
@@ -467,7 +467,7 @@ public class CardAwakeningRootWindow : MonoBehaviour
         if (tabMis.MisLogic == 5)
         {
             int nStory = tabMis.GetParambyIndex(0);
-            Tab_StoryLine storyLine = TableManager.GetStoryLineByID(nStory);
+            Tab_StoryLine storyLine = TableManager.GetStoryLineByID(nStory, 0);
             if (storyLine == null)
             {
                 return;
@@ -498,7 +498,7 @@ public class CardAwakeningRootWindow : MonoBehaviour
             return;
         }
         // 是否有额外任务
-        Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId);
+        Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId, 0);
         if (tabEx == null)
         {
             return;
@@ -528,12 +528,12 @@ public class CardAwakeningRootWindow : MonoBehaviour
         }
         else if (showType == CardAwakeningSkillTips.ShowType.Awakening)
         {
-            Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(m_ChooseAwakeningSkill);
+            Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(m_ChooseAwakeningSkill, 0);
             if (tabSkillEx == null)
             {
                 return;
             }
-            Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.BaseID);
+            Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.BaseID, 0);
             if (tabSkillBase == null)
             {
                 return;
@@ -657,11 +657,11 @@ public class CardAwakeningRootWindow : MonoBehaviour
         if (nAwa == m_Card.GetMaxAwakening())
         {
             // 是否有额外任务
-            Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId);
+            Tab_CardAwakeningEx tabEx = TableManager.GetCardAwakeningExByID(m_Card.CardId, 0);
             // A missing mission row or an id of -1 means the quest is not required.
             if (tabEx != null && tabEx.Mission != -1)
             {
-                Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission);
+                Tab_Mission tabMis = TableManager.GetMissionByID(tabEx.Mission, 0);
                 if (tabMis != null)
                 {
                     if (GameManager.PlayerDataPool.m_MisData == null)

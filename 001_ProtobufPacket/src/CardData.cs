@@ -140,7 +140,7 @@ public class CardCosply
                 continue;
             }
 
-            Games.Table.Tab_Card tabCard = Games.Table.TableManager.GetCardByID(kv.Value[0].CardId);
+            Games.Table.Tab_Card tabCard = Games.Table.TableManager.GetCardByID(kv.Value[0].CardId, 0);
             if (tabCard == null)
             {
                 continue;
@@ -188,7 +188,7 @@ public class CardCosply
     /// </summary>
     public bool IsUnlockCard(int nCardId)
     {
-        var tabCard = Games.Table.TableManager.GetCardByID(nCardId);
+        var tabCard = Games.Table.TableManager.GetCardByID(nCardId, 0);
         if (tabCard == null)
         {
             return false;
@@ -216,7 +216,7 @@ public class CardCosply
     /// </summary>
     public bool IsUnlockSkin(int nCardSkinId)
     {
-        var tabCardSkinData = Games.Table.TableManager.GetCardSkinDataByID(nCardSkinId);
+        var tabCardSkinData = Games.Table.TableManager.GetCardSkinDataByID(nCardSkinId, 0);
         if (tabCardSkinData == null)
         {
             return false;
@@ -285,7 +285,7 @@ public class CardCosply
     /// </summary>
     public void HandlePacket(ProtobufPacket.GC_CARD_COSPLY_UNLOCK_SKIN packet)
     {
-        var tabSkin = Games.Table.TableManager.GetCardSkinDataByID(packet.CardSkinId);
+        var tabSkin = Games.Table.TableManager.GetCardSkinDataByID(packet.CardSkinId, 0);
         if (tabSkin == null)
         {
             return;
@@ -378,7 +378,7 @@ public class CardCosply
 
     public bool CheckChooseSkin(int nCardSkinId, bool bTips)
     {
-        var tabCardSkin = Games.Table.TableManager.GetCardSkinDataByID(nCardSkinId);
+        var tabCardSkin = Games.Table.TableManager.GetCardSkinDataByID(nCardSkinId, 0);
         if (tabCardSkin == null)
         {
             if (bTips)
@@ -397,7 +397,7 @@ public class CardCosply
             return false;
         }
 
-        var curTabCardSkin = Games.Table.TableManager.GetCardSkinDataByID(CurCardSkinId);
+        var curTabCardSkin = Games.Table.TableManager.GetCardSkinDataByID(CurCardSkinId, 0);
         // With no valid current skin there is no hero to compare against, so the cooldown check is
         // skipped and the choice is allowed.
         if (curTabCardSkin == null)
@@ -498,8 +498,8 @@ public class CardCosply
         {
             return 1;
         }
-        var tabSkinA = Games.Table.TableManager.GetCardSkinDataByID(nSkinA);
-        var tabSkinB = Games.Table.TableManager.GetCardSkinDataByID(nSkinB);
+        var tabSkinA = Games.Table.TableManager.GetCardSkinDataByID(nSkinA, 0);
+        var tabSkinB = Games.Table.TableManager.GetCardSkinDataByID(nSkinB, 0);
         if (tabSkinA == null || tabSkinB == null)
         {
             return 0;

@@ -143,7 +143,7 @@ public class CardGainShowController : MonoBehaviour
 
         // 显示名称
         m_card = card;
-        Tab_Card tableItem = TableManager.GetCardByID(m_card.CardId);
+        Tab_Card tableItem = TableManager.GetCardByID(m_card.CardId, 0);
         if (null == tableItem)
             return;
 
@@ -199,7 +199,7 @@ public class CardGainShowController : MonoBehaviour
         // For rare-4 cards the share image is taken from the card description table.
         if (m_card != null && m_card.GetRare() == 4 && ShareWindowControllor.Instance != null)
         {
-            Tab_CardDesc desc = TableManager.GetCardDescByID(m_card.CardId);
+            Tab_CardDesc desc = TableManager.GetCardDescByID(m_card.CardId, 0);
             if (desc != null)
                 ShareWindowControllor.Instance.CloudImageName = desc.SharePic;
         }

@@ -605,7 +605,7 @@ public class CardInfoWindow : MonoBehaviour
         else
         {
             // 播放动作、语音
-            Tab_CardIntimacySound tblSound = TableManager.GetCardIntimacySoundByID(tbl.IntimacySoundID);
+            Tab_CardIntimacySound tblSound = TableManager.GetCardIntimacySoundByID(tbl.IntimacySoundID, 0);
             if (tblSound == null)
             {
                 return;
@@ -678,7 +678,7 @@ public class CardInfoWindow : MonoBehaviour
         else
         {
             // 播放动作、语音
-            Tab_CardIntimacySound tblSound = TableManager.GetCardIntimacySoundByID(tbl.IntimacySoundID);
+            Tab_CardIntimacySound tblSound = TableManager.GetCardIntimacySoundByID(tbl.IntimacySoundID, 0);
             if (tblSound == null)
             {
                 return;
@@ -716,13 +716,13 @@ public class CardInfoWindow : MonoBehaviour
             return m_Card.GetTable_CardExtend();
         }
 
-        Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId);
+        Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId, 0);
         if (skinData == null)
         {
             return null;
         }
 
-        Tab_CardExtend tabExtend = TableManager.GetCardExtendByID(skinData.CardExtendId);
+        Tab_CardExtend tabExtend = TableManager.GetCardExtendByID(skinData.CardExtendId, 0);
 
         return tabExtend;
     }
@@ -852,7 +852,7 @@ public class CardInfoWindow : MonoBehaviour
 	// 皮肤预览
 	public void HandleSkinPreview(int nSkinId)
 	{
-		Tab_CardSkinData tblSkin = TableManager.GetCardSkinDataByID(nSkinId);
+		Tab_CardSkinData tblSkin = TableManager.GetCardSkinDataByID(nSkinId, 0);
 		if(tblSkin == null)
 		{
 			return;
@@ -972,7 +972,7 @@ public class CardInfoWindow : MonoBehaviour
 
 	public int GetPreviewCharModelId()
 	{
-		Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId);
+		Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId, 0);
 		if(skinData == null)
 		{
 			return -1;
@@ -1005,7 +1005,7 @@ public class CardInfoWindow : MonoBehaviour
 		}
 		else
 		{
-			Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId);
+			Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(m_PreviewSkinId, 0);
 			if(skinData != null)
 			{
 				m_CardPainting.Setup(skinData.CharModelId);
@@ -1338,7 +1338,7 @@ public class CardInfoWindow : MonoBehaviour
 		// The like level of the gift selects the reaction row. The face sprite and the notice tip
 		// are each drawn with their own random index, so they need not match.
 		int nLikeLevel = (int)IntimacyTools.GetGiftItemLikeLevel(m_Card, nItemId);
-		Tab_CardIntimacyPhiz tblIntimacyPhiz = TableManager.GetCardIntimacyPhizByID(nLikeLevel);
+		Tab_CardIntimacyPhiz tblIntimacyPhiz = TableManager.GetCardIntimacyPhizByID(nLikeLevel, 0);
 		if(tblIntimacyPhiz == null)
 		{
 			return;

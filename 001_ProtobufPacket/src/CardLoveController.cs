@@ -829,7 +829,7 @@ public class CardLoveLogic
         // INVALID_ID.
         if (cardInfo.CurSkinId == GlobeVar.INVALID_ID)
         {
-            Tab_RoleBaseAttr baseAttr = TableManager.GetRoleBaseAttrByID(GetRoleBaseId(cardInfo));
+            Tab_RoleBaseAttr baseAttr = TableManager.GetRoleBaseAttrByID(GetRoleBaseId(cardInfo), 0);
             if (baseAttr == null)
                 return GlobeVar.INVALID_ID;
 
@@ -837,7 +837,7 @@ public class CardLoveLogic
         }
         else
         {
-            Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(cardInfo.CurSkinId);
+            Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(cardInfo.CurSkinId, 0);
             if (skinData == null)
                 return GlobeVar.INVALID_ID;
 
@@ -858,7 +858,7 @@ public class CardLoveLogic
 
     public static string GetName(_CARD cardInfo)
     {
-        Tab_RoleBaseAttr baseAttr = TableManager.GetRoleBaseAttrByID(GetRoleBaseId(cardInfo));
+        Tab_RoleBaseAttr baseAttr = TableManager.GetRoleBaseAttrByID(GetRoleBaseId(cardInfo), 0);
         if (baseAttr == null)
             return string.Empty;
 
@@ -876,7 +876,7 @@ public class CardLoveLogic
         if (nAwakening < 2 || nCurSkinId == GlobeVar.INVALID_ID)
             return card.GetHeadIconbyIndex(nAwakening);   
 
-        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nCurSkinId);
+        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nCurSkinId, 0);
         if (skin != null)
             return skin.Icon;
 
@@ -894,7 +894,7 @@ public class CardLoveLogic
 
     public static int GetCardLevelMax(int nStar)
     {
-        Tab_CardStar star = TableManager.GetCardStarByID(nStar);
+        Tab_CardStar star = TableManager.GetCardStarByID(nStar, 0);
         if (star == null)
             return GlobeVar.INVALID_ID;
 

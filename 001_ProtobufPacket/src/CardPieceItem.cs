@@ -37,20 +37,20 @@ public class CardPieceItem : MonoBehaviour
             return;
         }
         
-        Tab_Card tCard = TableManager.GetCardByID(piece.CardId);
+        Tab_Card tCard = TableManager.GetCardByID(piece.CardId, 0);
         if (tCard == null)
         {
             return;
         }
 
         // The shard requirement comes from a row keyed by the card's rarity, not by its id.
-        Tab_CardPiece tPiece = TableManager.GetCardPieceByID(tCard.Rare);
+        Tab_CardPiece tPiece = TableManager.GetCardPieceByID(tCard.Rare, 0);
         if (tPiece == null)
         {
             return;
         }
 
-        Tab_RoleBaseAttr tBaseAttr = TableManager.GetRoleBaseAttrByID(tCard.GetRoleBaseIDStepbyIndex(0));
+        Tab_RoleBaseAttr tBaseAttr = TableManager.GetRoleBaseAttrByID(tCard.GetRoleBaseIDStepbyIndex(0), 0);
         if (tBaseAttr == null)
         {
             return;

@@ -23,7 +23,7 @@ public class CardSetAttrItem : MonoBehaviour
     /// </summary>
     public void Init(int nIndex, int nAttrId, int nStarReq, bool bUnlock)
     {
-        Tab_CardSetAttr tAttr = TableManager.GetCardSetAttrByID(nAttrId);
+        Tab_CardSetAttr tAttr = TableManager.GetCardSetAttrByID(nAttrId, 0);
         if (tAttr == null)
         {
             return;

@@ -85,7 +85,7 @@ public class CardSetWindow : MonoBehaviour
         m_SetCardItem[0].gameObject.SetActive(true);
         m_SetCardItem[0].Init(m_Card, CardLittleItem.ItemType.CardSet);
 
-        Tab_CardSet tSet = TableManager.GetCardSetByID(m_Card.CardId);
+        Tab_CardSet tSet = TableManager.GetCardSetByID(m_Card.CardId, 0);
         if (tSet != null)
         {
             m_SetNameLabel.text = tSet.Name;
@@ -147,7 +147,7 @@ public class CardSetWindow : MonoBehaviour
                 {
                     continue;
                 }
-                Tab_CardSetAttr tAttr = TableManager.GetCardSetAttrByID(nAttrId);
+                Tab_CardSetAttr tAttr = TableManager.GetCardSetAttrByID(nAttrId, 0);
                 if (tAttr == null)
                 {
                     continue;

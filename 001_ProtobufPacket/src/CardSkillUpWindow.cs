@@ -18,7 +18,7 @@ public class CardSkillUpItem : MonoBehaviour
     /// </summary>
     public void Init(Tab_SkillEx tOldSkill, Tab_SkillEx tNewSkill)
     {
-        Tab_SkillBase tBase = TableManager.GetSkillBaseByID(tOldSkill.BaseID);
+        Tab_SkillBase tBase = TableManager.GetSkillBaseByID(tOldSkill.BaseID, 0);
         if (tBase == null)
         {
             return;
@@ -138,14 +138,14 @@ public class CardSkillUpWindow : MonoBehaviour
         for (int i = 0, j = 0; i < 3 && j < m_SkillUpItem.Length; i++)
         {
             int nOldSkillExId = oldCard.GetCurSkillExId(i);
-            Tab_SkillEx tOldSkillEx = TableManager.GetSkillExByID(nOldSkillExId);
+            Tab_SkillEx tOldSkillEx = TableManager.GetSkillExByID(nOldSkillExId, 0);
             if (tOldSkillEx == null)
             {
                 continue;
             }
 
             int nNewSkillExId = newCard.GetCurSkillExId(i);
-            Tab_SkillEx tNewSkillEx = TableManager.GetSkillExByID(nNewSkillExId);
+            Tab_SkillEx tNewSkillEx = TableManager.GetSkillExByID(nNewSkillExId, 0);
             if (tNewSkillEx == null)
             {
                 continue;

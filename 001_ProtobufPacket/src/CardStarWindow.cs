@@ -120,7 +120,7 @@ public class CardStarWindow : MonoBehaviour
             return;
         }
         m_MaterialGuidList.Clear();
-        Tab_CardStar tCard = TableManager.GetCardStarByID(m_Card.Star);
+        Tab_CardStar tCard = TableManager.GetCardStarByID(m_Card.Star, 0);
         if (tCard == null)
         {
             return;
@@ -158,7 +158,7 @@ public class CardStarWindow : MonoBehaviour
             return false;
         }
 
-        Tab_CardStar tCardStar = TableManager.GetCardStarByID(m_Card.Star);
+        Tab_CardStar tCardStar = TableManager.GetCardStarByID(m_Card.Star, 0);
 		if (tCardStar == null)
 		{
 			return false;
@@ -587,7 +587,7 @@ public class CardStarWindow : MonoBehaviour
             }
             else if (card.GetTable_Card().ClassId == 3)
             {
-                Tab_CardGrowthSkill tSkill = TableManager.GetCardGrowthSkillByID(card.GetTable_Card().SubClassId);
+                Tab_CardGrowthSkill tSkill = TableManager.GetCardGrowthSkillByID(card.GetTable_Card().SubClassId, 0);
                 if (tSkill != null && tSkill.Rare >= card.GetRare())
                 {
                     nCount++;

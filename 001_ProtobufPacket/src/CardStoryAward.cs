@@ -34,7 +34,7 @@ public class CardStoryAward : MonoBehaviour
             return BtnState.GET;
         }
 
-        Tab_StoryLine tab = Games.Table.TableManager.GetStoryLineByID(lineId);
+        Tab_StoryLine tab = Games.Table.TableManager.GetStoryLineByID(lineId, 0);
         // A negative FirstFinishAward means the line has no reward, treated like claimed.
         if (tab == null || tab.FirstFinishAward < 0)
         {

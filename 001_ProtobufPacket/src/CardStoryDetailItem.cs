@@ -149,7 +149,7 @@ public class CardStoryDetailItem : MonoBehaviour {
     if (null == m_TabLine)
       return;
 
-    var tabCard = TableManager.GetCardIntimacyAwardByID(CardStoryController.Instance.NowDetailCardId);
+    var tabCard = TableManager.GetCardIntimacyAwardByID(CardStoryController.Instance.NowDetailCardId, 0);
     if (null == tabCard)
     {
       return;
@@ -163,7 +163,7 @@ public class CardStoryDetailItem : MonoBehaviour {
       if (lineId == m_TabLine.Id)
         break;
 
-      var tabLine = TableManager.GetStoryLineByID(lineId);
+      var tabLine = TableManager.GetStoryLineByID(lineId, 0);
       if (null == tabLine)
         continue;
 
@@ -221,7 +221,7 @@ public class CardStoryDetailItem : MonoBehaviour {
     if (null == m_TabLine)
       return;
 
-    var tabCard = TableManager.GetCardIntimacyAwardByID(CardStoryController.Instance.NowDetailCardId);
+    var tabCard = TableManager.GetCardIntimacyAwardByID(CardStoryController.Instance.NowDetailCardId, 0);
     if (null == tabCard)
     {
       return;
@@ -235,7 +235,7 @@ public class CardStoryDetailItem : MonoBehaviour {
       if (lineId == m_TabLine.Id)
         break;
 
-      var tabLine = TableManager.GetStoryLineByID(lineId);
+      var tabLine = TableManager.GetStoryLineByID(lineId, 0);
       if (null == tabLine)
         continue;
 

@@ -98,12 +98,12 @@ public class CardStoryEvaluateController : CardlinkSenderBase
     ProcessData();
     InputLableTips.text = StrDictionary.GetClientDictionaryString("#{5302}");
     WrapController.InitList(_cardEvaluate.Count, OnUpdateEvaluateItem, true);
-    var card = TableManager.GetCardByID(CardId);
+    var card = TableManager.GetCardByID(CardId, 0);
     if (null == card)
     {
       return;
     }
-    var baseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0));
+    var baseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0), 0);
     if (null != baseAttr)
     {
       Name.text = baseAttr.Name;

@@ -26,7 +26,7 @@ public class CardStoryItemLogic : MonoBehaviour
             return;
         }
 
-        Tab_StoryLine tStory = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID);
+        Tab_StoryLine tStory = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID, 0);
         if (tStory == null)
         {
             gameObject.SetActive(false);        
@@ -58,7 +58,7 @@ public class CardStoryItemLogic : MonoBehaviour
             return;
         }
 
-        Tab_StoryLine line = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID);
+        Tab_StoryLine line = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID, 0);
         if (line == null)
         {
             return;
@@ -91,7 +91,7 @@ public class CardStoryItemLogic : MonoBehaviour
             return;
         }
 
-        Tab_StoryLine line = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID);
+        Tab_StoryLine line = Games.Table.TableManager.GetStoryLineByID(m_nStoryLindID, 0);
         if (line == null)
         {
             return;

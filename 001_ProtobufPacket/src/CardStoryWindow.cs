@@ -197,7 +197,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 			return;
 		}
 
-		Tab_Card tabCard = TableManager.GetCardByID(card.CardId);
+		Tab_Card tabCard = TableManager.GetCardByID(card.CardId, 0);
 		if(tabCard == null)
 		{
 			mFakeRoot.SetActive(false);
@@ -212,7 +212,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 			return;
 		}
 
-		Tab_CharModel charModel = TableManager.GetCharModelByID(charModelId);
+		Tab_CharModel charModel = TableManager.GetCharModelByID(charModelId, 0);
 		if(charModel == null)
 		{
 			mFakeRoot.SetActive(false);
@@ -249,7 +249,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 
 
 		int charModelId = card.GetCharModelId();
-		Tab_CharModel charModel = TableManager.GetCharModelByID(charModelId);
+		Tab_CharModel charModel = TableManager.GetCharModelByID(charModelId, 0);
 		if(charModel == null)
 			return;
 
@@ -308,7 +308,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 			return;
 
 		Tab_Card tabCard = card.GetTable_Card();
-		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id);
+		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id, 0);
 		if(tabCardStory == null)
 			return;
 
@@ -346,7 +346,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 			return;
 		
 		
-		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id);
+		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id, 0);
 		if(tabCardStory == null)
 			return;
 
@@ -369,7 +369,7 @@ public class CardStoryWindow : UIControllerBase<CardStoryWindow>
 			return;
 		
 		
-		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id);
+		Tab_CardStory tabCardStory = TableManager.GetCardStoryByID(tabCard.Id, 0);
 		if(tabCardStory == null)
 			return;
 		

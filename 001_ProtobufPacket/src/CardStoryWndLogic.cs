@@ -57,7 +57,7 @@ public class CardStoryWndLogic : MonoBehaviour
             return;
         }
 
-        Tab_Card tabCard = TableManager.GetCardByID(CardInfoWindow.Instance.Card.CardId);
+        Tab_Card tabCard = TableManager.GetCardByID(CardInfoWindow.Instance.Card.CardId, 0);
         if (tabCard == null)
         {
             return;
@@ -75,12 +75,12 @@ public class CardStoryWndLogic : MonoBehaviour
         {
             // The painting follows the card's current awakening step, looked up through its role
             // base row.
-            Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(CardInfoWindow.Instance.Card.Awakening));
+            Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(CardInfoWindow.Instance.Card.Awakening), 0);
             if (roleBase == null)
             {
                 return;
             }
-            Tab_CharModel fakeObj = TableManager.GetCharModelByID(roleBase.CharModelID);
+            Tab_CharModel fakeObj = TableManager.GetCharModelByID(roleBase.CharModelID, 0);
             if (fakeObj == null)
             {
                 return;

@@ -1477,7 +1477,7 @@ public class CardTool
     /// </summary>
     public static int GetBaseAttrValue(AttrType type, int nCardId, int nLevel, int nStar, int nAwakening)
     {
-        Tab_Card Attr = TableManager.GetCardByID(nCardId);
+        Tab_Card Attr = TableManager.GetCardByID(nCardId, 0);
         if (Attr == null)
         {
             return 0;
@@ -1485,13 +1485,13 @@ public class CardTool
 
         // The awakening step picks which role-base row is used, so the same card can have
         // different base stats per awakening.
-        Tab_RoleBaseAttr RoleAttr = TableManager.GetRoleBaseAttrByID(Attr.GetRoleBaseIDStepbyIndex(nAwakening));
+        Tab_RoleBaseAttr RoleAttr = TableManager.GetRoleBaseAttrByID(Attr.GetRoleBaseIDStepbyIndex(nAwakening), 0);
         if (RoleAttr == null)
         {
             return 0;
         }
 
-        Tab_RoleAttrEx SubAttr = TableManager.GetRoleAttrExByID(RoleAttr.AttrExID);
+        Tab_RoleAttrEx SubAttr = TableManager.GetRoleAttrExByID(RoleAttr.AttrExID, 0);
         if (SubAttr == null)
         {
             return 0;
@@ -1505,7 +1505,7 @@ public class CardTool
             // rate leaves just the flat value.
             if (SubAttr.MaxHPRate > 0)
             {
-                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel);
+                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel, 0);
 
                 if (GrowUp != null)
                 {
@@ -1522,7 +1522,7 @@ public class CardTool
         {
             if (SubAttr.AttackRate > 0)
             {
-                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel);
+                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel, 0);
 
                 if (GrowUp != null)
                 {
@@ -1535,7 +1535,7 @@ public class CardTool
         {
             if (SubAttr.DefenceRate > 0)
             {
-                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel);
+                Tab_RoleAttrGrowUp GrowUp = TableManager.GetRoleAttrGrowUpByID(nLevel, 0);
 
                 if (GrowUp != null)
                 {
@@ -1872,13 +1872,13 @@ public class CardTool
     /// </summary>
     public static bool IsCardEnhanceSkill(int nSkillId, int nEnhanceSkill)
     {
-        Tab_SkillEx skill = TableManager.GetSkillExByID(nSkillId);
+        Tab_SkillEx skill = TableManager.GetSkillExByID(nSkillId, 0);
         if (skill == null)
         {
             return false;
         }
 
-        Tab_SkillEx enhance = TableManager.GetSkillExByID(nEnhanceSkill);
+        Tab_SkillEx enhance = TableManager.GetSkillExByID(nEnhanceSkill, 0);
         if (enhance == null)
         {
             return false;
@@ -1899,7 +1899,7 @@ public class CardTool
             return true;
         }
 
-        Tab_SkillEx origin = TableManager.GetSkillExByID(skill.OtherID);
+        Tab_SkillEx origin = TableManager.GetSkillExByID(skill.OtherID, 0);
         if (origin == null)
         {
             return false;
@@ -1917,14 +1917,14 @@ public class CardTool
 
     public static string GetName(int cardId, int awakening)
     {
-        Tab_Card card = TableManager.GetCardByID(cardId);
+        Tab_Card card = TableManager.GetCardByID(cardId, 0);
 
         if (card == null)
         {
             return string.Empty;
         }
 
-        Tab_RoleBaseAttr attr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(awakening));
+        Tab_RoleBaseAttr attr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(awakening), 0);
         if (attr == null)
         {
             return string.Empty;
@@ -1935,7 +1935,7 @@ public class CardTool
 
     public static string GetNameBySkinId(int nSkinId)
     {
-        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nSkinId);
+        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nSkinId, 0);
         if (skin == null)
         {
             return string.Empty;
@@ -1947,7 +1947,7 @@ public class CardTool
 
     public static int SkinId2CardId(int nSkinId)
     {
-        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nSkinId);
+        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(nSkinId, 0);
         if (skin == null)
         {
             return -1;
@@ -1958,7 +1958,7 @@ public class CardTool
 
     public static int GetRare(int cardId)
     {
-        Tab_Card card = TableManager.GetCardByID(cardId);
+        Tab_Card card = TableManager.GetCardByID(cardId, 0);
 
         if (card == null)
         {
@@ -2057,7 +2057,7 @@ public class CardTool
             return result.ToArray();
         }
 
-        Tab_CardIntimacySound sound = TableManager.GetCardIntimacySoundByID(tab.IntimacySoundID);
+        Tab_CardIntimacySound sound = TableManager.GetCardIntimacySoundByID(tab.IntimacySoundID, 0);
         if (sound == null)
         {
             return result.ToArray();
@@ -2082,7 +2082,7 @@ public class CardTool
     /// </summary>
     public static int GetSkillExLevelId(int nFirstSkillId, int nSkillLevel)
     {
-        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nFirstSkillId);
+        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nFirstSkillId, 0);
         if (skillEx == null)
         {
             return -1;
@@ -2112,7 +2112,7 @@ public class CardTool
 
     public static string GetCardDefaultCVName(int nCardId)
     {
-        Tab_CardExtend tab = TableManager.GetCardExtendByID(GetCardDefaultExtendId(nCardId));
+        Tab_CardExtend tab = TableManager.GetCardExtendByID(GetCardDefaultExtendId(nCardId), 0);
         if (tab == null)
         {
             return string.Empty;
@@ -2127,14 +2127,14 @@ public class CardTool
     /// </summary>
     public static int GetCardDefaultExtendId(int nCardId)
     {
-        Tab_Card tabCard = TableManager.GetCardByID(nCardId);
+        Tab_Card tabCard = TableManager.GetCardByID(nCardId, 0);
 
         if (tabCard == null)
         {
             return -1;
         }
 
-        Tab_CardSkinData tabCardSkin = TableManager.GetCardSkinDataByID(tabCard.DefaultSkin);
+        Tab_CardSkinData tabCardSkin = TableManager.GetCardSkinDataByID(tabCard.DefaultSkin, 0);
 
         if (tabCardSkin == null)
         {
@@ -2146,14 +2146,14 @@ public class CardTool
 
     public static Tab_RoleBaseAttr GetDefaultRoseBase(int cardId)
     {
-        Tab_Card card = TableManager.GetCardByID(cardId);
+        Tab_Card card = TableManager.GetCardByID(cardId, 0);
 
         if (card == null)
         {
             return null;
         }
 
-        return TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0));
+        return TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0), 0);
     }
 
     /// <summary>
@@ -2197,7 +2197,7 @@ public class CardTool
 
     public static string GetDefaultHeadIcon(int cardId)
     {
-        Tab_Card card = TableManager.GetCardByID(cardId);
+        Tab_Card card = TableManager.GetCardByID(cardId, 0);
 
         if (card == null)
         {
@@ -2206,7 +2206,7 @@ public class CardTool
 
         // Prefers the default skin's icon and falls back to the card's first head icon when that
         // skin row is missing.
-        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(card.DefaultSkin);
+        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(card.DefaultSkin, 0);
         if (skin != null)
         {
             return skin.Icon;
@@ -2221,25 +2221,25 @@ public class CardTool
     /// </summary>
     public Tab_CardExtend GetDefaultCardEx(int cardID)
     {
-        Tab_Card card = TableManager.GetCardByID(cardID);
+        Tab_Card card = TableManager.GetCardByID(cardID, 0);
         if (card == null)
         {
             return null;
         }
 
-        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(card.DefaultSkin);
+        Tab_CardSkinData skin = TableManager.GetCardSkinDataByID(card.DefaultSkin, 0);
 
         if (skin == null)
         {
             return null;
         }
 
-        return TableManager.GetCardExtendByID(skin.CardExtendId);
+        return TableManager.GetCardExtendByID(skin.CardExtendId, 0);
     }
 
     public static string GetCardName(int CardId) 
     {
-        Tab_Card card = TableManager.GetCardByID(CardId);
+        Tab_Card card = TableManager.GetCardByID(CardId, 0);
 
         if (card == null)
             return string.Empty;
@@ -2247,7 +2247,7 @@ public class CardTool
         // Uses the first awakening step's name, as GetName does with awakening 0.
         int nRoleBaseId = card.GetRoleBaseIDStepbyIndex(0);
 
-        Tab_RoleBaseAttr tab = TableManager.GetRoleBaseAttrByID(nRoleBaseId);
+        Tab_RoleBaseAttr tab = TableManager.GetRoleBaseAttrByID(nRoleBaseId, 0);
         if (tab == null)
             return string.Empty;
 

@@ -830,7 +830,7 @@ public class ChatEmotionPage : MonoBehaviour {
     }
 
     public static string GetBigEmojByIndex(int index) {
-        var station = TableManager.GetEmojPackDetailByID(index);
+        var station = TableManager.GetEmojPackDetailByID(index, 0);
         if (station == null) {
             return string.Empty;
         }

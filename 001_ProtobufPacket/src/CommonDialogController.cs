@@ -193,7 +193,7 @@ public class CommonDialogController : MonoBehaviour
         {
             // Starts a group tutorial step only when this dialog is the one for the NPC the quest
             // ball is moving to.
-            Tab_SceneNpc pSceneNpc = TableManager.GetSceneNpcByID(QuestBallWindow.GetMoveNpcId());
+            Tab_SceneNpc pSceneNpc = TableManager.GetSceneNpcByID(QuestBallWindow.GetMoveNpcId(), 0);
             if (pSceneNpc != null)
             {
                 var CNpcDialogID = Games.Utils.GetNPCDialogIDByEnv(pSceneNpc);
@@ -354,7 +354,7 @@ public class CommonDialogController : MonoBehaviour
 
         if (!TutorialManager.IsFunctionUnlock(Function.EM_Function.GuildDefender))
         {
-            Tab_FunctionUnlock unlockInfo = TableManager.GetFunctionUnlockByID((int)Function.EM_Function.GuildDefender);
+            Tab_FunctionUnlock unlockInfo = TableManager.GetFunctionUnlockByID((int)Function.EM_Function.GuildDefender, 0);
             if (unlockInfo != null)
                 m_DialogContent.text = StrDictionary.GetDicByID(10042, unlockInfo.ReqLevel);  
         }

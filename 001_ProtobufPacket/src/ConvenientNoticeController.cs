@@ -50,7 +50,7 @@ public class ConvenientNoticeController : MonoBehaviour
     {
         // Without a position row for this scene type, visibility is left unchanged. IsActive 0
         // hides the whole object.
-        Tab_ConvenientNoticePosition ster = TableManager.GetConvenientNoticePositionByID(CurSceneTypeId());
+        Tab_ConvenientNoticePosition ster = TableManager.GetConvenientNoticePositionByID(CurSceneTypeId(), 0);
         if (ster == null)
         {
             return;
@@ -189,7 +189,7 @@ public class ConvenientNoticeController : MonoBehaviour
                 convenientNotice.SenderLevel = lv;
                 convenientNotice.SenderIcon = icon;
                 convenientNotice.SenderHeadFrame = sendHeadframe;
-                var t = TableManager.GetConvenientNoticeByID((int)linkObjs.objs[0].linkType);
+                var t = TableManager.GetConvenientNoticeByID((int)linkObjs.objs[0].linkType, 0);
                 // Without a table row, the ConvenientNotice default TimeOut of 30 is kept.
                 if (t != null)
                     convenientNotice.TimeOut = t.TimeOut;
@@ -243,7 +243,7 @@ public class ConvenientNoticeController : MonoBehaviour
 
         if (chat.linkObjs == null || chat.linkObjs.objs == null || chat.linkObjs.objs.Count <= 0)
             return false;
-        var t = TableManager.GetConvenientNoticeByID((int)chat.linkObjs.objs[0].linkType);
+        var t = TableManager.GetConvenientNoticeByID((int)chat.linkObjs.objs[0].linkType, 0);
         if (t == null)
             return false;
 

@@ -48,13 +48,13 @@ public class DailySignConPhaseBoxItem : MonoBehaviour
             return;
  
         m_Index = index;
-        Tab_DailySignContinuePhase dailySignCotinuePhase = TableManager.GetDailySignContinuePhaseByID(data.tabId);
+        Tab_DailySignContinuePhase dailySignCotinuePhase = TableManager.GetDailySignContinuePhaseByID(data.tabId, 0);
         if (dailySignCotinuePhase != null)
         {
             m_PreviewId = dailySignCotinuePhase.PreviewId;
             // If the phase row is missing, the previous preview and card ids are kept.
             m_CardId = dailySignCotinuePhase.CardId;
-            Tab_Item previewItem = TableManager.GetItemByID(m_PreviewId);
+            Tab_Item previewItem = TableManager.GetItemByID(m_PreviewId, 0);
             if (previewItem != null)
             {
                 AssetManager.SetSprite(m_Icon, previewItem.Atlas, previewItem.Icon);
@@ -99,12 +99,12 @@ public class DailySignConPhaseBoxItem : MonoBehaviour
         // The card id is cleared first, because continue rewards never carry a card and a reused
         // box must not keep one.
         m_CardId = -1;
-        Tab_DailySignContinue dailySignCotinue = TableManager.GetDailySignContinueByID(data.tabId);
+        Tab_DailySignContinue dailySignCotinue = TableManager.GetDailySignContinueByID(data.tabId, 0);
         if (dailySignCotinue == null)
             return;
 
         m_PreviewId = dailySignCotinue.PreviewId;
-        Tab_Item previewItem = TableManager.GetItemByID(m_PreviewId);
+        Tab_Item previewItem = TableManager.GetItemByID(m_PreviewId, 0);
         if (previewItem != null)
         {
             AssetManager.SetSprite(m_Icon, previewItem.Atlas, previewItem.Icon);

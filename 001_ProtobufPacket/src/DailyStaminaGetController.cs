@@ -68,7 +68,7 @@ public class DailyStaminaGetController : MonoBehaviour
     private void LoadTreeFakeObj()
     {
         // Row 1 only supplies the tree model; every row uses the same tree.
-        Tab_DailyStaminaGet tab = TableManager.GetDailyStaminaGetByID(1); //拿第一条数据用于加载大树
+        Tab_DailyStaminaGet tab = TableManager.GetDailyStaminaGetByID(1, 0); //拿第一条数据用于加载大树
         if (tab == null) return;
         m_TreeFake = ObjManager.CreateFakeObj(tab.TreeFakeObjId, string.Empty, 
             m_ModelParent, (int)LAYER.DIALOG, null, false, false);
@@ -113,7 +113,7 @@ public class DailyStaminaGetController : MonoBehaviour
                 id = DayDialgoId;
                 break;
         }
-        var NpcDialog = TableManager.GetNpcDialogByID(id);
+        var NpcDialog = TableManager.GetNpcDialogByID(id, 0);
         if (NpcDialog == null) return;
         m_CacheDialog = NpcDialog;
 

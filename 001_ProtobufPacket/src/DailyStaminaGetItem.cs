@@ -89,7 +89,7 @@ public class DailyStaminaGetItem : MonoBehaviour
                 m_IsSendPacket = false;
 
                 StartCoroutine(DelayShowGetedRoot());
-                Tab_Sounds tabSound = TableManager.GetSoundsByID(PlaySoundId);
+                Tab_Sounds tabSound = TableManager.GetSoundsByID(PlaySoundId, 0);
                 if (tabSound != null)
                 {
                     GameManager.SoundManager.PlaySoundEffect(tabSound.Id, tabSound.FadeOutTime);

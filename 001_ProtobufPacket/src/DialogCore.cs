@@ -966,7 +966,7 @@ public class DialogCore
         // which shows its own notice.
         int towLevel = instance.MyProtoYard.Level + 1;
 
-        Tab_HouseLevel nextTowLeveLTab = TableManager.GetHouseLevelByID(towLevel);
+        Tab_HouseLevel nextTowLeveLTab = TableManager.GetHouseLevelByID(towLevel, 0);
 
         // A missing row for the next level means the house is at its cap, so nothing opens.
         if (nextTowLeveLTab == null)

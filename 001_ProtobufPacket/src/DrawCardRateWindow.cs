@@ -20,7 +20,7 @@ internal class DrawCardRateItem : MonoBehaviour
         if (cardID == -1)
             return;
 
-        Tab_Card cardData = TableManager.GetCardByID(cardID);
+        Tab_Card cardData = TableManager.GetCardByID(cardID, 0);
         if (cardData == null)
         {
             return;

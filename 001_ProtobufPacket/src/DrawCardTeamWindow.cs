@@ -61,7 +61,7 @@ public class DrawCardTeamCardItem : MonoBehaviour
         Tab_CharModel tabCharModel = TableManager.GetCharModelByID(card.GetCharModelId(), 0);
         if (tabCharModel == null) { return; }
 
-        Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseId());
+        Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseId(), 0);
         if (tabRoleBaseAttr == null) { return; }
         //卡牌图片
         AssetManager.SetTexture(m_CardTexture, tabCharModel.Painting);
@@ -126,7 +126,7 @@ public class DrawCardTeamCardItem : MonoBehaviour
         Tab_Card tabCard =  TableManager.GetCardByID(member.GetCard.CardId , 0);
         if (tabCard == null) { return; }
 
-		Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0));
+		Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0), 0);
 		if (tabRoleBaseAttr == null)
 			return;
 		//卡牌模型

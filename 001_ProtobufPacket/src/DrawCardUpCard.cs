@@ -19,7 +19,7 @@ public class DrawCardUpCard : MonoBehaviour
         Card card = new Card(cardId);
         m_quality.spriteName = CardTool.GetCardRareIconName(card.GetRare());
         m_name.text = card.GetName();
-        var dic = Games.Table.TableManager.GetCharModelByID(card.GetCharModelId());
+        var dic = Games.Table.TableManager.GetCharModelByID(card.GetCharModelId(), 0);
         if (dic != null)
         {
             AssetManager.SetTexture(m_photo, dic.Painting);

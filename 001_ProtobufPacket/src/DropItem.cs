@@ -85,7 +85,7 @@ public class DropItem : MonoBehaviour
         }
         else if(drop.DropType == 1)
         {
-            Tab_RoguelikeEquip tab = TableManager.GetRoguelikeEquipByID(drop.DropValue);
+            Tab_RoguelikeEquip tab = TableManager.GetRoguelikeEquipByID(drop.DropValue, 0);
             if(tab == null)
             {
                 return false;
@@ -236,7 +236,7 @@ public class DropItem : MonoBehaviour
             return -1;
         if (item.Color == -1)
         {
-            Tab_Card tableItem = TableManager.GetCardByID(item.DataID);
+            Tab_Card tableItem = TableManager.GetCardByID(item.DataID, 0);
             if (null != tableItem)
                 item.Color = (int)CardTool.GetColorByRare(tableItem.Rare);
         }

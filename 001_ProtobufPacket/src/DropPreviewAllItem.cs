@@ -41,7 +41,7 @@ public class DropPreviewAllItem : MonoBehaviour
         }
         else
         {
-            var dropPreview = Games.Table.TableManager.GetDropPreviewByID(info.dropPreviewId);
+            var dropPreview = Games.Table.TableManager.GetDropPreviewByID(info.dropPreviewId, 0);
             if (dropPreview == null)
                 return;
 

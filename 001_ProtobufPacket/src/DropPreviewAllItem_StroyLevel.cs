@@ -47,14 +47,14 @@ public class DropPreviewAllItem_StroyLevel : MonoBehaviour
         {
             int _levelId = (diff == 0) ? chapter.levels[dropItemIndex].NormalID : chapter.levels[dropItemIndex].HardID;
 
-            Games.Table.Tab_StoryLevelSub _storyLevelSub = Games.Table.TableManager.GetStoryLevelSubByID(_levelId);
+            Games.Table.Tab_StoryLevelSub _storyLevelSub = Games.Table.TableManager.GetStoryLevelSubByID(_levelId, 0);
             if (_storyLevelSub == null)
             {
                 m_LevelDropItems[dropItemIndex].gameObject.SetActive(false);
                 continue;
             }
 
-            Games.Table.Tab_DropPreview _dropPreview = Games.Table.TableManager.GetDropPreviewByID(_storyLevelSub.DropPreviewID);
+            Games.Table.Tab_DropPreview _dropPreview = Games.Table.TableManager.GetDropPreviewByID(_storyLevelSub.DropPreviewID, 0);
             int _prizeIconId = -1;
             for (int j = 0; j < _dropPreview.getDropPreviewCount(); j++)
             {
@@ -64,7 +64,7 @@ public class DropPreviewAllItem_StroyLevel : MonoBehaviour
                     continue;
                 }
 
-                Games.Table.Tab_Item _item = Games.Table.TableManager.GetItemByID(_dropPreviewId);
+                Games.Table.Tab_Item _item = Games.Table.TableManager.GetItemByID(_dropPreviewId, 0);
                 if (_item == null)
                 {
                     continue;
@@ -98,7 +98,7 @@ public class DropPreviewAllItem_StroyLevel : MonoBehaviour
         m_LevelDropGrid.Reposition();
 
 
-        Games.Table.Tab_StoryLevelCardDrop _storyLevelCardDrop = Games.Table.TableManager.GetStoryLevelCardDropByID(chapterId);
+        Games.Table.Tab_StoryLevelCardDrop _storyLevelCardDrop = Games.Table.TableManager.GetStoryLevelCardDropByID(chapterId, 0);
         int cardDropId = -1;
         int cardDropId2 = -1;
         if(_storyLevelCardDrop != null)

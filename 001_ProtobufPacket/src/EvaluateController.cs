@@ -368,7 +368,7 @@ public class EvaluateController : CardlinkSenderBase
         if (null == card)
             return;
 
-        Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0));
+        Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0), 0);
         if (null != roleBase)
         {
             Name.text = roleBase.Name;
@@ -557,7 +557,7 @@ public class EvaluateController : CardlinkSenderBase
 
     public void OnClickDubbing()
     {
-        Tab_CardExtend ce = TableManager.GetCardExtendByID(CardTool.GetCardDefaultExtendId(CardId));
+        Tab_CardExtend ce = TableManager.GetCardExtendByID(CardTool.GetCardDefaultExtendId(CardId), 0);
         if (ce == null)
         {
             return;

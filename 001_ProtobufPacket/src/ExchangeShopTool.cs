@@ -27,7 +27,7 @@ public class ExchangeShopTool
         // Returns the begin dates followed by EndDate. Reading stops at the first begin date that
         // is not increasing or is not before EndDate. A missing shop gives an empty list.
         List<int> stages = new List<int>();
-        Tab_ExchangeShop shopRow = TableManager.GetExchangeShopByID(nShopId);
+        Tab_ExchangeShop shopRow = TableManager.GetExchangeShopByID(nShopId, 0);
         if (shopRow == null)
         {
             return stages;
@@ -66,7 +66,7 @@ public class ExchangeShopTool
 
     public static int GetCurStage(int nShopId, DateTime curTime)
     {
-        Tab_ExchangeShop shopRow = TableManager.GetExchangeShopByID(nShopId);
+        Tab_ExchangeShop shopRow = TableManager.GetExchangeShopByID(nShopId, 0);
         if (shopRow == null)
         {
             return -1;
@@ -97,7 +97,7 @@ public class ExchangeShopTool
 
     public static int CalCanExchangeNum(int nCommodityId)
     {
-        Tab_ExchangeShopItem commodity = TableManager.GetExchangeShopItemByID(nCommodityId);
+        Tab_ExchangeShopItem commodity = TableManager.GetExchangeShopItemByID(nCommodityId, 0);
         if (commodity == null)
         {
             return 0;
@@ -140,7 +140,7 @@ public class ExchangeShopTool
         {
             return false;
         }
-        Tab_ExchangeShopItem commodity = TableManager.GetExchangeShopItemByID(nCommodityId);
+        Tab_ExchangeShopItem commodity = TableManager.GetExchangeShopItemByID(nCommodityId, 0);
         if (commodity == null)
         {
             return false;

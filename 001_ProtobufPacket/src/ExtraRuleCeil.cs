@@ -36,12 +36,12 @@ public class ExtraRuleCeil
 
     public bool Init(int nOpenId, int nRuleId, DateTime curTime)
     {
-        AwardExtraOpenTb = TableManager.GetAwardExtraOpenByID(nOpenId);
+        AwardExtraOpenTb = TableManager.GetAwardExtraOpenByID(nOpenId, 0);
         if(AwardExtraOpenTb == null)
         {
             return false;
         }
-        AwardExtraRuleTb = TableManager.GetAwardExtraRuleByID(nRuleId);
+        AwardExtraRuleTb = TableManager.GetAwardExtraRuleByID(nRuleId, 0);
         if(AwardExtraRuleTb == null)
         {
             return false;
@@ -89,7 +89,7 @@ public class ExtraRuleCeil
         {
             return false;
         }
-        Tab_AwardExtraRule ruleRow = TableManager.GetAwardExtraRuleByID(RuleId);
+        Tab_AwardExtraRule ruleRow = TableManager.GetAwardExtraRuleByID(RuleId, 0);
         if (ruleRow == null)
         {
             return false;

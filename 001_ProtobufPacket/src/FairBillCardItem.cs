@@ -16,15 +16,15 @@ public class FairBillCardItem : MonoBehaviour
     {
         // If any table lookup fails, the method returns before anything is set, so the old icon,
         // position and effect are kept.
-        Games.Table.Tab_Card tabCard = Games.Table.TableManager.GetCardByID(nCardId);
+        Games.Table.Tab_Card tabCard = Games.Table.TableManager.GetCardByID(nCardId, 0);
         if (null == tabCard)
             return;
 
-        Games.Table.Tab_RoleBaseAttr tabRole = Games.Table.TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0));
+        Games.Table.Tab_RoleBaseAttr tabRole = Games.Table.TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0), 0);
         if (null == tabRole)
             return;
 
-        Games.Table.Tab_CharModel tabModel = Games.Table.TableManager.GetCharModelByID(tabRole.CharModelID);
+        Games.Table.Tab_CharModel tabModel = Games.Table.TableManager.GetCharModelByID(tabRole.CharModelID, 0);
         if (null == tabModel)
             return;
 

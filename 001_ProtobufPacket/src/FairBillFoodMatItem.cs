@@ -10,7 +10,7 @@ public class FairBillFoodMatItem : MonoBehaviour
 
     public void Init(int nMaterialId)
     {
-        Games.Table.Tab_FairMaterial tabMat = Games.Table.TableManager.GetFairMaterialByID(nMaterialId);
+        Games.Table.Tab_FairMaterial tabMat = Games.Table.TableManager.GetFairMaterialByID(nMaterialId, 0);
         if (null == tabMat)
             return;
 

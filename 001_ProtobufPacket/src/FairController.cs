@@ -409,7 +409,7 @@ public class FairController : MonoBehaviour
 	{
 		InvokeRepeating("UpdateRemainTime", m_RemainTimeRate, m_RemainTimeRate);
 		
-		Games.Table.Tab_Sounds tMusic = Games.Table.TableManager.GetSoundsByID(9090);
+		Games.Table.Tab_Sounds tMusic = Games.Table.TableManager.GetSoundsByID(9090, 0);
 		if(tMusic != null)
 		{
 		    GameManager.SoundManager.PlayBGMusic(tMusic.Id, tMusic.FadeOutTime, tMusic.FadeInTime);
@@ -757,7 +757,7 @@ public class FairController : MonoBehaviour
 		// m_Combo.
 		int nScore = GetCurBillScore(out nFairLevel, nGMFairLevel);
 		
-		Tab_FairLevel tLevel = TableManager.GetFairLevelByID(nFairLevel);
+		Tab_FairLevel tLevel = TableManager.GetFairLevelByID(nFairLevel, 0);
 		if(tLevel == null)
 		{
 			return;
@@ -1181,7 +1181,7 @@ public class FairController : MonoBehaviour
 		    yield break;
 		}
 		
-		Games.Table.Tab_Sounds tSound = Games.Table.TableManager.GetSoundsByID(m_EnterBGMSoundId);
+		Games.Table.Tab_Sounds tSound = Games.Table.TableManager.GetSoundsByID(m_EnterBGMSoundId, 0);
 		if(tSound != null)
 		{
 		    GameManager.SoundManager.PlayBGMusic(tSound.Id, tSound.FadeOutTime, tSound.FadeInTime);
@@ -1350,7 +1350,7 @@ public class FairController : MonoBehaviour
 	/// </param>
 	public void GMSetMagicCount(int nMagicId, int nCount)
 	{
-		Tab_FairMagic tMagic = TableManager.GetFairMagicByID(nMagicId);
+		Tab_FairMagic tMagic = TableManager.GetFairMagicByID(nMagicId, 0);
 		if(tMagic == null || nCount < 0)
 		{
 			return;

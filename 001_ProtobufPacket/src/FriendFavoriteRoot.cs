@@ -214,7 +214,7 @@ public class FriendFavoriteRoot : MonoBehaviour {
                                 if (i == Relation.selfCardIndex)
                                 {
                                     doubleFlag = Relation.selfCard == Relation.theCard;
-                                    tab = TableManager.GetFriendSupperzzleAwardByID(Relation.supperzzleAward);
+                                    tab = TableManager.GetFriendSupperzzleAwardByID(Relation.supperzzleAward, 0);
                                 }
                                 else {                                    
                                     int index = Random.Range(0, supperzzle.Count);
@@ -223,10 +223,10 @@ public class FriendFavoriteRoot : MonoBehaviour {
 
                                 if (doubleFlag)
                                 {
-                                    var card = TableManager.GetCardByID((int)Relation.selfCard);
+                                    var card = TableManager.GetCardByID((int)Relation.selfCard, 0);
                                     if (card != null)
                                     {
-                                        var attr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0));
+                                        var attr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseIDStepbyIndex(0), 0);
                                         if (attr != null)
                                         {
                                             AwardedSupperzzleLable.text = StrDictionary.GetClientDictionaryString("#{11286}", Relation.Name, attr.Name);
@@ -320,7 +320,7 @@ public class FriendFavoriteRoot : MonoBehaviour {
             return;
         if (Relation.favoriteAward.Contains(index))
             return;
-        var info = TableManager.GetFriendFavoriteAwardByID(index);
+        var info = TableManager.GetFriendFavoriteAwardByID(index, 0);
         if (info == null)
             return;
         if (info.Num <= Relation.favoriteNum)

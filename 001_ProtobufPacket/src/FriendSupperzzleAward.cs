@@ -33,7 +33,7 @@ public class FriendSupperzzleAward : MonoBehaviour {
 
         if (tab == null || DropPreviewItems.Length <= index)
             return;
-        var up = TableManager.GetDropPreviewByID(tab.DropPreviewId);
+        var up = TableManager.GetDropPreviewByID(tab.DropPreviewId, 0);
         if (up != null) {
             var tempItem = DropPreviewItems[index];
             tempItem.gameObject.SetActive(true);

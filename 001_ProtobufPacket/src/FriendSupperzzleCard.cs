@@ -27,12 +27,12 @@ public class FriendSupperzzleCard : MonoBehaviour {
     /// give an empty string.
     /// </summary>
     public string GetHeadIcon(int cardId) {
-        var card = TableManager.GetCardByID((int)cardId);
+        var card = TableManager.GetCardByID((int)cardId, 0);
         if(card == null) {
             return string.Empty;
         }
 
-        var skin = TableManager.GetCardSkinDataByID(card.DefaultSkin);
+        var skin = TableManager.GetCardSkinDataByID(card.DefaultSkin, 0);
         if(skin != null) {
             return skin.Icon;
         }

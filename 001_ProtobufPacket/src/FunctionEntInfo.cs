@@ -241,7 +241,7 @@ public class FunctionEntInfo
         int level = GameManager.PlayerDataPool.TowerData.GetTowerLastPassLevel(issueNumber);
         // The current issue number is reduced modulo 100 to pick the tower table row, so issues 3
         // and 103 read the same row.
-        Tab_TowerCopyScene tabCopyScene = TableManager.GetTowerCopySceneByID(issueNumber % 100);
+        Tab_TowerCopyScene tabCopyScene = TableManager.GetTowerCopySceneByID(issueNumber % 100, 0);
         if ((null == tabCopyScene))
         {
             return;
@@ -262,13 +262,13 @@ public class FunctionEntInfo
         // The level is capped at TotalLevel - 1 so the index stays inside the filled part of the
         // scene id list; if TotalLevel is 0 the index becomes -1.
         var passLevel = Math.Min(level, TotalLevel - 1);
-        Tab_TowerCopySceneSub tableTowerSub = TableManager.GetTowerCopySceneSubByID(tabCopyScene.GetTowerCopySceneIdbyIndex(passLevel));
+        Tab_TowerCopySceneSub tableTowerSub = TableManager.GetTowerCopySceneSubByID(tabCopyScene.GetTowerCopySceneIdbyIndex(passLevel), 0);
         if (null == tableTowerSub)
         {
             return;
         }
 
-        Tab_CopyScene tableCopyScene = TableManager.GetCopySceneByID(tableTowerSub.GetCopyScenebyIndex(0));
+        Tab_CopyScene tableCopyScene = TableManager.GetCopySceneByID(tableTowerSub.GetCopyScenebyIndex(0), 0);
         if (null == tableCopyScene)
         {
             return;
@@ -276,7 +276,7 @@ public class FunctionEntInfo
         
         // First-clear rewards come before the scene's normal drop preview; duplicates across the
         // two are kept.
-        Tab_DropPreview previewTable = TableManager.GetDropPreviewByID(tableTowerSub.GetFirstDropPreviewIdbyIndex(0));
+        Tab_DropPreview previewTable = TableManager.GetDropPreviewByID(tableTowerSub.GetFirstDropPreviewIdbyIndex(0), 0);
         int iCount = 0;
         if (null != previewTable)
         {
@@ -290,7 +290,7 @@ public class FunctionEntInfo
             }
         }
 
-        Tab_DropPreview previewTable2 = TableManager.GetDropPreviewByID(tableCopyScene.DropPreviewId);
+        Tab_DropPreview previewTable2 = TableManager.GetDropPreviewByID(tableCopyScene.DropPreviewId, 0);
         if (null != previewTable2)
         {
             iCount = previewTable2.getDropPreviewCount();
@@ -326,13 +326,13 @@ public class FunctionEntInfo
         entInfo.m_isOpen = true;
 
         // Reward preview comes from week award row 1.
-        Tab_AsyncPVPWeekAward award = TableManager.GetAsyncPVPWeekAwardByID(1);
+        Tab_AsyncPVPWeekAward award = TableManager.GetAsyncPVPWeekAwardByID(1, 0);
         if (null == award)
         {
             return;
         }
 
-        Tab_DropPreview preview = TableManager.GetDropPreviewByID(award.DropPreviewId);
+        Tab_DropPreview preview = TableManager.GetDropPreviewByID(award.DropPreviewId, 0);
         if (null != preview)
         {
             for (int i = 0, len = preview.getDropPreviewCount(); i < len; ++i)
@@ -999,12 +999,12 @@ public class FunctionEntInfo
         unlock &= TutorialManager.IsFunctionUnlock(34);
         if (!unlock)
         {
-            Tab_FunctionUnlock unlockTable = TableManager.GetFunctionUnlockByID(39);
+            Tab_FunctionUnlock unlockTable = TableManager.GetFunctionUnlockByID(39, 0);
             if (null == unlockTable)
             {
                 return;
             }
-            Tab_FunctionUnlock openTable = TableManager.GetFunctionUnlockByID(34);
+            Tab_FunctionUnlock openTable = TableManager.GetFunctionUnlockByID(34, 0);
             if (null == openTable)
             {
                 return;

@@ -13,7 +13,7 @@ public class GC_FIN_STORY_Handler
 
         GameManager.PlayerDataPool.StoryState = (int)GameManager.ScriptState.End;
 
-        Games.Table.Tab_StoryLine storyLine = Games.Table.TableManager.GetStoryLineByID(packet.line);
+        Games.Table.Tab_StoryLine storyLine = Games.Table.TableManager.GetStoryLineByID(packet.line, 0);
         if (storyLine == null)
             return;
 

@@ -40,7 +40,7 @@ public class GC_FUNCTION_UNLOCK_EFFECT_Handler
 
         if (GameManager.CurScene != null && GameManager.CurScene.IsStoryCsScene())
         {
-            Games.Table.Tab_FunctionUnlock tabFunctionUnlock = Games.Table.TableManager.GetFunctionUnlockByID(packet.FunctionId);
+            Games.Table.Tab_FunctionUnlock tabFunctionUnlock = Games.Table.TableManager.GetFunctionUnlockByID(packet.FunctionId, 0);
 
             // In story scenes only unlocks with entry type 1 refresh the NPCs.
             if (tabFunctionUnlock != null && tabFunctionUnlock.EntryType == 1)

@@ -377,7 +377,7 @@ public class GVGInterface
     {
         // The battle table is keyed by the numeric DayOfWeek, with Sunday as 0; -1 means there is
         // no map for that day.
-        Tab_GuildBattle tabGVG = TableManager.GetGuildBattleByID((int)wDay);
+        Tab_GuildBattle tabGVG = TableManager.GetGuildBattleByID((int)wDay, 0);
         if (tabGVG == null)
         {
             return -1;
@@ -613,7 +613,7 @@ public class GVGInterface
     public static bool IsCardCanUse(ulong card)
     {
         DateTime curTime = Games.Utils.GetServerDateTime();
-        Tab_GuildBattle tabGuild = TableManager.GetGuildBattleByID((int)curTime.DayOfWeek);
+        Tab_GuildBattle tabGuild = TableManager.GetGuildBattleByID((int)curTime.DayOfWeek, 0);
         if (tabGuild == null)
         {
             // Cards can be used when there is no table row for today or the battle type is not

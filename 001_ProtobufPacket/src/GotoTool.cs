@@ -14,7 +14,7 @@ public class GotoTool
     /// </summary>
     public static void Goto(int nGotoId)
     {
-        Tab_GoTo goToId = TableManager.GetGoToByID(nGotoId);
+        Tab_GoTo goToId = TableManager.GetGoToByID(nGotoId, 0);
         if (goToId == null)
         {
             return;

@@ -268,7 +268,7 @@ public class GuildRoomScene : RealTimeScene
 
         if (null != GameManager.EnvManager)
         {
-            Tab_SceneClass clsTab = TableManager.GetSceneClassByID(GameManager.RunningScene);
+            Tab_SceneClass clsTab = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
 
             if (null == clsTab)
             {
@@ -523,7 +523,7 @@ public class GuildRoomScene : RealTimeScene
                 continue;
             }
 
-            Tab_GuildTreasurePos pos = TableManager.GetGuildTreasurePosByID(treasure.PosID);
+            Tab_GuildTreasurePos pos = TableManager.GetGuildTreasurePosByID(treasure.PosID, 0);
 
             if (pos == null)
             {
@@ -582,7 +582,7 @@ public class GuildRoomScene : RealTimeScene
             return;
         }
 
-        Tab_GuildTreasurePos pos = TableManager.GetGuildTreasurePosByID(treasure.PosID);
+        Tab_GuildTreasurePos pos = TableManager.GetGuildTreasurePosByID(treasure.PosID, 0);
 
         if (pos == null)
         {
@@ -725,7 +725,7 @@ public class GuildRoomScene : RealTimeScene
 
     public void CreateGuildTreasureNpc(ETreasureBoxEvent type, int tableID, ulong treasureSeq)
     {
-        Tab_GuildTreasureBoxEvent treasureEvent = TableManager.GetGuildTreasureBoxEventByID(tableID);
+        Tab_GuildTreasureBoxEvent treasureEvent = TableManager.GetGuildTreasureBoxEventByID(tableID, 0);
 
         if (treasureEvent == null)
         {
@@ -840,7 +840,7 @@ public class GuildRoomScene : RealTimeScene
                 // for a later frame.
                 _treasureEventNpcDic.Remove(item.Key);
 
-                Tab_GuildTreasureBoxEvent boxEvent = TableManager.GetGuildTreasureBoxEventByID(item.Key);
+                Tab_GuildTreasureBoxEvent boxEvent = TableManager.GetGuildTreasureBoxEventByID(item.Key, 0);
 
                 if (boxEvent == null)
                 {

@@ -62,7 +62,7 @@ public class GuildStoreActivateWin : MonoBehaviour
         if (null == tab) return;
         mTab = tab;
 
-        mTabItem = TableManager.GetItemByID(mTab.ItemId);
+        mTabItem = TableManager.GetItemByID(mTab.ItemId, 0);
         if (null == mTabItem) return;
         gameObject.SetActive(true);
 
@@ -123,7 +123,7 @@ public class GuildStoreActivateWin : MonoBehaviour
         GameManager.CDManager.SetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.GUILD_SHOP_OP, 1.0f);
 
         string goodDesc = string.Empty;
-        Games.Table.Tab_Item tabItem = TableManager.GetItemByID(mTab.ItemId);
+        Games.Table.Tab_Item tabItem = TableManager.GetItemByID(mTab.ItemId, 0);
         if (null == tabItem) return;
         if (1 == mTab.ItemNum)
         {

@@ -58,7 +58,7 @@ public class GuildStoreItem : MonoBehaviour
 
         mSoldOut.SetActive(0 == leftCount);
 
-        Tab_Item tabItem = TableManager.GetItemByID(mTab.ItemId);
+        Tab_Item tabItem = TableManager.GetItemByID(mTab.ItemId, 0);
         if (null == tabItem) return;
         mRare.spriteName = Utils.GetColorIcon(tabItem.Color);
         AssetManager.SetSprite(mIcon, tabItem.Atlas, tabItem.Icon);

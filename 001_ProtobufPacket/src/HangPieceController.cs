@@ -542,7 +542,7 @@ public class HangPieceBag
 
         for (int i = 0; i < m_HangPieceList.Count; i++)
         {
-            Tab_HangPiece hangpiece = TableManager.GetHangPieceByID(m_HangPieceList[i].HangPieceId);
+            Tab_HangPiece hangpiece = TableManager.GetHangPieceByID(m_HangPieceList[i].HangPieceId, 0);
             if (hangpiece == null)
                 continue;
 
@@ -1192,7 +1192,7 @@ public class HangPieceTools
     
     public static int GetAvatarMondelId(int nTabId,int nHeroId)
     {
-        Tab_HangPiece pCfg = TableManager.GetHangPieceByID(nTabId);
+        Tab_HangPiece pCfg = TableManager.GetHangPieceByID(nTabId, 0);
         if (pCfg == null)
             return -1;
 
@@ -1207,7 +1207,7 @@ public class HangPieceTools
 
     public static int GetAvatarModelRotation(int nTabId, int nHeroId)
     {
-        Tab_HangPiece pCfg = TableManager.GetHangPieceByID(nTabId);
+        Tab_HangPiece pCfg = TableManager.GetHangPieceByID(nTabId, 0);
         if (pCfg == null)
             return 0;
 

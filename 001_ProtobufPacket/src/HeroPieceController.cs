@@ -47,7 +47,7 @@ public class HeroPieceController : MonoBehaviour {
 
         for(int i = 0; i < m_hero.Piece.Count; ++i)
         {
-            Tab_HeroPiece heroPiece = TableManager.GetHeroPieceByID(m_hero.Piece[i]);
+            Tab_HeroPiece heroPiece = TableManager.GetHeroPieceByID(m_hero.Piece[i], 0);
             if (heroPiece == null)
             {
                 continue;

@@ -43,13 +43,13 @@ public class HeroSkillItem : MonoBehaviour
     /// </summary>
     public void InitSkill(int nSkillId, int nLevel,int nSkillIdx,int nHeroId)
     {
-        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId);
+        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId, 0);
         if (skillEx == null)
         {
             return;
         }
 
-        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
         if (skillBase == null)
         {
             return;

@@ -80,7 +80,7 @@ public class IntimacyBuyController : MonoBehaviour
 
     public void Init()
     {
-        Games.Table.Tab_Item itemdata = Games.Table.TableManager.GetItemByID(m_ItemId);
+        Games.Table.Tab_Item itemdata = Games.Table.TableManager.GetItemByID(m_ItemId, 0);
         if (itemdata == null)
             return;
 
@@ -106,7 +106,7 @@ public class IntimacyBuyController : MonoBehaviour
 
     Games.Table.Tab_CardIntimacyGiftItem GetTabGiftItem()
     {
-        return Games.Table.TableManager.GetCardIntimacyGiftItemByID(m_ItemId);
+        return Games.Table.TableManager.GetCardIntimacyGiftItemByID(m_ItemId, 0);
     }
 
     void UpdatePrice()

@@ -41,7 +41,7 @@ public class IntimacyLegend : UIControllerBase<IntimacyLegend> {
         m_Card = nCard;
         Tab_CardExtend tExt = m_Card.GetTable_CardExtend();
         if (tExt == null) return;
-        Tab_CardStory tStory = TableManager.GetCardStoryByID(m_Card.CardId);
+        Tab_CardStory tStory = TableManager.GetCardStoryByID(m_Card.CardId, 0);
         if (tStory == null) return;
         // The panel is shown only when both the extension and story rows exist for the card.
         gameObject.SetActive(true);

@@ -91,7 +91,7 @@ public class Intimacy
         {
             // Check Special 2.All Up
             if (m_Card == null) return false;
-            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(m_Card.CardId);
+            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(m_Card.CardId, 0);
             if(tAward != null && tAward.SpecialTitle == titleID)
             {
                 return IntimacyTools.IsUnLockAll(m_Card);
@@ -130,7 +130,7 @@ public class Intimacy
         if(IntimacyTools.IsUnLockAll(m_Card))
         {
             // Check Special 2.All Up
-            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(m_Card.CardId);
+            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(m_Card.CardId, 0);
             if (tAward != null && !PlayerPreferenceData.IsClickCardIntimacyTitle(m_Card.Guid, tAward.SpecialTitle))
             {
                 return true;
@@ -176,22 +176,22 @@ public class IntimacyTools
         if (tAward == null) return null;
         // Award slots are zero-based while levels start at 1, so level 1 reads slot 0.
         int awardId = tAward.GetAwardIdbyIndex(level-1);
-        return TableManager.GetCardIntimacyAwardIDByID(awardId);
+        return TableManager.GetCardIntimacyAwardIDByID(awardId, 0);
     }
 
     public static Tab_CardIntimacyAward GetTabAward(int cardId)
     {
         if (cardId == -1) return null;
-        return TableManager.GetCardIntimacyAwardByID(cardId);
+        return TableManager.GetCardIntimacyAwardByID(cardId, 0);
     }
 
     public static string GetIntimacyTitleName(int nCardID, int titleID)
     {
         // Interface For IntimacyTab
         if (nCardID == -1) return string.Empty;
-        Tab_Card tCard = TableManager.GetCardByID(nCardID);
+        Tab_Card tCard = TableManager.GetCardByID(nCardID, 0);
         if (tCard == null) return string.Empty;
-        Tab_CardIntimacyTitle tTitle = TableManager.GetCardIntimacyTitleByID(titleID);
+        Tab_CardIntimacyTitle tTitle = TableManager.GetCardIntimacyTitleByID(titleID, 0);
         if (tTitle != null)
         {
             // Sex 1 picks the male name and 2 the female name; any other value falls through to
@@ -206,7 +206,7 @@ public class IntimacyTools
             }
         }
         // Check Special 2.All Up
-        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(nCardID);
+        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(nCardID, 0);
         if (tAward != null)
         {
             return tAward.SpecialTitleName;
@@ -310,13 +310,13 @@ public class IntimacyTools
         // Level 6 and above also lists the special title ahead of the regular ones.
         if (intimacyLevel >= 6)
         {
-            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(card);
+            Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(card, 0);
             if (tAward != null)
             {
                 all.Add(tAward.SpecialTitleName);
             }
         }
-        Tab_Card tCard = TableManager.GetCardByID(card);
+        Tab_Card tCard = TableManager.GetCardByID(card, 0);
         if (tCard == null)
         {
             return all;
@@ -336,13 +336,13 @@ public class IntimacyTools
     public static System.Collections.Generic.List<string> GetAwardTips(int cardId, int intimacyLevel, Card  card)
     {
         System.Collections.Generic.List<string> all = new System.Collections.Generic.List<string>();
-        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(cardId);
+        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(cardId, 0);
         if (tAward == null)
         {
             return all;
         }
 
-        Tab_CardIntimacyAwardID tAwardId = TableManager.GetCardIntimacyAwardIDByID(tAward.GetAwardIdbyIndex(intimacyLevel - 1));
+        Tab_CardIntimacyAwardID tAwardId = TableManager.GetCardIntimacyAwardIDByID(tAward.GetAwardIdbyIndex(intimacyLevel - 1), 0);
         if (tAwardId == null)
         {
             return all;
@@ -365,13 +365,13 @@ public class IntimacyTools
     public static System.Collections.Generic.List<string> GetItemAwardTips(int cardId, int intimacyLevel, Card card)
     {
         System.Collections.Generic.List<string> all = new System.Collections.Generic.List<string>();
-        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(cardId);
+        Tab_CardIntimacyAward tAward = TableManager.GetCardIntimacyAwardByID(cardId, 0);
         if (tAward == null)
         {
             return all;
         }
 
-        Tab_CardIntimacyAwardID tAwardId = TableManager.GetCardIntimacyAwardIDByID(tAward.GetAwardIdbyIndex(intimacyLevel - 1));
+        Tab_CardIntimacyAwardID tAwardId = TableManager.GetCardIntimacyAwardIDByID(tAward.GetAwardIdbyIndex(intimacyLevel - 1), 0);
         if (tAwardId == null)
         {
             return all;
@@ -393,7 +393,7 @@ public class IntimacyTools
         if (card == null) return results;
         Tab_CardExtend tCard = card.GetTable_CardExtend();
         if (tCard == null) return results;
-        Tab_CardIntimacySound tSound = TableManager.GetCardIntimacySoundByID(tCard.IntimacySoundID);
+        Tab_CardIntimacySound tSound = TableManager.GetCardIntimacySoundByID(tCard.IntimacySoundID, 0);
         if (tSound == null) return results;
 
         string result = tSound.GetIntroduceAnibyIndex(intimacyLevel-1);
@@ -410,7 +410,7 @@ public class IntimacyTools
         if (card == null) return results;
         Tab_CardExtend tCard = card.GetTable_CardExtend();
         if (tCard == null) return results;
-        Tab_CardIntimacySound tSound = TableManager.GetCardIntimacySoundByID(tCard.IntimacySoundID);
+        Tab_CardIntimacySound tSound = TableManager.GetCardIntimacySoundByID(tCard.IntimacySoundID, 0);
         if (tSound == null) return results;
         
         string result = string.Empty;

@@ -58,7 +58,7 @@ public class IntimacyTitle : UIControllerBase<IntimacyTitle>
 			}
 		}
 
-		Tab_CardIntimacyAward mTabAward = TableManager.GetCardIntimacyAwardByID (m_Card.CardId);
+		Tab_CardIntimacyAward mTabAward = TableManager.GetCardIntimacyAwardByID (m_Card.CardId, 0);
 		if (mTabAward != null)
 		{
 			// Added even if the card's award row has no special title, so that value enters the
@@ -140,7 +140,7 @@ public class IntimacyTitle : UIControllerBase<IntimacyTitle>
 
 		if (!m_Card.Intimacy.IsUnLockTitle (m_CurSelectTitle))
 		{
-			Tab_CardIntimacyTitle tmpTabTitleID = TableManager.GetCardIntimacyTitleByID(m_CurSelectTitle);
+			Tab_CardIntimacyTitle tmpTabTitleID = TableManager.GetCardIntimacyTitleByID(m_CurSelectTitle, 0);
 			if(tmpTabTitleID != null)
 			{
 				Utils.CenterNotice(StrDictionary.GetClientDictionaryString("#{7788}", tmpTabTitleID.UnLockLevel));

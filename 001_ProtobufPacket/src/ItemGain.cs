@@ -33,7 +33,7 @@ public class ItemGain
 
     public static string GetItemGainName(int itemid, int index)
     {
-        return GetItemGainName(TableManager.GetItemByID(itemid), index);
+        return GetItemGainName(TableManager.GetItemByID(itemid, 0), index);
     }
 
     public static string GetItemGainName(Item item, int index)
@@ -57,7 +57,7 @@ public class ItemGain
     //!! 注意此函数只负责显示文本，也就是说如果传入组id,则显示的是随机组名字
     public static string GetItemGainNameByGainId(int gainid)
     {
-        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid);//获取物品获得表指针
+        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid, 0);//获取物品获得表指针
         if (tGain == null)
         {
             return string.Empty;
@@ -67,7 +67,7 @@ public class ItemGain
 
     public static bool IsItemGainOpen(int itemid, int index)
     {
-        return IsItemGainOpen(TableManager.GetItemByID(itemid), index);
+        return IsItemGainOpen(TableManager.GetItemByID(itemid, 0), index);
     }
 
     public static bool IsItemGainOpen(Item item, int index)
@@ -94,7 +94,7 @@ public class ItemGain
     /// </summary>
     public static bool IsItemGainOpenByGainId(int gainid)
     {
-        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid);
+        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid, 0);
         if (tGain == null)
         {
             return false;
@@ -185,7 +185,7 @@ public class ItemGain
     //delOnItemGainJump：跳转后若此系统界面会关闭，外层需要关闭，比如背包界面。然后在这个里面关闭掉。
     public static void ItemGainJump(int itemid, int index, OnItemGainJump delOnItemGainJump = null, bool bUnifyNotice = false)
     {
-        ItemGainJump(TableManager.GetItemByID(itemid), index, delOnItemGainJump, bUnifyNotice);
+        ItemGainJump(TableManager.GetItemByID(itemid, 0), index, delOnItemGainJump, bUnifyNotice);
     }
 
     public static void ItemGainJump(Item item, int index, OnItemGainJump delOnItemGainJump = null, bool bUnifyNotice = false)
@@ -208,12 +208,12 @@ public class ItemGain
 
     public static void  QuartzSetGainJump(int setid, OnItemGainJump delOnItemGainJump = null, bool bUnifyNotice = false)
     {
-        Tab_QuartzSet tSet = TableManager.GetQuartzSetByID(setid);
+        Tab_QuartzSet tSet = TableManager.GetQuartzSetByID(setid, 0);
         if (tSet == null)
         {
             return;
         }
-        Tab_QuartzClass tClass = TableManager.GetQuartzClassByID(tSet.NeedClassId);
+        Tab_QuartzClass tClass = TableManager.GetQuartzClassByID(tSet.NeedClassId, 0);
         if (tClass == null)
         {
             return;
@@ -223,7 +223,7 @@ public class ItemGain
     //!!调用此函数必须判断written物品的信息关闭自己的打开窗口
     public static void ItemGainJumpByGainId(int gainid, OnItemGainJump delOnItemGainJump = null, bool bUnifyNotice = false)
     {
-        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid);
+        Tab_ItemGain tGain = TableManager.GetItemGainByID(gainid, 0);
         if (tGain == null)
         {
             return;
@@ -357,7 +357,7 @@ public class ItemGain
         //未开启副本或者需要初始化
         if (GameManager.PlayerDataPool.m_AwakenCopyScene.IsOpen(nCSBaseId) == false && GameManager.PlayerDataPool.m_AwakenCopyScene.IsCostOpen(nCSBaseId) == false)
         {
-            Tab_AwakenMatCopyScene tAwakenCS = TableManager.GetAwakenMatCopySceneByID(nCSBaseId);
+            Tab_AwakenMatCopyScene tAwakenCS = TableManager.GetAwakenMatCopySceneByID(nCSBaseId, 0);
             if (tAwakenCS == null)
             {
                 return;
@@ -524,7 +524,7 @@ public class ItemGain
         // callback is not run.
         if( GameManager.PlayerDataPool.SoulStarCopyScene.IsOpen( csid ) == false )
         {
-            Tab_SoulStarCopyScene tSoulSCS = TableManager.GetSoulStarCopySceneByID(csid);
+            Tab_SoulStarCopyScene tSoulSCS = TableManager.GetSoulStarCopySceneByID(csid, 0);
             if (tSoulSCS == null)
             {
                 return;
@@ -660,7 +660,7 @@ public class ItemGain
         }
         else
         {
-            Tab_SceneClass tInfo = TableManager.GetSceneClassByID(nsceneid);
+            Tab_SceneClass tInfo = TableManager.GetSceneClassByID(nsceneid, 0);
             if (tInfo == null)
             {
                 return;

@@ -70,7 +70,7 @@ public class LevelFund
             }
             else
             {
-                var tabLevel = Games.Table.TableManager.GetLevelFundByID(level);
+                var tabLevel = Games.Table.TableManager.GetLevelFundByID(level, 0);
                 if(tabLevel != null)
                 {
                     Utils.CenterNotice(Games.LogicManager.StrDictionary.GetClientDictionaryString("#{7186}", tabLevel.Level));//{0}级方可领取
@@ -112,7 +112,7 @@ public class LevelFund
         // user, or an unknown or out-of-range level, it returns true and lets the server decide.
         if(LoginData.user != null)
         {
-            var tabLevel = Games.Table.TableManager.GetLevelFundByID(level);
+            var tabLevel = Games.Table.TableManager.GetLevelFundByID(level, 0);
             if (tabLevel != null && level >= 0 && level < Level.Count)
             {
                 // The level argument is used both as the table id and as the index into Level.

@@ -33,7 +33,7 @@ public class LevelFundItem : MonoBehaviour {
 
         m_award.text = table.LowAwradCount.ToString();
         m_award2.text = StrDictionary.GetClientDictionaryString("#{10374}", table.HighAwardCount - table.LowAwradCount);
-        Tab_Item item = TableManager.GetItemByID(table.AwardID);
+        Tab_Item item = TableManager.GetItemByID(table.AwardID, 0);
         if (item != null)
         {
             m_awardIcon.spriteName = item.Icon;
@@ -62,7 +62,7 @@ public class LevelFundItem : MonoBehaviour {
         m_award2.gameObject.SetActive(false);
 
         m_award.text = table.LowAwradCount.ToString();
-        Tab_Item item = TableManager.GetItemByID(table.AwardID);
+        Tab_Item item = TableManager.GetItemByID(table.AwardID, 0);
         if (item != null)
         {
             m_awardIcon.spriteName = item.Icon;
@@ -89,7 +89,7 @@ public class LevelFundItem : MonoBehaviour {
         m_award2.gameObject.SetActive(false);
 
         m_award.text = table.HighAwardCount.ToString();
-        Tab_Item item = TableManager.GetItemByID(table.AwardID);
+        Tab_Item item = TableManager.GetItemByID(table.AwardID, 0);
         if (item != null)
         {
             m_awardIcon.spriteName = item.Icon;
@@ -130,7 +130,7 @@ public class LevelFundItem : MonoBehaviour {
         m_award2.gameObject.SetActive(false);
 
         m_award.text = table.LowAwradCount.ToString();
-        Tab_Item item = TableManager.GetItemByID(table.AwardID);
+        Tab_Item item = TableManager.GetItemByID(table.AwardID, 0);
         if (item != null)
         {
             m_awardIcon.spriteName = item.Icon;

@@ -98,7 +98,7 @@ public class LoadingController : MonoBehaviour
 
         if (bShow)
         {
-            var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID);
+            var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID, 0);
             if (null != sceneClass)
             {
                 nLoadingSoundID = sceneClass.LoadingSound;
@@ -187,14 +187,14 @@ public class LoadingController : MonoBehaviour
     /// </summary>
     bool IsSceneLoading(int nLoadSceneID)
     {
-        var loadSceneClass = TableManager.GetSceneClassByID(nLoadSceneID);
+        var loadSceneClass = TableManager.GetSceneClassByID(nLoadSceneID, 0);
         if (loadSceneClass == null)
         {
             return false;
         }
 
         var lastID = GameManager.LastLoadSceneID;
-        var lastSceneClass = TableManager.GetSceneClassByID(lastID);
+        var lastSceneClass = TableManager.GetSceneClassByID(lastID, 0);
         if (lastSceneClass == null)
         {
             return false;
@@ -241,7 +241,7 @@ public class LoadingController : MonoBehaviour
 
     bool IsARLoading(int nLoadSceneID)
     {
-        var loadSceneClass = TableManager.GetSceneClassByID(nLoadSceneID);
+        var loadSceneClass = TableManager.GetSceneClassByID(nLoadSceneID, 0);
         if (loadSceneClass == null)
         {
             return false;
@@ -427,7 +427,7 @@ public class LoadingController : MonoBehaviour
  
     void SetLoadingType(int nLoadSceneID)
     {
-        var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID);
+        var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID, 0);
         if (null == sceneClass)
         {
             return;
@@ -457,7 +457,7 @@ public class LoadingController : MonoBehaviour
 
     void AssignLoadLoading(int nLoadSceneID)
     {
-        var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID);
+        var sceneClass = TableManager.GetSceneClassByID(nLoadSceneID, 0);
         if (sceneClass == null)
         {
             return;
@@ -502,7 +502,7 @@ public class LoadingController : MonoBehaviour
                 break;
             }
         }
-        var loadingCardClass = TableManager.GetLoadingCardByID(iRandom);
+        var loadingCardClass = TableManager.GetLoadingCardByID(iRandom, 0);
         if (loadingCardClass == null)
         {
             return;
@@ -572,7 +572,7 @@ public class LoadingController : MonoBehaviour
 
         int iRandom = m_LoadingProgressIdList[Random.Range(0, m_LoadingProgressIdList.Count)];
 
-        Tab_LoadingProgress progressClass1 = TableManager.GetLoadingProgressByID(iRandom);
+        Tab_LoadingProgress progressClass1 = TableManager.GetLoadingProgressByID(iRandom, 0);
         if (null == progressClass1)
         {
             // An ID missing from the table leaves the sprite as it was.
@@ -657,7 +657,7 @@ public class LoadingController : MonoBehaviour
 
         int iRandom = m_LoadingTipIdList[Random.Range(0, m_LoadingTipIdList.Count)];
 
-        Tab_LoadingTips tipClass1 = TableManager.GetLoadingTipsByID(iRandom);
+        Tab_LoadingTips tipClass1 = TableManager.GetLoadingTipsByID(iRandom, 0);
         if (null == tipClass1)
         {
             // Fallback text when the drawn tip ID is missing from the table.

@@ -488,7 +488,7 @@ public class ScreenShootItem
 
     public Games.Table.Tab_ScreenShoot GetTab_ScreenShoot()
     {
-        Games.Table.Tab_ScreenShoot pShootPSItem = Games.Table.TableManager.GetScreenShootByID(m_ItemId);
+        Games.Table.Tab_ScreenShoot pShootPSItem = Games.Table.TableManager.GetScreenShootByID(m_ItemId, 0);
         return pShootPSItem;
     }
 

@@ -398,7 +398,7 @@ public class LuckyGiftController : UIControllerBase<LuckyGiftController>
         if(vecNear.Count > 0)
         {
             vecNear.Sort(LuckyGiftTool.GiftSort);
-            Tab_LuckyGift tab = TableManager.GetLuckyGiftByID(vecNear[0].luckyGiftTabId);
+            Tab_LuckyGift tab = TableManager.GetLuckyGiftByID(vecNear[0].luckyGiftTabId, 0);
             if (tab != null)
             {
                 int nTypeIndex = m_TabIds.FindIndex(ID => { return ID == tab.Type * 10 + (int)EGiftType.Nomal; });
@@ -521,7 +521,7 @@ public class LuckyGiftController : UIControllerBase<LuckyGiftController>
         // A non-numeric id leaves the sprite without an icon.
         if (int.TryParse(idStr, out nItemId))
         {
-            var itemInfo = TableManager.GetItemByID(nItemId);
+            var itemInfo = TableManager.GetItemByID(nItemId, 0);
             if (itemInfo != null)
             {
                 // 更新图标

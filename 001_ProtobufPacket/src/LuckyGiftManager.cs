@@ -62,7 +62,7 @@ public class LuckyGiftManager
             {
                 continue;
             }
-            var tab = TableManager.GetLuckyGiftByID(item.luckyGiftTabId);
+            var tab = TableManager.GetLuckyGiftByID(item.luckyGiftTabId, 0);
             if (tab == null)
             {
                 continue;

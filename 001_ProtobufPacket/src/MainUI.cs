@@ -171,7 +171,7 @@ public class MainUI : MonoBehaviour
         // UpdateTutorialOnShow can restore it when this screen is shown again.
         if (TutorialRoot.IsCurTutorialGroupStepMainUIBtn())
         {
-            Tab_TutorialGroup tTab_TutorialGroup = TableManager.GetTutorialGroupByID(TutorialRoot.GetCurTutorialId());
+            Tab_TutorialGroup tTab_TutorialGroup = TableManager.GetTutorialGroupByID(TutorialRoot.GetCurTutorialId(), 0);
             if (tTab_TutorialGroup != null)
             {
                 m_RecoverTutorialGroup = (TutorialGroup)tTab_TutorialGroup.GroupId;
@@ -724,7 +724,7 @@ public class MainUI : MonoBehaviour
             }
             else
             {
-                Tab_PreLock tabLock = TableManager.GetPreLockByID(GameManager.PlayerDataPool.CurPreAnimId);
+                Tab_PreLock tabLock = TableManager.GetPreLockByID(GameManager.PlayerDataPool.CurPreAnimId, 0);
                 if (tabLock == null)
                 {
                     // An id missing from the table leaves the button in whatever state it already
@@ -749,7 +749,7 @@ public class MainUI : MonoBehaviour
         }
         else
         {
-            Tab_PreLock tabLock = TableManager.GetPreLockByID(preId);
+            Tab_PreLock tabLock = TableManager.GetPreLockByID(preId, 0);
             if (tabLock == null)
             {
                 return;
@@ -795,7 +795,7 @@ public class MainUI : MonoBehaviour
         {
             return false;
         }
-        Tab_PreLock tabLock = TableManager.GetPreLockByID(preId);
+        Tab_PreLock tabLock = TableManager.GetPreLockByID(preId, 0);
         if (tabLock == null)
         {
             return false;

@@ -29,7 +29,7 @@ public class MeleeCardSkillItem : MonoBehaviour
 			return;
 		}
 		
-		Tab_SkillBase sBase = TableManager.GetSkillBaseByID(mSkillEx.BaseID);
+		Tab_SkillBase sBase = TableManager.GetSkillBaseByID(mSkillEx.BaseID, 0);
 		if (sBase == null) {
 			gameObject.SetActive(false);
 			return;

@@ -823,7 +823,7 @@ public class MeleeFulingDualController : UIControllerBase<MeleeFulingDualControl
             return;
         }
 
-        Tab_Card tableCard = TableManager.GetCardByID(card.CardId);
+        Tab_Card tableCard = TableManager.GetCardByID(card.CardId, 0);
         if (tableCard == null)
         {
             return;
@@ -835,11 +835,11 @@ public class MeleeFulingDualController : UIControllerBase<MeleeFulingDualControl
         // further.
         if (card.GetRoleBaseId() == -1)
         {
-            tableBaseAttr = TableManager.GetRoleBaseAttrByID(tableCard.GetRoleBaseIDStepbyIndex(0));
+            tableBaseAttr = TableManager.GetRoleBaseAttrByID(tableCard.GetRoleBaseIDStepbyIndex(0), 0);
         }
         else
         {
-            tableBaseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseId());
+            tableBaseAttr = TableManager.GetRoleBaseAttrByID(card.GetRoleBaseId(), 0);
         }
         if (tableBaseAttr == null)
         {
@@ -1916,12 +1916,12 @@ public class MeleeFulingDualController : UIControllerBase<MeleeFulingDualControl
         {
             return;
         }
-        Tab_SkillDesc desc = TableManager.GetSkillDescByID(tab.Id);
+        Tab_SkillDesc desc = TableManager.GetSkillDescByID(tab.Id, 0);
         if (desc == null)
         {
             return;
         }
-        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID);
+        Tab_SkillBase tabBase = TableManager.GetSkillBaseByID(tab.BaseID, 0);
         if (tabBase == null)
         {
             return;
@@ -1997,7 +1997,7 @@ public class MeleeFulingDualController : UIControllerBase<MeleeFulingDualControl
                 continue;
             }
 
-            Tab_SkillDesc synergyDesc = TableManager.GetSkillDescByID(synergyTab.Id);
+            Tab_SkillDesc synergyDesc = TableManager.GetSkillDescByID(synergyTab.Id, 0);
             if (synergyDesc == null)
             {
                 continue;
@@ -2928,7 +2928,7 @@ public class MeleeFulingDualController : UIControllerBase<MeleeFulingDualControl
         }
         // The card pool table is keyed by the Guid cast to int, so this works only when Guids fit
         // the table ids.
-        Tab_MeleeCardPool tab = TableManager.GetMeleeCardPoolByID((int)mCurSelCard);
+        Tab_MeleeCardPool tab = TableManager.GetMeleeCardPoolByID((int)mCurSelCard, 0);
         if (tab == null)
         {
             return;

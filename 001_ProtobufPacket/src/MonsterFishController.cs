@@ -200,7 +200,7 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         if (award == null)
             return;
         m_LevelUplbl.text = award.Tips;
-        Tab_DropPreview tab = TableManager.GetDropPreviewByID(award.PreviewAwardId);
+        Tab_DropPreview tab = TableManager.GetDropPreviewByID(award.PreviewAwardId, 0);
         m_Grid.gameObject.SetActive(tab != null);
         if (tab != null)
         {
@@ -275,13 +275,13 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         // covers the case where every level is passed.
         int lvl = mgr.GetCurrentLevel();
         if (lvl == -1) lvl = mgr.GetLastPassedLevel();
-        m_MonsterFishTab = TableManager.GetGuildBossMonsterFishByID(lvl);
+        m_MonsterFishTab = TableManager.GetGuildBossMonsterFishByID(lvl, 0);
         if (m_MonsterFishTab == null) return;
         int index = mgr.GetIndexByLevel(lvl);
         // The boss index comes from the server's level-to-index map. It must fall within the table
         // row's monster list.
         if (index < 0 || index >= m_MonsterFishTab.getMonsterIDCount()) return;
-        Tab_Monster boss = TableManager.GetMonsterByID(m_MonsterFishTab.GetMonsterIDbyIndex(index));
+        Tab_Monster boss = TableManager.GetMonsterByID(m_MonsterFishTab.GetMonsterIDbyIndex(index), 0);
         if (boss == null) return;
         // All skill slots the boss could use are hidden first. Slots at or beyond the boss's skill
         // count are not touched by either loop.
@@ -341,7 +341,7 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
 
     Tab_GuildBossMonsterFish GetGuildBossMonsterFishAward(int index)
     {
-        return TableManager.GetGuildBossMonsterFishByID(index + 1);
+        return TableManager.GetGuildBossMonsterFishByID(index + 1, 0);
     }
 
     #endregion
@@ -366,7 +366,7 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         { return; }
         // enter destination
         var cpid = mgr.GetCopyScene(lvl);
-        var cpst = TableManager.GetCopySceneByID(cpid);
+        var cpst = TableManager.GetCopySceneByID(cpid, 0);
         if (cpst == null)
         { return; }
         if (Utils.CheckCopySceneRule(cpst.CopySceneRule, true, false))
@@ -390,7 +390,7 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         if (mgr == null)
         { return; }
         var cpid = mgr.GetCopyScene(mgr.GetCurrentLevel());
-        var cpst = TableManager.GetCopySceneByID(cpid);
+        var cpst = TableManager.GetCopySceneByID(cpid, 0);
         if (cpst == null || m_MonsterFishTab == null)
         {
             return;
@@ -409,7 +409,7 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         if (mgr == null)
         { return; }
         var cpid = mgr.GetCopyScene(mgr.GetCurrentLevel());
-        var cpst = TableManager.GetCopySceneByID(cpid);
+        var cpst = TableManager.GetCopySceneByID(cpid, 0);
         if (cpst == null || m_MonsterFishTab == null)
             return;
         if (Utils.CheckCopySceneRule(cpst.CopySceneRule, true, false))

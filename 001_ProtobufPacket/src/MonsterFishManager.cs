@@ -133,7 +133,7 @@ public class MonsterFishManager
         int lastpassed = GetLastPassedLevel();
         if (lastpassed == -1)
         { return -1; }
-        Tab_GuildBossMonsterFish tab = TableManager.GetGuildBossMonsterFishByID(lastpassed + 1);
+        Tab_GuildBossMonsterFish tab = TableManager.GetGuildBossMonsterFishByID(lastpassed + 1, 0);
         if (tab == null)
         { return -1; }
         return tab.Id;
@@ -161,7 +161,7 @@ public class MonsterFishManager
         {
             return -1;
         }
-        Tab_GuildBossMonsterFish tab = TableManager.GetGuildBossMonsterFishByID(cr);
+        Tab_GuildBossMonsterFish tab = TableManager.GetGuildBossMonsterFishByID(cr, 0);
         if (tab == null)
         {
             return -1;
@@ -261,7 +261,7 @@ public class MonsterFishManager
 
     public static int GetOpenTime()
     {
-        Tab_CopySceneOpen tab = TableManager.GetCopySceneOpenByID(GlobeVar._GameConfig.m_nMonsterFishCopySceneOpen);
+        Tab_CopySceneOpen tab = TableManager.GetCopySceneOpenByID(GlobeVar._GameConfig.m_nMonsterFishCopySceneOpen, 0);
         if (null == tab)
             return -1;
         DateTime date = Utils.GetServerDateTime();
@@ -271,7 +271,7 @@ public class MonsterFishManager
 
     public static string GetOpenTimeInfo()
     {
-        Tab_CopySceneOpen tab = TableManager.GetCopySceneOpenByID(GlobeVar._GameConfig.m_nMonsterFishCopySceneOpen);
+        Tab_CopySceneOpen tab = TableManager.GetCopySceneOpenByID(GlobeVar._GameConfig.m_nMonsterFishCopySceneOpen, 0);
         if (null == tab)
             return string.Empty;
 
@@ -332,7 +332,7 @@ public class MonsterFishManager
         if (cm != null)
         {
             int id = GameManager.RunningScene;
-            Tab_SceneClass sc = TableManager.GetSceneClassByID(id);
+            Tab_SceneClass sc = TableManager.GetSceneClassByID(id, 0);
             if (sc != null)
             {
                 cm.InitParam(sc.CameraCfgID);

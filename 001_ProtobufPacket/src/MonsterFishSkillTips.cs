@@ -19,12 +19,12 @@ public class MonsterFishSkillTips : MonoBehaviour
 
     public void Init(int skillId)
     {
-        Tab_SkillEx exTab = TableManager.GetSkillExByID(skillId);
+        Tab_SkillEx exTab = TableManager.GetSkillExByID(skillId, 0);
         if (exTab == null)
         {
             return;
         }
-        Tab_SkillBase baseTab = TableManager.GetSkillBaseByID(exTab.BaseID);
+        Tab_SkillBase baseTab = TableManager.GetSkillBaseByID(exTab.BaseID, 0);
         if (baseTab == null)
         {
             return;

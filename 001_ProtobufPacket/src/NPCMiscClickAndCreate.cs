@@ -47,7 +47,7 @@ public class LineupData2
 
         while (next != GlobeVar.INVALID_ID)
         {
-            Games.Table.Tab_NPCMisc tempTab = Games.Table.TableManager.GetNPCMiscByID(next);
+            Games.Table.Tab_NPCMisc tempTab = Games.Table.TableManager.GetNPCMiscByID(next, 0);
             if (null == tempTab || tempTab.getParamCount() < NEXT_MISC_ID_POS + 1)
             {
                 return;
@@ -99,7 +99,7 @@ public class LineupData2
         }
 
         Games.Table.Tab_NpcMiscBubble tabBubble =
-        Games.Table.TableManager.GetNpcMiscBubbleByID(id);
+        Games.Table.TableManager.GetNpcMiscBubbleByID(id, 0);
         if (null == tabBubble)
         {
             return;
@@ -338,7 +338,7 @@ public class NPCMiscClickAndCreate : NPCMiscBase
 
         //创建最终npc
         Games.LogicObj.Obj_NPC newNpcObj = null;
-        Games.Table.Tab_SceneNpc newNpcTab = Games.Table.TableManager.GetSceneNpcByID(newNPCSceneNPCID);
+        Games.Table.Tab_SceneNpc newNpcTab = Games.Table.TableManager.GetSceneNpcByID(newNPCSceneNPCID, 0);
         if (null != newNpcTab && null != GameManager.CurScene)
         {
             newNpcObj = GameManager.CurScene.CreateNpcByMisc(newNpcTab);
@@ -352,7 +352,7 @@ public class NPCMiscClickAndCreate : NPCMiscBase
         Games.LogicObj.ObjManager.RemoveObj(oldObj2);
 
         //创建新的npc
-        Games.Table.Tab_SceneNpc newNpc2 = Games.Table.TableManager.GetSceneNpcByID(NewNPCSceneNPCID2);
+        Games.Table.Tab_SceneNpc newNpc2 = Games.Table.TableManager.GetSceneNpcByID(NewNPCSceneNPCID2, 0);
         if (null != newNpc2 && null != GameManager.CurScene)
         {
             if (null != newNpcObj)
@@ -368,7 +368,7 @@ public class NPCMiscClickAndCreate : NPCMiscBase
         }
 
         //下一个任务要创建的npc
-        Games.Table.Tab_SceneNpc newNpc3 = Games.Table.TableManager.GetSceneNpcByID(NextCreateNpcId);
+        Games.Table.Tab_SceneNpc newNpc3 = Games.Table.TableManager.GetSceneNpcByID(NextCreateNpcId, 0);
         if (null != newNpc3 && null != GameManager.CurScene)
         {
             Games.LogicObj.Obj_NPC objNPC = GameManager.CurScene.CreateNpcByMisc(newNpc3);   

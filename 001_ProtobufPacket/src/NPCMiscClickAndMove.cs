@@ -233,7 +233,7 @@ public class NPCMiscClickAndMove : NPCMiscBase
         {
             return;
         }
-        Tab_SceneNpc tabNpc = TableManager.GetSceneNpcByID(objNpc.SceneNPCID);
+        Tab_SceneNpc tabNpc = TableManager.GetSceneNpcByID(objNpc.SceneNPCID, 0);
         if (null == tabNpc)
         {
             return;
@@ -248,7 +248,7 @@ public class NPCMiscClickAndMove : NPCMiscBase
         StopCheckCoroutine();
         if (!_isFaild)
         {
-            Tab_NPCMisc newTab = TableManager.GetNPCMiscByID(NextNiscId);
+            Tab_NPCMisc newTab = TableManager.GetNPCMiscByID(NextNiscId, 0);
 
             //记录当前NPC
             if (null != NPCMiscManager.NPCMiscClickAndMoveDatas
@@ -315,7 +315,7 @@ public class NPCMiscClickAndMove : NPCMiscBase
             {
                 StopCheckCoroutine();
                 //创建新的npc
-                Games.Table.Tab_SceneNpc newNpc = Games.Table.TableManager.GetSceneNpcByID(newNPCSceneNPCID);
+                Games.Table.Tab_SceneNpc newNpc = Games.Table.TableManager.GetSceneNpcByID(newNPCSceneNPCID, 0);
                 Games.LogicObj.Obj_NPC newNpcObj = null;
                 if (null != newNpc && null != GameManager.CurScene)
                 {

@@ -49,14 +49,14 @@ public class LineupData3
         int next = tabDialog.NextMiscId;
         while (next != GlobeVar.INVALID_ID)
         {
-            Games.Table.Tab_NPCMisc tempTab = Games.Table.TableManager.GetNPCMiscByID(next);
+            Games.Table.Tab_NPCMisc tempTab = Games.Table.TableManager.GetNPCMiscByID(next, 0);
             if (null == tempTab || tempTab.getParamCount() < 1)
             {
                 return;
             }
             LineNode.Add(next);
 
-            tabDialog = Games.Table.TableManager.GetNpcMiscDialogAndDisappearByID(tempTab.GetParambyIndex(0));
+            tabDialog = Games.Table.TableManager.GetNpcMiscDialogAndDisappearByID(tempTab.GetParambyIndex(0), 0);
             if (null == tabDialog)
                 return;
             next = tabDialog.NextMiscId;
@@ -80,7 +80,7 @@ public class LineupData3
         // create a new begin npc if this line is re-start
         if (null != GameManager.CurScene && !IsFirst())
         {
-            Games.Table.Tab_SceneNpc tabNpc = Games.Table.TableManager.GetSceneNpcByID(BeginNpcId);
+            Games.Table.Tab_SceneNpc tabNpc = Games.Table.TableManager.GetSceneNpcByID(BeginNpcId, 0);
             if (null != tabNpc)
             {
                 GameManager.CurScene.CreateNpcByMisc(tabNpc);
@@ -94,7 +94,7 @@ public class LineupData3
         // Returns -1 when the chain is finished or the index is outside the list.
         if (LineNode.Count <= mCurIndex || mCurIndex < 0)
             return -1;
-        Games.Table.Tab_NPCMisc tab = Games.Table.TableManager.GetNPCMiscByID(LineNode[mCurIndex]);
+        Games.Table.Tab_NPCMisc tab = Games.Table.TableManager.GetNPCMiscByID(LineNode[mCurIndex], 0);
         if (null == tab || tab.getParamCount() < 1)
             return -1;
 
@@ -304,7 +304,7 @@ public class NPCMiscClickAndNewLineUp : NPCMiscBase
             NPCMiscClickAndNewLineUp comp = Games.Utils.TryAddComponent<NPCMiscClickAndNewLineUp>(npc.gameObject);
             if (null != comp)
             {
-                Games.Table.Tab_MiscDialog tempTab = Games.Table.TableManager.GetMiscDialogByID(comp.MiscDialogId);
+                Games.Table.Tab_MiscDialog tempTab = Games.Table.TableManager.GetMiscDialogByID(comp.MiscDialogId, 0);
                 if (null != tempTab)
                 {
                     npc.Bubble(tempTab.Dialog, waiting);
@@ -330,7 +330,7 @@ public class NPCMiscClickAndNewLineUp : NPCMiscBase
             // Passes the previous id so the same NPC does not talk twice in a row, unless it is
             // the only one in the group.
             _lastNpcBubble = lineupData.GetRandomBubbleNpcId(_lastNpcBubble);
-            Games.Table.Tab_NpcMiscBubble tab = Games.Table.TableManager.GetNpcMiscBubbleByID(_lastNpcBubble);
+            Games.Table.Tab_NpcMiscBubble tab = Games.Table.TableManager.GetNpcMiscBubbleByID(_lastNpcBubble, 0);
             if (null == tab)
             {
                 yield break;
@@ -381,7 +381,7 @@ public class NPCMiscClickAndNewLineUp : NPCMiscBase
         Games.LogicObj.ObjManager.RemoveObj(oldObj2);
 
         //创建新的npc
-        Games.Table.Tab_SceneNpc newNpc2 = Games.Table.TableManager.GetSceneNpcByID(NewNPCSceneNPCID2);
+        Games.Table.Tab_SceneNpc newNpc2 = Games.Table.TableManager.GetSceneNpcByID(NewNPCSceneNPCID2, 0);
         if (null != newNpc2 && null != GameManager.CurScene)
         {
             Games.LogicObj.Obj_NPC newObj = GameManager.CurScene.CreateNpcByMisc(newNpc2);
@@ -392,7 +392,7 @@ public class NPCMiscClickAndNewLineUp : NPCMiscBase
         }
 
         //下一个任务要创建的npc
-        Games.Table.Tab_SceneNpc newNpc3 = Games.Table.TableManager.GetSceneNpcByID(NextCreateNpcId);
+        Games.Table.Tab_SceneNpc newNpc3 = Games.Table.TableManager.GetSceneNpcByID(NextCreateNpcId, 0);
         if (null != newNpc3 && null != GameManager.CurScene)
         {
             GameManager.CurScene.CreateNpcByMisc(newNpc3);   

@@ -64,7 +64,7 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
     {
         base.Setup(tab);
         if (tab == null) return;
-        TabDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(tab.GetParambyIndex(0));
+        TabDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(tab.GetParambyIndex(0), 0);
         if (TabDialogAndDisappear == null)
         {
             LogModule.ErrorLog("TabDialogAndDisappear id error, the Tab_NPCMisc: " + tab.Id);
@@ -132,7 +132,7 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
         Obj_NPC newNpcObj = null;
         // The replacement NPC is created before this one is removed, so the server message below
         // can be sent from the new object.
-        Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.ChangeTo);
+        Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.ChangeTo, 0);
         if (newNpcTab != null && GameManager.CurScene != null)
         {
             newNpcObj = GameManager.CurScene.CreateNpcByMisc(newNpcTab);
@@ -144,13 +144,13 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
         // active, so the next step of the chain becomes clickable.
         if (Tab.getParamCount() > 0)
         {
-            Tab_NpcMiscDialogAndDisappear nextDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(Tab.GetParambyIndex(0));
+            Tab_NpcMiscDialogAndDisappear nextDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(Tab.GetParambyIndex(0), 0);
             if (nextDialogAndDisappear != null && nextDialogAndDisappear.NextMiscId != -1)
             {
-                Tab_NPCMisc nextTab = TableManager.GetNPCMiscByID(nextDialogAndDisappear.NextMiscId);
+                Tab_NPCMisc nextTab = TableManager.GetNPCMiscByID(nextDialogAndDisappear.NextMiscId, 0);
                 if (nextTab != null && nextTab.getParamCount() > 0)
                 {
-                    nextDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(nextTab.GetParambyIndex(0));
+                    nextDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappearByID(nextTab.GetParambyIndex(0), 0);
                     if (nextDialogAndDisappear != null && GameManager.CurScene != null)
                     {
                         GameManager.CurScene.TryCreateNpc(nextDialogAndDisappear.NeedActiveNpcID);
@@ -195,7 +195,7 @@ public class LineupData4
         // node.
         LineNode.Add(tab.Id);
 
-        Tab_NpcMiscDialogAndDisappear2 dialogTab = TableManager.GetNpcMiscDialogAndDisappear2ByID(tab.GetParambyIndex(0));
+        Tab_NpcMiscDialogAndDisappear2 dialogTab = TableManager.GetNpcMiscDialogAndDisappear2ByID(tab.GetParambyIndex(0), 0);
         if (dialogTab == null)
         {
             return;
@@ -204,7 +204,7 @@ public class LineupData4
         int nextMiscId = dialogTab.NextMiscId;
         while (nextMiscId != -1)
         {
-            Tab_NPCMisc nextTab = TableManager.GetNPCMiscByID(nextMiscId);
+            Tab_NPCMisc nextTab = TableManager.GetNPCMiscByID(nextMiscId, 0);
             // A missing row or a row with no parameter ends the chain at the last good node
             // instead of failing the whole setup.
             if (nextTab == null || nextTab.getParamCount() < 1)
@@ -213,7 +213,7 @@ public class LineupData4
             }
             LineNode.Add(nextMiscId);
 
-            dialogTab = TableManager.GetNpcMiscDialogAndDisappear2ByID(nextTab.GetParambyIndex(0));
+            dialogTab = TableManager.GetNpcMiscDialogAndDisappear2ByID(nextTab.GetParambyIndex(0), 0);
             if (dialogTab == null)
             {
                 return;
@@ -312,7 +312,7 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
     {
         base.Setup(tab);
         if (tab == null) return;
-        TabDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappear2ByID(tab.GetParambyIndex(0));
+        TabDialogAndDisappear = TableManager.GetNpcMiscDialogAndDisappear2ByID(tab.GetParambyIndex(0), 0);
         if (TabDialogAndDisappear == null)
         {
             LogModule.ErrorLog("TabDialogAndDisappear2 id error, the Tab_NPCMisc: " + tab.Id);
@@ -417,7 +417,7 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
         // already is, it steps on to NextNpcId.
         if (objNpc.SceneNPCID != TabDialogAndDisappear.ChangeTo)
         {//id不同时做变化 服务器UI显示用
-            Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.ChangeTo);
+            Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.ChangeTo, 0);
             if (newNpcTab != null && GameManager.CurScene != null)
             {
                 newNpcObj = GameManager.CurScene.CreateNpcByMisc(newNpcTab);
@@ -445,7 +445,7 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
         }
         else
         {//同样id的时候变化一步步NPC下一个NPC
-            Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.NextNpcId);
+            Tab_SceneNpc newNpcTab = TableManager.GetSceneNpcByID(TabDialogAndDisappear.NextNpcId, 0);
             if (newNpcTab != null && GameManager.CurScene != null)
             {
                 newNpcObj = GameManager.CurScene.CreateNpcByMisc(newNpcTab);

@@ -20,7 +20,7 @@ public class NpcMiscDialogAndYelling : NPCMiscBase
     {
         base.Setup(tab);
         if (tab == null) return;
-        TabMiscDialogAndYelling = TableManager.GetNpcMiscDialogAndYellingByID(tab.GetParambyIndex(0));
+        TabMiscDialogAndYelling = TableManager.GetNpcMiscDialogAndYellingByID(tab.GetParambyIndex(0), 0);
         if (TabMiscDialogAndYelling == null)
         {
             LogModule.ErrorLog("GetNpcMiscDialogAndYellingByID id error, the Tab_NPCMisc: " + tab.Id);
@@ -137,7 +137,7 @@ public class NpcMiscDialogAndYelling : NPCMiscBase
 
         ObjManager.RemoveObj(objNpc);
         Obj_NPC newNpc2Obj = null;
-        Tab_SceneNpc newNpc2 = TableManager.GetSceneNpcByID(TabMiscDialogAndYelling.ChangeToNpc);
+        Tab_SceneNpc newNpc2 = TableManager.GetSceneNpcByID(TabMiscDialogAndYelling.ChangeToNpc, 0);
         if (newNpc2 != null && GameManager.CurScene != null)
         {
             newNpc2Obj = GameManager.CurScene.CreateNpcByMisc(newNpc2);

@@ -37,11 +37,11 @@ public class NPCMiscGatherPoint : NPCMiscBase
         if (objNpc == null)
             return;
 
-        Tab_SceneNpc sceneNpcTab = TableManager.GetSceneNpcByID(objNpc.SceneNPCID);
+        Tab_SceneNpc sceneNpcTab = TableManager.GetSceneNpcByID(objNpc.SceneNPCID, 0);
         if (sceneNpcTab == null)
             return;
 
-        Tab_CharModel modelTab = TableManager.GetCharModelByID(objNpc.ModelID);
+        Tab_CharModel modelTab = TableManager.GetCharModelByID(objNpc.ModelID, 0);
         if (modelTab != null)
         {
             // The loop count comes from the die effect count but reads from the effect list,
@@ -61,11 +61,11 @@ public class NPCMiscGatherPoint : NPCMiscBase
         PosId = GatherTools.RandomPosId(sceneNpcTab.SceneID, PosId);
         GatherId = GatherTools.RandomGatherId(Tab.GetParambyIndex(0));
 
-        Tab_GatherPos posTab = TableManager.GetGatherPosByID(PosId);
+        Tab_GatherPos posTab = TableManager.GetGatherPosByID(PosId, 0);
         if (posTab == null)
             return;
 
-        Tab_GatherPoint gatherTab = TableManager.GetGatherPointByID(GatherId);
+        Tab_GatherPoint gatherTab = TableManager.GetGatherPointByID(GatherId, 0);
         if (gatherTab == null)
             return;
 
@@ -81,7 +81,7 @@ public class NPCMiscGatherPoint : NPCMiscBase
         // being spawned.
         objNpc.Init(tData);
 
-        Tab_CharModel modelTab2 = TableManager.GetCharModelByID(gatherTab.ModleId);
+        Tab_CharModel modelTab2 = TableManager.GetCharModelByID(gatherTab.ModleId, 0);
         if (modelTab2 != null)
         {
             int cnt = modelTab2.getEffectCount();
@@ -129,7 +129,7 @@ public class NPCMiscGatherPoint : NPCMiscBase
         {
             return;
         }
-        Tab_GatherPos posTab = TableManager.GetGatherPosByID(PosId);
+        Tab_GatherPos posTab = TableManager.GetGatherPosByID(PosId, 0);
         if (posTab == null)
         {
             return;
@@ -159,7 +159,7 @@ public class NPCMiscGatherPoint : NPCMiscBase
             return;
         }
 
-        Tab_GatherPoint gatherTab = TableManager.GetGatherPointByID(GatherId);
+        Tab_GatherPoint gatherTab = TableManager.GetGatherPointByID(GatherId, 0);
         if (gatherTab == null)
         {
             return;

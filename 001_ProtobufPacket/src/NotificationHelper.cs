@@ -377,7 +377,7 @@ public class NotificationHelper : MonoBehaviour
         {
             if (mission.acceptTime > 0)
             {
-                var table = Games.Table.TableManager.GetOfflineMissionsByID(mission.id);
+                var table = Games.Table.TableManager.GetOfflineMissionsByID(mission.id, 0);
                 if (null == table) continue;
 
                 // NeedTime is in hours and is converted to seconds here.

@@ -289,7 +289,7 @@ public class OrnamentPreviewWindows : MonoBehaviour
         {
             m_SpinWithMouse.target = m_HeroFake.transform;
         }
-        Games.Table.Tab_Item item = TableManager.GetItemByID(sOrnamentEffect.EffectItemID);
+        Games.Table.Tab_Item item = TableManager.GetItemByID(sOrnamentEffect.EffectItemID, 0);
         if (item != null)
         {
             m_NameLabel.text = item.Name;

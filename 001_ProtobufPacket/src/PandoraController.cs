@@ -1410,7 +1410,7 @@ public class PandoraController : MonoBehaviour
 				// reach the table lookup.
 				if (int.TryParse(result[i], out id))
 				{
-					Games.Table.Tab_Item item = Games.Table.TableManager.GetItemByID(id);
+					Games.Table.Tab_Item item = Games.Table.TableManager.GetItemByID(id, 0);
 					if (item != null)
 					{
 						PandoraInfo info = new PandoraInfo();

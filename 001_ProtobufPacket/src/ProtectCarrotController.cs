@@ -62,7 +62,7 @@ public class ProtectCarrotController : MonoBehaviour
     public void UpdatePreViewDrop()
     {
         int DropId = GlobeVar._GameConfig.m_nProtectCarrotDropID;
-        var dic = TableManager.GetDropPreviewByID(DropId);
+        var dic = TableManager.GetDropPreviewByID(DropId, 0);
         if (dic == null)
             return;
 

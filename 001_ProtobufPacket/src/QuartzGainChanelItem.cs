@@ -15,7 +15,7 @@ public class QuartzGainChanelItem : MonoBehaviour
 
     public void Refresh(int gainId)
     {
-        Tab_ItemGain tGains = TableManager.GetItemGainByID(gainId);
+        Tab_ItemGain tGains = TableManager.GetItemGainByID(gainId, 0);
         if (null == tGains)
         {
             return;

@@ -50,7 +50,7 @@ public class QuartzGiftChooseWindow : MonoBehaviour {
         {
             if (iItemCount >= 1)
             {
-                Tab_Item pTable = TableManager.GetItemByID(m_ItemId);
+                Tab_Item pTable = TableManager.GetItemByID(m_ItemId, 0);
 
                 // Only items with ClassID 17 go through this flow; any other item clears the
                 // pending state.
@@ -82,7 +82,7 @@ public class QuartzGiftChooseWindow : MonoBehaviour {
         m_ItemId = itemId;
         m_ItemGuid = itemGuid;
 
-        Tab_Item pTable = TableManager.GetItemByID(m_ItemId);
+        Tab_Item pTable = TableManager.GetItemByID(m_ItemId, 0);
 
         if (null == pTable || pTable.ClassID != 17)
         {
@@ -109,7 +109,7 @@ public class QuartzGiftChooseWindow : MonoBehaviour {
 
     public static void OnMessageBoxCancel()
     {
-        Tab_Item pTable = TableManager.GetItemByID(m_ItemId);
+        Tab_Item pTable = TableManager.GetItemByID(m_ItemId, 0);
 
         // Cancelling a valid gift item flags the bag as red so the player can find it there later.
         if (null != pTable && pTable.ClassID == 17)
@@ -145,7 +145,7 @@ public class QuartzGiftChooseWindow : MonoBehaviour {
             return;
         }
 
-        Tab_QuartzGift pTable = TableManager.GetQuartzGiftByID(m_ItemId);
+        Tab_QuartzGift pTable = TableManager.GetQuartzGiftByID(m_ItemId, 0);
 
         // An item with no gift row is used directly for m_UseCount copies, with no picker.
         if( null == pTable )

@@ -58,7 +58,7 @@ public class QuartzGiftClassSelectWindow : MonoBehaviour {
         // Assigned with = rather than +=, which replaces any other handler on onDragFinished.
         m_ScrollView.onDragFinished = UpdateArrow;
 
-        m_SetdescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass));
+        m_SetdescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass, 0));
 	}
 
     void OnWrapScroll(GameObject obj, int idx)
@@ -81,7 +81,7 @@ public class QuartzGiftClassSelectWindow : MonoBehaviour {
         // Every visible cell is redrawn so the highlight moves to the new selection.
         m_Wrap.UpdateAllItem();
 
-        m_SetdescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass));
+        m_SetdescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass, 0));
     }
 
     void UpdateArrow()
@@ -124,14 +124,14 @@ public class QuartzGiftClassSelectWindow : MonoBehaviour {
             Games.Utils.CenterNotice(9987);
             return;
         }
-        Tab_Item pErrTable = TableManager.GetItemByID(QuartzGiftChooseWindow.m_ItemId);
+        Tab_Item pErrTable = TableManager.GetItemByID(QuartzGiftChooseWindow.m_ItemId, 0);
 
         if (null == pErrTable)
         {
             return;
         }
 
-        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(QuartzGiftChooseWindow.m_ItemId);
+        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(QuartzGiftChooseWindow.m_ItemId, 0);
 
         if (null == giftTable )
         {

@@ -24,7 +24,7 @@ public class QuartzGiftGetItem : MonoBehaviour {
             return;
         }
 
-        Tab_Quartz pQuartzTable= TableManager.GetQuartzByID(quartz.QuartzId);
+        Tab_Quartz pQuartzTable= TableManager.GetQuartzByID(quartz.QuartzId, 0);
 
         if (null == pQuartzTable)
         {

@@ -20,7 +20,7 @@ public class QuartzGiftNumChooseWindow : MonoBehaviour
 
     public void Show(int itemId)
     {
-        Tab_Item ItemData = TableManager.GetItemByID(itemId) as Tab_Item;
+        Tab_Item ItemData = TableManager.GetItemByID(itemId, 0) as Tab_Item;
         if (ItemData == null)
             return;
 

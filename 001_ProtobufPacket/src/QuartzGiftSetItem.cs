@@ -17,7 +17,7 @@ public class QuartzGiftSetItem : MonoBehaviour
         // The id is stored before the table lookup, so a missing class row still leaves clicks
         // reporting this id.
         m_ClassID = tabClassId;
-        Tab_QuartzClass QuartzClassData = TableManager.GetQuartzClassByID(m_ClassID) as Tab_QuartzClass;
+        Tab_QuartzClass QuartzClassData = TableManager.GetQuartzClassByID(m_ClassID, 0) as Tab_QuartzClass;
         if (QuartzClassData == null)
             return;
         

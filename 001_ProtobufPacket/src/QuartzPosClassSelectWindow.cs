@@ -54,7 +54,7 @@ public class QuartzPosClassSelectWindow : MonoBehaviour
         // Arrows are recomputed after each drag ends, not while dragging.
         m_ScrollView.onDragFinished = new UIScrollView.OnDragNotification(UpdateArrow);
 
-        m_SetDescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass));
+        m_SetDescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(m_CurSelectClass, 0));
     }
 
     void OnWrapScroll(GameObject obj, int idx)
@@ -96,7 +96,7 @@ public class QuartzPosClassSelectWindow : MonoBehaviour
         m_CurSelectClass = classId;
         // All visible entries are redrawn so the old highlight clears and the new one shows.
         m_Wrap.UpdateAllItem();
-        m_SetDescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(classId));
+        m_SetDescLabel.text = QuartzTool.GetFormatSetAttr_Recomand(TableManager.GetQuartzClassByID(classId, 0));
     }
 
     void UpdateArrow()
@@ -152,11 +152,11 @@ public class QuartzPosClassSelectWindow : MonoBehaviour
             return;
         }
 
-        Tab_Item item = TableManager.GetItemByID(QuartzGiftChooseWindow.m_ItemId) as Tab_Item;
+        Tab_Item item = TableManager.GetItemByID(QuartzGiftChooseWindow.m_ItemId, 0) as Tab_Item;
         if (item == null)
             return;
 
-        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(QuartzGiftChooseWindow.m_ItemId) as Tab_QuartzGift;
+        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(QuartzGiftChooseWindow.m_ItemId, 0) as Tab_QuartzGift;
         if (giftTable == null)
             return;
 

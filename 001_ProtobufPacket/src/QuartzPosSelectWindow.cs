@@ -38,11 +38,11 @@ public class QuartzPosSelectWindow : MonoBehaviour
         // is missing.
         Refresh();
         
-        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(m_ItemID) as Tab_QuartzGift;
+        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(m_ItemID, 0) as Tab_QuartzGift;
         if (giftTable == null)
             return;
 
-        Tab_QuartzClass classTable = TableManager.GetQuartzClassByID(giftTable.QuartzClassID) as Tab_QuartzClass;
+        Tab_QuartzClass classTable = TableManager.GetQuartzClassByID(giftTable.QuartzClassID, 0) as Tab_QuartzClass;
         if (classTable == null)
             return;
 
@@ -75,11 +75,11 @@ public class QuartzPosSelectWindow : MonoBehaviour
             return;
         }
 
-        Tab_Item item = TableManager.GetItemByID(m_ItemID) as Tab_Item;
+        Tab_Item item = TableManager.GetItemByID(m_ItemID, 0) as Tab_Item;
         if (item == null)
             return;
 
-        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(m_ItemID) as Tab_QuartzGift;
+        Tab_QuartzGift giftTable = TableManager.GetQuartzGiftByID(m_ItemID, 0) as Tab_QuartzGift;
         if (giftTable == null)
             return;
         

@@ -97,13 +97,13 @@ public class QuartzSchemeItem : MonoBehaviour
         int i = 0;
         foreach (int setid in setIds)
         {
-            Tab_QuartzSet setTab = TableManager.GetQuartzSetByID(setid) as Tab_QuartzSet;
+            Tab_QuartzSet setTab = TableManager.GetQuartzSetByID(setid, 0) as Tab_QuartzSet;
             if (setTab == null)
             {
                 continue;
             }
 
-            Tab_QuartzClass quartzClass = TableManager.GetQuartzClassByID(setTab.NeedClassId) as Tab_QuartzClass;
+            Tab_QuartzClass quartzClass = TableManager.GetQuartzClassByID(setTab.NeedClassId, 0) as Tab_QuartzClass;
             if (quartzClass == null)
             {
                 continue;

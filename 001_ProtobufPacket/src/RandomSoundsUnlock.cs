@@ -27,7 +27,7 @@ public class RandomSoundsUnlock
 
         foreach (int nId in m_UnlockIds)
         {
-            Tab_RandomSoundsUnlock tabItem = TableManager.GetRandomSoundsUnlockByID(nId);
+            Tab_RandomSoundsUnlock tabItem = TableManager.GetRandomSoundsUnlockByID(nId, 0);
             if (tabItem == null)
                 continue;
 

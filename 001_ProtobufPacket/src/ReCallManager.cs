@@ -291,7 +291,7 @@ public class ReCallManager
             _Quest questData = questList[i];
             if (questData == null)
                 continue;
-            Tab_RegressionQuest Table_RegressionQuest = TableManager.GetRegressionQuestByID(questData.id);
+            Tab_RegressionQuest Table_RegressionQuest = TableManager.GetRegressionQuestByID(questData.id, 0);
             if (Table_RegressionQuest == null)
                 continue;
             if (Table_RegressionQuest.Day == day)
@@ -322,7 +322,7 @@ public class ReCallManager
             _Quest questData = questList[i];
             if (questData == null)
                 continue;
-            Tab_RegressionQuest Table_RegressionQuest = TableManager.GetRegressionQuestByID(questData.id);
+            Tab_RegressionQuest Table_RegressionQuest = TableManager.GetRegressionQuestByID(questData.id, 0);
             if (Table_RegressionQuest == null)
                 continue;
             if (Table_RegressionQuest.Day == day)
@@ -657,7 +657,7 @@ public class ReCallManager
             {
                 // The table row is looked up by the user's index in the Data list, not by any id.
                 // If the same user appears more than once, the last match wins.
-                award = Games.Table.TableManager.GetRecallProcessAwardByID(i);
+                award = Games.Table.TableManager.GetRecallProcessAwardByID(i, 0);
             }
         }
         return award;

@@ -291,7 +291,7 @@ public class RechargeTipContorller : MonoBehaviour
 
         if (onlyUseYuanbao)
         {
-            Tab_Item data = TableManager.GetItemByID(29);
+            Tab_Item data = TableManager.GetItemByID(29, 0);
             if (data != null)
             {
                 id2Currency = data.Name;
@@ -299,7 +299,7 @@ public class RechargeTipContorller : MonoBehaviour
         }
         else
         {
-            Tab_Item data = TableManager.GetItemByID(644);
+            Tab_Item data = TableManager.GetItemByID(644, 0);
             if (data != null)
             {
                 id2Currency = data.Name;
@@ -310,7 +310,7 @@ public class RechargeTipContorller : MonoBehaviour
         {
             case RechargeTipType.CardSkin:
                 {
-                    Tab_CardSkinData data = TableManager.GetCardSkinDataByID(id);
+                    Tab_CardSkinData data = TableManager.GetCardSkinDataByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{6994}", cost, id2Currency, data.Name);
@@ -322,7 +322,7 @@ public class RechargeTipContorller : MonoBehaviour
 
             case RechargeTipType.HeroSkin:
                 {
-                    Tab_HeroSkinData data = TableManager.GetHeroSkinDataByID(id);
+                    Tab_HeroSkinData data = TableManager.GetHeroSkinDataByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{6994}", cost, id2Currency, data.Name);
@@ -365,7 +365,7 @@ public class RechargeTipContorller : MonoBehaviour
                 }
             case RechargeTipType.HangPiece:
                 {
-                    Tab_HangPiece data = TableManager.GetHangPieceByID(id);
+                    Tab_HangPiece data = TableManager.GetHangPieceByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{8132}", cost, id2Currency, data.Name);
@@ -374,7 +374,7 @@ public class RechargeTipContorller : MonoBehaviour
                 break;
             case RechargeTipType.GetStamina:
                 {
-                    Tab_DailyStaminaGet data = TableManager.GetDailyStaminaGetByID(id);
+                    Tab_DailyStaminaGet data = TableManager.GetDailyStaminaGetByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{8379}", cost, id2Currency, data.Stamina);
@@ -389,7 +389,7 @@ public class RechargeTipContorller : MonoBehaviour
                 }
             case RechargeTipType.ScreenShootPSItem:
                 {
-                    Tab_ScreenShoot data = TableManager.GetScreenShootByID(id);
+                    Tab_ScreenShoot data = TableManager.GetScreenShootByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{9321}", cost, id2Currency, data.Name);
@@ -402,7 +402,7 @@ public class RechargeTipContorller : MonoBehaviour
                 }
             case RechargeTipType.TalismanBuySkin:
                 {
-                    Tab_TalismanSkin data = TableManager.GetTalismanSkinByID(id);
+                    Tab_TalismanSkin data = TableManager.GetTalismanSkinByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{9666}", cost, data.Name);
@@ -416,7 +416,7 @@ public class RechargeTipContorller : MonoBehaviour
                 }
             case RechargeTipType.CardThemeDayHire:
                 {
-                    Tab_CardThemeHire data = TableManager.GetCardThemeHireByID(id);
+                    Tab_CardThemeHire data = TableManager.GetCardThemeHireByID(id, 0);
                     if (data != null)
                     {
                         return StrDictionary.GetClientDictionaryString("#{11333}", cost, data.BattleTimes);
@@ -428,7 +428,7 @@ public class RechargeTipContorller : MonoBehaviour
             // which balance is being spent.
             default:
                 {
-                    Tab_Item data = TableManager.GetItemByID(id);
+                    Tab_Item data = TableManager.GetItemByID(id, 0);
                     if (onlyUseYuanbao)
                     {
                         if (data != null)

@@ -27,7 +27,7 @@ public class RichmanPresentItem : MonoBehaviour
 		}
 		// The dice item row must exist; without it the row is left untouched, including its old
 		// binding.
-		Games.Table.Tab_Item objRichmanDice = Games.Table.TableManager.GetItemByID(Games.GlobeDefine.GlobeVar._GameConfig.m_nRichmanDiceItemId);
+		Games.Table.Tab_Item objRichmanDice = Games.Table.TableManager.GetItemByID(Games.GlobeDefine.GlobeVar._GameConfig.m_nRichmanDiceItemId, 0);
 		if(null == objRichmanDice)
 		{
 			return;

@@ -15,7 +15,7 @@ public class RoguelikeAwardItem : MonoBehaviour
 	//-----------------------------------------------------------------------------
 	public void Init(int nAwardId)
 	{
-		Games.Table.Tab_RoguelikeAward objAward = Games.Table.TableManager.GetRoguelikeAwardByID(nAwardId);
+		Games.Table.Tab_RoguelikeAward objAward = Games.Table.TableManager.GetRoguelikeAwardByID(nAwardId, 0);
 		if(null == objAward)
 		{
 			return;
@@ -37,7 +37,7 @@ public class RoguelikeAwardItem : MonoBehaviour
 		{
 			return;
 		}
-		Games.Table.Tab_RoguelikeAward objAward = Games.Table.TableManager.GetRoguelikeAwardByID(m_AwardId);
+		Games.Table.Tab_RoguelikeAward objAward = Games.Table.TableManager.GetRoguelikeAwardByID(m_AwardId, 0);
 		if(null == objAward)
 		{
 			return;

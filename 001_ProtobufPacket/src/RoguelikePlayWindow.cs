@@ -400,7 +400,7 @@ public class RoguelikePlayWindow : MonoBehaviour
     private void InitMapPlayer()
     {
         var mapPlayerPrefab = GameManager.PlayerDataPool.PlayerHeroData.CurHeroId;
-        var heroTable = TableManager.GetHeroByID(mapPlayerPrefab);
+        var heroTable = TableManager.GetHeroByID(mapPlayerPrefab, 0);
         if (heroTable == null)
             return;
 
@@ -444,7 +444,7 @@ public class RoguelikePlayWindow : MonoBehaviour
             return;
         }
 
-        var eventTable = TableManager.GetRoguelikeEventByID(nEventId);
+        var eventTable = TableManager.GetRoguelikeEventByID(nEventId, 0);
         if (eventTable == null)
             return;
 

@@ -167,7 +167,7 @@ public class RoleDisplayController : MonoBehaviour
         Tab_Card tabCard = card.GetTable_Card();
         if (tabCard == null)
             return;
-        Tab_CardDesc tabCardDesc = TableManager.GetCardDescByID(card.CardId);
+        Tab_CardDesc tabCardDesc = TableManager.GetCardDescByID(card.CardId, 0);
         if (tabCardDesc == null)
             return;
 

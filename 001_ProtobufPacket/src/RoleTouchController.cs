@@ -595,7 +595,7 @@ public class RoleTouchController : MonoBehaviour
         }
 
         // 没有相应的皮肤表则返回，该皮肤不存在
-        Tab_HeroSkinData tab_HeroSkinData = TableManager.GetHeroSkinDataByID(nSkinId);
+        Tab_HeroSkinData tab_HeroSkinData = TableManager.GetHeroSkinDataByID(nSkinId, 0);
         if (tab_HeroSkinData == null)
         {
             return;
@@ -705,7 +705,7 @@ public class RoleTouchController : MonoBehaviour
 
     public void OnSkinBuyClick()
     {
-        Tab_HeroSkinData skinData = TableManager.GetHeroSkinDataByID(m_SkinId);
+        Tab_HeroSkinData skinData = TableManager.GetHeroSkinDataByID(m_SkinId, 0);
         if (skinData == null)
         {
             return;
@@ -718,7 +718,7 @@ public class RoleTouchController : MonoBehaviour
         }
         else if (skinData.AccessType == 3)
         {
-            Tab_Item tab_Item = TableManager.GetItemByID(139);
+            Tab_Item tab_Item = TableManager.GetItemByID(139, 0);
             if (tab_Item == null)
             {
                 return;

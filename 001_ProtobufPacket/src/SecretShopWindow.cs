@@ -107,7 +107,7 @@ public class SecretShopWindow : ShopWindowBase
                 // process no reset item
                 if (notResetMap.ContainsKey(newTab.ItemId))
                 {
-                    Tab_SecretShopItemLimit limitData = TableManager.GetSecretShopItemLimitByID(newTab.ItemId);
+                    Tab_SecretShopItemLimit limitData = TableManager.GetSecretShopItemLimitByID(newTab.ItemId, 0);
                     // Once the lifetime limit is reached, the cell shows its per-refresh limit as
                     // fully bought.
                     if(null != limitData && limitData.LimitNum <= notResetMap[newTab.ItemId])

@@ -51,7 +51,7 @@ public class SelectItemSellWindow : MonoBehaviour
     private void InitSellWindowInfo()
     {
 
-        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId);
+        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId, 0);
         if (t_Item == null)
         {
             return;
@@ -66,7 +66,7 @@ public class SelectItemSellWindow : MonoBehaviour
     /// </summary>
     public void OnAddSellClick()
     {
-        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId);
+        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId, 0);
         int itemNum = 0;
         if (!Int32.TryParse(m_SellCountLabel.text, out itemNum))
         {
@@ -87,7 +87,7 @@ public class SelectItemSellWindow : MonoBehaviour
     public void OnDecSellClick()
     {
         int itemNum = 0;
-        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId);
+        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId, 0);
         if (!Int32.TryParse(m_SellCountLabel.text, out itemNum))
         {
             return;
@@ -105,7 +105,7 @@ public class SelectItemSellWindow : MonoBehaviour
     /// </summary>
     public void OnSellClick()
     {
-        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId);
+        Tab_Item t_Item = TableManager.GetItemByID(m_SellItemId, 0);
         if(t_Item == null)
         {
             return;
@@ -216,7 +216,7 @@ public class SelectItemSellWindow : MonoBehaviour
         else
             m_SellCountLabel.text = num.ToString();
 
-        var t_Item = TableManager.GetItemByID(m_SellItemId);
+        var t_Item = TableManager.GetItemByID(m_SellItemId, 0);
         if (t_Item != null)
             m_CoinLabel.text = (num*t_Item.SellPrice).ToString();
     }

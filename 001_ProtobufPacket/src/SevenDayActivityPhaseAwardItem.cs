@@ -35,13 +35,13 @@ public class SevenDayActivityPhaseAwardItem : MonoBehaviour
             switch (status)
             {
                 case SevenDayPhaseAwardStatus.Already:
-                    item = TableManager.GetItemByID(phaseData.AlreadyAwardId);
+                    item = TableManager.GetItemByID(phaseData.AlreadyAwardId, 0);
                     break;
                 case SevenDayPhaseAwardStatus.Can:
-                    item = TableManager.GetItemByID(phaseData.CanAwardId);
+                    item = TableManager.GetItemByID(phaseData.CanAwardId, 0);
                     break;
                 case SevenDayPhaseAwardStatus.Cannot:
-                    item = TableManager.GetItemByID(phaseData.CannotAwardId);
+                    item = TableManager.GetItemByID(phaseData.CannotAwardId, 0);
                     break;
             }
             if (item != null)

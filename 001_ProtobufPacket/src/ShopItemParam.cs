@@ -24,7 +24,7 @@ public class ShopItemParam
     public bool InitExchange(int nCommodityId)
     {
         m_PriceDic.Clear();
-        Tab_ExchangeShopItem tabCommodity = TableManager.GetExchangeShopItemByID(nCommodityId);
+        Tab_ExchangeShopItem tabCommodity = TableManager.GetExchangeShopItemByID(nCommodityId, 0);
         if (tabCommodity == null)
         {
             return false;

@@ -39,7 +39,7 @@ public class ShopItemWindow1 : MonoBehaviour
         _currencySymbol = currencySymbol;
         bDiscount = discount;
         Name.text = itemName;
-        Tab_Item tabItem = TableManager.GetItemByID(itemId);
+        Tab_Item tabItem = TableManager.GetItemByID(itemId, 0);
         if (tabItem == null)
             return;
         if (BtnBuy != null)
@@ -143,7 +143,7 @@ public class ShopItemWindow1 : MonoBehaviour
                         Utils.CenterNotice(5480);
                         return;
                     }
-                    Tab_RechargeShop pTabItem = TableManager.GetRechargeShopByID(commodityId);
+                    Tab_RechargeShop pTabItem = TableManager.GetRechargeShopByID(commodityId, 0);
                     if (pTabItem != null)
                     {
                         // Without base attributes there is no current balance to record, so the
@@ -223,7 +223,7 @@ public class ShopItemWindow1 : MonoBehaviour
         {
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_COMMON:
                 {
-                    Tab_CommonShop tempdata = TableManager.GetCommonShopByID(CommodityId);
+                    Tab_CommonShop tempdata = TableManager.GetCommonShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.PriceType;
@@ -233,7 +233,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_SECRET:
                 {
-                    Tab_Secretshop tempdata = TableManager.GetSecretshopByID(CommodityId);
+                    Tab_Secretshop tempdata = TableManager.GetSecretshopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.PriceType;
@@ -243,7 +243,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_TREASURES:
                 {
-                    Tab_TreasuresShop tempdata = TableManager.GetTreasuresShopByID(CommodityId);
+                    Tab_TreasuresShop tempdata = TableManager.GetTreasuresShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.PriceType;
@@ -253,7 +253,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_APPEARANCE:
                 {
-                    Tab_AppearanceShop tempdata = TableManager.GetAppearanceShopByID(CommodityId);
+                    Tab_AppearanceShop tempdata = TableManager.GetAppearanceShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.PriceType;
@@ -276,7 +276,7 @@ public class ShopItemWindow1 : MonoBehaviour
         {
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_COMMON:
                 {
-                    Tab_CommonShop tempdata = TableManager.GetCommonShopByID(CommodityId);
+                    Tab_CommonShop tempdata = TableManager.GetCommonShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.Price;
@@ -286,7 +286,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_SECRET:
                 {
-                    Tab_Secretshop tempdata = TableManager.GetSecretshopByID(CommodityId);
+                    Tab_Secretshop tempdata = TableManager.GetSecretshopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.Price;
@@ -296,7 +296,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_TREASURES:
                 {
-                    Tab_TreasuresShop tempdata = TableManager.GetTreasuresShopByID(CommodityId);
+                    Tab_TreasuresShop tempdata = TableManager.GetTreasuresShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return tempdata.Price;
@@ -306,7 +306,7 @@ public class ShopItemWindow1 : MonoBehaviour
 
             case ProtobufPacket.SHOP_TYPE.SHOP_TYPE_APPEARANCE:
                 {
-                    Tab_AppearanceShop tempdata = TableManager.GetAppearanceShopByID(CommodityId);
+                    Tab_AppearanceShop tempdata = TableManager.GetAppearanceShopByID(CommodityId, 0);
                     if (tempdata != null)
                     {
                         return AppearanceShopWindow.GetApperanceShopItemPrice(tempdata);
@@ -629,7 +629,7 @@ public class ShopItemWindowPre1 : MonoBehaviour
         mDropPreviewId = dropPreview;
         mLeftNum = leftNum;
 
-        Tab_Item tabItem = TableManager.GetItemByID(itemId);
+        Tab_Item tabItem = TableManager.GetItemByID(itemId, 0);
         // If the item row is missing, no icon, price, drop list or button state is set.
         if (tabItem == null)
             return;
@@ -642,7 +642,7 @@ public class ShopItemWindowPre1 : MonoBehaviour
             PriceBtnTable.repositionNow = true;
 
         mDropPreList.Clear();
-        Tab_DropPreview tabPre = TableManager.GetDropPreviewByID(mDropPreviewId);
+        Tab_DropPreview tabPre = TableManager.GetDropPreviewByID(mDropPreviewId, 0);
         if (tabPre != null)
         {
             // The preview row is read in order and stops at the first negative item id. Entries
@@ -665,7 +665,7 @@ public class ShopItemWindowPre1 : MonoBehaviour
         BtnDisabledRoot.SetActive(true);
         // When the commodity row exists, the buy and disabled roots are switched by whether it is
         // in sale.
-        Tab_CommonShop comonShopItem = TableManager.GetCommonShopByID(mCommodityId); 
+        Tab_CommonShop comonShopItem = TableManager.GetCommonShopByID(mCommodityId, 0); 
         if (comonShopItem != null)
         {
             bool isInSale = Utils.IsInSale(comonShopItem);
@@ -727,7 +727,7 @@ public class ShopItemWindowPre1 : MonoBehaviour
     /// </summary>
     protected int GetPriceType()
     {
-        Tab_CommonShop tempdata = TableManager.GetCommonShopByID(mCommodityId);
+        Tab_CommonShop tempdata = TableManager.GetCommonShopByID(mCommodityId, 0);
         if (tempdata != null)
         {
             return tempdata.PriceType;
@@ -738,7 +738,7 @@ public class ShopItemWindowPre1 : MonoBehaviour
 
     protected int GetPrice()
     {
-        Tab_CommonShop tempdata = TableManager.GetCommonShopByID(mCommodityId);
+        Tab_CommonShop tempdata = TableManager.GetCommonShopByID(mCommodityId, 0);
         if (tempdata != null)
         {
             return tempdata.Price;

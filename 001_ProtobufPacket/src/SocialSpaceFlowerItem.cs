@@ -26,7 +26,7 @@ public class SocialSpaceFlowerItem : ItemBagItem
     {
         // The base Init always runs; the labels are filled only when the item table has the id.
         Init(nItemId);
-        Tab_Item item = TableManager.GetItemByID(nItemId);
+        Tab_Item item = TableManager.GetItemByID(nItemId, 0);
 
         if(item == null)
         {

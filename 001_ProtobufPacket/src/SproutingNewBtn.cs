@@ -23,7 +23,7 @@ public class SproutingNewBtn : MonoBehaviour
 
         gameObject.SetActive(true);
 
-        Tab_FriendRelation friendRelation = TableManager.GetFriendRelationByID(r.relationship);
+        Tab_FriendRelation friendRelation = TableManager.GetFriendRelationByID(r.relationship, 0);
         if(friendRelation == null)
         {
             TypeName.text = string.Empty;

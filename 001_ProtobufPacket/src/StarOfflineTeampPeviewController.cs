@@ -127,7 +127,7 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
     {
         // Without a table row for Curlevel the whole setup is skipped, leaving lists, tabs and
         // tutorial uninitialised.
-        _curTable = TableManager.GetSoulStarCopySceneOfflineModeByID(Curlevel);
+        _curTable = TableManager.GetSoulStarCopySceneOfflineModeByID(Curlevel, 0);
         if (_curTable == null)
         {
             return;
@@ -204,7 +204,7 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
         {
             return;
         }
-        Tab_Card tabCard = TableManager.GetCardByID(CurCard.CardId);
+        Tab_Card tabCard = TableManager.GetCardByID(CurCard.CardId, 0);
 
         if (tabCard == null)
         {
@@ -215,11 +215,11 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
         // -1 means the card has no own role base. The card table's first step is used instead.
         if (CurCard.GetRoleBaseId() == -1)
         {
-            tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0));
+            tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(tabCard.GetRoleBaseIDStepbyIndex(0), 0);
         }
         else
         {
-            tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(CurCard.GetRoleBaseId());
+            tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(CurCard.GetRoleBaseId(), 0);
         }
 
         if (tabRoleBaseAttr == null)
@@ -252,7 +252,7 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
         {
             return;
         }
-        Tab_DropPreview table = TableManager.GetDropPreviewByID(id);
+        Tab_DropPreview table = TableManager.GetDropPreviewByID(id, 0);
         if (table == null)
         {
             foreach(var item in awardPreviewList)
@@ -509,7 +509,7 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
             return;
         }
 
-        Tab_Card tabCard = TableManager.GetCardByID(card.CardId);
+        Tab_Card tabCard = TableManager.GetCardByID(card.CardId, 0);
         if (tabCard == null)
         {
             return;
@@ -804,7 +804,7 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
         if (ids == null)
         { return 0; }
 
-        var table = TableManager.GetSoulStarCopySceneOfflineModeByID(lv);
+        var table = TableManager.GetSoulStarCopySceneOfflineModeByID(lv, 0);
         if (table == null || ids.Count <= 0)
         { return 0; }
 

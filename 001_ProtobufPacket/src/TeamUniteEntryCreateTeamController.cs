@@ -133,7 +133,7 @@ public class TeamUniteEntryCreateTeamController : MonoBehaviour
                     NumberItem curItem = CreateCopySceneItem();
                     if (null != curItem)
                     {
-                        Tab_TeamUniteEntryGroup group = TableManager.GetTeamUniteEntryGroupByID((int)_defaltSelectGroupType);
+                        Tab_TeamUniteEntryGroup group = TableManager.GetTeamUniteEntryGroupByID((int)_defaltSelectGroupType, 0);
                         if (null != group)
                         {
                             curItem.NumLable.text = group.GroupName;
@@ -214,7 +214,7 @@ public class TeamUniteEntryCreateTeamController : MonoBehaviour
     public void CreateCopySceneLvLimit(bool changeLvFlag = true)
     {
         if (null == TabCopyScene) return;
-        _tab = TableManager.GetCopySceneRuleByID(TabCopyScene.TeamCopySceneRule);
+        _tab = TableManager.GetCopySceneRuleByID(TabCopyScene.TeamCopySceneRule, 0);
         if (null == _tab) return;
 
         if (null != _curNumberItem && null != _curNumberItem.TabCopyScene && null != _curNumberItem.TeamUniteEntry)
@@ -717,8 +717,8 @@ public class TeamUniteEntryCreateTeamController : MonoBehaviour
         if (null != oldTabCopyScene
             && null != numberItem.TabCopyScene)
         {
-            Tab_CopySceneRule oldCSR = TableManager.GetCopySceneRuleByID(oldTabCopyScene.CopySceneRule);
-            Tab_CopySceneRule newCSR = TableManager.GetCopySceneRuleByID(numberItem.TabCopyScene.CopySceneRule);
+            Tab_CopySceneRule oldCSR = TableManager.GetCopySceneRuleByID(oldTabCopyScene.CopySceneRule, 0);
+            Tab_CopySceneRule newCSR = TableManager.GetCopySceneRuleByID(numberItem.TabCopyScene.CopySceneRule, 0);
             if (
                 oldCSR == null ||
                 newCSR == null ||

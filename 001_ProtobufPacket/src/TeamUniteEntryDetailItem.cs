@@ -60,12 +60,12 @@ public class TeamUniteEntryDetailItem : MonoBehaviour
         CopyScenceLeve.text = string.Empty;
 
         // copyscence
-        _tabCopyScene = TableManager.GetCopySceneByID(info.copysceneid);
+        _tabCopyScene = TableManager.GetCopySceneByID(info.copysceneid, 0);
         if (null != _tabCopyScene)
         {
             CopyScenceName.text = _tabCopyScene.UnitEntryCopySceneName;
 
-            Tab_CopySceneRule tabCopySceneRule = TableManager.GetCopySceneRuleByID(_tabCopyScene.CopySceneRule);
+            Tab_CopySceneRule tabCopySceneRule = TableManager.GetCopySceneRuleByID(_tabCopyScene.CopySceneRule, 0);
             if (null != tabCopySceneRule)
             {
                 CopyScenceLeve.text = StrDictionary.GetClientDictionaryString("#{6152}",

@@ -145,7 +145,7 @@ public class TreasuresShopWindow : MonoBehaviour {
         for (int i = 0; i < player_shop.commodityId.Count; ++i )
         {
             int treasure_id = player_shop.commodityId[i];
-            table = TableManager.GetTreasuresShopByID(treasure_id);
+            table = TableManager.GetTreasuresShopByID(treasure_id, 0);
             if (null != table && table.PositionIndex == index)
             {
                 purchased_time = player_shop.times[i];
@@ -173,7 +173,7 @@ public class TreasuresShopWindow : MonoBehaviour {
         // 获取服务器的商品列表
         foreach (int treasure_id in GameManager.PlayerDataPool.TreasuresShop.commodityId)
         {
-            Tab_TreasuresShop table = TableManager.GetTreasuresShopByID(treasure_id);
+            Tab_TreasuresShop table = TableManager.GetTreasuresShopByID(treasure_id, 0);
             if (null != table && !currencyShowList.Contains(table.PriceType))
             {
                 currencyShowList.Add(table.PriceType);

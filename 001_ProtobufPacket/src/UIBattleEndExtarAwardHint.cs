@@ -33,7 +33,7 @@ public class UIBattleEndExtarAwardHint : MonoBehaviour
         if (dropList == null || dropList.awardExtraRuleId == -1 || null == BattleController.CurBattleController)
             return false;
 
-        Tab_AwardExtraRule extraTable = TableManager.GetAwardExtraRuleByID(dropList.awardExtraRuleId);
+        Tab_AwardExtraRule extraTable = TableManager.GetAwardExtraRuleByID(dropList.awardExtraRuleId, 0);
         if (extraTable == null)
             return false;
 
@@ -128,7 +128,7 @@ public class UIBattleEndExtarAwardHint : MonoBehaviour
     {
         // An item id with no table row is skipped, and the flag passes through unchanged, so no
         // stray separator is added.
-        Tab_Item tDrop = TableManager.GetItemByID(itemID);
+        Tab_Item tDrop = TableManager.GetItemByID(itemID, 0);
         if (tDrop != null)
         {
             if (bExitExtraAward)

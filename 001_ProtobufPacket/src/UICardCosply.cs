@@ -113,10 +113,10 @@ public class UICardCosply : MonoBehaviour
 
         if (m_nCurRare == -1)
         {
-            Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(data.GetCurSkinId());
+            Tab_CardSkinData skinData = TableManager.GetCardSkinDataByID(data.GetCurSkinId(), 0);
             if (skinData != null)
             {
-                Tab_Card cardData = TableManager.GetCardByID(skinData.CardId);
+                Tab_Card cardData = TableManager.GetCardByID(skinData.CardId, 0);
                 if (cardData != null)
                 {
                     m_nCurRare = cardData.Rare;

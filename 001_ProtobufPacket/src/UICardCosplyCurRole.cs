@@ -25,13 +25,13 @@ public class UICardCosplyCurRole : MonoBehaviour
     {
         CardCosply data = GameManager.PlayerDataPool.CardCosplyData;
 
-        Games.Table.Tab_CardSkinData skindata = Games.Table.TableManager.GetCardSkinDataByID(data.GetCurSkinId());
+        Games.Table.Tab_CardSkinData skindata = Games.Table.TableManager.GetCardSkinDataByID(data.GetCurSkinId(), 0);
         // Nothing is drawn when the current skin has no table row, so the icon keeps whatever it
         // showed last.
         if (skindata == null)
             return;
 
-        Games.Table.Tab_CharModel model = Games.Table.TableManager.GetCharModelByID(skindata.CharModelId);
+        Games.Table.Tab_CharModel model = Games.Table.TableManager.GetCharModelByID(skindata.CharModelId, 0);
         if (model == null)
             return;
 

@@ -40,16 +40,16 @@ public class UICardCosplyItem : MonoBehaviour
         m_nCardId = nCardId;
         m_nCardSkinId = -1;
 
-        Tab_Card cardData = TableManager.GetCardByID(nCardId);
+        Tab_Card cardData = TableManager.GetCardByID(nCardId, 0);
         if (cardData == null)
             return;
 
         // The icon comes from the model of the card's first role step (index 0).
-        Tab_RoleBaseAttr attriData = TableManager.GetRoleBaseAttrByID(cardData.GetRoleBaseIDStepbyIndex(0));
+        Tab_RoleBaseAttr attriData = TableManager.GetRoleBaseAttrByID(cardData.GetRoleBaseIDStepbyIndex(0), 0);
         if (attriData == null)
             return;
 
-        Tab_CharModel modelData = TableManager.GetCharModelByID(attriData.CharModelID);
+        Tab_CharModel modelData = TableManager.GetCharModelByID(attriData.CharModelID, 0);
         if (modelData == null)
             return;
 
@@ -88,7 +88,7 @@ public class UICardCosplyItem : MonoBehaviour
         // unlock.
         m_nCardId = cardSkinData.CardId;
 
-        Tab_CharModel modelData = TableManager.GetCharModelByID(cardSkinData.CharModelId);
+        Tab_CharModel modelData = TableManager.GetCharModelByID(cardSkinData.CharModelId, 0);
         if (modelData == null)
             return;
 
@@ -174,11 +174,11 @@ public class UICardCosplyItem : MonoBehaviour
 
     void UnlockCard()
     {
-        Tab_Card cardData = TableManager.GetCardByID(m_nCardId);
+        Tab_Card cardData = TableManager.GetCardByID(m_nCardId, 0);
         if (cardData == null)
             return;
 
-        Tab_Item itemData = TableManager.GetItemByID(GlobeVar._GameConfig.m_nCosplyItemId);
+        Tab_Item itemData = TableManager.GetItemByID(GlobeVar._GameConfig.m_nCosplyItemId, 0);
         if (itemData == null)
             return;
 
@@ -213,11 +213,11 @@ public class UICardCosplyItem : MonoBehaviour
 
     void UnlockSkin()
     {
-        Tab_CardSkinData cardSkinData = TableManager.GetCardSkinDataByID(m_nCardSkinId);
+        Tab_CardSkinData cardSkinData = TableManager.GetCardSkinDataByID(m_nCardSkinId, 0);
         if (cardSkinData == null)
             return;
 
-        Tab_Item itemData = TableManager.GetItemByID(GlobeVar._GameConfig.m_nCosplyItemId);
+        Tab_Item itemData = TableManager.GetItemByID(GlobeVar._GameConfig.m_nCosplyItemId, 0);
         if (itemData == null)
             return;
 

@@ -185,7 +185,7 @@ public class UICopySceneStrategy : MonoBehaviour
         if (copyScene.Strategy == -1)
             return;
 
-        Tab_CopySceneStrategy copySceneStrategy = TableManager.GetCopySceneStrategyByID(copyScene.Strategy);
+        Tab_CopySceneStrategy copySceneStrategy = TableManager.GetCopySceneStrategyByID(copyScene.Strategy, 0);
         if (copySceneStrategy == null)
         {
             // A strategy id that points to no row closes the whole window rather than showing an
@@ -224,7 +224,7 @@ public class UICopySceneStrategy : MonoBehaviour
                 continue;
             }
 
-            Tab_Item item = TableManager.GetItemByID(itemId);
+            Tab_Item item = TableManager.GetItemByID(itemId, 0);
             if (item == null)
             {
                 if (cardCom != null && cardCom.go != null)
@@ -401,7 +401,7 @@ public class UICopySceneStrategy : MonoBehaviour
     {
 
         // Step.1 get copy scene id
-        Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId);
+        Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId, 0);
         if (copyScene == null)
         {
             return;
@@ -414,7 +414,7 @@ public class UICopySceneStrategy : MonoBehaviour
         }
 
         // Step.2 get copy scene group
-        Tab_CopySceneGroup copySceneGroup = TableManager.GetCopySceneGroupByID(copyGroupId);
+        Tab_CopySceneGroup copySceneGroup = TableManager.GetCopySceneGroupByID(copyGroupId, 0);
         if (copySceneGroup == null)
         {
             return;
@@ -477,7 +477,7 @@ public class UICopySceneStrategy : MonoBehaviour
             {
                 return;
             }
-            Tab_AwakenMatCopyScene copySceneGroup = TableManager.GetAwakenMatCopySceneByID(tableId);
+            Tab_AwakenMatCopyScene copySceneGroup = TableManager.GetAwakenMatCopySceneByID(tableId, 0);
             if (copySceneGroup == null)
             {
                 return;
@@ -495,7 +495,7 @@ public class UICopySceneStrategy : MonoBehaviour
                     continue;
                 }
 
-                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId);
+                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId, 0);
                 if (copyScene == null)
                 {
                     continue;
@@ -551,7 +551,7 @@ public class UICopySceneStrategy : MonoBehaviour
             {
                 return;
             }
-            Tab_SoulStarCopyScene copySceneGroup = TableManager.GetSoulStarCopySceneByID(tableId);
+            Tab_SoulStarCopyScene copySceneGroup = TableManager.GetSoulStarCopySceneByID(tableId, 0);
             if (copySceneGroup == null)
             {
                 return;
@@ -567,7 +567,7 @@ public class UICopySceneStrategy : MonoBehaviour
                     continue;
                 }
 
-                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId);
+                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId, 0);
                 if (copyScene == null)
                 {
                     continue;
@@ -616,7 +616,7 @@ public class UICopySceneStrategy : MonoBehaviour
             {
                 return;
             }
-            Tab_CopySceneGroup copySceneGroup = TableManager.GetCopySceneGroupByID(tableId);
+            Tab_CopySceneGroup copySceneGroup = TableManager.GetCopySceneGroupByID(tableId, 0);
             if (copySceneGroup == null)
             {
                 return;
@@ -634,7 +634,7 @@ public class UICopySceneStrategy : MonoBehaviour
                     continue;
                 }
 
-                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId);
+                Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId, 0);
                 if (copyScene == null)
                 {
                     continue;
@@ -758,7 +758,7 @@ public class UICopySceneStrategy : MonoBehaviour
         string labName = string.Empty;
         if (UICopySceneStrategy._showStrategyType == CSRankController.CSRankType.AwakenMaterial)
         {
-            Tab_AwakenMatCopyScene label = TableManager.GetAwakenMatCopySceneByID(copySceneId);
+            Tab_AwakenMatCopyScene label = TableManager.GetAwakenMatCopySceneByID(copySceneId, 0);
             if (label == null)
             {
                 return;
@@ -768,7 +768,7 @@ public class UICopySceneStrategy : MonoBehaviour
         }
         else if(UICopySceneStrategy._showStrategyType == CSRankController.CSRankType.SoulStar)
         {
-            Tab_SoulStarCopyScene label = TableManager.GetSoulStarCopySceneByID(copySceneId);
+            Tab_SoulStarCopyScene label = TableManager.GetSoulStarCopySceneByID(copySceneId, 0);
             if (label == null)
             {
                 return;
@@ -777,7 +777,7 @@ public class UICopySceneStrategy : MonoBehaviour
         }
         else
         {
-            Tab_CopySceneGroup label = TableManager.GetCopySceneGroupByID(copySceneId);
+            Tab_CopySceneGroup label = TableManager.GetCopySceneGroupByID(copySceneId, 0);
             if (label == null)
             {
                 return;
@@ -796,7 +796,7 @@ public class UICopySceneStrategy : MonoBehaviour
         if (copySceneId == -1)
             return;
 
-        Tab_CopyScene CopyScene = TableManager.GetCopySceneByID(copySceneId);
+        Tab_CopyScene CopyScene = TableManager.GetCopySceneByID(copySceneId, 0);
         if (null == CopyScene)
         {
             return;
@@ -816,7 +816,7 @@ public class UICopySceneStrategy : MonoBehaviour
         {
             return;
         }
-        Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId);
+        Tab_CopyScene copyScene = TableManager.GetCopySceneByID(copySceneId, 0);
         if (copyScene == null)
         {
             return;
@@ -826,13 +826,13 @@ public class UICopySceneStrategy : MonoBehaviour
         if (copyScene.Strategy == -1)
             return;
 
-        Tab_CopySceneStrategy copySceneStrategy = TableManager.GetCopySceneStrategyByID(copyScene.Strategy);
+        Tab_CopySceneStrategy copySceneStrategy = TableManager.GetCopySceneStrategyByID(copyScene.Strategy, 0);
         if(copySceneStrategy == null)
         {
             return;
         }
 
-        Tab_BossPreview bossPreview = TableManager.GetBossPreviewByID(copySceneStrategy.BossPreview);
+        Tab_BossPreview bossPreview = TableManager.GetBossPreviewByID(copySceneStrategy.BossPreview, 0);
         if (bossPreview == null)
         {
             return;
@@ -873,7 +873,7 @@ public class UICopySceneStrategy : MonoBehaviour
                 continue;
             }
 
-            Tab_SkillEx skillEx = TableManager.GetSkillExByID(skillId);
+            Tab_SkillEx skillEx = TableManager.GetSkillExByID(skillId, 0);
             if(skillEx == null)
             {
                 if (skillCom.go != null)
@@ -883,7 +883,7 @@ public class UICopySceneStrategy : MonoBehaviour
                 continue;
             }
 
-            Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+            Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
             if(skillBase == null)
             {
                 if (skillCom.go != null)
@@ -938,7 +938,7 @@ public class UICopySceneStrategy : MonoBehaviour
         int SkillId = -1;
         if (int.TryParse(go.name, out SkillId))
         {
-            Tab_SkillEx skillEx = TableManager.GetSkillExByID(SkillId);
+            Tab_SkillEx skillEx = TableManager.GetSkillExByID(SkillId, 0);
             if(skillEx == null)
             {
                 if (_skillWindGo != null)
@@ -948,7 +948,7 @@ public class UICopySceneStrategy : MonoBehaviour
                 return;
             }
 
-            Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+            Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
             if(skillBase == null)
             {
                 if (_skillWindGo != null)

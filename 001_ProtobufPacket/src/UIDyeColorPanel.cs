@@ -117,7 +117,7 @@ public class UIDyeColorPanel : MonoBehaviour
             dyeColorId = GameManager.PlayerDataPool.dyeColorData.GetCardSkinDyeColorId(skinId);
         }
 
-        Tab_CardSkinData skinTab = TableManager.GetCardSkinDataByID(skinId);
+        Tab_CardSkinData skinTab = TableManager.GetCardSkinDataByID(skinId, 0);
         if (skinTab != null)
         {
             AssetManager.SetFulingTexture(m_HeadTex, skinTab.Icon);
@@ -155,7 +155,7 @@ public class UIDyeColorPanel : MonoBehaviour
             dyeColorId = GameManager.PlayerDataPool.dyeColorData.GetHeroSkinDyeColorId(skinId);
         }
 
-        Tab_HeroSkinData skinTab = TableManager.GetHeroSkinDataByID(skinId);
+        Tab_HeroSkinData skinTab = TableManager.GetHeroSkinDataByID(skinId, 0);
         if (skinTab != null)
         {
             AssetManager.SetSprite(m_HeadIcon, skinTab.Atlas, skinTab.Icon);

@@ -75,7 +75,7 @@ public class UIExchangeShopItemTips : MonoBehaviour
         {
             return;
         }
-        Tab_Item Data = TableManager.GetItemByID(m_ItemParam.ItemId);
+        Tab_Item Data = TableManager.GetItemByID(m_ItemParam.ItemId, 0);
 
         if (Data == null)
         {
@@ -86,7 +86,7 @@ public class UIExchangeShopItemTips : MonoBehaviour
 
         m_NumBuy.text = m_ItemParam.BuyNum.ToString();
 
-        Tab_GiftItemPreview GiftData = TableManager.GetGiftItemPreviewByID(m_ItemParam.ItemId);
+        Tab_GiftItemPreview GiftData = TableManager.GetGiftItemPreviewByID(m_ItemParam.ItemId, 0);
 
         // Items with a drop preview show their gift contents; other items show their description
         // text.
@@ -95,7 +95,7 @@ public class UIExchangeShopItemTips : MonoBehaviour
             m_GiftRoot.gameObject.SetActive(true);
             m_CommonRoot.gameObject.SetActive(false);
 
-            Tab_DropPreview DropPreviewData = TableManager.GetDropPreviewByID(GiftData.DropPreviewId);
+            Tab_DropPreview DropPreviewData = TableManager.GetDropPreviewByID(GiftData.DropPreviewId, 0);
             for (int i = 0; i < m_DropItems.Count; ++i)
             {
                 if (DropPreviewData == null || DropPreviewData.GetDropPreviewbyIndex(i) < 0)

@@ -41,7 +41,7 @@ public class UIFriendsHelpHomePage : MonoBehaviour
                 continue;
             }
             m_uiFriendsHelpHomePageItems[i].gameObject.SetActive(true);
-            Games.Table.Tab_FriendHelp table = Games.Table.TableManager.GetFriendHelpByID(i + 1);
+            Games.Table.Tab_FriendHelp table = Games.Table.TableManager.GetFriendHelpByID(i + 1, 0);
             if (null == table)
             {
                 // A missing id leaves the item active but never filled.

@@ -49,7 +49,7 @@ public class UIFriendsHelpHomePageItem : MonoBehaviour
         {
             return;
         }
-        Games.Table.Tab_DropPreview drop = Games.Table.TableManager.GetDropPreviewByID(m_TabFriendsHelp.PreViewId);
+        Games.Table.Tab_DropPreview drop = Games.Table.TableManager.GetDropPreviewByID(m_TabFriendsHelp.PreViewId, 0);
         if (null == drop)
         {
             return;

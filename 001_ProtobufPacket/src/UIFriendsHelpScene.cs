@@ -47,7 +47,7 @@ public class UIFriendsHelpScene : MonoBehaviour
         // The query starts before the table lookup. Its result reads m_TabFriendsHelp when it
         // arrives, so it relies on this method setting the table first.
         QueryFriendsHelpRetByType(m_FriendsHelpScene);
-        Tab_FriendHelp tab = Games.Table.TableManager.GetFriendHelpByID((int)m_FriendsHelpScene);
+        Tab_FriendHelp tab = Games.Table.TableManager.GetFriendHelpByID((int)m_FriendsHelpScene, 0);
         if (null == tab)
         {
             LogModule.ErrorLog("get friendsHelp table fail.");
@@ -225,7 +225,7 @@ public class UIFriendsHelpScene : MonoBehaviour
         {
             return;
         }
-        Games.Table.Tab_DropPreview drop = Games.Table.TableManager.GetDropPreviewByID(m_TabFriendsHelp.PreViewId);
+        Games.Table.Tab_DropPreview drop = Games.Table.TableManager.GetDropPreviewByID(m_TabFriendsHelp.PreViewId, 0);
         if (null == drop)
         {
             return;

@@ -63,7 +63,7 @@ public class UIHeroSkillOrder : MonoBehaviour
             return;
         }
 
-        Tab_RoleBaseAttr baseAttr_tab = TableManager.GetRoleBaseAttrByID(hero_tab.RoleBaseId);
+        Tab_RoleBaseAttr baseAttr_tab = TableManager.GetRoleBaseAttrByID(hero_tab.RoleBaseId, 0);
         if (baseAttr_tab == null)
         {
             return;
@@ -131,12 +131,12 @@ public class UIHeroSkillOrder : MonoBehaviour
         {
             return;
         }
-        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId);
+        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId, 0);
         if (skillEx == null)
         {
             return;
         }
-        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
         if (skillBase == null)
         {
             return;
@@ -171,12 +171,12 @@ public class UIHeroSkillOrder : MonoBehaviour
             return;
         }
 
-        Tab_SkillEx skillEx = TableManager.GetSkillExByID(item.SkillId);
+        Tab_SkillEx skillEx = TableManager.GetSkillExByID(item.SkillId, 0);
         if (skillEx == null)
         {
             return;
         }
-        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
         if (skillBase == null)
         {
             return;

@@ -39,13 +39,13 @@ public class UIHeroSkillOrderItem : MonoBehaviour
         m_SkillId = nSkillId;
         m_nSkillIdx = nSkillIdx;
 
-        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId);
+        Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId, 0);
         if (skillEx == null)
         {
             return;
         }
 
-        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID);
+        Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.BaseID, 0);
         if (skillBase == null)
         {
             return;

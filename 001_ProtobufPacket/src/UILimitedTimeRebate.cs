@@ -114,7 +114,7 @@ public class UILimitedTimeRebate : MonoBehaviour
             // are skipped.
             for (int i = 1; i <= MaxLevel; i++)
             {
-                Tab_LimitedTimeRebate table = TableManager.GetLimitedTimeRebateByID(i);
+                Tab_LimitedTimeRebate table = TableManager.GetLimitedTimeRebateByID(i, 0);
                 if (table != null)
                 {
                     if (table.MinSum > currAmt)
@@ -145,7 +145,7 @@ public class UILimitedTimeRebate : MonoBehaviour
             return;
         }
 
-        Tab_LimitedTimeRebate currTableInfo = TableManager.GetLimitedTimeRebateByID(currTableLevel);
+        Tab_LimitedTimeRebate currTableInfo = TableManager.GetLimitedTimeRebateByID(currTableLevel, 0);
         if (currTableInfo == null)
         {
             return;
@@ -176,7 +176,7 @@ public class UILimitedTimeRebate : MonoBehaviour
             m_uiNeedAmtLabel.text = StrDictionary.GetClientDictionaryString("#{8752}", GetPriceStr(needAmt));
         }
 
-        Tab_DropPreview currPreviewTable = TableManager.GetDropPreviewByID(currTableInfo.PreviewId);
+        Tab_DropPreview currPreviewTable = TableManager.GetDropPreviewByID(currTableInfo.PreviewId, 0);
         if (currPreviewTable == null)
         {
             return;
@@ -226,7 +226,7 @@ public class UILimitedTimeRebate : MonoBehaviour
                 continue;
             }
 
-            Tab_LimitedTimeRebate table = TableManager.GetLimitedTimeRebateByID(i+1);
+            Tab_LimitedTimeRebate table = TableManager.GetLimitedTimeRebateByID(i+1, 0);
             if (table == null)
             {
                 continue;

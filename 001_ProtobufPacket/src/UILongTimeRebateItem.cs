@@ -159,7 +159,7 @@ public class UILongTimeRebateItem : MonoBehaviour
         }
 
         int previewID = rebateTable.PreviewId;
-        Tab_DropPreview dropPreviewTable = TableManager.GetDropPreviewByID(previewID);
+        Tab_DropPreview dropPreviewTable = TableManager.GetDropPreviewByID(previewID, 0);
 
         if (dropPreviewTable == null)
         {

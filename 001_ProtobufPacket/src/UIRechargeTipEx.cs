@@ -52,7 +52,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         set
         {
             _cId = value;
-            Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_cId);
+            Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_cId, 0);
             if (tShop == null)
             {
                 return;
@@ -228,7 +228,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         {
             return;
         }
-        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(tEasyBuy.CommondityId);
+        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(tEasyBuy.CommondityId, 0);
         if (tShop == null)
         {
             return;
@@ -483,7 +483,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         {
             return;
         }
-        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(tEasyBuy.CommondityId);
+        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(tEasyBuy.CommondityId, 0);
         if (tShop == null)
         {
             return;
@@ -567,7 +567,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
     public static int GetLeftNum()
     {
 
-        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId);
+        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId, 0);
         if (tShop == null)
         {
             return 0;
@@ -621,7 +621,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
     {
         get
         {
-            Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId);
+            Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId, 0);
             if (tShop == null)
             {
                 // An unknown commodity is treated as limited, so the remaining-count label stays
@@ -696,7 +696,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
     //------------------------------------------------------
     public void OnClickBuy()
     {
-        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId);
+        Games.Table.Tab_CommonShop tShop = Games.Table.TableManager.GetCommonShopByID(_commodityId, 0);
         if (tShop == null)
         {
             return;

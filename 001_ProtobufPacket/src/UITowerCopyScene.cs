@@ -87,15 +87,15 @@ public class UITowerCopyScene : MonoBehaviour
 		if (selectedLevel > lastPassIdTemp)
 			return false;
 
-		Games.Table.Tab_TowerCopyScene towerCopyScene = TableManager.GetTowerCopySceneByID(selectedIssue % 100);
+		Games.Table.Tab_TowerCopyScene towerCopyScene = TableManager.GetTowerCopySceneByID(selectedIssue % 100, 0);
 		if (towerCopyScene == null)
 			return false;
 		
-		Games.Table.Tab_TowerCopySceneSub towerCopySceneSub = TableManager.GetTowerCopySceneSubByID(towerCopyScene.GetTowerCopySceneIdbyIndex( selectedLevel));
+		Games.Table.Tab_TowerCopySceneSub towerCopySceneSub = TableManager.GetTowerCopySceneSubByID(towerCopyScene.GetTowerCopySceneIdbyIndex( selectedLevel), 0);
 		if (towerCopySceneSub == null)
 			return false;
 		
-		Games.Table.Tab_CopyScene copyTable = TableManager.GetCopySceneByID(towerCopySceneSub.GetCopyScenebyIndex(nMode));
+		Games.Table.Tab_CopyScene copyTable = TableManager.GetCopySceneByID(towerCopySceneSub.GetCopyScenebyIndex(nMode), 0);
 		if (copyTable == null)
 			return false;
 		
@@ -292,11 +292,11 @@ public class UITowerCopyScene : MonoBehaviour
 	
 	void UpdateSelect()
 	{
-		Games.Table.Tab_TowerCopyScene TowerCopySceneData = TableManager.GetTowerCopySceneByID(m_nCurIssue % 100);
+		Games.Table.Tab_TowerCopyScene TowerCopySceneData = TableManager.GetTowerCopySceneByID(m_nCurIssue % 100, 0);
 		if (TowerCopySceneData == null)
 			return;
 		
-		Games.Table.Tab_TowerCopySceneSub towerCopySceneSubData = TableManager.GetTowerCopySceneSubByID(TowerCopySceneData.GetTowerCopySceneIdbyIndex(m_nSelectLevel));
+		Games.Table.Tab_TowerCopySceneSub towerCopySceneSubData = TableManager.GetTowerCopySceneSubByID(TowerCopySceneData.GetTowerCopySceneIdbyIndex(m_nSelectLevel), 0);
 		if (towerCopySceneSubData == null)
 			return;
 		
@@ -304,7 +304,7 @@ public class UITowerCopyScene : MonoBehaviour
 		if (m_nCurMode < 0 || m_nCurMode >= towerCopySceneSubData.getCopySceneCount())
 			return;
 
-		Games.Table.Tab_CopyScene copySceneData = TableManager.GetCopySceneByID(towerCopySceneSubData.GetCopyScenebyIndex(m_nCurMode));
+		Games.Table.Tab_CopyScene copySceneData = TableManager.GetCopySceneByID(towerCopySceneSubData.GetCopyScenebyIndex(m_nCurMode), 0);
 		if (copySceneData == null)
 			return;
 		
@@ -312,7 +312,7 @@ public class UITowerCopyScene : MonoBehaviour
 
 		if (costLab != null)
 		{
-            Games.Table.Tab_CopySceneRule dataRule = TableManager.GetCopySceneRuleByID(copySceneData.CopySceneRule);
+            Games.Table.Tab_CopySceneRule dataRule = TableManager.GetCopySceneRuleByID(copySceneData.CopySceneRule, 0);
             if (dataRule != null && dataRule.Stamina > 0)
                 costLab.text = dataRule.Stamina.ToString();
             else

@@ -30,18 +30,18 @@ public class UITowerItem : MonoBehaviour
 		m_nCurMode = nCurMode;
 		m_nCurIssue = nCurIssue;
 		m_nLevelIdx = nIdx;
-		Games.Table.Tab_TowerCopyScene TowerCopySceneData = TableManager.GetTowerCopySceneByID(nCurIssue % 100);
+		Games.Table.Tab_TowerCopyScene TowerCopySceneData = TableManager.GetTowerCopySceneByID(nCurIssue % 100, 0);
 		if (TowerCopySceneData == null)
 			return;
 
-		Games.Table.Tab_TowerCopySceneSub towerCopySceneSubData = TableManager.GetTowerCopySceneSubByID(TowerCopySceneData.GetTowerCopySceneIdbyIndex(nIdx));
+		Games.Table.Tab_TowerCopySceneSub towerCopySceneSubData = TableManager.GetTowerCopySceneSubByID(TowerCopySceneData.GetTowerCopySceneIdbyIndex(nIdx), 0);
 		if (towerCopySceneSubData == null)
 			return;
 			
 		if (m_nCurMode < 0 || m_nCurMode >= towerCopySceneSubData.getCopySceneCount())
 			return;
 		
-		Games.Table.Tab_CopyScene copySceneData = TableManager.GetCopySceneByID(towerCopySceneSubData.GetCopyScenebyIndex(m_nCurMode));
+		Games.Table.Tab_CopyScene copySceneData = TableManager.GetCopySceneByID(towerCopySceneSubData.GetCopyScenebyIndex(m_nCurMode), 0);
 		if (copySceneData == null)
 			return;
 
@@ -87,12 +87,12 @@ public class UITowerItem : MonoBehaviour
             int firstDropPreviewId = towerCopySceneSubData.GetFirstDropPaoPaobyIndex(m_nCurMode);
             if (firstDropPreviewId != -1)
             {
-                Games.Table.Tab_DropPreview firstDropPreviewData = TableManager.GetDropPreviewByID(firstDropPreviewId);
+                Games.Table.Tab_DropPreview firstDropPreviewData = TableManager.GetDropPreviewByID(firstDropPreviewId, 0);
                 if (firstDropPreviewData != null
                     && firstDropPreviewData.GetDropPreviewbyIndex(0) != -1)
                 {
                     Games.Table.Tab_Item itemData = TableManager.GetItemByID(
-                        firstDropPreviewData.GetDropPreviewbyIndex(0));
+                        firstDropPreviewData.GetDropPreviewbyIndex(0), 0);
                     if (itemData != null)
                     {
                         AssetManager.SetSprite(BubbleItemIcon, itemData.Atlas, itemData.Icon);

@@ -61,19 +61,19 @@ public class WorldBossController : MonoBehaviour
         {
             if (m_WorldBoss == null) return -1;
 
-            Games.Table.Tab_WorldBoss tBoss = Games.Table.TableManager.GetWorldBossByID(m_WorldBoss.BossId);
+            Games.Table.Tab_WorldBoss tBoss = Games.Table.TableManager.GetWorldBossByID(m_WorldBoss.BossId, 0);
             if (tBoss == null) return -1;
 
-            Games.Table.Tab_Battle tBattle = Games.Table.TableManager.GetBattleByID(tBoss.BattleId);
+            Games.Table.Tab_Battle tBattle = Games.Table.TableManager.GetBattleByID(tBoss.BattleId, 0);
             if (tBattle == null) return -1;
 
-            Games.Table.Tab_BattleWave tWave = Games.Table.TableManager.GetBattleWaveByID(tBattle.GetWavebyIndex(0));
+            Games.Table.Tab_BattleWave tWave = Games.Table.TableManager.GetBattleWaveByID(tBattle.GetWavebyIndex(0), 0);
             if (tWave == null) return -1;
 
-            Games.Table.Tab_Monster tMonster = Games.Table.TableManager.GetMonsterByID(tWave.GetRedbyIndex(Games.GlobeDefine.GlobeVar._GameConfig.m_nWorldBossBattlePos));
+            Games.Table.Tab_Monster tMonster = Games.Table.TableManager.GetMonsterByID(tWave.GetRedbyIndex(Games.GlobeDefine.GlobeVar._GameConfig.m_nWorldBossBattlePos), 0);
             if (tMonster == null) return -1;
 
-            Games.Table.Tab_RoleBaseAttr tRole = Games.Table.TableManager.GetRoleBaseAttrByID(tMonster.RoleBaseID);
+            Games.Table.Tab_RoleBaseAttr tRole = Games.Table.TableManager.GetRoleBaseAttrByID(tMonster.RoleBaseID, 0);
             if (tRole == null) return -1;
 
             return tRole.CharModelID;
@@ -325,12 +325,12 @@ public class WorldBossController : MonoBehaviour
         // The selection is stored before the table lookups, so a missing table row still changes
         // the chosen boss but leaves the rank list and button as they were.
         m_ChooseBossInfo = info;
-        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(info.m_WorldBoss.BossId);
+        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(info.m_WorldBoss.BossId, 0);
         if (tWorldBoss == null) return;
-        Games.Table.Tab_WorldBossDifficulty tDifficult = Games.Table.TableManager.GetWorldBossDifficultyByID(tWorldBoss.Difficulty);
+        Games.Table.Tab_WorldBossDifficulty tDifficult = Games.Table.TableManager.GetWorldBossDifficultyByID(tWorldBoss.Difficulty, 0);
         if (tDifficult == null) return;
         // Item 5601 supplies the cost icon; the same id is passed when buying energy.
-        Games.Table.Tab_Item tItem = Games.Table.TableManager.GetItemByID(5601);
+        Games.Table.Tab_Item tItem = Games.Table.TableManager.GetItemByID(5601, 0);
         if (tItem == null) return;
         // 设置boss照片
         m_BossPaint.Setup(info.GetWorldBossCharModel());
@@ -350,7 +350,7 @@ public class WorldBossController : MonoBehaviour
 
         WorldBossDamageRankItem info = item.GetComponent<WorldBossDamageRankItem>();
         if (info == null) return;
-        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(m_ChooseBossInfo.m_WorldBoss.BossId);
+        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(m_ChooseBossInfo.m_WorldBoss.BossId, 0);
         if (tWorldBoss == null) return;
 
         // The rank item turns the damage into a percentage of this MaxHP.
@@ -445,10 +445,10 @@ public class WorldBossController : MonoBehaviour
     {
         if (m_ChooseBossInfo == null || m_ChooseBossInfo.m_WorldBoss == null) return;
 
-        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(m_ChooseBossInfo.m_WorldBoss.BossId);
+        Games.Table.Tab_WorldBoss tWorldBoss = Games.Table.TableManager.GetWorldBossByID(m_ChooseBossInfo.m_WorldBoss.BossId, 0);
         if( tWorldBoss == null ) return;
 
-        Games.Table.Tab_WorldBossDifficulty tDifficulty = Games.Table.TableManager.GetWorldBossDifficultyByID(tWorldBoss.Difficulty);
+        Games.Table.Tab_WorldBossDifficulty tDifficulty = Games.Table.TableManager.GetWorldBossDifficultyByID(tWorldBoss.Difficulty, 0);
         if( tDifficulty == null ) return;
 
         // 检查体力
@@ -520,11 +520,11 @@ public class WorldBossController : MonoBehaviour
 
     private void InitSpecialCard()
     {
-        Games.Table.Tab_Card tCard = Games.Table.TableManager.GetCardByID(Games.GlobeDefine.GlobeVar._GameConfig.m_nWorldBossSpecialCardId);
+        Games.Table.Tab_Card tCard = Games.Table.TableManager.GetCardByID(Games.GlobeDefine.GlobeVar._GameConfig.m_nWorldBossSpecialCardId, 0);
         if (tCard == null) return;
-        Games.Table.Tab_RoleBaseAttr tRole = Games.Table.TableManager.GetRoleBaseAttrByID(tCard.GetRoleBaseIDStepbyIndex(0));
+        Games.Table.Tab_RoleBaseAttr tRole = Games.Table.TableManager.GetRoleBaseAttrByID(tCard.GetRoleBaseIDStepbyIndex(0), 0);
         if (tRole == null) return;
-        Games.Table.Tab_CharModel tChar = Games.Table.TableManager.GetCharModelByID(tRole.CharModelID);
+        Games.Table.Tab_CharModel tChar = Games.Table.TableManager.GetCharModelByID(tRole.CharModelID, 0);
         if (tChar == null) return;
         AssetManager.SetSprite(m_SpecialCardIcon, tChar.HeadPicAtlas, tChar.HeadPic);
         // The configured factor is divided by 100 for display, so a factor of 150 shows as 1.5.

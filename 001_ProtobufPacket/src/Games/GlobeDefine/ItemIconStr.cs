@@ -17,7 +17,7 @@ namespace Games.GlobeDefine
         /// </summary>
         public static void SetItemIcon(UISprite sprite, int itemId)
         {
-            Tab_Item tabItem = TableManager.GetItemByID(itemId);
+            Tab_Item tabItem = TableManager.GetItemByID(itemId, 0);
             if (sprite != null && tabItem != null)
             {
                 sprite.gameObject.SetActive(true);
