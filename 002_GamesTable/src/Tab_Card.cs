@@ -66,12 +66,14 @@ namespace Games.Table
 			ID_CALLMINIONMODEL = 49, // 召唤师技能召唤的模型
 			ID_BURN = 50, // 融炼英雄技能编号
 			ID_SPECIALSKILLUPCARD = 51, // 特殊技能上升技能
+			ID_POSITION = 52, // 图鉴位置
+			ID_NAME = 53, // 名称
 			/// <summary>
-			/// Fifty-two columns: Id at 0, an unread column at 1, then 2 through 51. Each stage
+			/// Fifty-four columns: Id at 0, an unread column at 1, then 2 through 53. Each stage
 			/// takes four consecutive columns starting at 7, so stage n begins at column 7 +
 			/// 4(n-1): stage 3 begins at 15, and its head icon is at 16.
 			/// </summary>
-			MAX_RECORD = 52, // 继续后面追加
+			MAX_RECORD = 54, // 继续后面追加
 		}
 		private const string TAB_FILE_DATA = "Table/Card.txt";
 
@@ -331,6 +333,16 @@ namespace Games.Table
 		{
 			get { return m_TipsFakeObjId; }
 		}
+		private int m_Position;
+		public int Position
+		{
+			get { return m_Position; }
+		}
+		private string m_Name;
+		public string Name
+		{
+			get { return m_Name; }
+		}
 		public static bool LoadTable(Dictionary<int, List<Tab_Card>> _tab)
 		{
 			if (!TableManager.ReaderPList<Tab_Card>(GetInstanceFile(), SerializableTable, _tab))
@@ -405,6 +417,8 @@ namespace Games.Table
 			obj.m_SpecialSkillUpCard = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_SPECIALSKILLUPCARD]);
 			obj.m_SubClassId = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_SUBCLASSID]);
 			obj.m_TipsFakeObjId = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_TIPSFAKEOBJID]);
+			obj.m_Position = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_POSITION]);
+			obj.m_Name = valuesList[(int)_ID.ID_NAME];
 
 			return obj;
 		}

@@ -41,6 +41,20 @@ namespace Games.Table
             MAX_RECORD = 15,
         }
 
+        //PoemMissionType 列的取值, 与 MonthPoemController.PageType 的页签一致
+        public enum MonthPoemMissionType
+        {
+            Daily = 1,
+            Weekly = 2,
+            Once = 3,
+        }
+
+        //ClassId 列的取值, 与 AchievementClassId 一致
+        public enum ClassType
+        {
+            Share = 14,
+        }
+
         public static string GetInstanceFile()
         {
             return TAB_FILE_DATA;
