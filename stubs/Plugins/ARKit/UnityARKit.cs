@@ -73,14 +73,25 @@ namespace UnityEngine.XR.iOS
         {
         }
 
+        // No tracking: the camera stays at the origin.
         public Matrix4x4 GetCameraPose()
         {
-            return Matrix4x4.identity;
+            return Identity();
         }
 
         public Matrix4x4 GetCameraProjection()
         {
-            return Matrix4x4.identity;
+            return Identity();
+        }
+
+        private static Matrix4x4 Identity()
+        {
+            Matrix4x4 m = new Matrix4x4();
+            m.m00 = 1f;
+            m.m11 = 1f;
+            m.m22 = 1f;
+            m.m33 = 1f;
+            return m;
         }
     }
 
@@ -88,15 +99,12 @@ namespace UnityEngine.XR.iOS
     {
         public static Vector3 GetPosition(Matrix4x4 matrix)
         {
-            Vector4 col = matrix.GetColumn(3);
-            return new Vector3(col.x, col.y, -col.z);
+            return new Vector3(matrix.m03, matrix.m13, -matrix.m23);
         }
 
         public static Quaternion GetRotation(Matrix4x4 matrix)
         {
-            Vector4 forward = matrix.GetColumn(2);
-            Vector4 up = matrix.GetColumn(1);
-            return Quaternion.LookRotation(new Vector3(forward.x, forward.y, -forward.z), new Vector3(up.x, up.y, -up.z));
+            return Quaternion.LookRotation(new Vector3(matrix.m02, matrix.m12, -matrix.m22), new Vector3(matrix.m01, matrix.m11, -matrix.m21));
         }
     }
 

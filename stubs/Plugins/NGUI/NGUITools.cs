@@ -19,6 +19,13 @@ public static class NGUITools
         return go;
     }
 
+    // Moves an existing object under parent, as a fresh child.
+    public static void AddChild(GameObject parent, Transform child)
+    {
+        if (child != null)
+            Attach(parent, child.gameObject);
+    }
+
     private static void Attach(GameObject parent, GameObject go)
     {
         if (parent == null)
@@ -161,7 +168,8 @@ public static class NGUIMath
             return new Bounds(Vector3.zero, Vector3.zero);
         UIWidget[] widgets = content.GetComponentsInChildren<UIWidget>();
         bool any = false;
-        Bounds b = new Bounds(Vector3.zero, Vector3.zero);
+        Vector3 min = Vector3.zero;
+        Vector3 max = Vector3.zero;
         foreach (UIWidget w in widgets)
         {
             if (!w.enabled)
@@ -174,18 +182,12 @@ public static class NGUIMath
             {
                 Vector3 corner = new Vector3(x0 + ((c & 1) != 0 ? w.width : 0), y0 + ((c & 2) != 0 ? w.height : 0), 0f);
                 Vector3 p = relativeTo.InverseTransformPoint(wt.TransformPoint(corner));
-                if (!any)
-                {
-                    b = new Bounds(p, Vector3.zero);
-                    any = true;
-                }
-                else
-                {
-                    b.Encapsulate(p);
-                }
+                min = any ? new Vector3(Mathf.Min(min.x, p.x), Mathf.Min(min.y, p.y), Mathf.Min(min.z, p.z)) : p;
+                max = any ? new Vector3(Mathf.Max(max.x, p.x), Mathf.Max(max.y, p.y), Mathf.Max(max.z, p.z)) : p;
+                any = true;
             }
         }
-        return b;
+        return new Bounds((min + max) * 0.5f, max - min);
     }
 }
 

@@ -141,8 +141,8 @@ public class UIToggle : UIWidgetContainer
         }
     }
 
-    // Sets the state; on a change the other toggles of the group go off and onChange runs.
-    public void Set(bool state)
+    // Sets the state; on a change the other toggles of the group go off and onChange runs (when notify).
+    public void Set(bool state, bool notify = true)
     {
         if (!mStarted)
         {
@@ -157,10 +157,12 @@ public class UIToggle : UIWidgetContainer
             foreach (UIToggle t in list.ToArray())
             {
                 if (t != this && t.group == group)
-                    t.Set(false);
+                    t.Set(false, notify);
             }
         }
         mIsActive = state;
+        if (!notify)
+            return;
         UIToggle prev = current;
         current = this;
         EventDelegate.Execute(onChange);

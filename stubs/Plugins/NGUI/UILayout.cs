@@ -418,7 +418,7 @@ public class SpringPanel : MonoBehaviour
     {
         Transform t = transform;
         Vector3 before = t.localPosition;
-        Vector3 after = Vector3.Lerp(before, target, 1f - Mathf.Exp(-strength * Time.deltaTime));
+        Vector3 after = Vector3.Lerp(before, target, 1f - (float)System.Math.Exp(-strength * Time.deltaTime));
         bool done = (after - target).sqrMagnitude < 0.01f;
         if (done)
             after = target;

@@ -61,7 +61,7 @@ public abstract class UITweener : MonoBehaviour
 
     public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
-    private float Now { get { return ignoreTimeScale ? Time.unscaledTime : Time.time; } }
+    private float Now { get { return ignoreTimeScale ? Time.realtimeSinceStartup : Time.time; } }
     private float Delta { get { return ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime; } }
 
     void Reset()
@@ -219,6 +219,13 @@ public abstract class UITweener : MonoBehaviour
         mStarted = false;
         mFactor = amountPerDelta < 0f ? 1f : 0f;
         Sample(mFactor, false);
+    }
+
+    // Resets to the start of the given direction: forward from the beginning, or back from the end.
+    public void ResetToBeginning(bool forward)
+    {
+        mAmountPerDelta = forward ? Mathf.Abs(amountPerDelta) : -Mathf.Abs(amountPerDelta);
+        ResetToBeginning();
     }
 
     public virtual void SetStartToCurrentValue()
