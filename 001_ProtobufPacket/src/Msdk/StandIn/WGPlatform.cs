@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Msdk
 {
-    public class MsdkEvent
+    public partial class MsdkEvent
     {
         private static readonly MsdkEvent s_instance = new MsdkEvent();
 
@@ -17,16 +17,6 @@ namespace Msdk
         public event NearbyDelegate NearbyEvent;
         public event ShareDelegate ShareEvent;
         public event WakeupDelegate WakeupEvent;
-        public event LocateDelegate LocateEvent;
-        public event CreateWXGroupDelegate CreateWXGroupEvent;
-        public event JoinWXGroupDelegate JoinWXGroupEvent;
-        public event QueryGroupDelegate QueryGroupEvent;
-        public event UnbindGroupDelegate UnbindGroupEvent;
-        public event OnCreateGroupV2Delegate OnCreateGroupV2Event;
-        public event OnJoinGroupV2Delegate OnJoinGroupV2Event;
-        public event OnQueryGroupInfoV2Delegate QueryGroupInfoV2Event;
-        public event OnRemindGuildLeaderV2Delegate RemindGuildLeaderV2Event;
-        public event OnUnbindGroupV2Delegate UnbindGroupV2Event;
 
         internal void RaiseLogin(LoginRet ret)
         {
@@ -53,7 +43,7 @@ namespace Msdk
         }
     }
 
-    public class WGPlatform
+    public partial class WGPlatform
     {
         public const string Version = "stand-in";
 
@@ -223,7 +213,7 @@ namespace Msdk
         {
         }
 
-        private void ShareNotInstalled(ePlatform platform)
+        internal void ShareNotInstalled(ePlatform platform)
         {
             MsdkEvent.Instance.RaiseShare(new ShareRet { flag = FLAG_NOT_INSTALLED, platform = (int)platform });
         }
@@ -283,11 +273,6 @@ namespace Msdk
             ShareNotInstalled(ePlatform.ePlatform_Weixin);
         }
 
-        public void WGSendMessageToWechatGameCenter(string fOpenid, string title, string content, WXMessageTypeInfo pInfo, WXMessageButton pButton, string msdkExtInfo)
-        {
-            ShareNotInstalled(ePlatform.ePlatform_Weixin);
-        }
-
         // Group functions need the QQ or WeChat app, which this device does not have: nothing answers.
         public void WGCreateQQGroupV2(GameGuild gameGuild)
         {
@@ -342,10 +327,6 @@ namespace Msdk
         }
 
         public void WGReportPrajna(string serialNumber)
-        {
-        }
-
-        public void WGAddLocalNotification(LocalMessageAndroid localMessage)
         {
         }
 
