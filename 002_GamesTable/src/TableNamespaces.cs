@@ -1,4 +1,4 @@
-// Namespaces that the table files import and that hold nothing the code uses: declared empty so that the imports resolve.
+// Namespaces that the table files import and use nothing from: declared here so that the imports resolve whatever else is in the build.
 namespace PandoraLogger { }
 namespace PandoraLoggerForCs { }
 namespace PandoraNLog { }
@@ -15,4 +15,6 @@ namespace EMPTYUNITYPROJECT { }
 namespace ProtocolehcClient.DTT_Reader { }
 namespace ProtocolehcClient.DTT_Writer { }
 namespace Games.Mission { }
+namespace Games.GlobeDefine { }
+namespace Games.LogicObj { }
 namespace Games.TableHelper { }
