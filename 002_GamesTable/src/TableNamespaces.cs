@@ -6,6 +6,7 @@ namespace PandoraTool { }
 namespace PandoraTools { }
 namespace PdLogger { }
 namespace PstoreSDK { }
+namespace ProtoBuf { }
 namespace Pandora.Utility { }
 namespace Pandora.Definition { }
 namespace DataTable { }
