@@ -296,7 +296,8 @@ public class UITexture : UIBasicSprite
 
 public class UI2DSprite : UIBasicSprite
 {
-    public Sprite sprite2D;
+    // The engine stand-in has no Sprite type yet; any engine object may be shown here.
+    public Object sprite2D;
 }
 
 public class UISpriteData
