@@ -1,5 +1,6 @@
 using Games;
 using Games.GlobeDefine;
+using Pandora;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -994,7 +994,7 @@ public class LoginData
     /// </summary>
     private static void PandoraSDKAddUser(ProtobufPacket.GC_LOGIN_RET dataRet)
     {
-        if (PlatformHelper.RetData != null && Pandora.Instance != null && WGPlatform.Instance != null)
+        if (PlatformHelper.RetData != null && garrobex.pandora.Pandora.Instance != null && WGPlatform.Instance != null)
         {
             Dictionary<string, string> userInfo = new Dictionary<string, string>();
             userInfo["sOpenId"] = PlatformHelper.RetData.open_id;
@@ -1026,7 +1026,7 @@ public class LoginData
             userInfo["sGameVer"] = string.Format("{0}.{1}.{2}.{3}", 1, 0, Games.Utils.ReadLocalResVersion(), 0);
             userInfo["sChannelID"] = InstallChannelId;
 
-            Pandora.Instance.SetUserData(userInfo);
+            garrobex.pandora.Pandora.Instance.SetUserData(userInfo);
         }
     }
 

@@ -27,11 +27,11 @@ public class PandoraController : MonoBehaviour
 
 	void OnDestroy()
 	{
-		if (Pandora.Instance != null)
+		if (garrobex.pandora.Pandora.Instance != null)
 		{
 			// Logs out of Pandora when this controller is destroyed, so a recreated controller
 			// starts with a fresh session.
-			Pandora.Instance.Logout();
+			garrobex.pandora.Pandora.Instance.Logout();
 		}
 		_instance = null;
 	}
@@ -39,17 +39,17 @@ public class PandoraController : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 
 		// The controller object name passed here must match this GameObject's name, which
 		// DontDestroyOnLoad keeps alive across scenes.
-		Pandora.Instance.Init(new Vector2(1334, 750), PlatformHelper.IsPandoraProductEnvironment(), "PandoraControllerObj");
-		Pandora.Instance.NGUIVersion = 1;
-		Pandora.Instance.SetGameCallback(OnPandoraEvent);
-		Pandora.Instance.SetUIFont(m_uifont);
+		garrobex.pandora.Pandora.Instance.Init(new Vector2(1334, 750), PlatformHelper.IsPandoraProductEnvironment(), "PandoraControllerObj");
+		garrobex.pandora.Pandora.Instance.NGUIVersion = 1;
+		garrobex.pandora.Pandora.Instance.SetGameCallback(OnPandoraEvent);
+		garrobex.pandora.Pandora.Instance.SetUIFont(m_uifont);
 	}
 
 	// Pandora活动事件回调
@@ -790,7 +790,7 @@ public class PandoraController : MonoBehaviour
 	/// </summary>
 	public void PandoraFeaturedOpen()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			LogModule.DebugLog("pandora ins is null!");
 			return;
@@ -800,12 +800,12 @@ public class PandoraController : MonoBehaviour
 		cmds["type"] = "open";
 		cmds["content"] = "featured";
 		cmds["origin"] = "activity";
-		Pandora.Instance.Do(cmds);
+		garrobex.pandora.Pandora.Instance.Do(cmds);
 	}
 
 	public void PandoraFeaturedHide()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			LogModule.DebugLog("pandora ins is null!");
 			return;
@@ -815,12 +815,12 @@ public class PandoraController : MonoBehaviour
 		cmds["type"] = "hide";
 		cmds["content"] = "featured";
 		cmds["origin"] = "activity";
-		Pandora.Instance.Do(cmds);
+		garrobex.pandora.Pandora.Instance.Do(cmds);
 	}
 
 	public void PandoraFeaturedClose()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			LogModule.DebugLog("pandora ins is null!");
 			return;
@@ -830,7 +830,7 @@ public class PandoraController : MonoBehaviour
 		cmds["type"] = "close";
 		cmds["content"] = "featured";
 		cmds["origin"] = "activity";
-		Pandora.Instance.Do(cmds);
+		garrobex.pandora.Pandora.Instance.Do(cmds);
 	}
 
 	//////////////////////////////////////////////////////////////////////////
@@ -839,46 +839,46 @@ public class PandoraController : MonoBehaviour
 	public void OnClickPandora()
 	{
 		// 打开Pandora活动界面容器接口
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "open";
 		cmd["content"] = "pop";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void RegisterPandoraTab()
 	{
 		// 注册原生窗口Tab标签页打开商城界面
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "storePanel";
 		cmd["act"] = "open";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void UnRegisterPandoraTab()
 	{
 		// 取消注册原生窗口Tab标签页打开商城界面
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "storePanel";
 		cmd["act"] = "close";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void OpenPandoraStoreWindow()
 	{
 		// 打开商店界面
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -886,25 +886,25 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "open";
 		cmd["depth"] = PandoraWindowPanelDepth;
 		cmd["origin"] = "store";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void ClosePandoraStoreWindow()
 	{
 		// 关闭商店界面
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "close";
 		cmd["origin"] = "store";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void OnMessageBoxOkClick(string originValue)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -913,12 +913,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "messageBoxCallback";
 		cmd["origin"] = originValue;
 		cmd["content"] = "ok";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void OnMessageBoxCancelClick(string originValue)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -927,12 +927,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "messageBoxCallback";
 		cmd["origin"] = originValue;
 		cmd["content"] = "cancel";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void SendItemListInfo(string originValue, string content)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -941,12 +941,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "itemDataList";
 		cmd["origin"] = originValue;
 		cmd["content"] = content;
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void SendPayPandoraCallback(string parms)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -955,11 +955,11 @@ public class PandoraController : MonoBehaviour
 		cmd["origin"] = "store";
 		cmd["content"] = "rmb";
 		cmd["payResponseInfo"] = parms;
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 	public void SendPayPandoraCallbackIos(string parms)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -968,12 +968,12 @@ public class PandoraController : MonoBehaviour
 		cmd["origin"] = "store";
 		cmd["content"] = "iap";
 		cmd["payResponseInfo"] = parms;
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public static void SendUserInfo(string level, string createday, string totalamt, string lastRechargeTime, string serverOpeningTime)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -986,12 +986,12 @@ public class PandoraController : MonoBehaviour
 		cmd["lastRechargeTime"] = lastRechargeTime;
 		cmd["serverOpeningTime"] = serverOpeningTime;
 		cmd["origin"] = "store";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public static void SendEditNum(int num)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1000,7 +1000,7 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "setBuyNum";
 		cmd["num"] = num.ToString();
 		cmd["origin"] = "store";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void ShowWatting(string message)
@@ -1050,7 +1050,7 @@ public class PandoraController : MonoBehaviour
 	public void GetUserInfoByActivity()
 	{
 		// 向活动发送玩家信息
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1063,7 +1063,7 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "responsePlayerInfo";
 		cmd["content"] = content;
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void UpdatePlayerInfoByActivity(string param)
@@ -1087,7 +1087,7 @@ public class PandoraController : MonoBehaviour
 	public void HitMaskByActivity(PandoraActivityType type)
 	{
 		// 活动遮罩碰撞
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1097,13 +1097,13 @@ public class PandoraController : MonoBehaviour
 		cmd["content"] = type.ToString();
 		cmd["action"] = GameManager.PlayerDataPool.PandoraData.strActivityMaskAction;
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void OnActivityMessageBoxOkClick()
 	{
 		// 活动公共提示框
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1113,13 +1113,13 @@ public class PandoraController : MonoBehaviour
 		cmd["content"] = GameManager.PlayerDataPool.PandoraData.strActivityMessageBoxContent;
 		cmd["action"] = "ok";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void OnActivityMessageBoxCancelClick()
 	{
 		// 活动公共提示框
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1129,7 +1129,7 @@ public class PandoraController : MonoBehaviour
 		cmd["content"] = GameManager.PlayerDataPool.PandoraData.strActivityMessageBoxContent;
 		cmd["action"] = "cancel";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void DoMaskOp(bool bShow, string strMaskAction = "")
@@ -1163,7 +1163,7 @@ public class PandoraController : MonoBehaviour
 	// 知了倒数礼包
 	public void OpenPanelByCountdownBagActivity()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1171,12 +1171,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "open";
 		cmd["content"] = "luckyBag";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void HidePanelByCountdownBagActivity()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1184,12 +1184,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "hide";
 		cmd["content"] = "luckyBag";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void ClosePanelByCountdownBagActivity()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1197,7 +1197,7 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "close";
 		cmd["content"] = "luckyBag";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public static string EditMaxNum = "99";
@@ -1206,7 +1206,7 @@ public class PandoraController : MonoBehaviour
 	//招募好友
 	public void InvitationOpen()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1214,12 +1214,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "open";
 		cmd["content"] = "invitation";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void InvitationClose()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1227,12 +1227,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "close";
 		cmd["content"] = "invitation";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void InvitationHide()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1240,13 +1240,13 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "hide";
 		cmd["content"] = "invitation";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	//关系链助力
 	public void FriendAssistOpen()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1254,12 +1254,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "open";
 		cmd["content"] = "friendAssist";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void FriendAssistClose()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1267,12 +1267,12 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "close";
 		cmd["content"] = "friendAssist";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void FriendAssistHide()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1280,13 +1280,13 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "hide";
 		cmd["content"] = "friendAssist";
 		cmd["origin"] = "activity";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	//用户升级
 	public void LevelUp(int level)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1294,7 +1294,7 @@ public class PandoraController : MonoBehaviour
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "playerLevelUp";
 		cmd["currentLevel"] = level.ToString();
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void ShareInClient(string title, string desc, string targetUrl, string iconUrl)
@@ -1355,7 +1355,7 @@ public class PandoraController : MonoBehaviour
 	//跳转打开幸运星日常福利界面
 	public void OpenPandoraLuckyStar(int nDepth)
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
@@ -1363,19 +1363,19 @@ public class PandoraController : MonoBehaviour
 		cmd["type"] = "open";
 		cmd["depth"] = nDepth.ToString();
 		cmd["origin"] = "luckyStar";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	public void ClosePandoraLuckyStar()
 	{
-		if (Pandora.Instance == null)
+		if (garrobex.pandora.Pandora.Instance == null)
 		{
 			return;
 		}
 		Dictionary<string, string> cmd = new Dictionary<string, string>();
 		cmd["type"] = "close";
 		cmd["origin"] = "luckyStar";
-		Pandora.Instance.Do(cmd);
+		garrobex.pandora.Pandora.Instance.Do(cmd);
 	}
 
 	//json转String[]
@@ -1432,7 +1432,7 @@ public class PandoraController : MonoBehaviour
 	{
 		Dictionary<string, string> retDic = new Dictionary<string, string>();
 
-		if (Pandora.Instance != null && PlatformHelper.RetData != null)
+		if (garrobex.pandora.Pandora.Instance != null && PlatformHelper.RetData != null)
 		{
 			switch (PlatformHelper.RetData.platform)
 			{
@@ -1452,11 +1452,11 @@ public class PandoraController : MonoBehaviour
 
 	public static void RefreshPayToken()
 	{
-		if (Pandora.Instance != null)
+		if (garrobex.pandora.Pandora.Instance != null)
 		{
 			// Registers a callback instead of passing tokens, so Pandora reads fresh tokens each
 			// time it asks.
-			Pandora.Instance.SetGetAccountTokenDelegate(RefreshTokenFunc);
+			garrobex.pandora.Pandora.Instance.SetGetAccountTokenDelegate(RefreshTokenFunc);
 		}
 	}
 

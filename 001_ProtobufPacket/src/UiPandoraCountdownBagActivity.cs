@@ -1,4 +1,5 @@
 using UnityEngine;
+using Pandora;
 
 /// <summary>
 /// 砸蛋抢红包活动

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Pandora;
 using GCGame;
 
 public class UiPandoraFeaturedRoot : MonoBehaviour

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Pandora;
 
 /// <summary>
 /// 好友助力活动，对应砍价

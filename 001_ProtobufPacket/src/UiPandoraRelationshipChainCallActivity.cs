@@ -1,4 +1,5 @@
 using UnityEngine;
+using Pandora;
 
 /// <summary>
 /// 邀请关系链，对应亲友伙伴

@@ -2,6 +2,7 @@ using System;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using ProtobufPacket;
+using Pandora;
 
 namespace ProtobufPacket
 {

@@ -33,7 +33,7 @@ public abstract class UITweener : MonoBehaviour
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     private bool mStarted;
-    private float mStartTime;
+    private float mDelayLeft;
     private float mDuration;
     private float mAmountPerDelta = 1000f;
     private float mFactor;
@@ -61,31 +61,24 @@ public abstract class UITweener : MonoBehaviour
 
     public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
-    private float Now { get { return ignoreTimeScale ? Time.realtimeSinceStartup : Time.time; } }
     private float Delta { get { return ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime; } }
-
-    void Reset()
-    {
-        if (!mStarted)
-            SetStartToCurrentValue();
-    }
-
-    protected virtual void Start()
-    {
-        Update();
-    }
 
     protected void Update()
     {
-        float time = Now;
+        float delta = Delta;
         if (!mStarted)
         {
             mStarted = true;
-            mStartTime = time + delay;
+            mDelayLeft = delay;
         }
-        if (time < mStartTime)
-            return;
-        mFactor += amountPerDelta * Delta;
+        if (mDelayLeft > 0f)
+        {
+            mDelayLeft -= delta;
+            if (mDelayLeft > 0f)
+                return;
+            delta = -mDelayLeft;
+        }
+        mFactor += amountPerDelta * delta;
         if (style == Style.Loop)
         {
             if (mFactor > 1f)
@@ -228,10 +221,6 @@ public abstract class UITweener : MonoBehaviour
         ResetToBeginning();
     }
 
-    public virtual void SetStartToCurrentValue()
-    {
-    }
-
     public virtual void SetEndToCurrentValue()
     {
     }
@@ -299,15 +288,6 @@ public class TweenPosition : UITweener
         return comp;
     }
 
-    public override void SetStartToCurrentValue()
-    {
-        from = value;
-    }
-
-    public override void SetEndToCurrentValue()
-    {
-        to = value;
-    }
 }
 
 public class TweenAlpha : UITweener
@@ -356,11 +336,6 @@ public class TweenAlpha : UITweener
             comp.enabled = false;
         }
         return comp;
-    }
-
-    public override void SetStartToCurrentValue()
-    {
-        from = value;
     }
 
     public override void SetEndToCurrentValue()
