@@ -1,7 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using JaldeLio;
-using JaldeLio.Table;
+using Games;
+using Games.Table;
 
 /// <summary>
 /// Message box with one or two buttons and auto-height content.
