@@ -20,7 +20,7 @@ namespace UnityEngine
             set { switch (index) { case 0: x = value; break; case 1: y = value; break; case 2: z = value; break; default: w = value; break; } }
         }
 
-        internal static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
+        public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
 
         public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
         public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
