@@ -6,16 +6,14 @@ public class EventDelegate
     public delegate void Callback();
 
     private Callback m_callback;
-    public bool oneShot;
+    private bool m_oneShot;
 
     public EventDelegate(Callback call)
     {
         m_callback = call;
     }
 
-    public bool isValid { get { return m_callback != null; } }
-
-    public bool Execute()
+    internal bool Execute()
     {
         if (m_callback == null)
             return false;
@@ -41,7 +39,7 @@ public class EventDelegate
                 break;
             if (list[i] != del)
                 continue;
-            if (del.oneShot)
+            if (del.m_oneShot)
                 list.RemoveAt(i);
             else
                 ++i;
@@ -53,7 +51,8 @@ public class EventDelegate
         return Add(list, callback, false);
     }
 
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    // A one-shot entry is removed after its first call.
+    internal static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
     {
         if (list == null)
             return null;
@@ -63,33 +62,17 @@ public class EventDelegate
                 return del;
         }
         EventDelegate added = new EventDelegate(callback);
-        added.oneShot = oneShot;
+        added.m_oneShot = oneShot;
         list.Add(added);
         return added;
     }
 
-    public static void Add(List<EventDelegate> list, EventDelegate ev)
-    {
-        if (list == null || ev == null || list.Contains(ev))
-            return;
-        list.Add(ev);
-    }
-
-    public static void Set(List<EventDelegate> list, Callback callback)
+    internal static void Set(List<EventDelegate> list, Callback callback)
     {
         if (list == null)
             return;
         list.Clear();
         list.Add(new EventDelegate(callback));
-    }
-
-    public static void Set(List<EventDelegate> list, EventDelegate ev)
-    {
-        if (list == null)
-            return;
-        list.Clear();
-        if (ev != null)
-            list.Add(ev);
     }
 
     public static bool Remove(List<EventDelegate> list, Callback callback)

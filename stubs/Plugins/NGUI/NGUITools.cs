@@ -75,9 +75,6 @@ public static class NGUIText
     {
         Automatic,
         Left,
-        Center,
-        Right,
-        Justified,
     }
 
     // Takes out the label encoding symbols: [RRGGBB], [RRGGBBAA], [-], [b] [i] [u] [s] [c] [sub] [sup]

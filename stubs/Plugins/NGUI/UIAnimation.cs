@@ -4,8 +4,7 @@ using UnityEngine;
 
 public class TypewriterEffect : MonoBehaviour
 {
-    public int charsPerSecond = 20;
-    public List<EventDelegate> onFinished = new List<EventDelegate>();
+    private const int CHARS_PER_SECOND = 20;
 
     private UILabel mLabel;
     private string mFullText = string.Empty;
@@ -26,7 +25,7 @@ public class TypewriterEffect : MonoBehaviour
         Update();
     }
 
-    // Shows the whole text at once and runs onFinished.
+    // Shows the whole text at once.
     public void Finish()
     {
         if (!mActive)
@@ -38,7 +37,6 @@ public class TypewriterEffect : MonoBehaviour
             if (mLabel != null)
                 mLabel.text = mFullText;
         }
-        EventDelegate.Execute(onFinished);
     }
 
     void OnEnable()
@@ -67,7 +65,7 @@ public class TypewriterEffect : MonoBehaviour
         while (mNextChar <= 0f && mCurrentOffset < mFullText.Length)
         {
             ++mCurrentOffset;
-            mNextChar += 1f / Mathf.Max(1, charsPerSecond);
+            mNextChar += 1f / CHARS_PER_SECOND;
         }
         if (mLabel != null)
             mLabel.text = mFullText.Substring(0, mCurrentOffset);

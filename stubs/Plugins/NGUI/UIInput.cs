@@ -13,9 +13,6 @@ public class UICamera : MonoBehaviour
     public class MouseOrTouch
     {
         public GameObject current;
-        public GameObject pressed;
-        public Vector2 pos;
-        public Vector2 delta;
     }
 
     public static VoidDelegate onDragStart;
@@ -95,8 +92,6 @@ public class UIEventTrigger : MonoBehaviour
 
 public class UIButton : UIWidgetContainer
 {
-    public static UIButton current;
-
     private bool mIsEnabled = true;
 
     public List<EventDelegate> onClick = new List<EventDelegate>();
@@ -109,23 +104,18 @@ public class UIButton : UIWidgetContainer
 
     void OnClick()
     {
-        if (current != null || !isEnabled)
-            return;
-        current = this;
-        EventDelegate.Execute(onClick);
-        current = null;
+        if (isEnabled)
+            EventDelegate.Execute(onClick);
     }
 }
 
 public class UIToggle : UIWidgetContainer
 {
-    public static List<UIToggle> list = new List<UIToggle>();
     public static UIToggle current;
 
     private bool mIsActive = true;
     private bool mStarted;
 
-    public int group;
     public bool startsActive;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -136,12 +126,12 @@ public class UIToggle : UIWidgetContainer
         {
             if (!mStarted)
                 startsActive = value;
-            else if (group == 0 || value)
+            else
                 Set(value);
         }
     }
 
-    // Sets the state; on a change the other toggles of the group go off and onChange runs (when notify).
+    // Sets the state; on a change onChange runs (when notify).
     public void Set(bool state, bool notify = true)
     {
         if (!mStarted)
@@ -152,14 +142,6 @@ public class UIToggle : UIWidgetContainer
         }
         if (mIsActive == state)
             return;
-        if (state && group != 0)
-        {
-            foreach (UIToggle t in list.ToArray())
-            {
-                if (t != this && t.group == group)
-                    t.Set(false, notify);
-            }
-        }
         mIsActive = state;
         if (!notify)
             return;
@@ -167,16 +149,6 @@ public class UIToggle : UIWidgetContainer
         current = this;
         EventDelegate.Execute(onChange);
         current = prev;
-    }
-
-    void OnEnable()
-    {
-        list.Add(this);
-    }
-
-    void OnDisable()
-    {
-        list.Remove(this);
     }
 
     void Start()
@@ -198,8 +170,6 @@ public class UIToggle : UIWidgetContainer
 public class UIInput : MonoBehaviour
 {
     public delegate char OnValidate(string text, int charIndex, char addedChar);
-
-    public static UIInput current;
 
     private string mValue = string.Empty;
     private bool mSelected;
@@ -236,10 +206,7 @@ public class UIInput : MonoBehaviour
             mValue = text;
             if (label != null)
                 label.text = string.IsNullOrEmpty(mValue) && !mSelected ? defaultText : mValue;
-            UIInput prev = current;
-            current = this;
             EventDelegate.Execute(onChange);
-            current = prev;
         }
     }
 
@@ -258,13 +225,7 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    public void Submit()
-    {
-        UIInput prev = current;
-        current = this;
-        EventDelegate.Execute(onSubmit);
-        current = prev;
-    }
+    // No keyboard is read, so nothing submits: onSubmit keeps its callbacks.
 }
 
 public class UIProgressBar : UIWidgetContainer
@@ -277,15 +238,12 @@ public class UIProgressBar : UIWidgetContainer
         TopToBottom,
     }
 
-    public static UIProgressBar current;
-
     private float mValue = 1f;
 
     public UIWidget foregroundWidget;
     public Transform thumb;
     public FillDirection fillDirection = FillDirection.LeftToRight;
     public int numberOfSteps;
-    public List<EventDelegate> onChange = new List<EventDelegate>();
 
     // 0..1, snapped to numberOfSteps when set; a filled foreground sprite shows the amount.
     public float value
@@ -301,17 +259,10 @@ public class UIProgressBar : UIWidgetContainer
             float v = Mathf.Clamp01(value);
             if (v == mValue)
                 return;
-            float before = this.value;
             mValue = v;
             UIBasicSprite sprite = foregroundWidget as UIBasicSprite;
             if (sprite != null)
                 sprite.fillAmount = this.value;
-            if (before == this.value)
-                return;
-            UIProgressBar prev = current;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = prev;
         }
     }
 }

@@ -50,9 +50,6 @@ public class UIGrid : UIWidgetContainer
     public enum Sorting
     {
         None,
-        Alphabetic,
-        Horizontal,
-        Vertical,
         Custom,
     }
 
@@ -60,7 +57,6 @@ public class UIGrid : UIWidgetContainer
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool hideInactive = true;
     public bool repositionNow;
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
@@ -73,25 +69,11 @@ public class UIGrid : UIWidgetContainer
         for (int i = 0; i < t.childCount; ++i)
         {
             Transform child = t.GetChild(i);
-            if (!hideInactive || child.gameObject.activeSelf)
+            if (child.gameObject.activeSelf)
                 list.Add(child);
         }
-        switch (sorting)
-        {
-            case Sorting.Alphabetic:
-                StableSort(list, (a, b) => string.CompareOrdinal(a.name, b.name));
-                break;
-            case Sorting.Horizontal:
-                StableSort(list, (a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-                break;
-            case Sorting.Vertical:
-                StableSort(list, (a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-                break;
-            case Sorting.Custom:
-                if (onCustomSort != null)
-                    StableSort(list, onCustomSort);
-                break;
-        }
+        if (sorting == Sorting.Custom && onCustomSort != null)
+            StableSort(list, onCustomSort);
         return list;
     }
 
@@ -159,40 +141,26 @@ public class UIGrid : UIWidgetContainer
 
 public class UITable : UIWidgetContainer
 {
-    public int columns;
     public bool hideInactive = true;
     public Vector2 padding = Vector2.zero;
     public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
     public UIWidget.Pivot cellAlignment = UIWidget.Pivot.TopLeft;
     public bool repositionNow;
 
-    // Stacks the children in hierarchy order, each below the one before (columns: per row),
-    // using their widgets' bounds.
+    // Stacks the children in hierarchy order, each below the one before, using their widgets' bounds.
     public void Reposition()
     {
         repositionNow = false;
         Transform t = transform;
-        float x = 0f;
         float y = 0f;
-        float rowHeight = 0f;
-        int col = 0;
         for (int i = 0; i < t.childCount; ++i)
         {
             Transform child = t.GetChild(i);
             if (hideInactive && !child.gameObject.activeSelf)
                 continue;
             Bounds b = NGUIMath.CalculateRelativeWidgetBounds(child);
-            child.localPosition = new Vector3(x - b.min.x + padding.x, y - b.max.y - padding.y, child.localPosition.z);
-            rowHeight = Mathf.Max(rowHeight, b.size.y + padding.y * 2f);
-            if (columns > 0 && ++col < columns)
-            {
-                x += b.size.x + padding.x * 2f;
-                continue;
-            }
-            col = 0;
-            x = 0f;
-            y -= rowHeight;
-            rowHeight = 0f;
+            child.localPosition = new Vector3(padding.x - b.min.x, y - b.max.y - padding.y, child.localPosition.z);
+            y -= b.size.y + padding.y * 2f;
         }
     }
 
@@ -217,7 +185,6 @@ public class UIScrollView : MonoBehaviour
         Horizontal,
         Vertical,
         Unrestricted,
-        Custom,
     }
 
     private UIPanel mPanel;
@@ -379,7 +346,7 @@ public class UICenterOnChild : MonoBehaviour
             onCenter(mCenteredObject);
     }
 
-    public void Recenter()
+    private void Recenter()
     {
         Transform t = transform;
         if (t.childCount > 0)
@@ -395,11 +362,8 @@ public class UICenterOnChild : MonoBehaviour
 
 public class SpringPanel : MonoBehaviour
 {
-    public delegate void OnFinished();
-
     public Vector3 target = Vector3.zero;
     public float strength = 10f;
-    public OnFinished onFinished;
 
     // Springs the panel's content towards pos over the next frames.
     public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
@@ -409,7 +373,6 @@ public class SpringPanel : MonoBehaviour
             sp = go.AddComponent<SpringPanel>();
         sp.target = pos;
         sp.strength = strength;
-        sp.onFinished = null;
         sp.enabled = true;
         return sp;
     }
@@ -426,17 +389,13 @@ public class SpringPanel : MonoBehaviour
         UIPanel p = GetComponent<UIPanel>();
         if (p != null)
             p.clipOffset = new Vector2(p.clipOffset.x - (after.x - before.x), p.clipOffset.y - (after.y - before.y));
-        if (!done)
-            return;
-        enabled = false;
-        if (onFinished != null)
-            onFinished();
+        if (done)
+            enabled = false;
     }
 }
 
 public class UIDragScrollView : MonoBehaviour
 {
-    public UIScrollView scrollView;
 }
 
 public class UIDragObject : MonoBehaviour
@@ -453,9 +412,9 @@ public class UIRoot : MonoBehaviour
 {
     public static List<UIRoot> list = new List<UIRoot>();
 
-    public int manualHeight = 720;
+    private int mManualHeight = 720;
 
-    public int activeHeight { get { return manualHeight; } }
+    public int activeHeight { get { return mManualHeight; } }
 
     void OnEnable()
     {

@@ -28,7 +28,6 @@ public abstract class UITweener : MonoBehaviour
     public Style style = Style.Once;
     public float delay;
     public float duration = 1f;
-    public bool ignoreTimeScale = true;
     public int tweenGroup;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
@@ -38,7 +37,7 @@ public abstract class UITweener : MonoBehaviour
     private float mAmountPerDelta = 1000f;
     private float mFactor;
 
-    public float amountPerDelta
+    private float amountPerDelta
     {
         get
         {
@@ -61,7 +60,8 @@ public abstract class UITweener : MonoBehaviour
 
     public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
-    private float Delta { get { return ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime; } }
+    // Tweens run on unscaled time, so a paused game still animates its interface.
+    private float Delta { get { return Time.unscaledDeltaTime; } }
 
     protected void Update()
     {
@@ -125,17 +125,7 @@ public abstract class UITweener : MonoBehaviour
         EventDelegate.Set(onFinished, del);
     }
 
-    public void SetOnFinished(EventDelegate del)
-    {
-        EventDelegate.Set(onFinished, del);
-    }
-
     public void AddOnFinished(EventDelegate.Callback del)
-    {
-        EventDelegate.Add(onFinished, del);
-    }
-
-    public void AddOnFinished(EventDelegate del)
     {
         EventDelegate.Add(onFinished, del);
     }
@@ -485,44 +475,22 @@ public class TweenColor : UITweener
 
 public class UIPlayTween : MonoBehaviour
 {
-    public GameObject tweenTarget;
     public int tweenGroup;
     public Direction playDirection = Direction.Forward;
-    public bool resetOnPlay;
-    public bool includeChildren;
-    public List<EventDelegate> onFinished = new List<EventDelegate>();
 
-    private readonly List<UITweener> mActive = new List<UITweener>();
-
-    // Plays the target's tweens of this group in playDirection (forward) or against it.
+    // Plays this object's tweens of the group in playDirection (forward) or against it.
     public void Play(bool forward)
     {
-        GameObject go = tweenTarget != null ? tweenTarget : gameObject;
-        if (!go.activeSelf)
-            go.SetActive(true);
-        UITweener[] tweens = includeChildren ? go.GetComponentsInChildren<UITweener>(true) : go.GetComponents<UITweener>();
-        bool dirForward = playDirection == Direction.Toggle ? forward : (forward ? playDirection == Direction.Forward : playDirection == Direction.Reverse);
-        mActive.Clear();
-        foreach (UITweener tw in tweens)
+        bool dirForward = forward ? playDirection != Direction.Reverse : playDirection == Direction.Reverse;
+        foreach (UITweener tw in GetComponents<UITweener>())
         {
             if (tw.tweenGroup != tweenGroup)
                 continue;
-            mActive.Add(tw);
-            EventDelegate.Add(tw.onFinished, OnTweenFinished, true);
-            if (resetOnPlay)
-                tw.ResetToBeginning();
             if (playDirection == Direction.Toggle)
                 tw.Toggle();
             else
                 tw.Play(dirForward);
         }
-    }
-
-    private void OnTweenFinished()
-    {
-        mActive.Remove(UITweener.current);
-        if (mActive.Count == 0)
-            EventDelegate.Execute(onFinished);
     }
 
     void OnClick()

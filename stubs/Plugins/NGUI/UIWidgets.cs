@@ -15,17 +15,11 @@ public abstract class UIRect : MonoBehaviour
     public class AnchorPoint
     {
         public Transform target;
-        public float relative;
-        public int absolute;
     }
 
-    public AnchorPoint leftAnchor = new AnchorPoint();
-    public AnchorPoint rightAnchor = new AnchorPoint();
     public AnchorPoint bottomAnchor = new AnchorPoint();
-    public AnchorPoint topAnchor = new AnchorPoint();
 
     public GameObject cachedGameObject { get { return gameObject; } }
-    public Transform cachedTransform { get { return transform; } }
 
     public abstract float alpha { get; set; }
 
@@ -109,9 +103,6 @@ public class UIWidget : UIRect
     // Nothing is drawn, so no draw call holds the widget.
     public UIDrawCall drawCall { get { return null; } }
 
-    public virtual Texture mainTexture { get; set; }
-    public virtual Material material { get; set; }
-
     public void SetDimensions(int w, int h)
     {
         width = w;
@@ -144,7 +135,6 @@ public class UILabel : UIWidget
     public enum Effect
     {
         None,
-        Shadow,
         Outline,
         Outline8,
     }
@@ -152,7 +142,6 @@ public class UILabel : UIWidget
     public enum Overflow
     {
         ShrinkContent,
-        ClampContent,
         ResizeFreely,
         ResizeHeight,
     }
@@ -254,7 +243,6 @@ public class UIBasicSprite : UIWidget
         Nothing,
         Horizontally,
         Vertically,
-        Both,
     }
 
     private float mFillAmount = 1f;
@@ -279,8 +267,9 @@ public class UITexture : UIBasicSprite
     private Texture mTexture;
 
     public Vector4 border = Vector4.zero;
+    public Material material;
 
-    public override Texture mainTexture
+    public Texture mainTexture
     {
         get { return mTexture; }
         set { mTexture = value; }
