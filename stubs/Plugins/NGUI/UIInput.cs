@@ -274,4 +274,5 @@ public class UISlider : UIProgressBar
 public class UIPopupList : UIWidgetContainer
 {
     public UIFont bitmapFont;
+    public Font trueTypeFont;
 }

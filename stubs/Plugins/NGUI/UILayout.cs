@@ -37,6 +37,29 @@ public class UIPanel : UIRect
         return Mathf.Abs(local.x - clip.x) <= clip.z * 0.5f && Mathf.Abs(local.y - clip.y) <= clip.w * 0.5f;
     }
 
+    // How far content spanning min..max (panel space) must move to lie inside the clip region:
+    // content smaller than the region moves to its start, larger content so that it leaves no gap.
+    public Vector3 CalculateConstrainOffset(Vector2 min, Vector2 max)
+    {
+        Vector4 clip = finalClipRegion;
+        float hx = clip.z * 0.5f;
+        float hy = clip.w * 0.5f;
+        return new Vector3(
+            ConstrainAxis(min.x, max.x, clip.x - hx, clip.x + hx, false),
+            ConstrainAxis(min.y, max.y, clip.y - hy, clip.y + hy, true), 0f);
+    }
+
+    private static float ConstrainAxis(float min, float max, float clipMin, float clipMax, bool fromTop)
+    {
+        if (max - min <= clipMax - clipMin)
+            return fromTop ? clipMax - max : clipMin - min;
+        if (min > clipMin)
+            return clipMin - min;
+        if (max < clipMax)
+            return clipMax - max;
+        return 0f;
+    }
+
     public bool IsVisible(UIWidget w)
     {
         return w != null && w.isVisible && IsVisible(w.transform.position);
@@ -259,27 +282,15 @@ public class UIScrollView : MonoBehaviour
         if (p == null)
             return false;
         Bounds b = bounds;
-        Vector4 clip = p.finalClipRegion;
-        Vector2 offset = Vector2.zero;
-        if (movement != Movement.Vertical)
-            offset.x = ConstrainAxis(b.min.x, b.max.x, clip.x - clip.z * 0.5f, clip.x + clip.z * 0.5f);
-        if (movement != Movement.Horizontal)
-            offset.y = ConstrainAxis(b.min.y, b.max.y, clip.y - clip.w * 0.5f, clip.y + clip.w * 0.5f);
+        Vector3 offset = p.CalculateConstrainOffset(b.min, b.max);
+        if (movement == Movement.Horizontal)
+            offset.y = 0f;
+        else if (movement == Movement.Vertical)
+            offset.x = 0f;
         if (offset.sqrMagnitude < 0.0001f)
             return false;
-        MoveRelative(new Vector3(offset.x, offset.y, 0f));
+        MoveRelative(offset);
         return true;
-    }
-
-    private static float ConstrainAxis(float min, float max, float clipMin, float clipMax)
-    {
-        if (max - min <= clipMax - clipMin)
-            return clipMin - min;
-        if (min > clipMin)
-            return clipMin - min;
-        if (max < clipMax)
-            return clipMax - max;
-        return 0f;
     }
 
     // 0..1 per axis: 0 shows the content's start (left/top), 1 its end.

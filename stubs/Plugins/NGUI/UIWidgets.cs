@@ -151,6 +151,7 @@ public class UILabel : UIWidget
     private Overflow mOverflow = Overflow.ShrinkContent;
 
     public UIFont bitmapFont;
+    public Font trueTypeFont;
     public Effect effectStyle = Effect.None;
     public Color effectColor = Color.black;
     public NGUIText.Alignment alignment = NGUIText.Alignment.Automatic;
