@@ -13,20 +13,26 @@ namespace UnityEngine
     {
     }
 
+    // base of the attributes that change how a field shows in the inspector; the project derives its own
+    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
+    public abstract class PropertyAttribute : Attribute
+    {
+    }
+
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class HeaderAttribute : Attribute
+    public class HeaderAttribute : PropertyAttribute
     {
         public readonly string header;
         public HeaderAttribute(string header) { this.header = header; }
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class SpaceAttribute : Attribute
+    public class SpaceAttribute : PropertyAttribute
     {
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute
+    public sealed class RangeAttribute : PropertyAttribute
     {
         public readonly float min;
         public readonly float max;
@@ -34,14 +40,14 @@ namespace UnityEngine
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public class TooltipAttribute : Attribute
+    public class TooltipAttribute : PropertyAttribute
     {
         public readonly string tooltip;
         public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ColorUsageAttribute : Attribute
+    public sealed class ColorUsageAttribute : PropertyAttribute
     {
         public readonly bool showAlpha;
         public readonly bool hdr;
