@@ -197,6 +197,7 @@ namespace UnityEngine
             return !QuitRequested;
         }
 
+        // frames until Application.Quit, each at least frameSeconds long
         public static void Run(float frameSeconds)
         {
             while (true)
@@ -206,6 +207,8 @@ namespace UnityEngine
                 double left = frameSeconds - (Time.s_Clock.Elapsed.TotalSeconds - start);
                 if (left > 0) Thread.Sleep(TimeSpan.FromSeconds(left));
             }
+            // the player's shutdown: every object is destroyed (OnDisable, OnDestroy)
+            foreach (GameObject root in s_Roots.ToArray()) DestroyGameObject(root);
         }
 
         static void CallAll(MonoBehaviour[] behaviours, string message)
