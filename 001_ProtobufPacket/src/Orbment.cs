@@ -126,9 +126,19 @@ public class Orbment
     public static List<int> GetQuartzSetId(List<int> classIds)
     {
         List<int> setIds = new List<int>();
+        foreach (Tab_QuartzSet tabSet in GetQuartzSets(classIds))
+        {
+            setIds.Add(tabSet.Id);
+        }
+        return setIds;
+    }
+
+    private static List<Tab_QuartzSet> GetQuartzSets(List<int> classIds)
+    {
+        List<Tab_QuartzSet> sets = new List<Tab_QuartzSet>();
         if (classIds == null)
         {
-            return setIds;
+            return sets;
         }
         foreach (KeyValuePair<int, List<Tab_QuartzSet>> pair in TableManager.GetQuartzSet())
         {
@@ -147,10 +157,10 @@ public class Orbment
             }
             if (tabSet.NeedCount > 0 && nCount >= tabSet.NeedCount)
             {
-                setIds.Add(tabSet.Id);
+                sets.Add(tabSet);
             }
         }
-        return setIds;
+        return sets;
     }
 
     /// <summary>
@@ -172,14 +182,8 @@ public class Orbment
             classIds.Add(m_QuartzSlot[i].GetClassId());
         }
 
-        List<int> setIds = GetQuartzSetId(classIds);
-        for (int i = 0; i < setIds.Count; i++)
+        foreach (Tab_QuartzSet tabSet in GetQuartzSets(classIds))
         {
-            Tab_QuartzSet tabSet = TableManager.GetQuartzSetByID(setIds[i], 0);
-            if (tabSet == null)
-            {
-                continue;
-            }
             for (int j = 0; j < tabSet.getAttrRefixTypeCount() && j < tabSet.getAttrRefixValueCount(); j++)
             {
                 if (tabSet.GetAttrRefixTypebyIndex(j) == -1)
