@@ -387,7 +387,7 @@ public class SI_TalkItem : SI_TalkItemBase
         {
             Color cl;
             // Personal chats are gray unless a relation exists and its State is true.
-            Games.GlobeDefine.Relation relation = SocialData.ChatHistory.GetRelationByGuid(info.m_TargetGuid);
+            Relation relation = SocialData.ChatHistory.GetRelationByGuid(info.m_TargetGuid);
             if (relation != null && relation.State)
             {
                 cl = GlobeVar.NORMALCOLOR;
