@@ -26,7 +26,7 @@ public class SI_My_Talk : SI_TalkBase
         GVoiceManager.delegateClickPlayAnimCallback -= OnItemClickPlayVoiceCallBack;
     }
 
-	public override void Init(SocialData.ChatItem info)
+	public override void Init(ChatItem info)
 	{
 		this.info = info;
 

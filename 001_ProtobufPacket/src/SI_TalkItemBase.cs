@@ -10,7 +10,7 @@ public abstract class SI_TalkItemBase : MonoBehaviour
 {
     #region MEMBER
 
-    protected SocialData.ChatHistory info;
+    protected ChatHistory info;
     protected SocialController controller;
 
     public UILabel time;
@@ -43,7 +43,7 @@ public abstract class SI_TalkItemBase : MonoBehaviour
         }
     }
 
-    public SocialData.ChatHistory GetInfo()
+    public ChatHistory GetInfo()
     {
         return info;
     }
@@ -187,7 +187,7 @@ public abstract class SI_TalkItemBase : MonoBehaviour
 
     }
 
-    public virtual void Init(SocialData.ChatHistory info, SocialController controller)
+    public virtual void Init(ChatHistory info, SocialController controller)
     {
         this.controller = controller;
 
@@ -387,7 +387,7 @@ public class SI_TalkItem : SI_TalkItemBase
         {
             Color cl;
             // Personal chats are gray unless a relation exists and its State is true.
-            Relation relation = SocialData.ChatHistory.GetRelationByGuid(info.m_TargetGuid);
+            Relation relation = ChatHistory.GetRelationByGuid(info.m_TargetGuid);
             if (relation != null && relation.State)
             {
                 cl = GlobeVar.NORMALCOLOR;

@@ -38,7 +38,7 @@ public class TalkItems
             talkItems.Remove(guid);
         }
     }
-    public bool Add(SocialData.ChatHistory info, bool selected, bool refresh, bool fromServer, bool updateIndex)
+    public bool Add(ChatHistory info, bool selected, bool refresh, bool fromServer, bool updateIndex)
     {
         if (info == null ||  SocialController.Instance() == null)
         {
