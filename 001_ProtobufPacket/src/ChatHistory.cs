@@ -134,18 +134,18 @@ public class ChatHistory
     }
 
     #region 初始化
-    private void InitChannel(CHANNELTYPE type, int nNameId)
+    private void InitChannel(CHANNELTYPE type)
     {
         m_type = type;
         m_TargetGuid = (ulong)type;
-        m_TargetName = StrDictionary.GetDicByID(nNameId);
+        m_TargetName = ChatUtils.ChannelName(type);
     }
 
-    public void InitWorld() { InitChannel(CHANNELTYPE.CHANNEL_WORLD, 5011); }
-    public void InitSystem() { InitChannel(CHANNELTYPE.CHANNEL_SYSTEM, 5012); }
-    public void InitBattle() { InitChannel(CHANNELTYPE.CHANNEL_BATTLE, 5013); }
-    public void InitCard() { InitChannel(CHANNELTYPE.CHANNEL_CARD, 5014); }
-    public void InitCosply() { InitChannel(CHANNELTYPE.CHANNEL_COSPLY, 5015); }
+    public void InitWorld() { InitChannel(CHANNELTYPE.CHANNEL_WORLD); }
+    public void InitSystem() { InitChannel(CHANNELTYPE.CHANNEL_SYSTEM); }
+    public void InitBattle() { InitChannel(CHANNELTYPE.CHANNEL_BATTLE); }
+    public void InitCard() { InitChannel(CHANNELTYPE.CHANNEL_CARD); }
+    public void InitCosply() { InitChannel(CHANNELTYPE.CHANNEL_COSPLY); }
 
     public void Init(Relation info)
     {
