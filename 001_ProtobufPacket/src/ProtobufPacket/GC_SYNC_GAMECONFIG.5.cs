@@ -7,8 +7,7 @@ namespace ProtobufPacket
     /// <summary>
     /// 游戏配置
     /// </summary>
-	[global::System.Serializable]
-	public class GC_SYNC_GAMECONFIG
+	public partial class GC_SYNC_GAMECONFIG
 	{
 		/// <summary>
 		/// Reads one settings message of exactly length bytes from the stream's current position

@@ -1,6 +1,5 @@
 namespace ProtobufPacket
 {
-    [global::System.Serializable]
     public partial class _DBBasePlayer
     {
     /// <summary>

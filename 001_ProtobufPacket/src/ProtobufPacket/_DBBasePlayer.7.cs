@@ -4,7 +4,6 @@ using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
 {
-	[Serializable]
 	public partial class _DBBasePlayer
 	{
 

@@ -242,71 +242,12 @@ namespace ProtobufPacket {
     private bool m_PreRoleFirstQuery;
     private bool m_isHave_DrawCardIosCommentsIssue;
     private int m_DrawCardIosCommentsIssue;
-    private bool m_isHave_RegressionBeginTime;
-    private long m_RegressionBeginTime;
-    private bool m_isHave_RegressionQuestCount;
-    private int m_RegressionQuestCount;
-    private bool m_isHave_RecallIssue;
-    private int m_RecallIssue;
-    private bool m_isHave_RecallOwerGuid;
-    private ulong m_RecallOwerGuid;
-    private bool m_isHave_RegressionLoginAward;
-    private bool m_RegressionLoginAward;
-    private bool m_isHave_RecvDrawCardItemCount;
-    private int m_RecvDrawCardItemCount;
-    private bool m_isHave_DrawCardUpIssue;
-    private int m_DrawCardUpIssue;
-    private bool m_isHave_FuLingBurnURCount;
-    private int m_FuLingBurnURCount;
-    private bool m_isHave_DrawCardItemSendCount;
-    private int m_DrawCardItemSendCount;
-    private bool m_isHave_RecallShareNumber;
-    private int m_RecallShareNumber;
-    private bool m_isHave_UserYardFeedRabbitData;
-    private _UserYardFeedRabbitData m_UserYardFeedRabbitData;
-    private bool m_isHave_supperzzleNum;
-    private int m_supperzzleNum;
-    private bool m_isHave_QuartzStrengthenTimesPerWeek;
-    private int m_QuartzStrengthenTimesPerWeek;
-    private bool m_isHave_FeedingTimesPerWeek;
-    private int m_FeedingTimesPerWeek;
-    private bool m_isHave_QuartzStrengthenMaxLevel;
-    private int m_QuartzStrengthenMaxLevel;
-    private bool m_isHave_QuartzStrengthenLevel6Times;
-    private int m_QuartzStrengthenLevel6Times;
-    private bool m_isHave_QuartzStrengthenLevel9Times;
-    private int m_QuartzStrengthenLevel9Times;
-    private bool m_isHave_ConsumeStaminaDaily;
-    private int m_ConsumeStaminaDaily;
-    private bool m_isHave_ConsumeCoinDaily;
-    private int m_ConsumeCoinDaily;
-    private bool m_isHave_supperzzleAwardTimes;
-    private int m_supperzzleAwardTimes;
-    private bool m_isHave_GuildTreasureScoopNumber;
-    private int m_GuildTreasureScoopNumber;
-    private bool m_isHave_IsTdGuildBossTrailBattle;
-    private bool m_IsTdGuildBossTrailBattle;
-    private bool m_isHave_MasterScore;
-    private int m_MasterScore;
-    private bool m_isHave_GuildTreasureDayBuryNumber;
-    private int m_GuildTreasureDayBuryNumber;
-    private bool m_isHave_AddQuestCoinLimit;
-    private int m_AddQuestCoinLimit;
-    private bool m_isHave_WelfareShareVersion;
-    private int m_WelfareShareVersion;
-    private bool m_isHave_IsReceiveIntimacyPieceReward;
-    private int m_IsReceiveIntimacyPieceReward;
     /// <summary>
     /// The daily and weekly reset stamps are int, not long like most other stored times.
     /// </summary>
-    private bool m_isHave_LastResetDataDaily00Time;
-    private int m_LastResetDataDaily00Time;
-    private bool m_isHave_LastResetDataWeek00Time;
-    private int m_LastResetDataWeek00Time;
     /// <summary>
     /// Presence flag for the m_PresenterShop list declared below.
     /// </summary>
-    private bool m_isHave_PresenterShop;
     /// <summary>
     /// Both lists start empty, never null, so callers can enumerate or add to them without a null
     /// check. Unlike the scalar fields, each list has no backing value beside its flag. Its
@@ -314,7 +255,6 @@ namespace ProtobufPacket {
     /// separately among the scalars.
     /// </summary>
     private scg::List<int> m_dailyStaminaGetFlags = new scg::List<int>();
-    private scg::List<int> m_PresenterShop = new scg::List<int>();
 
     /// <summary>
     /// Leaves every scalar at its type default with all presence flags false. Only the two lists

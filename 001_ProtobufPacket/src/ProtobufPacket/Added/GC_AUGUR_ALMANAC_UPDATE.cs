@@ -1,0 +1,141 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+namespace ProtobufPacket {
+
+	[global::System.Serializable]
+	public class GC_AUGUR_ALMANAC_UPDATE {
+		private bool m_isHave_AlmanacGoodId;
+		private int m_AlmanacGoodId;
+		public bool has_AlmanacGoodId {
+			get { return m_isHave_AlmanacGoodId; }
+		}
+		public int AlmanacGoodId {
+			get { return m_AlmanacGoodId; }
+			set {
+				m_AlmanacGoodId = value;
+				m_isHave_AlmanacGoodId = true;
+			}
+		}
+
+		private bool m_isHave_AlmanacBadId;
+		private int m_AlmanacBadId;
+		public bool has_AlmanacBadId {
+			get { return m_isHave_AlmanacBadId; }
+		}
+		public int AlmanacBadId {
+			get { return m_AlmanacBadId; }
+			set {
+				m_AlmanacBadId = value;
+				m_isHave_AlmanacBadId = true;
+			}
+		}
+
+		public static GC_AUGUR_ALMANAC_UPDATE Deserialize(System.IO.Stream stream)
+		{
+			var instance = new GC_AUGUR_ALMANAC_UPDATE();
+			Deserialize(stream, instance);
+			return instance;
+		}
+
+		public static GC_AUGUR_ALMANAC_UPDATE DeserializeLengthDelimited(System.IO.Stream stream)
+		{
+			var instance = new GC_AUGUR_ALMANAC_UPDATE();
+			DeserializeLengthDelimited(stream, instance);
+			return instance;
+		}
+
+		public static GC_AUGUR_ALMANAC_UPDATE Deserialize(System.IO.Stream stream, GC_AUGUR_ALMANAC_UPDATE instance)
+		{
+			while (true)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					break;
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AlmanacGoodId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AlmanacBadId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static GC_AUGUR_ALMANAC_UPDATE DeserializeLengthDelimited(System.IO.Stream stream, GC_AUGUR_ALMANAC_UPDATE instance)
+		{
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					throw new System.IO.EndOfStreamException();
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AlmanacGoodId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AlmanacBadId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != limit)
+				throw new System.InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(System.IO.Stream stream, GC_AUGUR_ALMANAC_UPDATE instance)
+		{
+			if (instance.has_AlmanacGoodId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.AlmanacGoodId);
+			}
+			if (instance.has_AlmanacBadId)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.AlmanacBadId);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_AUGUR_ALMANAC_UPDATE instance)
+		{
+			using (var ms = new System.IO.MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_AUGUR_ALMANAC_UPDATE instance)
+		{
+			byte[] data = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
+			stream.Write(data, 0, data.Length);
+		}
+	}
+}
