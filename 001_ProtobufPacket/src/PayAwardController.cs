@@ -4,7 +4,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
 using Games.RepresentObj;
-using GameManager;
 using ProtobufPacket;
 
 /// <summary>

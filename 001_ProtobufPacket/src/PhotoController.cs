@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using GameManager;
 using Games.LogicObj;
 
 /// <summary>

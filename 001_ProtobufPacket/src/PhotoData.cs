@@ -1,4 +1,3 @@
-using GameManager;
 
 /// <summary>
 /// Holds per-player photo state. It is shared, so Clear calls affect every user of it.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using GameManager;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

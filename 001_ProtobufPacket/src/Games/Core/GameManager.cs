@@ -1,0 +1,420 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using Games;
+using Games.GlobeDefine;
+using Games.LogicObj;
+using Games.Table;
+using ProtobufPacket;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The game's core: the state of the running game and the scene changes. All of it is static.
+/// InitGame makes one host object that outlives the scene loads and carries the managers that are
+/// components. A scene change leaves the running Scene (OnLeaveScene), loads the Unity scene that
+/// Tab_SceneClass.SceneResource names, finds the scene's Scene component and drives it:
+/// Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
+/// </summary>
+public static partial class GameManager
+{
+    public class SymbolAtlasInfo
+    {
+        public int FPS = DEFAULT_EMOJI_FPS;
+    }
+
+    // the state of PlayerData.StoryState
+    public enum ScriptState
+    {
+        None = 0,
+        Start = 1,
+        Running = 2,
+        WaitFinish = 3,
+        End = 4,
+    }
+
+    private const int DEFAULT_EMOJI_FPS = 5;
+    // the scene that battles are played in
+    public const int SCENE_BATTLE = 5;
+
+    #region the managers
+    public static PlayerData PlayerDataPool { get; private set; }
+    public static Scene CurScene { get; private set; }
+    public static SoundManager SoundManager { get; private set; }
+    public static CoolDownManager CDManager { get; private set; }
+    public static CameraController CameraManager { get; private set; }
+    public static StoryManager storyManager { get; private set; }
+    public static EnvironmentManager EnvManager { get; private set; }
+    public static InputManager InputManager { get; private set; }
+    public static SystemRollManager SystemRollMgr { get; private set; }
+    public static NPCMiscManager m_NPCMiscManager { get; private set; }
+    public static AccountRoleManager AccountRoleManager { get; private set; }
+    public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
+    public static TencentLocationService m_LocationService { get; private set; }
+    public static XLua.LuaEnv L { get; private set; }
+    private static GameObject m_Host = null;
+    private static GameManagerHost m_Runner = null;
+    #endregion
+
+    #region the state
+    // seconds since 1970 on the server: set by the server's packets, counted on each second by
+    // DeviceStatusWindow
+    public static int ServerAnsiTime = 0;
+    // server time less local time, in seconds
+    public static int DValueTime = 0;
+    public static int TimeZoonOffest = 0;
+    public static int SystemPlatId = 0;
+    public static int RunningScene { get; private set; }
+    public static int LastSceneId = -1;
+    public static int LastLoadSceneID = -1;
+    public static bool LoadingScene = false;
+    public static bool IsLogin = false;
+    public static bool ReqTeleporting = false;
+    public static bool m_bOffLineMode = false;
+    public static bool m_bQuickBattle = false;
+    public static bool IsHorizontalScreen = true;
+    public static bool IsTourScene = false;
+    public static int TourSceneIndex = 0;
+
+    public static float[] SpeedLv = new float[] { 1.0f, 1.5f, 2.0f };
+    public static int GameSpeedLv = 0;
+    public static int m_gmBattleSpeed = 0;
+    public static bool skipPrepare = false;
+    public static GC_ENTER_BATTLE CurBattlePacket = null;
+    public static BattleRecord replayingRecord = null;
+    public static GC_SYNC_BATTLE_ROOM_INFO battleRoomInfoCached = null;
+    public static Action<BattleSide> offLineModeBattleFinish = null;
+    public static Queue<BattleMsg> EventsMsgCached = new Queue<BattleMsg>();
+    public static Queue<BattleMsgWithTimestamp> ReplayEventsMsgCached = new Queue<BattleMsgWithTimestamp>();
+
+    private static string m_CurSceneResource = null;
+    private static int m_SceneBeforeBattle = -1;
+    private static int m_SceneBeforeSpecial = -1;
+    private static Dictionary<string, SymbolAtlasInfo> m_EmojiInfos = null;
+    #endregion
+
+    #region start
+    public static void InitGame()
+    {
+        if (null != m_Host)
+        {
+            return;
+        }
+        LogModule.DebugLog("GameManager.InitGame", true);
+        RunningScene = (int)SCENE_DEFINE.SCENE_LAUNCH;
+
+        m_Host = new GameObject("GameManager");
+        GameObject.DontDestroyOnLoad(m_Host);
+        m_Runner = m_Host.AddComponent<GameManagerHost>();
+        SoundManager = m_Host.AddComponent<SoundManager>();
+        CDManager = m_Host.AddComponent<CoolDownManager>();
+        CameraManager = m_Host.AddComponent<CameraController>();
+        EnvManager = m_Host.AddComponent<EnvironmentManager>();
+        InputManager = m_Host.AddComponent<InputManager>();
+        SystemRollMgr = m_Host.AddComponent<SystemRollManager>();
+        m_NPCMiscManager = m_Host.AddComponent<NPCMiscManager>();
+        AccountRoleManager = m_Host.AddComponent<AccountRoleManager>();
+        m_DeviceStatusWindow = m_Host.AddComponent<DeviceStatusWindow>();
+        m_LocationService = m_Host.AddComponent<TencentLocationService>();
+        storyManager = new StoryManager();
+        L = new XLua.LuaEnv();
+
+        PlayerDataPool = new PlayerData();
+    }
+
+    // the UI root of the running scene
+    public static GameObject GetUIRoot()
+    {
+        if (null != CurScene && null != CurScene.UIRoot)
+        {
+            return CurScene.UIRoot;
+        }
+        return GameObject.Find("UI Root");
+    }
+
+    public static bool IsInGameScene()
+    {
+        if (null == CurScene || CurScene is LoginSceneLogic)
+        {
+            return false;
+        }
+        return RunningScene != (int)SCENE_DEFINE.SCENE_LAUNCH
+            && RunningScene != (int)SCENE_DEFINE.SCENE_LOGIN
+            && RunningScene != (int)SCENE_DEFINE.SCENE_BEFORELOGIN;
+    }
+    #endregion
+
+    #region scene changes
+    public static void EnterLoginScene()
+    {
+        // a new login starts with a new player: PlayerData's constructor resets the per-login state
+        IsLogin = false;
+        m_bOffLineMode = BeforeLoginSceneLogic.IsStoryBeforeLogin;
+        CurBattlePacket = null;
+        replayingRecord = null;
+        PlayerDataPool = new PlayerData();
+        ChangeScene((int)SCENE_DEFINE.SCENE_LOGIN);
+    }
+
+    // the scene the user is in, as the server said at login or at the last scene change
+    public static void EnterMainLobby()
+    {
+        int scene = (int)SCENE_DEFINE.SCENE_GAMESCENE;
+        if (null != LoginData.user && LoginData.user.scene > (int)SCENE_DEFINE.SCENE_LOGIN)
+        {
+            scene = LoginData.user.scene;
+        }
+        IsLogin = true;
+        EnterGameScene(scene, false, false, true);
+    }
+
+    public static void EnterGameScene(int sceneId, bool bForceReload = false, bool bFromServer = false, bool bShowLoading = true)
+    {
+        if (!bFromServer && null != LoginData.user && !m_bOffLineMode)
+        {
+            LoginData.user.scene = sceneId;
+        }
+        ChangeScene(sceneId, bForceReload, bShowLoading);
+    }
+
+    // asks the server to move the player; GC_CHANGE_SCENE answers and enters the scene
+    public static void ReqChangeScene(int sceneId, bool bCheckSame = true)
+    {
+        if (bCheckSame && sceneId == RunningScene && !LoadingScene)
+        {
+            return;
+        }
+        if (m_bOffLineMode)
+        {
+            EnterGameScene(sceneId);
+            return;
+        }
+        CG_CHANGE_SCENE_PAK pak = new CG_CHANGE_SCENE_PAK();
+        pak.data.SceneId = sceneId;
+        pak.SendPacket();
+    }
+
+    public static void ReqTeleportScene(int sceneId)
+    {
+        if (ReqTeleporting)
+        {
+            return;
+        }
+        ReqTeleporting = true;
+        ReqChangeScene(sceneId, true);
+    }
+
+    public static void ReqTelePortPlayacting(int sceneId)
+    {
+        ReqTeleportScene(sceneId);
+    }
+
+    public static void ReqTelePortMeleeScene(int sceneId)
+    {
+        ReqTeleportScene(sceneId);
+    }
+
+    // a container of the world boss kind moves the player to the container's scene
+    public static void HandleEnterContainer(int sceneId)
+    {
+        if (sceneId != RunningScene || null == CurScene)
+        {
+            EnterGameScene(sceneId, false, true, true);
+        }
+    }
+
+    public static void EnterLuoYang()
+    {
+        ReqChangeScene((int)SCENE_DEFINE.SCENE_LUOYANG, true);
+    }
+
+    public static void EnterMap()
+    {
+        EnterSpecialScene((int)SCENE_DEFINE.SCENE_MAP);
+    }
+
+    public static void LeaveMap()
+    {
+        LeaveSpecialScene();
+    }
+
+    public static void EnterHouseScene()
+    {
+        EnterSpecialScene((int)SCENE_DEFINE.SCENE_TINGYUAN);
+    }
+
+    // the tutorial's way into the draw card scene has no loading screen
+    public static void EnterJiSiScene(bool bTutorial)
+    {
+        EnterSpecialScene((int)SCENE_DEFINE.SCENE_JISI, !bTutorial);
+    }
+
+    public static void EnterCloudSummonJiSiScene()
+    {
+        EnterJiSiScene(false);
+    }
+
+    public static void LeaveJiSiScene()
+    {
+        LeaveSpecialScene();
+    }
+
+    // false while another scene is loading, so the caller may try again
+    public static bool EnterGuildScene()
+    {
+        if (LoadingScene)
+        {
+            return false;
+        }
+        EnterSpecialScene((int)SCENE_DEFINE.SCENE_GUILD);
+        return true;
+    }
+
+    public static void LeaveGuildScene()
+    {
+        LeaveSpecialScene();
+    }
+
+    public static bool EnterGuildRoomScene()
+    {
+        if (LoadingScene)
+        {
+            return false;
+        }
+        ReqChangeScene((int)SCENE_DEFINE.SCENE_GUILDROOM, true);
+        return true;
+    }
+
+    public static void LeaveGuildRoomScene()
+    {
+        EnterMainLobby();
+    }
+
+    public static bool IsDrawCardLoading(int sceneId)
+    {
+        return sceneId == (int)SCENE_DEFINE.SCENE_JISI;
+    }
+
+    // scenes where the player plays alone: a team is not checked there
+    public static bool IsNeedCheckHaveTeamBySceneId(int sceneId)
+    {
+        switch ((SCENE_DEFINE)sceneId)
+        {
+            case SCENE_DEFINE.SCENE_LAUNCH:
+            case SCENE_DEFINE.SCENE_LOGIN:
+            case SCENE_DEFINE.SCENE_BEFORELOGIN:
+            case SCENE_DEFINE.SCENE_JISI:
+            case SCENE_DEFINE.SCENE_MAP:
+            case SCENE_DEFINE.SCENE_TINGYUAN:
+            case SCENE_DEFINE.SCENE_AR:
+                return false;
+        }
+        return true;
+    }
+
+    private static void EnterSpecialScene(int sceneId, bool bShowLoading = true)
+    {
+        if (sceneId != RunningScene)
+        {
+            m_SceneBeforeSpecial = RunningScene;
+        }
+        EnterGameScene(sceneId, false, false, bShowLoading);
+    }
+
+    private static void LeaveSpecialScene()
+    {
+        if (m_SceneBeforeSpecial > (int)SCENE_DEFINE.SCENE_LOGIN && m_SceneBeforeSpecial != RunningScene)
+        {
+            int scene = m_SceneBeforeSpecial;
+            m_SceneBeforeSpecial = -1;
+            EnterGameScene(scene);
+            return;
+        }
+        EnterMainLobby();
+    }
+
+    // what the other parts of GameManager do once the scene is in, before OnEnterScene
+    static partial void OnSceneInited(Scene scene);
+
+    private static void ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
+    {
+        if (null == m_Runner)
+        {
+            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
+            return;
+        }
+        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, bForceReload, bShowLoading));
+    }
+
+    private static IEnumerator ChangeSceneCoroutine(int sceneId, bool bForceReload, bool bShowLoading)
+    {
+        Tab_SceneClass sceneClass = TableManager.GetSceneClassByID(sceneId, 0);
+        if (null == sceneClass)
+        {
+            LogModule.ErrorLog("GameManager: no scene " + sceneId + " in SceneClass");
+            yield break;
+        }
+        LogModule.DebugLog("GameManager: enter scene " + sceneId + " (" + sceneClass.SceneResource + ")", true);
+
+        LoadingScene = true;
+        LastLoadSceneID = sceneId;
+        bool bSameResource = !bForceReload && null != CurScene && m_CurSceneResource == sceneClass.SceneResource;
+        if (bShowLoading && null != LoadingController.Ins)
+        {
+            LoadingController.Ins.ShowLoading(true, 0f, sceneId);
+        }
+
+        if (null != CurScene)
+        {
+            CurScene.OnLeaveScene();
+            CurScene.ClearActiveSceneData(!bSameResource);
+        }
+        LastSceneId = RunningScene;
+        RunningScene = sceneId;
+
+        if (!bSameResource)
+        {
+            UIManager.Instance().OnChangeScene();
+            CurScene = null;
+            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource);
+            m_CurSceneResource = sceneClass.SceneResource;
+            CurScene = UnityEngine.Object.FindObjectOfType<Scene>();
+            if (null == CurScene)
+            {
+                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no Scene object");
+                LoadingScene = false;
+                yield break;
+            }
+            CurScene.Init();
+        }
+        yield return m_Runner.StartCoroutine(CurScene.CustomLoading());
+
+        OnSceneInited(CurScene);
+        CurScene.OnEnterScene(bSameResource);
+        LoadingScene = false;
+        if (null != LoadingController.Ins)
+        {
+            LoadingController.Ins.ShowLoading(false, 1f, sceneId);
+        }
+        LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
+        CurScene.OnEnterSceneDone();
+    }
+
+    // after a reconnect the running scene learns it, and the login's state is sent again
+    public static void OnReconnect()
+    {
+        IsLogin = true;
+        if (null != CurScene)
+        {
+            CurScene.OnReconnect();
+        }
+    }
+    #endregion
+
+}
+
+// the component of GameManager's host object that runs its coroutines
+public class GameManagerHost : MonoBehaviour
+{
+}
