@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Games;
-using Games.LogicManager;
 
 /// <summary>
 /// Client state for the level fund: the purchased grade plus one claimed flag per reward level,
@@ -66,18 +65,18 @@ public class LevelFund
         {
             if (Grade == ProtobufPacket.CHARGE_FUND_GRADE.CHARGE_FUND_NONE)
             {
-                Utils.CenterNotice(Games.LogicManager.StrDictionary.GetClientDictionaryString("#{7178}"));//该等级奖励无法领取
+                Utils.CenterNotice(StrDictionary.GetClientDictionaryString("#{7178}"));//该等级奖励无法领取
             }
             else
             {
                 var tabLevel = Games.Table.TableManager.GetLevelFundByID(level);
                 if(tabLevel != null)
                 {
-                    Utils.CenterNotice(Games.LogicManager.StrDictionary.GetClientDictionaryString("#{7186}", tabLevel.Level));//{0}级方可领取
+                    Utils.CenterNotice(StrDictionary.GetClientDictionaryString("#{7186}", tabLevel.Level));//{0}级方可领取
                 }
                 else
                 {
-                    Utils.CenterNotice(Games.LogicManager.StrDictionary.GetClientDictionaryString("#{7178}"));//该等级奖励无法领取
+                    Utils.CenterNotice(StrDictionary.GetClientDictionaryString("#{7178}"));//该等级奖励无法领取
                 }
             }
         }

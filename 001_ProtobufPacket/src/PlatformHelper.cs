@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games;
-using Games.LogModule;
 using Games.GlobeDefine;
 using Games.UI;
 

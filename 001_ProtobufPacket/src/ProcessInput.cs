@@ -1,6 +1,5 @@
 using System;
 using Games.GlobeDefine;
-using Games.LogicManager;
 using Games.LogicObj;
 using UnityEngine;
 

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Loads the 2D sprites of the UI by path and keeps each one loaded.
+/// </summary>
+public class Res2DManager
+{
+    private static Res2DManager m_Instance = null;
+    private Dictionary<string, Sprite> m_Sprites = new Dictionary<string, Sprite>();
+
+    public static Res2DManager getInstance()
+    {
+        if (null == m_Instance)
+        {
+            m_Instance = new Res2DManager();
+        }
+        return m_Instance;
+    }
+
+    public Sprite LoadSprite(string path)
+    {
+        Sprite sprite;
+        if (!m_Sprites.TryGetValue(path, out sprite) || null == sprite)
+        {
+            sprite = Resources.Load<Sprite>(path);
+            if (null == sprite)
+            {
+                Games.LogModule.WarningLog("Res2DManager: no sprite " + path);
+                return null;
+            }
+            m_Sprites[path] = sprite;
+        }
+        return sprite;
+    }
+}
