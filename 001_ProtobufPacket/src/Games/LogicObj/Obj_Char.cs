@@ -326,11 +326,19 @@ namespace Games.LogicObj
             }
         }
 
+        /// <summary>
+        /// Brings the character into the scene, with the summon animation of its model if asked.
+        /// </summary>
         public void PlaySummon(bool bPlayAnim)
         {
             m_bAlive = true;
             SetVisible(true);
-            if (bPlayAnim)
+            Tab_CharModel model = GetBaseCharModelTab();
+            if (bPlayAnim && model != null && model.SummonAnimId != -1)
+            {
+                PlayAnim(model.SummonAnimId, true, false);
+            }
+            else
             {
                 PlayDefaultAnim();
             }
@@ -340,10 +348,23 @@ namespace Games.LogicObj
             }
         }
 
+        /// <summary>
+        /// The spawn effects of the model row.
+        /// </summary>
         public void PlaySpawnEffect()
         {
             Tab_CharModel model = GetBaseCharModelTab();
-            PlayDefaultAnim();
+            if (model == null)
+            {
+                return;
+            }
+            for (int i = 0; i < model.getSpawnEffectCount(); i++)
+            {
+                if (model.GetSpawnEffectbyIndex(i) != -1)
+                {
+                    PlayEffect(model.GetSpawnEffectbyIndex(i));
+                }
+            }
         }
 
         public void PlayHeroWin()
@@ -378,10 +399,28 @@ namespace Games.LogicObj
             PlayDead(killerId);
         }
 
+        /// <summary>
+        /// The death animation and effects of the model row; minions die with their owner.
+        /// </summary>
         public void PlayDead(int killerId)
         {
             m_bAlive = false;
-            StopMove();
+            StopMove(false);
+            Tab_CharModel model = GetBaseCharModelTab();
+            if (model != null)
+            {
+                if (model.DieAnimId != -1)
+                {
+                    PlayAnim(model.DieAnimId, true, false);
+                }
+                for (int i = 0; i < model.getDieEffectCount(); i++)
+                {
+                    if (model.GetDieEffectbyIndex(i) != -1)
+                    {
+                        PlayEffect(model.GetDieEffectbyIndex(i));
+                    }
+                }
+            }
             if (m_MinionLogic != null)
             {
                 m_MinionLogic.OwnerBeKilled(killerId);
@@ -796,6 +835,11 @@ namespace Games.LogicObj
                 return;
             }
             NextHitState = EHitState.None;
+            Tab_CharModel model = GetBaseCharModelTab();
+            if (model != null && model.HitAnimId != -1 && IsAlive())
+            {
+                PlayAnim(model.HitAnimId, true, false);
+            }
             RefreshHP();
         }
 
@@ -874,11 +918,27 @@ namespace Games.LogicObj
 
         #region 气泡
         /// <summary>
-        /// Says one line of a monster's provoke group.
+        /// Says, by the row's chance in percent, one of the lines of a Tab_RandomMonsterBubble row.
         /// </summary>
         public void RandomMonsterBubble(int provokeId, bool bProvoke, int gatherType)
         {
-            Bubble(provokeId, 3.0f);
+            Tab_RandomMonsterBubble tabBubble = TableManager.GetRandomMonsterBubbleByID(provokeId, 0);
+            if (tabBubble == null || UnityEngine.Random.Range(0, 100) >= tabBubble.Chance)
+            {
+                return;
+            }
+            List<string> texts = new List<string>();
+            for (int i = 0; i < tabBubble.getTextCount(); i++)
+            {
+                if (!string.IsNullOrEmpty(tabBubble.GetTextbyIndex(i)))
+                {
+                    texts.Add(tabBubble.GetTextbyIndex(i));
+                }
+            }
+            if (texts.Count > 0)
+            {
+                Bubble(texts[UnityEngine.Random.Range(0, texts.Count)], tabBubble.Time);
+            }
         }
         #endregion
     }
