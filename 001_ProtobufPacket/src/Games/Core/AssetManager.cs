@@ -294,5 +294,5 @@ namespace Games
             SetTexture(texture, SKILL_TEXTURE_PATH + icon);
         }
         #endregion
-}
+    }
 }

@@ -39,20 +39,7 @@ public static partial class GameManager
     public const int SCENE_BATTLE = 5;
 
     #region the managers
-    public static PlayerData PlayerDataPool { get; private set; }
     public static Scene CurScene { get; private set; }
-    public static SoundManager SoundManager { get; private set; }
-    public static CoolDownManager CDManager { get; private set; }
-    public static CameraController CameraManager { get; private set; }
-    public static StoryManager storyManager { get; private set; }
-    public static EnvironmentManager EnvManager { get; private set; }
-    public static InputManager InputManager { get; private set; }
-    public static SystemRollManager SystemRollMgr { get; private set; }
-    public static NPCMiscManager m_NPCMiscManager { get; private set; }
-    public static AccountRoleManager AccountRoleManager { get; private set; }
-    public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
-    public static TencentLocationService m_LocationService { get; private set; }
-    public static XLua.LuaEnv L { get; private set; }
     private static GameObject m_Host = null;
     private static GameManagerHost m_Runner = null;
     #endregion
@@ -107,21 +94,31 @@ public static partial class GameManager
         m_Host = new GameObject("GameManager");
         GameObject.DontDestroyOnLoad(m_Host);
         m_Runner = m_Host.AddComponent<GameManagerHost>();
-        SoundManager = m_Host.AddComponent<SoundManager>();
-        CDManager = m_Host.AddComponent<CoolDownManager>();
-        CameraManager = m_Host.AddComponent<CameraController>();
-        EnvManager = m_Host.AddComponent<EnvironmentManager>();
-        InputManager = m_Host.AddComponent<InputManager>();
-        SystemRollMgr = m_Host.AddComponent<SystemRollManager>();
-        m_NPCMiscManager = m_Host.AddComponent<NPCMiscManager>();
-        AccountRoleManager = m_Host.AddComponent<AccountRoleManager>();
-        m_DeviceStatusWindow = m_Host.AddComponent<DeviceStatusWindow>();
-        m_LocationService = m_Host.AddComponent<TencentLocationService>();
-        storyManager = new StoryManager();
-        L = new XLua.LuaEnv();
-
-        PlayerDataPool = new PlayerData();
+        // each manager's part of GameManager (in the manager's file) makes it
+        InitSoundManager(m_Host);
+        InitCDManager(m_Host);
+        InitCameraManager(m_Host);
+        InitEnvManager(m_Host);
+        InitInputManager(m_Host);
+        InitSystemRollMgr(m_Host);
+        InitStoryManager();
+        InitServices(m_Host);
+        ResetPlayerData();
     }
+
+    static partial void InitSoundManager(GameObject host);
+    static partial void InitCDManager(GameObject host);
+    static partial void InitCameraManager(GameObject host);
+    static partial void InitEnvManager(GameObject host);
+    static partial void InitInputManager(GameObject host);
+    static partial void InitSystemRollMgr(GameObject host);
+    static partial void InitStoryManager();
+    static partial void InitServices(GameObject host);
+    // a new PlayerData for each login: its constructor resets the per-login state
+    static partial void ResetPlayerData();
+    // the loading screen of a scene change
+    static partial void ShowLoading(bool bShow, int sceneId);
+
 
     // the UI root of the running scene
     public static GameObject GetUIRoot()
@@ -135,7 +132,7 @@ public static partial class GameManager
 
     public static bool IsInGameScene()
     {
-        if (null == CurScene || CurScene is LoginSceneLogic)
+        if (null == CurScene)
         {
             return false;
         }
@@ -148,12 +145,10 @@ public static partial class GameManager
     #region scene changes
     public static void EnterLoginScene()
     {
-        // a new login starts with a new player: PlayerData's constructor resets the per-login state
-        IsLogin = false;
-        m_bOffLineMode = BeforeLoginSceneLogic.IsStoryBeforeLogin;
+            IsLogin = false;
         CurBattlePacket = null;
         replayingRecord = null;
-        PlayerDataPool = new PlayerData();
+        ResetPlayerData();
         ChangeScene((int)SCENE_DEFINE.SCENE_LOGIN);
     }
 
@@ -360,9 +355,9 @@ public static partial class GameManager
         LoadingScene = true;
         LastLoadSceneID = sceneId;
         bool bSameResource = !bForceReload && null != CurScene && m_CurSceneResource == sceneClass.SceneResource;
-        if (bShowLoading && null != LoadingController.Ins)
+        if (bShowLoading)
         {
-            LoadingController.Ins.ShowLoading(true, 0f, sceneId);
+            ShowLoading(true, sceneId);
         }
 
         if (null != CurScene)
@@ -393,10 +388,7 @@ public static partial class GameManager
         OnSceneInited(CurScene);
         CurScene.OnEnterScene(bSameResource);
         LoadingScene = false;
-        if (null != LoadingController.Ins)
-        {
-            LoadingController.Ins.ShowLoading(false, 1f, sceneId);
-        }
+        ShowLoading(false, sceneId);
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
         CurScene.OnEnterSceneDone();
     }

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+// GameManager's services that the code of the first commit holds or that come from outside.
+public static partial class GameManager
+{
+    public static PlayerData PlayerDataPool { get; private set; }
+    public static NPCMiscManager m_NPCMiscManager { get; private set; }
+    public static AccountRoleManager AccountRoleManager { get; private set; }
+    public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
+    public static TencentLocationService m_LocationService { get; private set; }
+    public static XLua.LuaEnv L { get; private set; }
+
+    static partial void InitServices(GameObject host)
+    {
+        m_NPCMiscManager = host.AddComponent<NPCMiscManager>();
+        AccountRoleManager = host.AddComponent<AccountRoleManager>();
+        // counts the server time on and watches the connection
+        m_DeviceStatusWindow = host.AddComponent<DeviceStatusWindow>();
+        m_LocationService = host.AddComponent<TencentLocationService>();
+        L = new XLua.LuaEnv();
+    }
+
+    static partial void ResetPlayerData()
+    {
+        PlayerDataPool = new PlayerData();
+    }
+
+    static partial void ShowLoading(bool bShow, int sceneId)
+    {
+        if (null != LoadingController.Ins)
+        {
+            LoadingController.Ins.ShowLoading(bShow, bShow ? 0f : 1f, sceneId);
+        }
+    }
+}
