@@ -118,6 +118,8 @@ public static partial class GameManager
     static partial void ResetPlayerData();
     // the loading screen of a scene change
     static partial void ShowLoading(bool bShow, int sceneId);
+    // the scene's objects are in: the input finds the scene's ground
+    static partial void OnInputEnterScene();
 
 
     // the UI root of the running scene
@@ -385,6 +387,7 @@ public static partial class GameManager
         }
         yield return m_Runner.StartCoroutine(CurScene.CustomLoading());
 
+        OnInputEnterScene();
         OnSceneInited(CurScene);
         CurScene.OnEnterScene(bSameResource);
         LoadingScene = false;
