@@ -120,6 +120,13 @@ public static partial class GameManager
     static partial void ShowLoading(bool bShow, int sceneId);
     // the scene's objects are in: the input finds the scene's ground
     static partial void OnInputEnterScene();
+    // each frame: the story that plays
+    static partial void UpdateStory();
+
+    public static void Update()
+    {
+        UpdateStory();
+    }
 
 
     // the UI root of the running scene
@@ -412,4 +419,8 @@ public static partial class GameManager
 // the component of GameManager's host object that runs its coroutines
 public class GameManagerHost : MonoBehaviour
 {
+    void Update()
+    {
+        GameManager.Update();
+    }
 }
