@@ -170,9 +170,9 @@ public class ExpressionOnlyController : MonoBehaviour
         {
             // World chat needs its feature unlock; a notice is shown and nothing is sent
             // otherwise.
-            if (!TutorialManager.IsFunctionUnlock((int)Games.Table.FunctionUnLock.FunctionUnLock_ID.WorldChat))
+            if (!TutorialManager.IsFunctionUnlock((int)Games.GlobeDefine.FunctionUnLock.FunctionUnLock_ID.WorldChat))
             {
-                TutorialManager.SendFunctionLockNotice((int)Games.Table.FunctionUnLock.FunctionUnLock_ID.WorldChat);
+                TutorialManager.SendFunctionLockNotice((int)Games.GlobeDefine.FunctionUnLock.FunctionUnLock_ID.WorldChat);
                 return;
             }
 
@@ -182,9 +182,9 @@ public class ExpressionOnlyController : MonoBehaviour
         
         if (channelType == (ulong)ProtobufPacket.CHANNELTYPE.CHANNEL_GUILD)
         {
-            if (!TutorialManager.IsFunctionUnlock((int)Games.Table.FunctionUnLock.FunctionUnLock_ID.GuildChat))
+            if (!TutorialManager.IsFunctionUnlock((int)Games.GlobeDefine.FunctionUnLock.FunctionUnLock_ID.GuildChat))
             {
-                TutorialManager.SendFunctionLockNotice((int)Games.Table.FunctionUnLock.FunctionUnLock_ID.GuildChat);
+                TutorialManager.SendFunctionLockNotice((int)Games.GlobeDefine.FunctionUnLock.FunctionUnLock_ID.GuildChat);
                 return;
             }
 

@@ -4,5 +4,6 @@ global using LogModule = Games.LogModule;
 global using Utils = Games.Utils;
 global using StrDictionary = Games.StrDictionary;
 global using AssetManager = Games.AssetManager;
+global using FunctionUnLock = Games.GlobeDefine.FunctionUnLock;
 // Scene.cs names the scene kinds GameDefine.SCENETYPE; they are Games.GlobeDefine.SCENETYPE.
 global using GameDefine = Games.GlobeDefine;
