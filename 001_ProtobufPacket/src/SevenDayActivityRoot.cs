@@ -804,7 +804,7 @@ public class SevenDayActivityRoot : MonoBehaviour {
 			if( _sevenDayActivity.IsDoingActivityQuest() ||  _sevenDayActivity.IsQuestAward())
 			{
 				string szContent = StrDictionary.GetDicByID(6907);
-				Games.UI.MessageBoxController.OpenOKCancel(szContent, string.Empty, ReqestAward);
+				MessageBoxController.OpenOKCancel(szContent, string.Empty, ReqestAward);
 			}
 			else
 			{

@@ -367,7 +367,7 @@ public class UIBattleEnd : MonoBehaviour
 
     public void OnClickAddStamina()
     {
-        Games.StaminaBuyController.BuyStamina();
+        StaminaBuyController.BuyStamina();
     }
 
     public void OnClickTeamBag()
