@@ -75,9 +75,9 @@ public class ListWrapController : MonoBehaviour
         }
         m_delOnUpdateItem = delOnUpdateItem;
         m_ItemCount = count < 0 ? 0 : count;
-        if (resetScroll)
+        if (resetScroll && ScrollView != null)
         {
-            MoveTo(0, true);
+            ScrollView.MoveRelative(m_StartPos - ScrollView.transform.localPosition);
         }
         Layout(CurrentFirstLine(), true);
     }
