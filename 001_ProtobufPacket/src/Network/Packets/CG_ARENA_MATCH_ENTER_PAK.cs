@@ -1,0 +1,18 @@
+using ProtobufPacket;
+
+public class CG_ARENA_MATCH_ENTER_PAK: ProtoPacket
+{
+    ProtobufPacket.CG_ARENA_MATCH_ENTER m_packet = new ProtobufPacket.CG_ARENA_MATCH_ENTER();
+	public ProtobufPacket.CG_ARENA_MATCH_ENTER data
+	{
+		get { return m_packet; }
+	}
+	public override short GetMessageID()
+	{
+		return 359;
+	}
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_ARENA_MATCH_ENTER.SerializeToBytes( m_packet );
+	}
+}

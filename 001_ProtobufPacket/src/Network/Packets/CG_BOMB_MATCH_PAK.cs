@@ -1,0 +1,18 @@
+using ProtobufPacket;
+
+public class CG_BOMB_MATCH_PAK: ProtoPacket
+{
+    ProtobufPacket.CG_BOMB_MATCH m_packet = new ProtobufPacket.CG_BOMB_MATCH();
+	public ProtobufPacket.CG_BOMB_MATCH data
+	{
+		get { return m_packet; }
+	}
+	public override short GetMessageID()
+	{
+		return 880;
+	}
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_BOMB_MATCH.SerializeToBytes( m_packet );
+	}
+}

@@ -1,0 +1,18 @@
+using ProtobufPacket;
+
+public class CG_CIRCLE_QUEST_POINT_AWARD_PAK: ProtoPacket
+{
+    ProtobufPacket.CG_CIRCLE_QUEST_POINT_AWARD m_packet = new ProtobufPacket.CG_CIRCLE_QUEST_POINT_AWARD();
+	public ProtobufPacket.CG_CIRCLE_QUEST_POINT_AWARD data
+	{
+		get { return m_packet; }
+	}
+	public override short GetMessageID()
+	{
+		return 183;
+	}
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_CIRCLE_QUEST_POINT_AWARD.SerializeToBytes( m_packet );
+	}
+}

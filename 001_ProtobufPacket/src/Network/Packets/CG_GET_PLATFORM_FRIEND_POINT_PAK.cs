@@ -1,0 +1,18 @@
+using ProtobufPacket;
+
+public class CG_GET_PLATFORM_FRIEND_POINT_PAK: ProtoPacket
+{
+    ProtobufPacket.CG_GET_PLATFORM_FRIEND_POINT m_packet = new ProtobufPacket.CG_GET_PLATFORM_FRIEND_POINT();
+	public ProtobufPacket.CG_GET_PLATFORM_FRIEND_POINT data
+	{
+		get { return m_packet; }
+	}
+	public override short GetMessageID()
+	{
+		return 754;
+	}
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_GET_PLATFORM_FRIEND_POINT.SerializeToBytes( m_packet );
+	}
+}
