@@ -15,11 +15,15 @@ namespace DorlaTec.DataSource
         private StyleManager m_styleManager = null;
         private IDataStorage m_fileStorageManager;
         private int urlIndex = 0;
+        private string m_tileServer;
         public WebDataSource() {
             string key = PlayerPrefsUtil.GetPlayerPrefsValue(PlayerPrefsUtil.DAT_KEY);
             TextAsset dat = Resources.Load(key + "map_style_dat") as TextAsset;
             TextAsset index_dat = Resources.Load(key + "map_icon_index_dat") as TextAsset;
             m_styleManager = new StyleManager(dat.text, index_dat.text);
+            // The tile service's address: the setting beside the style files.
+            JSONNode server = JSON.Parse((Resources.Load(key + "map_tile_server") as TextAsset).text);
+            m_tileServer = "http://" + server["host"].Value + ":" + server["port"].Value;
             m_fileStorageManager = new FileStorageManager();
         }
 
@@ -102,20 +106,21 @@ namespace DorlaTec.DataSource
         }
         private string UrlBuilder(TileID tileID)
         {
-            // Requests rotate across three hosts; the first call uses index 1, not 0.
+            // Requests rotate across three URL slots, all on the host of the setting; the first call
+            // uses index 1, not 0.
             urlIndex = (urlIndex + 1) % 3;
             string url = "";
             if (urlIndex == 0)
             {
-                url = string.Format("https://rt0.maptiles.example/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y);
+                url = string.Format("{3}/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y, m_tileServer);
             }
             else if (urlIndex == 1)
             {
-                url = string.Format("https://rt1.maptiles.example/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y);
+                url = string.Format("{3}/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y, m_tileServer);
             }
             else if (urlIndex == 2)
             {
-                url = string.Format("https://rt2.maptiles.example/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y);
+                url = string.Format("{3}/vector/?z={0}&x={1}&y={2}&styleid=0&version=227&compress=0&merge=1&enc=simon&from=unity", tileID.z, tileID.x, tileID.y, m_tileServer);
             }
             return url;
 

@@ -1,0 +1,8 @@
+namespace DorlaTec.MapLogic
+{
+	public enum FailedReason
+	{
+		INVALID,
+		LACK_DATA
+	}
+}

@@ -1,0 +1,10 @@
+namespace DorlaTec.Threading
+{
+	public enum WorkTaskStatus
+	{
+		Ready,
+		Runing,
+		Success,
+		Faulted
+	}
+}
