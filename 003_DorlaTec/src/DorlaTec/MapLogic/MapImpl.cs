@@ -394,7 +394,7 @@ namespace DorlaTec.MapLogic {
 
         // 帧完成的时候执行-渲染
         private void MakeRender() {
-            List<TileID> IDs = Util.SurroundingTileIDs(cameraComponent, m_mapStatus);
+            List<TileID> IDs = MapUtil.Util.SurroundingTileIDs(cameraComponent, m_mapStatus);
 
             // 异步加载tiles
             if(asynLoadTiles_coroutine != null) {
