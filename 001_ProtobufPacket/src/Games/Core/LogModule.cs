@@ -6,9 +6,8 @@ namespace Games
 {
     /// <summary>
     /// The game's logging. Every line goes to the engine's console; a line passed with bForce is
-    /// written even when the debug lines are switched off. After RegisterCallBack, the errors and
-    /// exceptions that the engine reports are also appended, with their stack, to a file under the
-    /// persistent data path.
+    /// written even when the debug lines are switched off. After RegisterCallBack, an exception that
+    /// nothing catches is also appended, with its stack, to a file under the persistent data path.
     /// </summary>
     public class LogModule
     {
@@ -44,26 +43,24 @@ namespace Games
             ErrorLog(FormatLog(format, args));
         }
 
+        // from now on an exception that nothing catches is written, with its stack, to the log
+        // file under the persistent data path
         public static void RegisterCallBack()
         {
             m_LogFilePath = Application.persistentDataPath + "/log.txt";
-            Application.logMessageReceived -= OnLogMessage;
-            Application.logMessageReceived += OnLogMessage;
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
         }
 
-        private static void OnLogMessage(string condition, string stackTrace, LogType type)
+        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            if (type != LogType.Error && type != LogType.Exception && type != LogType.Assert)
-            {
-                return;
-            }
             try
             {
-                File.AppendAllText(m_LogFilePath, string.Format("[{0}] {1}: {2}\n{3}\n", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), type, condition, stackTrace));
+                File.AppendAllText(m_LogFilePath, string.Format("[{0}] {1}\n", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), e.ExceptionObject));
             }
             catch (Exception)
             {
-                // the log file is a help only: a full disk must not stop the game
+                // the log file is a help only: a full disk must not hide the exception itself
             }
         }
 

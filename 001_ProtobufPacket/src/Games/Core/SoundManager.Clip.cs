@@ -29,7 +29,6 @@ public partial class SoundManager
     {
         m_LastClip = new SoundClip();
         m_LastClipId = soundId;
-        m_LastClip.Audioclip = LoadClip(soundId);
         if (null != onPlay)
         {
             onPlay(soundId);

@@ -4,42 +4,28 @@ using UnityEngine;
 
 /// <summary>
 /// The game's sound (GameManager.SoundManager): one background music, one "real" sound (a voice
-/// line, at most one at a time) and any number of sound effects, each an AudioSource on the
-/// manager's object. A sound is the clip "Sound/" + its id. The music and the effects can be
-/// switched off; the volumes come from the settings.
+/// line, at most one at a time) and any number of sound effects, each named by its Tab_Sounds id.
+/// The manager keeps what plays, the volumes and the switches; there is no sound device here, so
+/// a sound plays until it is stopped or replaced.
 /// </summary>
 public partial class SoundManager : MonoBehaviour
 {
     // logs the pitch that the game speed gives the voices
     public static bool PitchDebug = false;
-    private const string SOUND_PATH = "Sound/";
 
     public float m_bgmVolume = 1f;
     public float m_sfxVolume = 1f;
     public float m_chatVoiceVolume = 1f;
-    private bool m_EnableBGM = true;
+    public bool EnableBGM = true;
     private bool m_EnableSFX = true;
     public bool EnableChatVoice = true;
 
-    private AudioSource m_BGMSource = null;
-    private AudioSource m_RealSource = null;
     private int m_CurBGMSoundId = -1;
     private int m_CurRealSoundId = -1;
+    private float m_RealSoundPitch = 1f;
+    // the music that fades out, and the seconds left
     private float m_BGMFadeOut = 0f;
-    private Dictionary<int, AudioSource> m_Effects = new Dictionary<int, AudioSource>();
-
-    public bool EnableBGM
-    {
-        get { return m_EnableBGM; }
-        set
-        {
-            m_EnableBGM = value;
-            if (null != m_BGMSource)
-            {
-                m_BGMSource.mute = !value;
-            }
-        }
-    }
+    private HashSet<int> m_PlayingEffects = new HashSet<int>();
 
     public bool EnableSFX
     {
@@ -54,56 +40,20 @@ public partial class SoundManager : MonoBehaviour
         }
     }
 
-    private AudioClip LoadClip(int soundId)
-    {
-        AudioClip clip = Resources.Load<AudioClip>(SOUND_PATH + soundId);
-        if (null == clip)
-        {
-            LogModule.WarningLog("SoundManager: no sound " + soundId);
-        }
-        return clip;
-    }
-
-    private AudioSource NewSource()
-    {
-        return gameObject.AddComponent<AudioSource>();
-    }
-
     #region music
     public void PlayBGMusic(int soundId, float fadeOutTime, float fadeInTime)
     {
-        if (soundId == m_CurBGMSoundId && null != m_BGMSource && m_BGMSource.isPlaying)
-        {
-            return;
-        }
         m_CurBGMSoundId = soundId;
         m_BGMFadeOut = 0f;
-        if (null == m_BGMSource)
-        {
-            m_BGMSource = NewSource();
-        }
-        m_BGMSource.Stop();
-        m_BGMSource.clip = LoadClip(soundId);
-        m_BGMSource.loop = true;
-        m_BGMSource.mute = !m_EnableBGM;
-        m_BGMSource.volume = m_bgmVolume;
-        if (null != m_BGMSource.clip)
-        {
-            m_BGMSource.Play();
-        }
+        LogModule.DebugLog("SoundManager: music " + soundId);
     }
 
     // the music fades out over fadeTime seconds
     public void StopBGM(float fadeTime)
     {
-        m_CurBGMSoundId = -1;
-        if (null == m_BGMSource)
-        {
-            return;
-        }
         if (fadeTime <= 0f)
         {
-            m_BGMSource.Stop();
+            m_CurBGMSoundId = -1;
             return;
         }
         m_BGMFadeOut = fadeTime;
@@ -117,10 +67,6 @@ public partial class SoundManager : MonoBehaviour
     public void OnBGMVolumnChange(float volume)
     {
         m_bgmVolume = volume;
-        if (null != m_BGMSource)
-        {
-            m_BGMSource.volume = volume;
-        }
     }
     #endregion
 
@@ -136,48 +82,23 @@ public partial class SoundManager : MonoBehaviour
         {
             return false;
         }
-        AudioClip clip = LoadClip(soundId);
-        if (null == clip)
-        {
-            return false;
-        }
-        AudioSource source;
-        if (!m_Effects.TryGetValue(soundId, out source) || null == source)
-        {
-            source = NewSource();
-            m_Effects[soundId] = source;
-        }
-        source.clip = clip;
-        source.loop = bLoop;
-        source.volume = volume * m_sfxVolume;
-        source.Play();
+        m_PlayingEffects.Add(soundId);
         return true;
     }
 
     public void StopSoundEffect(int soundId)
     {
-        AudioSource source;
-        if (m_Effects.TryGetValue(soundId, out source) && null != source)
-        {
-            source.Stop();
-        }
+        m_PlayingEffects.Remove(soundId);
     }
 
     public void StopAllSoundEffect()
     {
-        foreach (AudioSource source in m_Effects.Values)
-        {
-            if (null != source)
-            {
-                source.Stop();
-            }
-        }
+        m_PlayingEffects.Clear();
     }
 
     public bool IsSoundEffectPlaying(int soundId)
     {
-        AudioSource source;
-        return m_Effects.TryGetValue(soundId, out source) && null != source && source.isPlaying;
+        return m_PlayingEffects.Contains(soundId);
     }
 
     private static Dictionary<int, List<Games.Table.Tab_RandomSounds>> m_RandomSounds = null;
@@ -246,15 +167,9 @@ public partial class SoundManager : MonoBehaviour
 
     private static void PlaySoundAtPos(int soundId, Vector3 pos)
     {
-        SoundManager mgr = GameManager.SoundManager;
-        if (null == mgr || !mgr.m_EnableSFX)
+        if (null != GameManager.SoundManager)
         {
-            return;
-        }
-        AudioClip clip = mgr.LoadClip(soundId);
-        if (null != clip)
-        {
-            AudioSource.PlayClipAtPoint(clip, pos, mgr.m_sfxVolume);
+            GameManager.SoundManager.PlaySoundEffect(soundId);
         }
     }
     #endregion
@@ -262,52 +177,34 @@ public partial class SoundManager : MonoBehaviour
     #region voice
     public bool PlayRealSound(int soundId, bool bLoop = false)
     {
-        StopRealSound();
-        AudioClip clip = LoadClip(soundId);
-        if (null == clip)
+        if (soundId < 0)
         {
             return false;
         }
-        if (null == m_RealSource)
-        {
-            m_RealSource = NewSource();
-        }
         m_CurRealSoundId = soundId;
-        m_RealSource.clip = clip;
-        m_RealSource.loop = bLoop;
-        m_RealSource.volume = m_chatVoiceVolume;
-        m_RealSource.pitch = 1f;
-        m_RealSource.Play();
+        m_RealSoundPitch = 1f;
         return true;
     }
 
     public void StopRealSound()
     {
         m_CurRealSoundId = -1;
-        if (null != m_RealSource)
-        {
-            m_RealSource.Stop();
-        }
     }
 
     public int GetCurRealSoundId()
     {
-        return IsRealSoundPlaying() ? m_CurRealSoundId : -1;
+        return m_CurRealSoundId;
     }
 
     public bool IsRealSoundPlaying()
     {
-        return null != m_RealSource && m_CurRealSoundId >= 0 && m_RealSource.isPlaying;
+        return m_CurRealSoundId >= 0;
     }
 
     // the voice follows the game's speed
     public void SpeedCurRealSound(float speed)
     {
-        if (null == m_RealSource)
-        {
-            return;
-        }
-        m_RealSource.pitch = speed;
+        m_RealSoundPitch = speed;
         if (PitchDebug)
         {
             LogModule.DebugLog("SoundManager: voice pitch " + speed);
@@ -317,13 +214,12 @@ public partial class SoundManager : MonoBehaviour
 
     void Update()
     {
-        if (m_BGMFadeOut > 0f && null != m_BGMSource)
+        if (m_BGMFadeOut > 0f)
         {
-            m_BGMSource.volume = Mathf.MoveTowards(m_BGMSource.volume, 0f, m_bgmVolume * Time.deltaTime / m_BGMFadeOut);
-            if (m_BGMSource.volume <= 0f)
+            m_BGMFadeOut -= Time.deltaTime;
+            if (m_BGMFadeOut <= 0f)
             {
-                m_BGMSource.Stop();
-                m_BGMFadeOut = 0f;
+                m_CurBGMSoundId = -1;
             }
         }
     }
