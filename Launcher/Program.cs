@@ -16,6 +16,7 @@ static class Program
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; EngineLoop.QuitRequested = true; };
         // scene 0 of the build: its root object carries LaunchSceneLogic, which does the rest
         EngineLoop.RegisterScene("Launch", () => new GameObject("LaunchSceneLogic", launch));
+        Scenes.Register();
         SceneManager.LoadScene(0);
         EngineLoop.Run(1f / 30f);
         return 0;

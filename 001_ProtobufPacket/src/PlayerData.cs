@@ -8,7 +8,6 @@ using Games.Item;
 using Games.Table;
 using ProtobufPacket;
 using Games.GlobeDefine;
-using Games.DataCenter;
 using Games.Replacement;
 using Games.Msdk;
 

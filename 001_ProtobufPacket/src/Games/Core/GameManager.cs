@@ -14,8 +14,8 @@ using UnityEngine.SceneManagement;
 /// The game's core: the state of the running game and the scene changes. All of it is static.
 /// InitGame makes one host object that outlives the scene loads and carries the managers that are
 /// components. A scene change leaves the running Scene (OnLeaveScene), loads the Unity scene that
-/// Tab_SceneClass.SceneResource names, finds the scene's Scene component and drives it:
-/// Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
+/// Tab_SceneClass.SceneResource names, takes the Scene class on the scene's root object of that
+/// name and drives it: Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
 /// </summary>
 public static partial class GameManager
 {
@@ -381,12 +381,14 @@ public static partial class GameManager
         {
             UIManager.Instance().OnChangeScene();
             CurScene = null;
-            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource);
+            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource, LoadSceneMode.Single);
             m_CurSceneResource = sceneClass.SceneResource;
-            CurScene = UnityEngine.Object.FindObjectOfType<Scene>();
+            // the scene's root object, named as the scene, carries its Scene class
+            GameObject root = GameObject.Find(sceneClass.SceneResource);
+            CurScene = null == root ? null : root.GetComponent<Scene>();
             if (null == CurScene)
             {
-                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no Scene object");
+                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no root object with its Scene class");
                 LoadingScene = false;
                 yield break;
             }
