@@ -1,4 +1,4 @@
-// Namespaces that the table files import and that hold nothing the code uses: declared empty so that the imports resolve.
+// Namespaces that the table files import and use nothing from: declared here so that the imports resolve whatever else is in the build.
 namespace PandoraLogger { }
 namespace PandoraLoggerForCs { }
 namespace PandoraNLog { }
@@ -6,6 +6,7 @@ namespace PandoraTool { }
 namespace PandoraTools { }
 namespace PdLogger { }
 namespace PstoreSDK { }
+namespace ProtoBuf { }
 namespace Pandora.Utility { }
 namespace Pandora.Definition { }
 namespace DataTable { }
@@ -15,4 +16,6 @@ namespace EMPTYUNITYPROJECT { }
 namespace ProtocolehcClient.DTT_Reader { }
 namespace ProtocolehcClient.DTT_Writer { }
 namespace Games.Mission { }
+namespace Games.GlobeDefine { }
+namespace Games.LogicObj { }
 namespace Games.TableHelper { }
