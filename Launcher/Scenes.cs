@@ -4,7 +4,7 @@ using System.Collections;
 using System.Reflection;
 using UnityEngine;
 
-static class Scenes
+public static class Scenes
 {
     // the scenes of the build after "Launch" (index 0), in the order of their build index, with the
     // Scene class of each; the names are the SceneResource of their Tab_SceneClass rows
@@ -45,6 +45,9 @@ static class Scenes
         GameObject root = new GameObject(name);
         Component comp = root.AddComponent(logic);
         InitSerializedFields(comp);
+        // nobody clicks the login windows here (they can't open): the stand-in does
+        if (name == "Login")
+            root.AddComponent<LoginStandIn>();
     }
 
     // as the engine's serializer leaves them: a public list or array field is empty, not null

@@ -154,7 +154,7 @@ public static partial class GameManager
     #region scene changes
     public static void EnterLoginScene()
     {
-            IsLogin = false;
+        IsLogin = false;
         CurBattlePacket = null;
         replayingRecord = null;
         ResetPlayerData();
@@ -175,11 +175,10 @@ public static partial class GameManager
 
     public static void EnterGameScene(int sceneId, bool bForceReload = false, bool bFromServer = false, bool bShowLoading = true)
     {
-        if (!bFromServer && null != LoginData.user && !m_bOffLineMode)
+        if (ChangeScene(sceneId, bForceReload, bShowLoading) && !bFromServer && null != LoginData.user && !m_bOffLineMode)
         {
             LoginData.user.scene = sceneId;
         }
-        ChangeScene(sceneId, bForceReload, bShowLoading);
     }
 
     // asks the server to move the player; GC_CHANGE_SCENE answers and enters the scene
@@ -341,24 +340,26 @@ public static partial class GameManager
     // what the other parts of GameManager do once the scene is in, before OnEnterScene
     static partial void OnSceneInited(Scene scene);
 
-    private static void ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
-    {
-        if (null == m_Runner)
-        {
-            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
-            return;
-        }
-        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, bForceReload, bShowLoading));
-    }
-
-    private static IEnumerator ChangeSceneCoroutine(int sceneId, bool bForceReload, bool bShowLoading)
+    // false when the scene table has no such scene: the running scene stays
+    private static bool ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
     {
         Tab_SceneClass sceneClass = TableManager.GetSceneClassByID(sceneId, 0);
         if (null == sceneClass)
         {
             LogModule.ErrorLog("GameManager: no scene " + sceneId + " in SceneClass");
-            yield break;
+            return false;
         }
+        if (null == m_Runner)
+        {
+            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
+            return false;
+        }
+        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, sceneClass, bForceReload, bShowLoading));
+        return true;
+    }
+
+    private static IEnumerator ChangeSceneCoroutine(int sceneId, Tab_SceneClass sceneClass, bool bForceReload, bool bShowLoading)
+    {
         LogModule.DebugLog("GameManager: enter scene " + sceneId + " (" + sceneClass.SceneResource + ")", true);
 
         LoadingScene = true;

@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using Games;
+using Games.GlobeDefine;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[Collection("EngineLoop")]
+public class CoreTests
+{
+    static bool RunFrames(Func<bool> done, double seconds)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (watch.Elapsed.TotalSeconds < seconds)
+        {
+            EngineLoop.Tick();
+            if (done())
+                return true;
+            System.Threading.Thread.Sleep(5);
+        }
+        return false;
+    }
+
+    // The program's start: the launch scene, the login scene, the server of the list, the login
+    // (with a new role) and the main scene, against the server stand-in.
+    [Fact]
+    public void StartChainGoesFromLaunchThroughLoginIntoTheMainScene()
+    {
+        GameServer.Server server = new GameServer.Server(GameServer.Settings.Load(GameServer.Settings.Find()));
+        server.Start();
+        try
+        {
+            EngineLoop.Reset();
+            EngineLoop.RegisterScene("Launch", () => new GameObject("LaunchSceneLogic", typeof(LaunchSceneLogic)));
+            Scenes.Register();
+            SceneManager.LoadScene(0);
+
+            Assert.True(RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene, 30), "the login scene");
+            Assert.Equal((int)SCENE_DEFINE.SCENE_LOGIN, GameManager.RunningScene);
+
+            Assert.True(RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 30), "the main scene");
+            Assert.Equal((int)SCENE_DEFINE.SCENE_GAMESCENE, GameManager.RunningScene);
+            Assert.Equal((int)SCENE_DEFINE.SCENE_LOGIN, GameManager.LastSceneId);
+            Assert.NotNull(LoginData.user);
+            Assert.Equal(LoginStandIn.DefaultRoleName, LoginData.user.name);
+        }
+        finally
+        {
+            Network.NetworkLogic.Disconnect();
+            server.Stop();
+        }
+    }
+
+    // A scene that the scene table lacks is not entered: the running scene stays.
+    [Fact]
+    public void SceneMissingFromTheSceneTableIsNotEntered()
+    {
+        int running = GameManager.RunningScene;
+        int lastLoad = GameManager.LastLoadSceneID;
+
+        GameManager.EnterGameScene(987654);
+
+        Assert.Equal(running, GameManager.RunningScene);
+        Assert.Equal(lastLoad, GameManager.LastLoadSceneID);
+        Assert.False(GameManager.LoadingScene);
+    }
+
+    // A cooldown runs for its time; it ends at the first frame after, and a reset ends it at once.
+    [Fact]
+    public void CooldownRunsItsTimeAndEndsOnTheNextFrameOrAtReset()
+    {
+        EngineLoop.Reset();
+        CoolDownManager cd = new GameObject("cd").AddComponent<CoolDownManager>();
+
+        cd.SetCoolDown(COOLDOWN_TYPE.STORY, 0.2f);
+        cd.SetCoolDown(COOLDOWN_TYPE.QUIT_BATTLE, 60f);
+        Assert.True(cd.GetCoolDown(COOLDOWN_TYPE.STORY));
+        Assert.InRange(cd.GetCoolDownEclipseTime(COOLDOWN_TYPE.STORY), 0.01f, 0.2f);
+        Assert.False(cd.GetCoolDown(COOLDOWN_TYPE.JOINTEAM));
+        Assert.Equal(0f, cd.GetCoolDownEclipseTime(COOLDOWN_TYPE.JOINTEAM));
+
+        System.Threading.Thread.Sleep(250);
+        // run out, but dropped only by the next frame
+        Assert.True(cd.GetCoolDownEclipseTime(COOLDOWN_TYPE.STORY) <= 0f);
+        EngineLoop.Tick();
+        Assert.False(cd.GetCoolDown(COOLDOWN_TYPE.STORY));
+        Assert.True(cd.GetCoolDown(COOLDOWN_TYPE.QUIT_BATTLE));
+
+        cd.ResetCoolDown(COOLDOWN_TYPE.QUIT_BATTLE);
+        Assert.False(cd.GetCoolDown(COOLDOWN_TYPE.QUIT_BATTLE));
+    }
+
+    // The string dictionary: a text by id with its arguments, "#{id}" in a text, a server string
+    // with '*' arguments, and an id that the table lacks.
+    [Fact]
+    public void StringDictionaryFillsTextsAndGivesEmptyForAMissingId()
+    {
+        Assert.Equal("版本 1.0.3", StrDictionary.GetDicByID(5073, 1, 0, 3));
+        Assert.Equal("服务器：Local", StrDictionary.GetClientDictionaryString("#{9439}{0}", "Local"));
+        Assert.Equal("版本 4.5.6", StrDictionary.GetServerDictionaryFormatString("#{5073}*4*5*6"));
+
+        Assert.Equal(string.Empty, StrDictionary.GetDicByID(987654));
+        Assert.Equal("a  b", StrDictionary.GetClientDictionaryString("a #{987654} b"));
+        Assert.Equal("plain text", StrDictionary.GetServerDictionaryFormatString("plain text"));
+    }
+}
