@@ -1,7 +1,6 @@
 using Games;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.SDK;
 using ProtobufPacket;
 
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using Games.Table;
-using Games.Logic;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 using Games.Table;
 using ProtobufPacket;
 

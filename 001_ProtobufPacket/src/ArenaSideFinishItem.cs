@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using HelperType;
 
 public class ArenaSideFinishItem : MonoBehaviour 
 {

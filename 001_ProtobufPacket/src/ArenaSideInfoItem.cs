@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using HelperType;
 
 public class ArenaSideInfoItem : MonoBehaviour 
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.WorldMap;
-using Games.Scene;
 using System.Linq;
 using Games.Events;
 

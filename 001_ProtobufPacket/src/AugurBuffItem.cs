@@ -1,5 +1,4 @@
 using UnityEngine;
-using Augurs;
 using Games.LogicObj;
 using Games;
 using Games.GlobeDefine;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Games;
 using Games.Table;
-using Augurs;
 
 
 /// <summary>

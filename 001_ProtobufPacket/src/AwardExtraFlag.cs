@@ -1,4 +1,3 @@
-using GameTable;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.Rune;
-using Games.UserOperationLog;
 
 /// <summary>
 ///   背包物品

@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
-using Melee;
 using UnityEngine;
 
 public class BattleCardItem : MonoBehaviour

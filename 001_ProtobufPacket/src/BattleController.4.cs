@@ -6,7 +6,6 @@ using Games.LogicObj;
 using System;
 using System.Diagnostics;
 using Games;
-using Top.Protocol;
 
 public partial class BattleController : MonoBehaviour
 {

@@ -7,7 +7,6 @@ using ProtobufPacket;
 using PandoraLogger;
 using Games.Table;
 using Games.GlobeDefine;
-using Sensors;
 
 public partial class BattleController : MonoBehaviour
 {

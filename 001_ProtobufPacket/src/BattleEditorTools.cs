@@ -1,5 +1,4 @@
 using Games.Table;
-using PND;
 using ProtobufPacket;
 using System;
 using System.Collections.Generic;

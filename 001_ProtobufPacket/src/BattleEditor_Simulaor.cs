@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using Games.Table;
 using Games.GlobeDefine;
-using PND;
 using ProtobufPacket;
 
 /// <summary>

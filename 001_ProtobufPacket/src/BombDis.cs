@@ -1,5 +1,3 @@
-using Games.Help;
-using Games.PSEffect;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -8,7 +8,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using LitJson;
 using Games;
-using GameFramework;
 using Games.GlobeDefine;
 using Games.Events;
 using Games.Table;

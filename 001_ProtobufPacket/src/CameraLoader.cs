@@ -1,4 +1,3 @@
-using Games.Flow;
 using UnityEngine;
 
 public class CameraLoader : MonoBehaviour

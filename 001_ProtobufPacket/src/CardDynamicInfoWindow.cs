@@ -1,7 +1,6 @@
 using System;
 using ProtobufPacket;
 using System.Collections.Generic;
-using Games.Entity;
 using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using Games.Entity;
 using Games.Table;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
-using Games.Entity;
 using Games.GlobeDefine;
-using Games.Scene;
 using Games.Table;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using ProtobufServer;
 using ProtobufPacket;
 using Games.Table;
 

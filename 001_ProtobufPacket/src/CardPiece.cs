@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Games.Table;
 using ProtobufPacket;
-using ProtobufServer;
 
 
 /// <summary>

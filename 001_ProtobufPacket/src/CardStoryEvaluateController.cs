@@ -3,7 +3,6 @@ using Games.Table;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games;
-using ClientServerCommon;
 using System;
 
 /// <summary>

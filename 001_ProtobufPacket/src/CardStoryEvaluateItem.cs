@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games;
-using ClientServerCommon;
 
 /// <summary>
 /// One row in the comment list, built from the shared static data in CardStoryEvaluateController.

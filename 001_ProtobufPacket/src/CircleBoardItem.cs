@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Utils;
 using Games.GlobeDefine;
 
 /// <summary>

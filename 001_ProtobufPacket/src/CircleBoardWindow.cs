@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.Utils;
 using LitJson;
 
 /// <summary>

@@ -5,9 +5,7 @@ using Games;
 using ProtobufPacket;
 using Games.Item;
 using LitJson;
-using TencentLBS;
 using Games.GlobeDefine;
-using Games.ItemSkill;
 
 public class CircleQuestItem : MonoBehaviour {
 

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
-using Games.Net.Utils;
 using Games.GlobeDefine;
 
 public class CircleSendCommentWindow : MonoBehaviour

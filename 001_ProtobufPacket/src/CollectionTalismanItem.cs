@@ -1,5 +1,3 @@
-using Games.Cards;
-using Games.Event;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;

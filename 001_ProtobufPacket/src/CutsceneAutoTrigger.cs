@@ -2,7 +2,6 @@ using UnityEngine;
 using Games;
 using Games.LogicObj;
 using Games.Table;
-using GameClient;
 using ProtoBuf;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games;
-using Games.Dojo;
 using Games.LogicObj;
 using Games.UI;
 using Games.Table;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
-using Games.Dojo;
 using Games.Events;
 using Games.UI;
 using Games.Table;

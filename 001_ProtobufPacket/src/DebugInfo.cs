@@ -6,8 +6,6 @@ using Games;
 using Games.GlobeDefine;
 using Network;
 using Games.LogicObj;
-using Games.CampaignModle;
-using Games.ArenaModle;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

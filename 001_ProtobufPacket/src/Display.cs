@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;
-using Water;
 
 public class Display
 {

@@ -1,7 +1,6 @@
 using Games.Table;
 using UnityEngine;
 using System.Collections.Generic;
-using Engine.Utility;
 using System;
 
 public class DrawCardAugurWindow : MonoBehaviour

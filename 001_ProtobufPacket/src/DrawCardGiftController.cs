@@ -1,5 +1,4 @@
 using Games;
-using Games.Items;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using LibMilSpecGame.Protocol;
-using LibMilSpecGame;
 using Games.Table;
 using Games.GlobeDefine;
 

@@ -6,7 +6,6 @@ using Games.GlobeDefine;
 using Games.Table;
 
 using ProtobufPacket;
-using MapCenterFacilityWindow;
 
 
 /// <summary>

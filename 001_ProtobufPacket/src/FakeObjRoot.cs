@@ -1,5 +1,4 @@
 using Games;
-using Games.Cards;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using CameraPipelineSystem;
 using Games;
 using System.Collections.Generic;
 using UnityEngine;

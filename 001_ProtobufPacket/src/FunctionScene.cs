@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.Route;
 using Games.Table;
 using Games.LogicObj;
 

@@ -4,7 +4,6 @@ using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;
 
-using GsGmStruct_U3D;
 
 /// <summary>
 /// 制作卡片

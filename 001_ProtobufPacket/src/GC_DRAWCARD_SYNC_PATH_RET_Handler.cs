@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameFramework;
 
 public class GC_DRAWCARD_SYNC_PATH_RET_Handler
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Games;
 using Games.Table;
-using Lua;
 using ProtobufPacket;
 using UnityEngine;
 using Games.GlobeDefine;

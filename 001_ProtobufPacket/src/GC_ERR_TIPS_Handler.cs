@@ -1,6 +1,5 @@
 using Games;
 using Games.GlobeDefine;
-using Lua;
 using ProtobufPacket;
 using UnityEngine;
 

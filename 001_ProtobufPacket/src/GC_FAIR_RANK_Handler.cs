@@ -1,4 +1,3 @@
-using Lua;
 using ProtobufPacket;
 
 public class GC_FAIR_RANK_Handler

@@ -1,4 +1,3 @@
-using Games.Data;
 using ProtobufPacket;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Network;
-using GameClient;
 using UnityEngine;
 using Games.Table;
 

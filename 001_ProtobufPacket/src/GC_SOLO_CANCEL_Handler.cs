@@ -1,7 +1,6 @@
 using Network;
 using ProtobufPacket;
 using UnityEngine;
-using Games.Data;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Games.Data;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using UnityEngine;

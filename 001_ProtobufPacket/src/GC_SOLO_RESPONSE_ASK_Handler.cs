@@ -1,5 +1,4 @@
 using ProtobufPacket;
-using Games.MessageBox;
 using Games.GlobeDefine;
 using UnityEngine;
 

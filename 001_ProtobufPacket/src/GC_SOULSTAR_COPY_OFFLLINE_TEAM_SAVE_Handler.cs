@@ -1,7 +1,4 @@
 using Games;
-using Games.TimeLimitBoss;
-using Games.TimeLimitBoss.DisplayData;
-using Games.TimeLimitBoss.ViewLogic;
 using ProtobufPacket;
 using UnityEngine.EventSystems;
 using UnityEngine;

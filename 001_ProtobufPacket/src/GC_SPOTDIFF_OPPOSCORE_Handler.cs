@@ -1,6 +1,5 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
-using Games.Data;
 
 /// <summary>
 /// 收到协议得到,对方分数

@@ -1,4 +1,3 @@
-using Games.ActivitySystem;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Games.Logic;
 using Games.Table;
 using Games.LogicObj;
 

@@ -1,5 +1,4 @@
 using ProtobufPacket;
-using Games.Logic;
 using UnityEngine;
 
 public class GC_SYNC_SUGARCRUISE_Handler

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Games.Logic;
 
 public class GC_SYNC_TUTORIAL_DATA_Handler
 {

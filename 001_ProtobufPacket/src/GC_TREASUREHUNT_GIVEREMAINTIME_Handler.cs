@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Networks;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Networks;
 
 /// <summary>
 /// The gift is handed over only while the current scene is a StoryCopyScene, and dropped otherwise.

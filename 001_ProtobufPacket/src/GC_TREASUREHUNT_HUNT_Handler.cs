@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Networks;
 
 /// <summary>
 /// Starts a treasure hunt. PlayerDataPool is not null-checked here.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Networks;
 using ProtobufPacket;
 using Games.LogicObj;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using Games;
 using ProtobufPacket;
 using Network;
-using Networks;
-using Games.CopyScene.Online;
 /// <summary>
 /// 自动战斗觉醒副本数据信息
 /// </summary>

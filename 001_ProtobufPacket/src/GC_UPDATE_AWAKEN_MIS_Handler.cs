@@ -1,8 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
 using Network;
-using Networks;
-using Games.Configs;
 using Games.GlobeDefine;
 using Games.Events;
 using Games;

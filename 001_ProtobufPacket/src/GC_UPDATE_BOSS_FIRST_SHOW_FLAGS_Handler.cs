@@ -1,7 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
 using Network;
-using Networks;
 /// <summary>
 /// 任务boss首遇处理类
 /// </summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
-using Games.Items;
 using Games.Table;
 using ProtobufPacket;
 

@@ -1,10 +1,8 @@
 using UnityEngine;
 using ProtobufPacket;
 using Games;
-using Games.Items;
 using Games.GlobeDefine;
 using Network;
-using Networks;
 
 /// <summary>
 /// dyeColorData is assumed non-null once the pool exists.

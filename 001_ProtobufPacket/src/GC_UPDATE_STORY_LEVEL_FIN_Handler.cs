@@ -2,10 +2,7 @@ using UnityEngine;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Network;
-using Networks;
 using Games.LogicObj;
-using EPOOutline;
-using Games.UI.MainUI;
 using Games;
 
 public class GC_UPDATE_STORY_LEVEL_FIN_Handler

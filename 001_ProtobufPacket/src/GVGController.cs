@@ -1,6 +1,3 @@
-using GameStruct;
-using Games.Lang;
-using Games.Sound;
 using Games.Table;
 using ProtobufPacket;
 using System;

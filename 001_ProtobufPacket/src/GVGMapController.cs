@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using ProtobufPacket;
 using Games;
-using Games.ChitChat;
 using Games.Table;
 using Games.GlobeDefine;
 

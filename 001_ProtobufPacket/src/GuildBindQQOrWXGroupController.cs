@@ -1,5 +1,4 @@
 using System;
-using Games.RankModule;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;

@@ -5,8 +5,6 @@ using Games;
 using Games.Table;
 using Games.Table;
 using Games.Events;
-using Games.Exception;
-using Games.LearningGuide;
 
 /// <summary>
 /// 行会Detail系统

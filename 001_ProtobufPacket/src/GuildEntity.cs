@@ -5,7 +5,6 @@ using Games;
 using Games.Table;
 using ProtobufPacket;
 using Games.LogicObj;
-using SimpleAssetBundle;
 using Games.GlobeDefine;
 
 #endregion

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using BEER;
 
 public class HeroController : MonoBehaviour
 {

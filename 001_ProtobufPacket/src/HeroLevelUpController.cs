@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Games.RealTime;
 using System;
 using Games.GlobeDefine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Care;
 using System.Collections.Generic;
 using Games.Table;
 using ProtobufPacket;

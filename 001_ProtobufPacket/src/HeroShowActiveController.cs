@@ -1,4 +1,3 @@
-using Games.Data;
 using Games.Table;
 using UnityEngine;
 using Games.LogicObj;

@@ -1,4 +1,3 @@
-using Games.Protobuf;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.Table;
 using Games.LogicObj;
-using Games.Team;
 
 using ProtobufPacket;
 

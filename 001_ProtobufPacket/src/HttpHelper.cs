@@ -13,7 +13,6 @@ using Msdk;
 using TencentLocation.Network;
 
 using Games;
-using Games.Protobuf;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

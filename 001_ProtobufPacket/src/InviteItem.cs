@@ -1,9 +1,6 @@
 using System;
-using Base;
 using Games;
 using Games.GlobeDefine;
-using Games.Logic;
-using Games.Network.LogicObject;
 using Games.UI;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using AssetExt;
 using System.Collections.Generic;
 
 /// <summary>

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
-using Games.Map;
-using Games.Task;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

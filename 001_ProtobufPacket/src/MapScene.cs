@@ -4,12 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Scene;
 using Games.EventSys;
 using Games.GlobeDefine;
 using cmd = Games.EventSys.Command;
 using Games.Events;
-using Games.Event;
 using Games;
 
 public class MapScene : Scene

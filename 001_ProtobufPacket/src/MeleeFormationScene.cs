@@ -1,8 +1,4 @@
-using App;
-using Framework;
 using Games;
-using GameUI;
-using Games.Configure;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;

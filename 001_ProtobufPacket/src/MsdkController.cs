@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using protocol.share;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;

@@ -1,5 +1,4 @@
 using System;
-using Common;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Games;
-using Games.Contact;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using GameFramework;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using UnityEngine;

@@ -4,15 +4,10 @@ using System;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Mode;
 using Games.Events;
-using Games.Scenario;
 using Games.Item;
 using Games.Table;
-using Games.Team;
-using Games.Protocol;
 using UnityEngine.UI;
-using Games.Utils;
 
 /// <summary>
 /// Detail window for an accepted mission. It reads the static Mission and Index that

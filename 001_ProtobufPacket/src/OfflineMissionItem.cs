@@ -3,15 +3,10 @@ using System;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Mode;
 using Games.Events;
-using Games.Scenario;
 using Games.Item;
 using Games.Table;
-using Games.Team;
-using Games.Protocol;
 using UnityEngine.UI;
-using Games.Utils;
 
 /// <summary>
 /// One slot of the mission list. After Init, at most one of the accept, ongoing, complete or empty

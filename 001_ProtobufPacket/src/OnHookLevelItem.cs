@@ -1,7 +1,6 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
 using UnityEngine;
-using StarOnHook;
 using Games.Table;
 
 //*******************************************

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.Data;
 using Games.LogicObj;
 using ProtobufPacket;
 using Games.Table;

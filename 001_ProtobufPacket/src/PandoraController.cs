@@ -5,7 +5,6 @@ using System;
 using System.Text.RegularExpressions;
 using garrobex.pandora;
 using LitJson;
-using Games.Operate;
 // Pandora活动-入口
 public class PandoraController : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CSCommonLangDef;
 using Games;
 
 public class PayAward

@@ -3,7 +3,6 @@ using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
-using Games.RepresentObj;
 using ProtobufPacket;
 
 /// <summary>

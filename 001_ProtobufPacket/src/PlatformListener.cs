@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SRF;
 using System;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;

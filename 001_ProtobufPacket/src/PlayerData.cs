@@ -8,8 +8,6 @@ using Games.Item;
 using Games.Table;
 using ProtobufPacket;
 using Games.GlobeDefine;
-using Games.Replacement;
-using Games.Msdk;
 
 /// <summary>
 /// player module

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games;
-using Games.GlobeData;
 using Games.LogicObj;
 
 public class PlayerPreferenceData

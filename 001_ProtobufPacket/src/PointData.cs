@@ -1,5 +1,4 @@
 using UnityEngine;
-using TEngine;
 
 /// <summary>
 /// A sampled map point with its 2D position, a time value and its matching world position.

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Games.Table;
 using Games.GlobeDefine;
-using po;
 using LitJson;
 using Msdk;
 

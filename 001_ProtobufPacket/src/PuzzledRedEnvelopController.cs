@@ -3,7 +3,6 @@ using System.Collections;
 using Games.Table;
 using Games.GlobeDefine;
 using System.Collections.Generic;
-using po;
 using LitJson;
 using Msdk;
 

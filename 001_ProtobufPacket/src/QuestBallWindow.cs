@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.Scene;
 using ProtobufPacket;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Games;
 using Games.GlobeDefine;
-using StageSpace;
 using Games.Table;
 using Games.Item;
 

@@ -1,6 +1,5 @@
 using Games;
 using Games.GlobeDefine;
-using OfflinePacket;
 
 public class ReCallActivity : ActivityBase
 {

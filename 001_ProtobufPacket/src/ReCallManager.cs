@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using Games.GlobeDefine;
 using Games.Table;
 using Msdk;

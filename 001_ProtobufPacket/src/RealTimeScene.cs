@@ -1,8 +1,5 @@
-using Framework;
 using Games;
-using Games.Configure;
 using Games.LogicObj;
-using Games.RealTime;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

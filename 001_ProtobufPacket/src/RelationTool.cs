@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using System.Collections.Generic;
-using Utils;
 using ProtobufPacket;
 using Games;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.GameData;
 using Games.Table;
 using Games.Chat;
 using Games.LogicObj;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Timers;
 using Games.LogicObj;
 using UnityEngine;
-using Ghost.Utils;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;

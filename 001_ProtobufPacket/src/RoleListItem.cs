@@ -1,7 +1,5 @@
 using UnityEngine;
 using Games;
-using GUIDefine;
-using Msg.LoginMessage;
 
 public class RoleListItem : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Skill;
 using Games;
 
 /// <summary>

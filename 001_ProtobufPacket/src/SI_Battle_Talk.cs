@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using GCloud.GVoice;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using Games.Items;
 using Games.Events;
 
 public class SevenDayActivityTypeItem : MonoBehaviour {

@@ -1,6 +1,5 @@
 using ProtobufPacket;
 using Games.LogicObj;
-using Games.Event;
 using Games.GlobeDefine;
 using Games.Table;
 using Games;

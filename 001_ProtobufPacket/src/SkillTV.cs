@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.UI.Battle;
 using Games.Table;
 
 /// <summary>

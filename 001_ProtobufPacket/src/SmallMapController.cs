@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.LogicObj;
 using Games.Table;
-using Games.Utils;
 
 /// <summary>
 /// Drives the minimap: keeps one live instance, places NPC and function icons for the current

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.LangDict;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.Scene;
 
 /// <summary>
 /// Menu panel for the current chat session. Ins holds the live instance so the static HideMenuRoot

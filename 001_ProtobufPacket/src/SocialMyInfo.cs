@@ -1,5 +1,4 @@
 using Games.LogicObj;
-using Games.MapMark;
 using UnityEngine;
 
 /// <summary>

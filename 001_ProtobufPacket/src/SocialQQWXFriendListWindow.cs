@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System;
 using Games.LogicObj;
 using Games.Table;
-using RENNOLIA;
 using Games.GlobeDefine;
-using Caltanor.LitJson;
 using Msdk;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
-using Games.DbDefine;
 using Games.LogicObj;
 using Games.Table;
-using RENNOLIA;
 using Games.GlobeDefine;
 
 /// <summary>

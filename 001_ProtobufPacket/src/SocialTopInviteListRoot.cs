@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.DbDefine;
 
 public class SocialTopInviteListRoot : MonoBehaviour
 {

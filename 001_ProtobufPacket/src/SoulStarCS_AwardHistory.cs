@@ -3,7 +3,6 @@ using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
 using Games.GlobeDefine;
-using StarOnHook;
 
 //*******************************************
 //File:奖励记录

@@ -1,7 +1,6 @@
 using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
-using StarOnHook;
 
 //*******************************************
 //File:领取奖励提示

@@ -1,7 +1,6 @@
 using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
-using StarOnHook;
 public class SoulStarCS_DefenceTeamItem : MonoBehaviour
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using ProtobufPacket;
-using Games.Utils;
 using Games.Table;
 using UnityEngine;
 using Games.LogicObj;

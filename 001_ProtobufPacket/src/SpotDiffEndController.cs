@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
-using Games.Mail;
 using Games.Item;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.DbDefine;
 using Games.Table;
 public class SproutingNewBtn : MonoBehaviour
 {

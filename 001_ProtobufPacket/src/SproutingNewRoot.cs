@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Player;
 
 /// <summary>
 /// Screen listing bond types for one friend. The static Relation must be set before the screen is

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using ProtoBuf;
 using System.Collections.Generic;
-using DataCenter;
 using ProtobufPacket;
 using Games;
 using Games.Table;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Games.LogicObj;
-using Games.SkySwordOL;
 using Games.Table;
 using ProtobufPacket;
 using UnityEngine;

@@ -12,7 +12,6 @@ using Games.GlobeDefine;
 using Games.Events;
 using Games.Table;
 using Games.LogicObj;
-using MsdkCallback;
 
 public class StoryCopyScene : Scene
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
-using Games.Utils;
 using Games.Table;
 using UnityEngine;
 using Games.LogicObj;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using BattleCollectSystem;
 
 public class StoryEvent_Battle : StoryEvent
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.GlobeData;
 
 public class StoryEvent_FadeInOut : StoryEvent
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.GlobeData;
 
 /// <summary>
 /// 切换环境事件

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Games;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.UDSDefine;
-using Games.Core.Rendering.Cache;
 
 public class StoryLevelTools
 {

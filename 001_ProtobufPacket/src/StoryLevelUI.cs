@@ -4,7 +4,6 @@ using Games.Table;
 using Games;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.TableDate;
 
 
 

@@ -2,7 +2,6 @@ using Games.GlobeDefine;
 using UnityEngine;
 using LitJson;
 using UnityEngine.Events;
-using ArpgPc.Protol;
 
 /// <summary>
 /// 选择头像

@@ -3,7 +3,6 @@ using System;
 using ProtobufPacket;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.ChatData;
 using Games.Table;
 using Games;
 

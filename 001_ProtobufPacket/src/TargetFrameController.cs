@@ -7,7 +7,6 @@ using Games.Table;
 using Games.GlobeDefine;
 
 /*Logic State*/
-using State;
 /*Logic Object*/
 using Object = Games.LogicObj.Object;
 using Obj_Player = Games.LogicObj.Obj_Player;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
-using GuildDefine;
 using Msdk;
 
 /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Games.LogicObj;  
 using Games.Table;  
 using Games.GlobeDefine;  
-using Games.SceneManager;  
 using Games;
 using System;
   

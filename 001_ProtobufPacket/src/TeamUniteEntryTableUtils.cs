@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Games.Config;
 using System.Collections.Generic;
 using Games;
 using Games.Table;

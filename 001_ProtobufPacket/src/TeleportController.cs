@@ -2,7 +2,6 @@ using UnityEngine;
 using Games;
 using Games.Events;
 using Games.GlobeDefine;
-using Games.Scene;
 using Games.UI;
 using Games.LogicObj;
 using ProtobufPacket;

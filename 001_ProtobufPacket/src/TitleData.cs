@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Games.Network.MsSdk;
 using Games;
 using UnityEngine;
 using Games.GlobeDefine;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JaldeLio;
 
 public class TreasureMapStartController : MonoBehaviour {
     public UILabel contant;

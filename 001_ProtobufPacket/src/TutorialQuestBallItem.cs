@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
-using Games.Scene;
 using Games.UI;
 using Games.LogicObj;
 using Games.Mission;

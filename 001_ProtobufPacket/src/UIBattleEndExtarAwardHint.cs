@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using Games.ItemData;
 using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Module;
-using Module.Log;
 using ProtobufPacket;
 using Games.GlobeDefine;
 

@@ -1,6 +1,4 @@
 using Games.LogicObj;
-using Module;
-using Module.Log;
 using UnityEngine;
 
 /// <summary>

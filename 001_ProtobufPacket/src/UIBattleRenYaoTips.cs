@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using ProtobufPacket.Client;
 
 
 public class UIBattleRenYaoTips : MonoBehaviour

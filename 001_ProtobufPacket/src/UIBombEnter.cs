@@ -1,8 +1,6 @@
 using Games.Table;
 using System.Collections;
 using Games.GlobeDefine;
-using Games.Module;
-using Games.AudioManage;
 using UnityEngine;
 using Games;
 

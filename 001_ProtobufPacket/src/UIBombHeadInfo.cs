@@ -1,4 +1,3 @@
-using Games.AudioManage;
 using Games.Table;
 using System;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Games;
 using Games.GlobeDefine;
-using Games.Module;
 
 /// <summary>
 /// Matching panel; the static instance exists between Awake and OnDestroy.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Games.Logic;
 using Games.Table;
 using Games.Events;
 using Games.GlobeDefine;

@@ -4,16 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ProtobufPacket;
-using ClientVersion;
 
 using Games;
-using Games.Dojo;
 using Games.UI;
-using Games.Story;
 using Games.Events;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Story.Trigger;
 using Games.Table;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.Table;
-using ValteVel;
-using Games.CardComponent;
 
 
 /// <summary>

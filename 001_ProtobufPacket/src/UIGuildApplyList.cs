@@ -5,7 +5,6 @@ using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Events;
-using Games.ProtoType;
 using Games.Table;
 using ProtobufPacket;
 

@@ -3,7 +3,6 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Guild;
 using Games.Table;
 
 /// <summary>

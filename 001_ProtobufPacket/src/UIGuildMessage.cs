@@ -1,7 +1,5 @@
-using FastBuf;
 using Games;
 using Games.Table;
-using Games.Guild;
 using UnityEngine;
 
 /// <summary>

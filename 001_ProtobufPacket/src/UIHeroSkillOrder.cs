@@ -1,4 +1,3 @@
-using Games.Data;
 using Games.GlobeDefine;
 using Games.Table;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Games.MainUIHelp;
 using System.Collections.Generic;
 using UnityEngine;
 

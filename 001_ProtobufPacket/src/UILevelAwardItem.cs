@@ -1,4 +1,3 @@
-using Games.MainUIHelp;
 using UnityEngine;
 
 public class UILevelAwardItem : MonoBehaviour

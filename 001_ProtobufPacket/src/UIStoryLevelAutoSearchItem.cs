@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.Table;
 using Games;
 using Games.GlobeDefine;
-using Games.TableDate;
 
 public class UIStoryLevelAutoSearchItem : MonoBehaviour
 {

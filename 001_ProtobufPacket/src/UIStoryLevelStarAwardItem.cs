@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Games.Table;
 using UnityEngine;
 using Games;
-using Games.TableDate;
 
 public class UIStoryLevelStarAwardItem : MonoBehaviour
 {

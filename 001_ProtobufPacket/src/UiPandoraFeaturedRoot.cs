@@ -1,6 +1,5 @@
 using UnityEngine;
 using Pandora;
-using GCGame;
 
 public class UiPandoraFeaturedRoot : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameTable;
 
 public class VideoHelpLauncher : MonoBehaviour {
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Games.Scene;
 using Games.GlobeDefine;
 using Games.UI;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using Games.GlobeDefine;
 
 using Games.UI;
-using Games.Scene;
 
 using Games.Events;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
-using MobileCircle.StoryLine.StoryLineEvents;
 using System.Collections.Generic;
-using MobileCircle;
 
 public class YardFadeInOutController : MonoBehaviour
 {

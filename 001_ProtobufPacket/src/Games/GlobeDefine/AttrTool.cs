@@ -1,9 +1,7 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.Table;
-using GCGame;
 using Games.Item;
-using GCGame.Table;
 
 namespace Games.GlobeDefine
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCGame;
 using Games.Table;
 
 namespace Games.GlobeDefine

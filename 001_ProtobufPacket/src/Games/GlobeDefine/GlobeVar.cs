@@ -1,17 +1,7 @@
 using System;
 using System.Collections.Generic;
-using GameDefine;
-using GameDefine2;
 using UnityEngine;
-using Module.Log;
 
-using DataCenter;
-using DataCenter.Battle;
-using Module.IO;
-using Games.Global;
-using Games.BattleCommand;
-using Games.GlobeBattle;
-using Games.UI.DebugMessage;
 
 
 

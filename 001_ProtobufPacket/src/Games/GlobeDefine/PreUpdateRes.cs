@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCGame;
 
 namespace Games.GlobeDefine
 {

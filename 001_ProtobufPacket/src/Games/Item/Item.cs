@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using Games.Hero;
 using ProtobufPacket;
 using Games.GlobeDefine;
 
