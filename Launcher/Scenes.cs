@@ -18,6 +18,10 @@ public static class Scenes
 
     public static void Register()
     {
+        // scene 0, as Program registers it, with the objects that its LaunchSceneLogic is given
+        Type launch = Type.GetType("LaunchSceneLogic, Games");
+        if (launch != null)
+            EngineLoop.RegisterScene("Launch", () => InitSerializedFields(new GameObject("LaunchSceneLogic", launch).GetComponent(launch)));
         foreach (string[] scene in s_Scenes)
         {
             string name = scene[0];
@@ -50,14 +54,22 @@ public static class Scenes
             root.AddComponent<LoginStandIn>();
     }
 
-    // as the engine's serializer leaves them: a public list or array field is empty, not null
+    // as the engine's serializer leaves them: a public list or array field is empty, not null; an
+    // object that the scene holds for a field is a blank child of that name, hidden
     static void InitSerializedFields(Component comp)
     {
         foreach (FieldInfo field in comp.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (field.GetValue(comp) != null)
                 continue;
-            if (field.FieldType.IsArray)
+            if (field.FieldType == typeof(GameObject))
+            {
+                GameObject child = new GameObject(field.Name);
+                child.transform.SetParent(comp.transform, false);
+                child.SetActive(false);
+                field.SetValue(comp, child);
+            }
+            else if (field.FieldType.IsArray)
                 field.SetValue(comp, Array.CreateInstance(field.FieldType.GetElementType(), 0));
             else if (field.FieldType.IsGenericType && typeof(IList).IsAssignableFrom(field.FieldType))
                 field.SetValue(comp, Activator.CreateInstance(field.FieldType));

@@ -32,7 +32,6 @@ public class CoreTests
         try
         {
             EngineLoop.Reset();
-            EngineLoop.RegisterScene("Launch", () => new GameObject("LaunchSceneLogic", typeof(LaunchSceneLogic)));
             Scenes.Register();
             SceneManager.LoadScene(0);
 
