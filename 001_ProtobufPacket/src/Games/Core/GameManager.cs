@@ -372,8 +372,8 @@ public static partial class GameManager
 
         if (null != CurScene)
         {
-            CurScene.OnLeaveScene();
-            CurScene.ClearActiveSceneData(!bSameResource);
+            Scene leaving = CurScene;
+            CallScene(delegate() { leaving.OnLeaveScene(); leaving.ClearActiveSceneData(!bSameResource); }, "OnLeaveScene");
         }
         LastSceneId = RunningScene;
         RunningScene = sceneId;
@@ -393,17 +393,31 @@ public static partial class GameManager
                 LoadingScene = false;
                 yield break;
             }
-            CurScene.Init();
+            CallScene(CurScene.Init, "Init");
         }
         yield return m_Runner.StartCoroutine(CurScene.CustomLoading());
 
         OnInputEnterScene();
-        OnSceneInited(CurScene);
-        CurScene.OnEnterScene(bSameResource);
+        CallScene(delegate() { OnSceneInited(CurScene); }, "main player");
+        CallScene(delegate() { CurScene.OnEnterScene(bSameResource); }, "OnEnterScene");
         LoadingScene = false;
         ShowLoading(false, sceneId);
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
-        CurScene.OnEnterSceneDone();
+        CallScene(CurScene.OnEnterSceneDone, "OnEnterSceneDone");
+    }
+
+    // a step of the scene that fails is logged, as the engine logs a failing message, and the
+    // scene change goes on
+    private static void CallScene(Action step, string name)
+    {
+        try
+        {
+            step();
+        }
+        catch (Exception e)
+        {
+            LogModule.ErrorLog("GameManager: " + name + " of scene " + RunningScene + " failed: " + e);
+        }
     }
 
     // after a reconnect the running scene learns it, and the login's state is sent again
