@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.Table;
 using Games.UI;
-using Games.Items;
 using Games.GlobeDefine;
 using ProtobufPacket;
 
@@ -804,7 +803,7 @@ public class SevenDayActivityRoot : MonoBehaviour {
 			if( _sevenDayActivity.IsDoingActivityQuest() ||  _sevenDayActivity.IsQuestAward())
 			{
 				string szContent = StrDictionary.GetDicByID(6907);
-				Games.UI.MessageBoxController.OpenOKCancel(szContent, string.Empty, ReqestAward);
+				MessageBoxController.OpenOKCancel(szContent, string.Empty, ReqestAward);
 			}
 			else
 			{

@@ -14,8 +14,8 @@ using UnityEngine.SceneManagement;
 /// The game's core: the state of the running game and the scene changes. All of it is static.
 /// InitGame makes one host object that outlives the scene loads and carries the managers that are
 /// components. A scene change leaves the running Scene (OnLeaveScene), loads the Unity scene that
-/// Tab_SceneClass.SceneResource names, finds the scene's Scene component and drives it:
-/// Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
+/// Tab_SceneClass.SceneResource names, takes the Scene class on the scene's root object of that
+/// name and drives it: Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
 /// </summary>
 public static partial class GameManager
 {
@@ -39,20 +39,7 @@ public static partial class GameManager
     public const int SCENE_BATTLE = 5;
 
     #region the managers
-    public static PlayerData PlayerDataPool { get; private set; }
     public static Scene CurScene { get; private set; }
-    public static SoundManager SoundManager { get; private set; }
-    public static CoolDownManager CDManager { get; private set; }
-    public static CameraController CameraManager { get; private set; }
-    public static StoryManager storyManager { get; private set; }
-    public static EnvironmentManager EnvManager { get; private set; }
-    public static InputManager InputManager { get; private set; }
-    public static SystemRollManager SystemRollMgr { get; private set; }
-    public static NPCMiscManager m_NPCMiscManager { get; private set; }
-    public static AccountRoleManager AccountRoleManager { get; private set; }
-    public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
-    public static TencentLocationService m_LocationService { get; private set; }
-    public static XLua.LuaEnv L { get; private set; }
     private static GameObject m_Host = null;
     private static GameManagerHost m_Runner = null;
     #endregion
@@ -107,21 +94,40 @@ public static partial class GameManager
         m_Host = new GameObject("GameManager");
         GameObject.DontDestroyOnLoad(m_Host);
         m_Runner = m_Host.AddComponent<GameManagerHost>();
-        SoundManager = m_Host.AddComponent<SoundManager>();
-        CDManager = m_Host.AddComponent<CoolDownManager>();
-        CameraManager = m_Host.AddComponent<CameraController>();
-        EnvManager = m_Host.AddComponent<EnvironmentManager>();
-        InputManager = m_Host.AddComponent<InputManager>();
-        SystemRollMgr = m_Host.AddComponent<SystemRollManager>();
-        m_NPCMiscManager = m_Host.AddComponent<NPCMiscManager>();
-        AccountRoleManager = m_Host.AddComponent<AccountRoleManager>();
-        m_DeviceStatusWindow = m_Host.AddComponent<DeviceStatusWindow>();
-        m_LocationService = m_Host.AddComponent<TencentLocationService>();
-        storyManager = new StoryManager();
-        L = new XLua.LuaEnv();
-
-        PlayerDataPool = new PlayerData();
+        // each manager's part of GameManager (in the manager's file) makes it
+        InitSoundManager(m_Host);
+        InitCDManager(m_Host);
+        InitCameraManager(m_Host);
+        InitEnvManager(m_Host);
+        InitInputManager(m_Host);
+        InitSystemRollMgr(m_Host);
+        InitStoryManager();
+        InitServices(m_Host);
+        ResetPlayerData();
     }
+
+    static partial void InitSoundManager(GameObject host);
+    static partial void InitCDManager(GameObject host);
+    static partial void InitCameraManager(GameObject host);
+    static partial void InitEnvManager(GameObject host);
+    static partial void InitInputManager(GameObject host);
+    static partial void InitSystemRollMgr(GameObject host);
+    static partial void InitStoryManager();
+    static partial void InitServices(GameObject host);
+    // a new PlayerData for each login: its constructor resets the per-login state
+    static partial void ResetPlayerData();
+    // the loading screen of a scene change
+    static partial void ShowLoading(bool bShow, int sceneId);
+    // the scene's objects are in: the input finds the scene's ground
+    static partial void OnInputEnterScene();
+    // each frame: the story that plays
+    static partial void UpdateStory();
+
+    public static void Update()
+    {
+        UpdateStory();
+    }
+
 
     // the UI root of the running scene
     public static GameObject GetUIRoot()
@@ -135,7 +141,7 @@ public static partial class GameManager
 
     public static bool IsInGameScene()
     {
-        if (null == CurScene || CurScene is LoginSceneLogic)
+        if (null == CurScene)
         {
             return false;
         }
@@ -148,12 +154,10 @@ public static partial class GameManager
     #region scene changes
     public static void EnterLoginScene()
     {
-        // a new login starts with a new player: PlayerData's constructor resets the per-login state
         IsLogin = false;
-        m_bOffLineMode = BeforeLoginSceneLogic.IsStoryBeforeLogin;
         CurBattlePacket = null;
         replayingRecord = null;
-        PlayerDataPool = new PlayerData();
+        ResetPlayerData();
         ChangeScene((int)SCENE_DEFINE.SCENE_LOGIN);
     }
 
@@ -171,11 +175,10 @@ public static partial class GameManager
 
     public static void EnterGameScene(int sceneId, bool bForceReload = false, bool bFromServer = false, bool bShowLoading = true)
     {
-        if (!bFromServer && null != LoginData.user && !m_bOffLineMode)
+        if (ChangeScene(sceneId, bForceReload, bShowLoading) && !bFromServer && null != LoginData.user && !m_bOffLineMode)
         {
             LoginData.user.scene = sceneId;
         }
-        ChangeScene(sceneId, bForceReload, bShowLoading);
     }
 
     // asks the server to move the player; GC_CHANGE_SCENE answers and enters the scene
@@ -337,38 +340,40 @@ public static partial class GameManager
     // what the other parts of GameManager do once the scene is in, before OnEnterScene
     static partial void OnSceneInited(Scene scene);
 
-    private static void ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
-    {
-        if (null == m_Runner)
-        {
-            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
-            return;
-        }
-        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, bForceReload, bShowLoading));
-    }
-
-    private static IEnumerator ChangeSceneCoroutine(int sceneId, bool bForceReload, bool bShowLoading)
+    // false when the scene table has no such scene: the running scene stays
+    private static bool ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
     {
         Tab_SceneClass sceneClass = TableManager.GetSceneClassByID(sceneId, 0);
         if (null == sceneClass)
         {
             LogModule.ErrorLog("GameManager: no scene " + sceneId + " in SceneClass");
-            yield break;
+            return false;
         }
+        if (null == m_Runner)
+        {
+            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
+            return false;
+        }
+        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, sceneClass, bForceReload, bShowLoading));
+        return true;
+    }
+
+    private static IEnumerator ChangeSceneCoroutine(int sceneId, Tab_SceneClass sceneClass, bool bForceReload, bool bShowLoading)
+    {
         LogModule.DebugLog("GameManager: enter scene " + sceneId + " (" + sceneClass.SceneResource + ")", true);
 
         LoadingScene = true;
         LastLoadSceneID = sceneId;
         bool bSameResource = !bForceReload && null != CurScene && m_CurSceneResource == sceneClass.SceneResource;
-        if (bShowLoading && null != LoadingController.Ins)
+        if (bShowLoading)
         {
-            LoadingController.Ins.ShowLoading(true, 0f, sceneId);
+            ShowLoading(true, sceneId);
         }
 
         if (null != CurScene)
         {
-            CurScene.OnLeaveScene();
-            CurScene.ClearActiveSceneData(!bSameResource);
+            Scene leaving = CurScene;
+            CallScene(delegate() { leaving.OnLeaveScene(); leaving.ClearActiveSceneData(!bSameResource); }, "OnLeaveScene");
         }
         LastSceneId = RunningScene;
         RunningScene = sceneId;
@@ -377,28 +382,42 @@ public static partial class GameManager
         {
             UIManager.Instance().OnChangeScene();
             CurScene = null;
-            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource);
+            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource, LoadSceneMode.Single);
             m_CurSceneResource = sceneClass.SceneResource;
-            CurScene = UnityEngine.Object.FindObjectOfType<Scene>();
+            // the scene's root object, named as the scene, carries its Scene class
+            GameObject root = GameObject.Find(sceneClass.SceneResource);
+            CurScene = null == root ? null : root.GetComponent<Scene>();
             if (null == CurScene)
             {
-                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no Scene object");
+                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no root object with its Scene class");
                 LoadingScene = false;
                 yield break;
             }
-            CurScene.Init();
+            CallScene(CurScene.Init, "Init");
         }
         yield return m_Runner.StartCoroutine(CurScene.CustomLoading());
 
-        OnSceneInited(CurScene);
-        CurScene.OnEnterScene(bSameResource);
+        OnInputEnterScene();
+        CallScene(delegate() { OnSceneInited(CurScene); }, "main player");
+        CallScene(delegate() { CurScene.OnEnterScene(bSameResource); }, "OnEnterScene");
         LoadingScene = false;
-        if (null != LoadingController.Ins)
-        {
-            LoadingController.Ins.ShowLoading(false, 1f, sceneId);
-        }
+        ShowLoading(false, sceneId);
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
-        CurScene.OnEnterSceneDone();
+        CallScene(CurScene.OnEnterSceneDone, "OnEnterSceneDone");
+    }
+
+    // a step of the scene that fails is logged, as the engine logs a failing message, and the
+    // scene change goes on
+    private static void CallScene(Action step, string name)
+    {
+        try
+        {
+            step();
+        }
+        catch (Exception e)
+        {
+            LogModule.ErrorLog("GameManager: " + name + " of scene " + RunningScene + " failed: " + e);
+        }
     }
 
     // after a reconnect the running scene learns it, and the login's state is sent again
@@ -417,4 +436,8 @@ public static partial class GameManager
 // the component of GameManager's host object that runs its coroutines
 public class GameManagerHost : MonoBehaviour
 {
+    void Update()
+    {
+        GameManager.Update();
+    }
 }
