@@ -388,6 +388,11 @@ namespace ProtobufPacket {
 	{
 	}
 
+	public enum C_RET_BATTLE_START
+	{
+		BATTLE_PVP_GUILD = 27,
+	}
+
 	public enum _DBResult
 	{
 	}

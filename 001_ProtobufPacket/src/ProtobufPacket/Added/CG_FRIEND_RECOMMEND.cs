@@ -1,0 +1,90 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+namespace ProtobufPacket {
+
+	[global::System.Serializable]
+	public class CG_FRIEND_RECOMMEND {
+		public enum EVENT
+		{
+			VIEW_ICON = 1,
+		}
+
+		public static CG_FRIEND_RECOMMEND Deserialize(System.IO.Stream stream)
+		{
+			var instance = new CG_FRIEND_RECOMMEND();
+			Deserialize(stream, instance);
+			return instance;
+		}
+
+		public static CG_FRIEND_RECOMMEND DeserializeLengthDelimited(System.IO.Stream stream)
+		{
+			var instance = new CG_FRIEND_RECOMMEND();
+			DeserializeLengthDelimited(stream, instance);
+			return instance;
+		}
+
+		public static CG_FRIEND_RECOMMEND Deserialize(System.IO.Stream stream, CG_FRIEND_RECOMMEND instance)
+		{
+			while (true)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					break;
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static CG_FRIEND_RECOMMEND DeserializeLengthDelimited(System.IO.Stream stream, CG_FRIEND_RECOMMEND instance)
+		{
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					throw new System.IO.EndOfStreamException();
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != limit)
+				throw new System.InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(System.IO.Stream stream, CG_FRIEND_RECOMMEND instance)
+		{
+		}
+
+		public static byte[] SerializeToBytes(CG_FRIEND_RECOMMEND instance)
+		{
+			using (var ms = new System.IO.MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(System.IO.Stream stream, CG_FRIEND_RECOMMEND instance)
+		{
+			byte[] data = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
+			stream.Write(data, 0, data.Length);
+		}
+	}
+}

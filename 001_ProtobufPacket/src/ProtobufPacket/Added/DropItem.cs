@@ -1,0 +1,90 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+namespace ProtobufPacket {
+
+	[global::System.Serializable]
+	public class DropItem {
+		public enum DropType
+		{
+			DT_QUARTZ_ITEM = 5,
+		}
+
+		public static DropItem Deserialize(System.IO.Stream stream)
+		{
+			var instance = new DropItem();
+			Deserialize(stream, instance);
+			return instance;
+		}
+
+		public static DropItem DeserializeLengthDelimited(System.IO.Stream stream)
+		{
+			var instance = new DropItem();
+			DeserializeLengthDelimited(stream, instance);
+			return instance;
+		}
+
+		public static DropItem Deserialize(System.IO.Stream stream, DropItem instance)
+		{
+			while (true)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					break;
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static DropItem DeserializeLengthDelimited(System.IO.Stream stream, DropItem instance)
+		{
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					throw new System.IO.EndOfStreamException();
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != limit)
+				throw new System.InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(System.IO.Stream stream, DropItem instance)
+		{
+		}
+
+		public static byte[] SerializeToBytes(DropItem instance)
+		{
+			using (var ms = new System.IO.MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(System.IO.Stream stream, DropItem instance)
+		{
+			byte[] data = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
+			stream.Write(data, 0, data.Length);
+		}
+	}
+}

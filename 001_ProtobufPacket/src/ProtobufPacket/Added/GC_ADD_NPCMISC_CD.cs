@@ -1,0 +1,124 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+namespace ProtobufPacket {
+
+	[global::System.Serializable]
+	public class GC_ADD_NPCMISC_CD {
+		private bool m_isHave_MiscData;
+		private _MiscData m_MiscData;
+		public bool has_MiscData {
+			get { return m_isHave_MiscData; }
+		}
+		public _MiscData MiscData {
+			get { return m_MiscData; }
+			set {
+				m_MiscData = value;
+				m_isHave_MiscData = true;
+			}
+		}
+
+		public static GC_ADD_NPCMISC_CD Deserialize(System.IO.Stream stream)
+		{
+			var instance = new GC_ADD_NPCMISC_CD();
+			Deserialize(stream, instance);
+			return instance;
+		}
+
+		public static GC_ADD_NPCMISC_CD DeserializeLengthDelimited(System.IO.Stream stream)
+		{
+			var instance = new GC_ADD_NPCMISC_CD();
+			DeserializeLengthDelimited(stream, instance);
+			return instance;
+		}
+
+		public static GC_ADD_NPCMISC_CD Deserialize(System.IO.Stream stream, GC_ADD_NPCMISC_CD instance)
+		{
+			while (true)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					break;
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.LengthDelimited)
+						break;
+					if (instance.MiscData == null)
+						instance.MiscData = _MiscData.DeserializeLengthDelimited(stream);
+					else
+						_MiscData.DeserializeLengthDelimited(stream, instance.MiscData);
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static GC_ADD_NPCMISC_CD DeserializeLengthDelimited(System.IO.Stream stream, GC_ADD_NPCMISC_CD instance)
+		{
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					throw new System.IO.EndOfStreamException();
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.LengthDelimited)
+						break;
+					if (instance.MiscData == null)
+						instance.MiscData = _MiscData.DeserializeLengthDelimited(stream);
+					else
+						_MiscData.DeserializeLengthDelimited(stream, instance.MiscData);
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != limit)
+				throw new System.InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(System.IO.Stream stream, GC_ADD_NPCMISC_CD instance)
+		{
+			if (instance.MiscData != null)
+			{
+				stream.WriteByte(10);
+				using (var ms = new System.IO.MemoryStream())
+				{
+					_MiscData.Serialize(ms, instance.MiscData);
+					ProtocolParser.WriteUInt32(stream, (uint)ms.Length);
+					stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+				}
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_ADD_NPCMISC_CD instance)
+		{
+			using (var ms = new System.IO.MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_ADD_NPCMISC_CD instance)
+		{
+			byte[] data = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
+			stream.Write(data, 0, data.Length);
+		}
+	}
+}

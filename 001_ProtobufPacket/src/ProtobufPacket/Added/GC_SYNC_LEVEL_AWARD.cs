@@ -1,0 +1,106 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+namespace ProtobufPacket {
+
+	[global::System.Serializable]
+	public class GC_SYNC_LEVEL_AWARD {
+		private List<int> m_levelAwardFlag = new List<int>();
+		public List<int> levelAwardFlag {
+			get { return m_levelAwardFlag; }
+			set { m_levelAwardFlag = value; }
+		}
+
+		public static GC_SYNC_LEVEL_AWARD Deserialize(System.IO.Stream stream)
+		{
+			var instance = new GC_SYNC_LEVEL_AWARD();
+			Deserialize(stream, instance);
+			return instance;
+		}
+
+		public static GC_SYNC_LEVEL_AWARD DeserializeLengthDelimited(System.IO.Stream stream)
+		{
+			var instance = new GC_SYNC_LEVEL_AWARD();
+			DeserializeLengthDelimited(stream, instance);
+			return instance;
+		}
+
+		public static GC_SYNC_LEVEL_AWARD Deserialize(System.IO.Stream stream, GC_SYNC_LEVEL_AWARD instance)
+		{
+			while (true)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					break;
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.levelAwardFlag.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static GC_SYNC_LEVEL_AWARD DeserializeLengthDelimited(System.IO.Stream stream, GC_SYNC_LEVEL_AWARD instance)
+		{
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+					throw new System.IO.EndOfStreamException();
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.levelAwardFlag.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
+				default:
+					break;
+				}
+				if (key.Field == 0)
+					throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != limit)
+				throw new System.InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(System.IO.Stream stream, GC_SYNC_LEVEL_AWARD instance)
+		{
+			foreach (var item in instance.levelAwardFlag)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_SYNC_LEVEL_AWARD instance)
+		{
+			using (var ms = new System.IO.MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_SYNC_LEVEL_AWARD instance)
+		{
+			byte[] data = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
+			stream.Write(data, 0, data.Length);
+		}
+	}
+}
