@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
-using SLua;
 namespace ProtobufPacket
 {
     /// <summary>

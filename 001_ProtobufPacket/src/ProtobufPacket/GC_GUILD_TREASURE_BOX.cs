@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PD.SDK;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using System;

@@ -1,6 +1,5 @@
 namespace ProtobufPacket
 {
-	using PSocket;
 	
 	public partial class GC_SYNC_GAMECONFIG
 	{

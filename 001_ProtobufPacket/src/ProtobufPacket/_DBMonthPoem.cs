@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
-using SLua;
 namespace ProtobufPacket
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using PD.SDK;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using System;
