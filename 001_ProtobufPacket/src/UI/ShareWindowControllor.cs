@@ -1,0 +1,218 @@
+using UnityEngine;
+using Games.Table;
+
+/// <summary>
+/// The share window. The opener hides what must not be shared in OnShowSuccess and shows it again
+/// in OnCloseSuccess; the board named by the pre-info is filled while the window is open. A drop
+/// list that arrives while the window is open is shown when it closes.
+/// </summary>
+public class ShareWindowControllor : MonoBehaviour
+{
+    public enum SHARECAMERA
+    {
+        NONE,
+        SCREEN,
+    }
+
+    /// <summary>
+    /// What is shared; the value is the ShareSetting row of the share.
+    /// </summary>
+    public enum ENUM_SHARETYPE
+    {
+        ENUM_SHARETYPE_SYSTEM = 0,
+        ENUM_SHARETYPE_PHOTO,
+        ENUM_SHARETYPE_STORY,
+        ENUM_SHARETYPE_ACHIEVEMENT,
+        ENUM_SHARETYPE_AUGUR,
+        ENUM_SHARETYPE_CARDBAGINFO,
+        ENUM_SHARETYPE_CARDGAIN,
+        ENUM_SHARETYPE_CARDLETTER,
+        ENUM_SHARETYPE_CELEBRATION_SELF,
+        ENUM_SHARETYPE_COLLECT_QUARTZ,
+        ENUM_SHARETYPE_DRAWCARD_COMBO,
+        ENUM_SHARETYPE_DRAWCARD_FIRST,
+        ENUM_SHARETYPE_DRAWCARD_REPEAT,
+        ENUM_SHARETYPE_DRAWCARD_TEAM,
+        ENUM_SHARETYPE_DYNAMICINFO,
+        ENUM_SHARETYPE_EMOJ_SHOP,
+        ENUM_SHARETYPE_HEROSHOW,
+        ENUM_SHARETYPE_MONSTER_FISH,
+        ENUM_SHARETYPE_MONTHPOEM,
+        ENUM_SHARETYPE_MONTHWINE,
+        ENUM_SHARETYPE_WELFARESHARE,
+    }
+
+    public delegate void OnShowSuccess();
+    public delegate void OnCloseSuccess();
+    public delegate void OnShareSuccess();
+
+    private static ShareWindowControllor m_Instance = null;
+    /// <summary>
+    /// A drop list that came while the window was open.
+    /// </summary>
+    public static ProtobufPacket.GC_DROP_LIST _DropListPacket = null;
+
+    class ShowParam
+    {
+        public OnShowSuccess delOnShow;
+        public OnCloseSuccess delOnClose;
+        public SHARECAMERA cameraType;
+        public ENUM_SHARETYPE shareType;
+        public ShareController.ShareBoardPreInfo preInfo;
+    }
+
+    /// <summary>
+    /// The boards by ShareController.ShareBoardType, in its order; the one of the share is shown.
+    /// </summary>
+    public GameObject[] m_ShareBoards;
+    public UITexture m_BgTexture;
+
+    public ENUM_SHARETYPE currShareType = ENUM_SHARETYPE.ENUM_SHARETYPE_SYSTEM;
+    public SHARECAMERA currCameraType = SHARECAMERA.NONE;
+    public ShareController.ShareBoardPreInfo m_ShareBoardPreInfo = null;
+    /// <summary>
+    /// Set by the board once its content is filled.
+    /// </summary>
+    public bool m_ShareBoardInfoPrepareEnd = false;
+    public string CloudImageName = string.Empty;
+
+    private OnCloseSuccess m_delOnClose;
+    private OnShareSuccess m_delOnShareSuccess;
+    private OnShareSuccess m_delOnNotifySuccess;
+
+    public static ShareWindowControllor Instance
+    {
+        get { return m_Instance; }
+    }
+
+    public static void Show(OnShowSuccess delOnShow = null, OnCloseSuccess delOnClose = null, SHARECAMERA cameraType = SHARECAMERA.NONE, ENUM_SHARETYPE shareType = ENUM_SHARETYPE.ENUM_SHARETYPE_SYSTEM, ShareController.ShareBoardPreInfo preInfo = null)
+    {
+        ShowParam param = new ShowParam();
+        param.delOnShow = delOnShow;
+        param.delOnClose = delOnClose;
+        param.cameraType = cameraType;
+        param.shareType = shareType;
+        param.preInfo = preInfo;
+        UIManager.ShowUI(UIInfo.ShareWindowRoot, OnShowUI, param);
+    }
+
+    /// <summary>
+    /// A share of the screen with no board.
+    /// </summary>
+    public static void ShowMessageShare(OnShowSuccess delOnShow, OnCloseSuccess delOnClose, ENUM_SHARETYPE shareType, SHARECAMERA cameraType)
+    {
+        Show(delOnShow, delOnClose, cameraType, shareType, null);
+    }
+
+    public static void ShowUIPhotoShare(OnShowSuccess delOnShow, OnCloseSuccess delOnClose, SHARECAMERA cameraType)
+    {
+        Show(delOnShow, delOnClose, cameraType, ENUM_SHARETYPE.ENUM_SHARETYPE_PHOTO, null);
+    }
+
+    public static void CloseUI()
+    {
+        UIManager.CloseUI(UIInfo.ShareWindowRoot);
+    }
+
+    /// <summary>
+    /// The background picture a share setting names.
+    /// </summary>
+    public static string GetShareBGBySetting(Tab_ShareSetting setting)
+    {
+        return setting != null ? setting.BgPic : string.Empty;
+    }
+
+    static void OnShowUI(bool bSuccess, object param)
+    {
+        ShowParam showParam = param as ShowParam;
+        if (!bSuccess || m_Instance == null || showParam == null)
+        {
+            return;
+        }
+        m_Instance.Init(showParam);
+    }
+
+    void Awake()
+    {
+        m_Instance = this;
+    }
+
+    void OnDestroy()
+    {
+        if (m_Instance == this)
+        {
+            m_Instance = null;
+        }
+        if (m_delOnClose != null)
+        {
+            m_delOnClose();
+            m_delOnClose = null;
+        }
+        if (_DropListPacket != null)
+        {
+            ProtobufPacket.GC_DROP_LIST packet = _DropListPacket;
+            _DropListPacket = null;
+            DropListWindow.Show(packet);
+        }
+    }
+
+    void Init(ShowParam param)
+    {
+        currShareType = param.shareType;
+        currCameraType = param.cameraType;
+        m_ShareBoardPreInfo = param.preInfo;
+        m_ShareBoardInfoPrepareEnd = param.preInfo == null;
+        m_delOnClose = param.delOnClose;
+
+        Tab_ShareSetting setting = TableManager.GetShareSettingByID((int)currShareType, 0);
+        string bg = GetShareBGBySetting(setting);
+        if (m_BgTexture != null && !string.IsNullOrEmpty(bg))
+        {
+            AssetManager.SetTexture(m_BgTexture, bg);
+        }
+        if (m_ShareBoards != null)
+        {
+            for (int i = 0; i < m_ShareBoards.Length; i++)
+            {
+                if (m_ShareBoards[i] != null)
+                {
+                    m_ShareBoards[i].SetActive(param.preInfo != null && i == (int)param.preInfo.shareBoardType);
+                }
+            }
+        }
+        if (param.delOnShow != null)
+        {
+            param.delOnShow();
+        }
+    }
+
+    public void SetOnShareSuccessDelegate(OnShareSuccess del)
+    {
+        m_delOnShareSuccess = del;
+    }
+
+    public void SetOnNotifySuccessDelegate(OnShareSuccess del)
+    {
+        m_delOnNotifySuccess = del;
+    }
+
+    /// <summary>
+    /// The platform reports the share done.
+    /// </summary>
+    public void OnShareSucceed()
+    {
+        if (m_delOnShareSuccess != null)
+        {
+            m_delOnShareSuccess();
+        }
+        if (m_delOnNotifySuccess != null)
+        {
+            m_delOnNotifySuccess();
+        }
+    }
+
+    public void OnClickClose()
+    {
+        CloseUI();
+    }
+}
