@@ -1,0 +1,15 @@
+using ProtobufPacket;
+
+public class GC_ARENA_MATCH_FAIL_Handler
+{
+    /// <summary>
+    /// Matching is shown on the arena window only; with the window closed the packet is dropped.
+    /// </summary>
+    public static void ReceivePacket(GC_ARENA_MATCH_FAIL packet)
+    {
+        if (ArenaController.Instance != null)
+        {
+            ArenaController.Instance.HandlePacket(packet);
+        }
+    }
+}

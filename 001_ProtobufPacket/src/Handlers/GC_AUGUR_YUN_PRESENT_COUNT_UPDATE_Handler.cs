@@ -1,0 +1,12 @@
+using ProtobufPacket;
+
+public class GC_AUGUR_YUN_PRESENT_COUNT_UPDATE_Handler
+{
+    public static void ReceivePacket(GC_AUGUR_YUN_PRESENT_COUNT_UPDATE packet)
+    {
+        if (GameManager.PlayerDataPool.PlayerAugurData != null)
+        {
+            GameManager.PlayerDataPool.PlayerAugurData.HandlePacket(packet);
+        }
+    }
+}
