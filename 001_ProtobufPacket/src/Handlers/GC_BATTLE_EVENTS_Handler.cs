@@ -1,0 +1,26 @@
+using ProtobufPacket;
+
+/// <summary>
+/// 战斗事件
+/// </summary>
+public class GC_BATTLE_EVENTS_Handler
+{
+    /// <summary>
+    /// Events that arrive before the battle is ready are kept in GameManager's queue; the battle
+    /// plays that queue first when it starts, so the order stays that of arrival.
+    /// </summary>
+    public static void ReceivePacket(GC_BATTLE_EVENTS packet)
+    {
+        if (packet.msg == null)
+        {
+            return;
+        }
+        BattleController controller = BattleController.CurBattleController;
+        if (controller == null || !controller.Ready)
+        {
+            GameManager.EventsMsgCached.Enqueue(packet.msg);
+            return;
+        }
+        controller.RecvBattleMsg(packet.msg);
+    }
+}
