@@ -896,7 +896,6 @@ namespace Games.LogicObj
             if (m_MinionLogic == null)
             {
                 m_MinionLogic = gameObject.TryAddComponent<MinionLogic>();
-                m_MinionLogic.Owner = this;
             }
             return m_MinionLogic.AddMinion(minionId);
         }
@@ -910,7 +909,6 @@ namespace Games.LogicObj
             if (m_MinionLogic == null)
             {
                 m_MinionLogic = gameObject.TryAddComponent<MinionLogic>();
-                m_MinionLogic.Owner = this;
             }
             return m_MinionLogic.AddMinion(minion);
         }
