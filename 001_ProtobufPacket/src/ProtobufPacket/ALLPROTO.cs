@@ -2,6 +2,7 @@ using System;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using System.Collections.Generic;
+using Module.Log;
 using SilentOrbit.ProtocolBuffers;
 
 #pragma warning disable 1591, 0612, 3021

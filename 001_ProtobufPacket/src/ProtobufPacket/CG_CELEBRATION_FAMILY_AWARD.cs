@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
+using SLua;
 namespace ProtobufPacket
 {
     /// <summary>

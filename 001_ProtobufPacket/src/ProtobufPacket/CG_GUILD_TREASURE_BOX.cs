@@ -1,3 +1,4 @@
+using PD.SDK;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using System;

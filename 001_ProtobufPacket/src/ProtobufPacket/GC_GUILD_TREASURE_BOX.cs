@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using PD.SDK;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 using System;

@@ -1,5 +1,6 @@
 namespace ProtobufPacket
 {
+	using PSocket;
 	
 	public partial class GC_SYNC_GAMECONFIG
 	{
