@@ -35,6 +35,8 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<PendingDestroy> s_Destroys = new List<PendingDestroy>();
+        static readonly List<Animation> s_Animations = new List<Animation>();
+        static readonly List<Action> s_NextFrame = new List<Action>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_Messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
         static int s_ActiveScene = -1;
@@ -117,6 +119,8 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_Destroys.Clear();
+            s_Animations.Clear();
+            s_NextFrame.Clear();
             s_PendingLoads.Clear();
             s_ActiveScene = -1;
             s_LastTickTime = -1;
@@ -147,6 +151,8 @@ namespace UnityEngine
             Time.unscaledTime += deltaSeconds;
             Time.time += Time.deltaTime;
 
+            Action[] later = s_NextFrame.ToArray();
+            s_NextFrame.Clear();
             DoSceneLoads();
             MonoBehaviour[] behaviours = s_Behaviours.ToArray();
             foreach (MonoBehaviour mb in behaviours)
@@ -174,6 +180,13 @@ namespace UnityEngine
 
             CallAll(behaviours, "Update");
             ResumeCoroutines(false);
+            foreach (Animation a in s_Animations.ToArray())
+                if (!a.Advance(Time.deltaTime)) s_Animations.Remove(a);
+            foreach (Action a in later)
+            {
+                try { a(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             RunInvokes();
             CallAll(behaviours, "LateUpdate");
             ResumeCoroutines(true);
@@ -256,6 +269,8 @@ namespace UnityEngine
         // ---- objects
 
         internal static bool IsRegistered(GameObject go) { return s_Objects.Contains(go); }
+
+        internal static IEnumerable<GameObject> AllObjects() { return new List<GameObject>(s_Objects); }
 
         internal static int RootIndex(Transform t) { return s_Roots.IndexOf(t.gameObject); }
 
@@ -543,6 +558,15 @@ namespace UnityEngine
             foreach (Coroutine c in s_Coroutines)
                 if (ReferenceEquals(c.m_Owner, owner)) c.m_Done = true;
         }
+
+        // an Animation that plays is advanced each frame until it stops
+        internal static void Animate(Animation a)
+        {
+            if (!s_Animations.Contains(a)) s_Animations.Add(a);
+        }
+
+        // work the engine does on the next frame (a video reaching its end)
+        internal static void NextFrame(Action a) { s_NextFrame.Add(a); }
 
         // ---- Invoke timers
 
