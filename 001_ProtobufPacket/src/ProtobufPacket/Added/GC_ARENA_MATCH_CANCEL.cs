@@ -74,12 +74,5 @@ namespace ProtobufPacket {
 				return ms.ToArray();
 			}
 		}
-
-		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_ARENA_MATCH_CANCEL instance)
-		{
-			byte[] data = SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
-			stream.Write(data, 0, data.Length);
-		}
 	}
 }

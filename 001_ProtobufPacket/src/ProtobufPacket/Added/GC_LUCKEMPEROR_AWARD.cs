@@ -158,12 +158,5 @@ namespace ProtobufPacket {
 				return ms.ToArray();
 			}
 		}
-
-		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_LUCKEMPEROR_AWARD instance)
-		{
-			byte[] data = SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
-			stream.Write(data, 0, data.Length);
-		}
 	}
 }

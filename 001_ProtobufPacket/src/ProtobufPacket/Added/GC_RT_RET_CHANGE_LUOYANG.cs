@@ -102,12 +102,5 @@ namespace ProtobufPacket {
 				return ms.ToArray();
 			}
 		}
-
-		public static void SerializeLengthDelimited(System.IO.Stream stream, GC_RT_RET_CHANGE_LUOYANG instance)
-		{
-			byte[] data = SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)data.Length);
-			stream.Write(data, 0, data.Length);
-		}
 	}
 }
