@@ -14,7 +14,7 @@ namespace UnityEngine
         public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public Vector4(float x, float y, float z) { this.x = x; this.y = y; this.z = z; this.w = 0f; }
 
-        public float this[int index]
+        internal float this[int index]
         {
             get { switch (index) { case 0: return x; case 1: return y; case 2: return z; default: return w; } }
             set { switch (index) { case 0: x = value; break; case 1: y = value; break; case 2: z = value; break; default: w = value; break; } }
