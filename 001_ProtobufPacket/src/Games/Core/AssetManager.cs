@@ -141,12 +141,7 @@ namespace Games
 
         public static TextAsset LoadLua(string path)
         {
-            string file = Application.streamingAssetsPath + "/" + path;
-            if (!File.Exists(file))
-            {
-                return null;
-            }
-            return new TextAsset(File.ReadAllText(file));
+            return LoadAsset(path, false) as TextAsset;
         }
         #endregion
 

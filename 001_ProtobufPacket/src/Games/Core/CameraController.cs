@@ -112,12 +112,27 @@ public class CameraController : MonoBehaviour
     // the camera is away from its default place
     public bool IsCamearNeedReset()
     {
-        return Mathf.Abs(Mathf.DeltaAngle(m_Yaw, 0f)) > 0.5f || Mathf.Abs(m_Scale - m_DefaultScale) > 0.01f;
+        return Mathf.Abs(YawFromBehind()) > 0.5f || Mathf.Abs(m_Scale - m_DefaultScale) > 0.01f;
     }
 
     public void ScaleTo(float scale)
     {
         m_TargetScale = Mathf.Clamp(scale, m_ScaleMin, m_ScaleMax);
+    }
+
+    // the turn from behind the target, in -180..180
+    private float YawFromBehind()
+    {
+        float yaw = m_Yaw % 360f;
+        if (yaw > 180f)
+        {
+            yaw -= 360f;
+        }
+        else if (yaw < -180f)
+        {
+            yaw += 360f;
+        }
+        return yaw;
     }
 
     public float GetCurScale()
@@ -250,15 +265,18 @@ public class CameraController : MonoBehaviour
         float dt = Time.deltaTime;
         if (m_bReseting)
         {
-            m_Yaw = Mathf.MoveTowardsAngle(m_Yaw, 0f, RESET_SPEED * 90f * dt);
-            m_bReseting = Mathf.Abs(Mathf.DeltaAngle(m_Yaw, 0f)) > 0.01f;
+            float left = YawFromBehind();
+            float step = RESET_SPEED * 90f * dt;
+            m_Yaw = Mathf.Abs(left) <= step ? 0f : m_Yaw - Mathf.Sign(left) * step;
+            m_bReseting = m_Yaw != 0f;
         }
         if (m_bResetingScale)
         {
             m_TargetScale = m_DefaultScale;
             m_bResetingScale = Mathf.Abs(m_Scale - m_DefaultScale) > 0.001f;
         }
-        m_Scale = Mathf.MoveTowards(m_Scale, m_TargetScale, Mathf.Max(0.01f, ScaleSmooth * 0.1f) * dt);
+        float scaleStep = Mathf.Max(0.01f, ScaleSmooth * 0.1f) * dt;
+        m_Scale = Mathf.Abs(m_TargetScale - m_Scale) <= scaleStep ? m_TargetScale : m_Scale + Mathf.Sign(m_TargetScale - m_Scale) * scaleStep;
         if (m_ChangeToCfgId >= 0)
         {
             m_ChangeTimeLeft -= dt;

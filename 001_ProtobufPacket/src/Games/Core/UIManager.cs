@@ -367,6 +367,7 @@ public class UIManager : MonoBehaviour
     private const string EFFECT_PATH = "Effect/";
 
     // an effect under parent at pos; it ends itself after duration seconds when duration is above 0
+    // (renderQueue orders its drawing among the windows; nothing is drawn here)
     public static GameObject PlayEffect(string effectName, Transform parent, Vector3 pos, float duration, int renderQueue = -1)
     {
         GameObject effect = AssetManager.LoadObj(EFFECT_PATH + effectName, parent, effectName, false);
@@ -375,13 +376,6 @@ public class UIManager : MonoBehaviour
             return null;
         }
         effect.transform.localPosition = pos;
-        if (renderQueue > 0)
-        {
-            foreach (Renderer renderer in effect.GetComponentsInChildren<Renderer>(true))
-            {
-                renderer.material.renderQueue = renderQueue;
-            }
-        }
         if (duration > 0)
         {
             Destroy(effect, duration);

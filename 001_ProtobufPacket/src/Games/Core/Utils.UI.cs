@@ -29,13 +29,19 @@ namespace Games
             Color from = widget.color;
             for (float t = 0f; t < duration && null != widget; t += Time.deltaTime)
             {
-                widget.color = Color.Lerp(from, color, Mathf.PingPong(t * 2f / duration, 1f));
+                widget.color = Color.Lerp(from, color, UpAndDown(t / duration));
                 yield return null;
             }
             if (null != widget)
             {
                 widget.color = tweener.forwardAtFinal ? color : from;
             }
+        }
+
+        // 0 at the start and the end of a blink, 1 in its middle
+        private static float UpAndDown(float k)
+        {
+            return 1f - Mathf.Abs(1f - 2f * Mathf.Clamp01(k));
         }
 
         // the object grows to scale and back once, after delay
@@ -53,7 +59,7 @@ namespace Games
             Vector3 from = trans.localScale;
             for (float t = 0f; t < duration && null != trans; t += Time.deltaTime)
             {
-                trans.localScale = from * Mathf.Lerp(1f, scale, Mathf.PingPong(t * 2f / duration, 1f));
+                trans.localScale = from * Mathf.Lerp(1f, scale, UpAndDown(t / duration));
                 yield return null;
             }
             if (null != trans)
@@ -79,7 +85,7 @@ namespace Games
             {
                 float k = t / duration;
                 label.text = ((int)Mathf.Lerp(from, to, k)).ToString();
-                label.transform.localScale = baseScale * Mathf.Lerp(1f, scale, Mathf.PingPong(k * 2f, 1f));
+                label.transform.localScale = baseScale * Mathf.Lerp(1f, scale, UpAndDown(k));
                 yield return null;
             }
             if (null != label)
