@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
 
-using DorlaTec.Network;
 using DorlaTec.Threading;
 
 /// <summary>
@@ -17,18 +16,19 @@ public class Loom : MonoBehaviour
 
 	/// <summary>
 	/// Called on the main thread: it also makes the host, so that later QueueOnMainThread calls from
-	/// the pool find it.
+	/// the pool find it. The map's Singleton makes a MonoBehaviour on a hidden object; the global
+	/// Singleton of the game would not.
 	/// </summary>
 	public static void RunAsync(Action action)
 	{
-		Loom host = Singleton<Loom>.Instance;
+		Loom host = DorlaTec.Network.Singleton<Loom>.Instance;
 		WorkTaskItem item = new WorkTaskItem(action);
 		ThreadPool.QueueUserWorkItem(state => item.run());
 	}
 
 	public static void QueueOnMainThread(Action action)
 	{
-		Loom host = Singleton<Loom>.Instance;
+		Loom host = DorlaTec.Network.Singleton<Loom>.Instance;
 		lock (host.m_queued)
 		{
 			host.m_queued.Add(action);
