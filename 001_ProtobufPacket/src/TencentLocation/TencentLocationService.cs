@@ -5,7 +5,7 @@ using System.Globalization;
 using UnityEngine;
 using SimpleJSON;
 
-public class TencentLocationService
+public class TencentLocationService : MonoBehaviour
 {
     public enum RetCode
     {
@@ -28,7 +28,7 @@ public class TencentLocationService
 
     private JSONNode m_setting;
 
-    public TencentLocationService()
+    void Awake()
     {
         _instance = this;
         string path = Application.streamingAssetsPath + "/TencentLocation.json";
