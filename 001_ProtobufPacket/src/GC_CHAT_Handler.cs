@@ -123,7 +123,7 @@ public class GC_CHAT_Handler
     /// Refreshes open chat views; the right side is skipped when a system filter does not match the
     /// new item.
     /// </summary>
-    public static void HandleOnUpdateHistory(ChatHistory info, bool bigEmoji)
+    public static void HandleOnUpdateHistory(ChatHistory info, bool bigEmoji = false)
     {
         if (info == null)
             return;
