@@ -7,7 +7,7 @@ using UnityEngine;
 public class Res2DManager
 {
     private static Res2DManager m_Instance = null;
-    private Dictionary<string, Sprite> m_Sprites = new Dictionary<string, Sprite>();
+    private Dictionary<string, Object> m_Sprites = new Dictionary<string, Object>();
 
     public static Res2DManager getInstance()
     {
@@ -18,12 +18,13 @@ public class Res2DManager
         return m_Instance;
     }
 
-    public Sprite LoadSprite(string path)
+    // the sprite asset at path (an engine object: UI2DSprite shows any)
+    public Object LoadSprite(string path)
     {
-        Sprite sprite;
+        Object sprite;
         if (!m_Sprites.TryGetValue(path, out sprite) || null == sprite)
         {
-            sprite = Resources.Load<Sprite>(path);
+            sprite = Resources.Load(path);
             if (null == sprite)
             {
                 Games.LogModule.WarningLog("Res2DManager: no sprite " + path);
