@@ -114,7 +114,7 @@ public class HouseScene : Scene
         return null;
     }
 
-    // the card that a card object of the yard shows: one of the cards placed in the yard
+    // the card that a card object of the yard shows: the placed card of the same card id
     public SceneCardInfo GetSceneCardInfo(Obj_Card obj)
     {
         if (null == obj || null == YardData)
@@ -128,7 +128,7 @@ public class HouseScene : Scene
         }
         foreach (_CARD proto in YardData.putCardList)
         {
-            if (proto.guid == obj.Guid)
+            if (proto.CardId == obj.CardId)
             {
                 Card card = new Card();
                 card.BuildFromProtoCard(proto);
