@@ -771,7 +771,7 @@ namespace ElviLix
         {
             // Without a logged-in user, nothing is set and the role values held on the native side
             // stay as they were.
-            ProtobufPacket._User _userInfo = ElviLix.LoginData.user;
+            ProtobufPacket._User _userInfo = LoginData.user;
             // Callers still send their updateRoleInfo event when this returns early, so the native
             // side may receive a role event without fresh role values.
             if (_userInfo == null)
@@ -783,7 +783,7 @@ namespace ElviLix
             SetRoleName(_userInfo.name);
             // With no selected server, an empty name is sent instead of reading through a null
             // reference.
-            SetServerName(ElviLix.LoginData.selectedServer == null ? string.Empty : ElviLix.LoginData.selectedServer.serverName);
+            SetServerName(LoginData.selectedServer == null ? string.Empty : LoginData.selectedServer.serverName);
             SetRoleLevel(_userInfo.level.ToString());
             SetRoleBalance(string.Empty);
             SetRoleVip(string.Empty);
@@ -793,7 +793,7 @@ namespace ElviLix
             SetRolePartyId(_userInfo.guid.ToString());
             // The server id comes from the stored last server, not from selectedServer, so the two
             // can differ.
-            SetServerID(ElviLix.PlayerPreferenceData.LastServer.ToString());
+            SetServerID(PlayerPreferenceData.LastServer.ToString());
             SetRoleProfession(string.Empty);
             SetGameArea(string.Empty);
             LogModule.DebugLog("[TWSDK] SetRoleInfo", true);
@@ -804,21 +804,21 @@ namespace ElviLix
         /// </summary>
         public static void SetRoleInfoInGame()
         {
-            ProtobufPacket._User _userInfo = ElviLix.LoginData.user;
+            ProtobufPacket._User _userInfo = LoginData.user;
             if (_userInfo == null)
             {
                 LogModule.DebugLog("[TWSDK] LoginData user is null.", true);
                 return;
             }
             SetRoleId(_userInfo.guid.ToString());
-            SetRoleName(ElviLix.GameManager.PlayerDataPool.Name);
-            SetServerName(ElviLix.LoginData.selectedServer == null ? string.Empty : ElviLix.LoginData.selectedServer.serverName);
-            SetRoleLevel(ElviLix.GameManager.PlayerDataPool.PlayerHeroData.Level.ToString());
+            SetRoleName(GameManager.PlayerDataPool.Name);
+            SetServerName(LoginData.selectedServer == null ? string.Empty : LoginData.selectedServer.serverName);
+            SetRoleLevel(GameManager.PlayerDataPool.PlayerHeroData.Level.ToString());
             SetRoleBalance(string.Empty);
             SetRoleVip(string.Empty);
             SetRoleParty(string.Empty);
             SetRolePartyId(_userInfo.guid.ToString());
-            SetServerID(ElviLix.PlayerPreferenceData.LastServer.ToString());
+            SetServerID(PlayerPreferenceData.LastServer.ToString());
             SetRoleProfession(string.Empty);
             SetGameArea(string.Empty);
             LogModule.DebugLog("[TWSDK] SetRoleInfo", true);
