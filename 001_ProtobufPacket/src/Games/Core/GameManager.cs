@@ -24,14 +24,11 @@ public static partial class GameManager
         public int FPS = DEFAULT_EMOJI_FPS;
     }
 
-    // the state of PlayerData.StoryState
+    // PlayerData.StoryState once the server ends the story (StoryHandler keeps 0 for none and 2..4
+    // for the line's last step, a skip and a leave)
     public enum ScriptState
     {
-        None = 0,
-        Start = 1,
-        Running = 2,
-        WaitFinish = 3,
-        End = 4,
+        End = 1,
     }
 
     private const int DEFAULT_EMOJI_FPS = 5;

@@ -80,7 +80,6 @@ namespace Games.LogicObj
             CurStoryTable = story;
             CurStory = new Story(story);
             m_bEventRunning = false;
-            player.StoryState = (int)GameManager.ScriptState.Running;
             // a step of another scene takes the player there; the scene shows the story's UI
             if (story.SceneID >= 0 && story.SceneID != GameManager.RunningScene)
             {
