@@ -101,4 +101,45 @@ public class UiTests
         Assert.True(on.activeSelf);
         Assert.False(off.activeSelf);
     }
+
+    [Fact]
+    public void TabSwitchesAndFiresOncePerChange()
+    {
+        EngineLoop.Reset();
+        GameObject bar = new GameObject("Tabs");
+        TabButton[] tabs = new TabButton[3];
+        string[] names = { "A", "B", "C" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            GameObject tabObj = new GameObject(names[i]);
+            tabObj.transform.SetParent(bar.transform);
+            tabs[i] = tabObj.AddComponent<TabButton>();
+            tabs[i].m_HighLight = new GameObject(names[i] + "HighLight");
+        }
+        TabController controller = bar.AddComponent<TabController>();
+        List<string> changes = new List<string>();
+        controller.delTabChanged = tab => changes.Add(tab.name);
+        controller.delTabWillChange = tab => tab.name != "C";
+
+        // Start opens the first tab.
+        EngineLoop.Tick();
+        Assert.Equal(new[] { "A" }, changes);
+
+        tabs[1].OnTabClick();
+        Assert.Equal(new[] { "A", "B" }, changes);
+        Assert.Same(tabs[1], controller.GetHighlightTab());
+        Assert.False(tabs[0].m_HighLight.activeSelf);
+        Assert.True(tabs[1].m_HighLight.activeSelf);
+
+        // A click on the open tab, a tab the will-change handler refuses and a disabled tab change nothing.
+        tabs[1].OnTabClick();
+        controller.ChangeTab("C");
+        bool disabledClicked = false;
+        tabs[0].delOnDisableClick = () => disabledClicked = true;
+        controller.SetTabDisabled(0, true);
+        tabs[0].OnTabClick();
+        Assert.True(disabledClicked);
+        Assert.Equal(new[] { "A", "B" }, changes);
+        Assert.Same(tabs[1], controller.GetHighlightTab());
+    }
 }

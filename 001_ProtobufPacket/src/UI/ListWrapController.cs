@@ -15,7 +15,7 @@ public class ListWrapController : MonoBehaviour
 
     public int m_ItemCount = 0;
     /// <summary>
-    /// The scroll view's position with the list at its start, taken at the first InitList.
+    /// The scroll view's position with the list at its start, taken when the list is first filled.
     /// </summary>
     public Vector3 m_StartPos = Vector3.zero;
 
@@ -25,6 +25,7 @@ public class ListWrapController : MonoBehaviour
     private List<int> m_ItemIndex = new List<int>();
     private List<bool> m_ItemShown = new List<bool>();
     private int m_FirstLine = -1;
+    private bool m_StartPosTaken = false;
 
     public UIScrollView ScrollView
     {
@@ -35,6 +36,18 @@ public class ListWrapController : MonoBehaviour
                 m_UIScrollView = GetComponentInChildren<UIScrollView>();
             }
             return m_UIScrollView;
+        }
+    }
+
+    ListWrapContent Content
+    {
+        get
+        {
+            if (m_WrapContent == null)
+            {
+                m_WrapContent = GetComponentInChildren<ListWrapContent>(true);
+            }
+            return m_WrapContent;
         }
     }
 
@@ -61,18 +74,8 @@ public class ListWrapController : MonoBehaviour
     /// </summary>
     public void InitList(int count, OnUpdateItem delOnUpdateItem, bool resetScroll = true)
     {
-        if (m_First)
-        {
-            m_First = false;
-            if (ScrollView != null)
-            {
-                m_StartPos = ScrollView.transform.localPosition;
-            }
-        }
-        if (m_WrapContent == null)
-        {
-            m_WrapContent = GetComponentInChildren<ListWrapContent>(true);
-        }
+        m_First = false;
+        TakeStartPos();
         m_delOnUpdateItem = delOnUpdateItem;
         m_ItemCount = count < 0 ? 0 : count;
         if (resetScroll && ScrollView != null)
@@ -88,6 +91,7 @@ public class ListWrapController : MonoBehaviour
     /// </summary>
     public void UpdateItemCount(int count, bool bUpdateAll = false)
     {
+        TakeStartPos();
         m_ItemCount = count < 0 ? 0 : count;
         Layout(CurrentFirstLine(), bUpdateAll);
     }
@@ -133,7 +137,7 @@ public class ListWrapController : MonoBehaviour
 
     void Update()
     {
-        if (m_First)
+        if (m_Items.Count == 0)
         {
             return;
         }
@@ -141,6 +145,15 @@ public class ListWrapController : MonoBehaviour
         if (firstLine != m_FirstLine)
         {
             Layout(firstLine, false);
+        }
+    }
+
+    void TakeStartPos()
+    {
+        if (!m_StartPosTaken && ScrollView != null)
+        {
+            m_StartPos = ScrollView.transform.localPosition;
+            m_StartPosTaken = true;
         }
     }
 
@@ -156,16 +169,16 @@ public class ListWrapController : MonoBehaviour
 
     int Column()
     {
-        return (m_WrapContent != null && m_WrapContent.column > 0) ? m_WrapContent.column : 1;
+        return (Content != null && Content.column > 0) ? Content.column : 1;
     }
 
     float LineSize()
     {
-        if (m_WrapContent == null)
+        if (Content == null)
         {
             return 1;
         }
-        int size = IsHorizontal() ? m_WrapContent.itemSize : m_WrapContent.itemHeight;
+        int size = IsHorizontal() ? Content.itemSize : Content.itemHeight;
         return size > 0 ? size : 1;
     }
 
@@ -200,7 +213,7 @@ public class ListWrapController : MonoBehaviour
         {
             return Mathf.CeilToInt(viewSize / LineSize()) + 1;
         }
-        int children = m_WrapContent != null ? m_WrapContent.GetChildCount() : 0;
+        int children = Content != null ? Content.GetChildCount() : 0;
         return Mathf.Max(1, (children + Column() - 1) / Column());
     }
 
@@ -257,7 +270,7 @@ public class ListWrapController : MonoBehaviour
         if (immediate)
         {
             ScrollView.MoveRelative(target - ScrollView.transform.localPosition);
-            if (!m_First)
+            if (m_Items.Count > 0)
             {
                 Layout(CurrentFirstLine(), false);
             }
@@ -273,13 +286,13 @@ public class ListWrapController : MonoBehaviour
     /// </summary>
     void EnsureItems()
     {
-        if (m_WrapContent == null)
+        if (Content == null)
         {
             return;
         }
         int column = Column();
         int needed = PoolLines() * column;
-        Transform content = m_WrapContent.transform;
+        Transform content = Content.transform;
         if (content.childCount == 0)
         {
             return;
@@ -287,7 +300,7 @@ public class ListWrapController : MonoBehaviour
         GameObject template = content.GetChild(0).gameObject;
         while (content.childCount < needed)
         {
-            NGUITools.AddChild(m_WrapContent.gameObject, template);
+            NGUITools.AddChild(Content.gameObject, template);
         }
         if (m_Items.Count == content.childCount)
         {
@@ -335,11 +348,11 @@ public class ListWrapController : MonoBehaviour
             int cell = i % column;
             if (horizontal)
             {
-                item.transform.localPosition = new Vector3(line * m_WrapContent.itemSize, -cell * m_WrapContent.itemHeight, 0);
+                item.transform.localPosition = new Vector3(line * Content.itemSize, -cell * Content.itemHeight, 0);
             }
             else
             {
-                item.transform.localPosition = new Vector3(cell * m_WrapContent.itemSize, -line * m_WrapContent.itemHeight, 0);
+                item.transform.localPosition = new Vector3(cell * Content.itemSize, -line * Content.itemHeight, 0);
             }
             item.SetActive(show);
             if (show && m_delOnUpdateItem != null)

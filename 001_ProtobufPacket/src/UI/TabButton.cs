@@ -4,7 +4,7 @@ using UnityEngine;
 /// One tab of a TabController. A click goes to the controller above it; a disabled tab calls
 /// delOnDisableClick instead, or shows DisabledNotice when no handler is set.
 /// </summary>
-public class TabButton : MonoBehaviour
+public partial class TabButton : MonoBehaviour
 {
     public delegate void OnDisableClick();
 
@@ -56,6 +56,11 @@ public class TabButton : MonoBehaviour
         m_IsDisabled = bDisabled;
     }
 
+    /// <summary>
+    /// Shows DisabledNotice as a centre notice (TabButton.Notice.cs).
+    /// </summary>
+    partial void ShowDisabledNotice();
+
     void OnClick()
     {
         OnTabClick();
@@ -71,7 +76,7 @@ public class TabButton : MonoBehaviour
             }
             else if (!string.IsNullOrEmpty(DisabledNotice))
             {
-                Games.Utils.CenterNotice(DisabledNotice);
+                ShowDisabledNotice();
             }
             return;
         }
