@@ -14,8 +14,8 @@ using UnityEngine.SceneManagement;
 /// The game's core: the state of the running game and the scene changes. All of it is static.
 /// InitGame makes one host object that outlives the scene loads and carries the managers that are
 /// components. A scene change leaves the running Scene (OnLeaveScene), loads the Unity scene that
-/// Tab_SceneClass.SceneResource names, finds the scene's Scene component and drives it:
-/// Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
+/// Tab_SceneClass.SceneResource names, takes the Scene class on the scene's root object of that
+/// name and drives it: Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
 /// </summary>
 public static partial class GameManager
 {
@@ -154,7 +154,7 @@ public static partial class GameManager
     #region scene changes
     public static void EnterLoginScene()
     {
-            IsLogin = false;
+        IsLogin = false;
         CurBattlePacket = null;
         replayingRecord = null;
         ResetPlayerData();
@@ -175,11 +175,10 @@ public static partial class GameManager
 
     public static void EnterGameScene(int sceneId, bool bForceReload = false, bool bFromServer = false, bool bShowLoading = true)
     {
-        if (!bFromServer && null != LoginData.user && !m_bOffLineMode)
+        if (ChangeScene(sceneId, bForceReload, bShowLoading) && !bFromServer && null != LoginData.user && !m_bOffLineMode)
         {
             LoginData.user.scene = sceneId;
         }
-        ChangeScene(sceneId, bForceReload, bShowLoading);
     }
 
     // asks the server to move the player; GC_CHANGE_SCENE answers and enters the scene
@@ -341,24 +340,26 @@ public static partial class GameManager
     // what the other parts of GameManager do once the scene is in, before OnEnterScene
     static partial void OnSceneInited(Scene scene);
 
-    private static void ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
-    {
-        if (null == m_Runner)
-        {
-            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
-            return;
-        }
-        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, bForceReload, bShowLoading));
-    }
-
-    private static IEnumerator ChangeSceneCoroutine(int sceneId, bool bForceReload, bool bShowLoading)
+    // false when the scene table has no such scene: the running scene stays
+    private static bool ChangeScene(int sceneId, bool bForceReload = false, bool bShowLoading = true)
     {
         Tab_SceneClass sceneClass = TableManager.GetSceneClassByID(sceneId, 0);
         if (null == sceneClass)
         {
             LogModule.ErrorLog("GameManager: no scene " + sceneId + " in SceneClass");
-            yield break;
+            return false;
         }
+        if (null == m_Runner)
+        {
+            LogModule.ErrorLog("GameManager: InitGame has not run, can not enter scene " + sceneId);
+            return false;
+        }
+        m_Runner.StartCoroutine(ChangeSceneCoroutine(sceneId, sceneClass, bForceReload, bShowLoading));
+        return true;
+    }
+
+    private static IEnumerator ChangeSceneCoroutine(int sceneId, Tab_SceneClass sceneClass, bool bForceReload, bool bShowLoading)
+    {
         LogModule.DebugLog("GameManager: enter scene " + sceneId + " (" + sceneClass.SceneResource + ")", true);
 
         LoadingScene = true;
@@ -371,8 +372,8 @@ public static partial class GameManager
 
         if (null != CurScene)
         {
-            CurScene.OnLeaveScene();
-            CurScene.ClearActiveSceneData(!bSameResource);
+            Scene leaving = CurScene;
+            CallScene(delegate() { leaving.OnLeaveScene(); leaving.ClearActiveSceneData(!bSameResource); }, "OnLeaveScene");
         }
         LastSceneId = RunningScene;
         RunningScene = sceneId;
@@ -381,26 +382,42 @@ public static partial class GameManager
         {
             UIManager.Instance().OnChangeScene();
             CurScene = null;
-            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource);
+            yield return SceneManager.LoadSceneAsync(sceneClass.SceneResource, LoadSceneMode.Single);
             m_CurSceneResource = sceneClass.SceneResource;
-            CurScene = UnityEngine.Object.FindObjectOfType<Scene>();
+            // the scene's root object, named as the scene, carries its Scene class
+            GameObject root = GameObject.Find(sceneClass.SceneResource);
+            CurScene = null == root ? null : root.GetComponent<Scene>();
             if (null == CurScene)
             {
-                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no Scene object");
+                LogModule.ErrorLog("GameManager: scene " + sceneClass.SceneResource + " has no root object with its Scene class");
                 LoadingScene = false;
                 yield break;
             }
-            CurScene.Init();
+            CallScene(CurScene.Init, "Init");
         }
         yield return m_Runner.StartCoroutine(CurScene.CustomLoading());
 
         OnInputEnterScene();
-        OnSceneInited(CurScene);
-        CurScene.OnEnterScene(bSameResource);
+        CallScene(delegate() { OnSceneInited(CurScene); }, "main player");
+        CallScene(delegate() { CurScene.OnEnterScene(bSameResource); }, "OnEnterScene");
         LoadingScene = false;
         ShowLoading(false, sceneId);
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
-        CurScene.OnEnterSceneDone();
+        CallScene(CurScene.OnEnterSceneDone, "OnEnterSceneDone");
+    }
+
+    // a step of the scene that fails is logged, as the engine logs a failing message, and the
+    // scene change goes on
+    private static void CallScene(Action step, string name)
+    {
+        try
+        {
+            step();
+        }
+        catch (Exception e)
+        {
+            LogModule.ErrorLog("GameManager: " + name + " of scene " + RunningScene + " failed: " + e);
+        }
     }
 
     // after a reconnect the running scene learns it, and the login's state is sent again
