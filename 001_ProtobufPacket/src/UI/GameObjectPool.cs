@@ -29,15 +29,17 @@ public class GameObjectPool
         {
             return;
         }
-        Create(path.path, poolName, delOnCreated, param1, param2);
+        // UI prefabs stand under UI/, as UIManager loads them.
+        Create("UI/" + path.path, poolName, delOnCreated, param1, param2);
     }
 
     /// <summary>
-    /// priority orders loads that run in the background; this loader loads at once.
+    /// An effect by name, from Effect/. priority orders loads that run in the background; this
+    /// loader loads at once.
     /// </summary>
     public void CreateEffectFromBundle(string path, string poolName, OnObjCreated delOnCreated, object param1, object param2, int priority)
     {
-        Create(path, poolName, delOnCreated, param1, param2);
+        Create("Effect/" + path, poolName, delOnCreated, param1, param2);
     }
 
     public void Remove(GameObject obj)

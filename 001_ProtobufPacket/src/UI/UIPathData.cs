@@ -43,7 +43,7 @@ public class UIPathData
 
     public UIPathData(string name, UIType type, DestroyType destroy, bool singlePush)
     {
-        path = "UI/" + name;
+        path = name;
         bundleName = name;
         uiType = type;
         destroyType = destroy;
