@@ -27,7 +27,7 @@ public class GC_EMOJ_RESULT_Handler
     {
         // A full sync replaces the equip list, owned set, pack info and likes at once, then puts
         // the default emoji back on.
-        if (packet.OpTypeRet == ProtobufPacket.EMOJ_SHOP_OP.SYNC && packet.OpResult==ProtobufPacket.RESULT.OK/*0*/)
+        if (packet.OpTypeRet == ProtobufPacket.EMOJ_SHOP_OP.SYNC && packet.OpResult==GC_EMOJ_RESULT.EMOJ_SHOP_OP_RET.SUCCESS/*0*/)
         {
             GameManager.PlayerDataPool.Emojs.m_EquipList = packet.EmojEquipList;
             GameManager.PlayerDataPool.Emojs.m_OwnEmoj = packet.EmojOwn;
@@ -42,7 +42,7 @@ public class GC_EMOJ_RESULT_Handler
         if (packet.OpTypeRet == ProtobufPacket.EMOJ_SHOP_OP.EQUIP ||
             packet.OpTypeRet == ProtobufPacket.EMOJ_SHOP_OP.UNEQUIP)
         {
-            if (packet.OpResult == ProtobufPacket.RESULT.OK/*0*/)
+            if (packet.OpResult == GC_EMOJ_RESULT.EMOJ_SHOP_OP_RET.SUCCESS/*0*/)
             {
                 GameManager.PlayerDataPool.Emojs.m_EquipList = packet.EmojEquipList;
                 AddDefult();
@@ -52,7 +52,7 @@ public class GC_EMOJ_RESULT_Handler
         }
         else if (packet.OpTypeRet == ProtobufPacket.EMOJ_SHOP_OP.BUY)
         {
-            if (packet.OpResult == ProtobufPacket.RESULT.OK/*0*/)
+            if (packet.OpResult == GC_EMOJ_RESULT.EMOJ_SHOP_OP_RET.SUCCESS/*0*/)
             {
                 GameManager.PlayerDataPool.Emojs.m_OwnEmoj = packet.EmojOwn;
                    AddDefult();
