@@ -1,0 +1,4 @@
+public static class ANIMTION
+{
+    public const int EYE_CLOSE = 0;
+}

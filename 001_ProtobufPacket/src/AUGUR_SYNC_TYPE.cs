@@ -1,0 +1,11 @@
+public enum AUGUR_SYNC_TYPE
+{
+    AUGUR_DATA = 0,
+    AUGUR_LIST,
+    AUGUR_MAIN,
+    AUGUR_NORMAL,
+    AUGUR_GUILD,
+    AUGUR_LUCK,
+    AUGUR_CONTINUE,
+    AUGUR_TIMES,
+}

@@ -1,0 +1,4 @@
+public enum ActionID
+{
+    ReadyFight = 0,
+}

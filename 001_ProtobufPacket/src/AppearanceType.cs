@@ -1,0 +1,4 @@
+public enum AppearanceType
+{
+    HangPiece = 0,
+}

@@ -1,0 +1,8 @@
+public enum AugurExpireType
+{
+    Time = 0,
+    Count,
+    Period,
+    Amount,
+    Today,
+}

@@ -1,0 +1,5 @@
+public enum AugurFuncType
+{
+    None = 0,
+    OpenOrnament,
+}

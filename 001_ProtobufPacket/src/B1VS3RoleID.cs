@@ -1,0 +1,6 @@
+public enum B1VS3RoleID
+{
+    B1VS3ROLEID_SELF = 0,
+    B1VS3ROLEID_ENEMY,
+    B1VS3ROLEID_ENEMY2,
+}

@@ -1,0 +1,5 @@
+public enum BCmdType
+{
+    PlayerUseSkill = 0,
+    SetAiTarget,
+}

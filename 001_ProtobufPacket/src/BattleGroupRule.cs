@@ -1,0 +1,4 @@
+public enum BattleGroupRule
+{
+    AUTO = 0,
+}

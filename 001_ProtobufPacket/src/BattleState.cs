@@ -1,0 +1,5 @@
+public enum BattleState
+{
+    bs_None = 0,
+    bs_Prepare,
+}

@@ -1,0 +1,5 @@
+public enum BombType
+{
+    BOMB_SMALL = 0,
+    BOMB_BIG,
+}

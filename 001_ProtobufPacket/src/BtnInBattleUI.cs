@@ -1,0 +1,5 @@
+public enum BtnInBattleUI
+{
+    AutoBtn = 0,
+    SpeedBtn,
+}

@@ -1,0 +1,6 @@
+public enum CARD_LOVE_STEP
+{
+    CREATER_INIT = 0,
+    PARTNER_INIT,
+    PARTNER_PREPARE,
+}

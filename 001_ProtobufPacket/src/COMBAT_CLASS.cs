@@ -1,0 +1,7 @@
+public enum COMBAT_CLASS
+{
+    COIN = 0,
+    CHIPS,
+    LOW_CHEST,
+    HIGH_CHEST,
+}

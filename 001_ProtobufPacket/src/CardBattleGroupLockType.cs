@@ -1,0 +1,5 @@
+public enum CardBattleGroupLockType
+{
+    AUTO = 0,
+    MaxLvCard,
+}

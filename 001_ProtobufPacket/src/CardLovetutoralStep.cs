@@ -1,0 +1,4 @@
+public enum CardLovetutoralStep
+{
+    CloseUI = 0,
+}

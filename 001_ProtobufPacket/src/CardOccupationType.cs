@@ -1,0 +1,4 @@
+public enum CardOccupationType
+{
+    CardOccupationTypeNone = 0,
+}

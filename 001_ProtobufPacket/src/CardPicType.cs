@@ -1,0 +1,5 @@
+public enum CardPicType
+{
+    CPT_Head = 0,
+    CPT_Item,
+}

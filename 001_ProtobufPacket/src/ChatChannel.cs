@@ -1,0 +1,4 @@
+public enum ChatChannel
+{
+    TEAM = (int)ProtobufPacket.CHANNELTYPE.CHANNEL_BATTLE,
+}

@@ -1,0 +1,6 @@
+public enum CloudSummonAwardType
+{
+    UnFinished = 0,
+    GetAward,
+    Finished,
+}

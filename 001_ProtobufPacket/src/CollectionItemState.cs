@@ -1,0 +1,5 @@
+public enum CollectionItemState
+{
+    UnLock = 0,
+    Show,
+}

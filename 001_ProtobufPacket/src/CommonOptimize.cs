@@ -1,0 +1,9 @@
+public static class CommonOptimize
+{
+    public enum QUEST_STATUS
+    {
+        QST_ACCEPTED = 0,
+        QST_COMPLETED,
+        QST_FINISH,
+    }
+}

@@ -1,0 +1,5 @@
+public enum CompareMemberTrailLevelInfoType
+{
+    CountHitValue = 0,
+    MaxHitValue,
+}

@@ -1,0 +1,4 @@
+public enum Dic_Common
+{
+    SHOW_TREASURE_CLOSE = 0,
+}

@@ -1,0 +1,5 @@
+public enum DrawCardState
+{
+    Normal = 0,
+    Leader,
+}

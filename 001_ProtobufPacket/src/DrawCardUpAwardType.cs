@@ -1,0 +1,6 @@
+public enum DrawCardUpAwardType
+{
+    UnFinished = 0,
+    GetAward,
+    Finished,
+}

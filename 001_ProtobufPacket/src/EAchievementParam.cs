@@ -1,0 +1,5 @@
+public enum EAchievementParam
+{
+    Param1 = 0,
+    Param2,
+}

@@ -1,0 +1,7 @@
+public enum EAchievementType
+{
+    Accept = 0,
+    Done,
+    Reward,
+    Ok,
+}

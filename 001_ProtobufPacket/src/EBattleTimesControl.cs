@@ -1,0 +1,4 @@
+public enum EBattleTimesControl
+{
+    TutorialTimesFinished = 0,
+}

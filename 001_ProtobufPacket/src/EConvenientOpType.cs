@@ -1,0 +1,7 @@
+public enum EConvenientOpType
+{
+    CHECK = 0,
+    AGREE,
+    CANCEL,
+    CONFIRM,
+}

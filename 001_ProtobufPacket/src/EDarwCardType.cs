@@ -1,0 +1,5 @@
+public enum EDarwCardType
+{
+    NORMAL = 0,
+    TEAM,
+}

@@ -1,0 +1,5 @@
+public enum EHeadMenuType
+{
+    Leader = 0,
+    Member,
+}

@@ -1,0 +1,6 @@
+public enum EHitState
+{
+    None = 0,
+    Move,
+    Flying,
+}

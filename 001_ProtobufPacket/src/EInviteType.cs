@@ -1,0 +1,8 @@
+public enum EInviteType
+{
+    Team = 0,
+    DrawCard,
+    MonsterFish,
+    Recall,
+    ShareEmojShop,
+}

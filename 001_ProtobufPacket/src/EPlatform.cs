@@ -1,0 +1,6 @@
+public enum EPlatform
+{
+    EPlatform_None = 0,
+    EPlatform_WX,
+    EPlatform_QQ,
+}

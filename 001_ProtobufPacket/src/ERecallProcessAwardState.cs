@@ -1,0 +1,6 @@
+public enum ERecallProcessAwardState
+{
+    CAN_NOT_RECEIVE = 0,
+    CAN_RECEIVE,
+    RECEIVED,
+}

@@ -1,0 +1,5 @@
+public enum ERecallReceiveAwardType
+{
+    INVITE = 0,
+    PROCESS,
+}

@@ -1,0 +1,5 @@
+public enum ERecallUserAwardState
+{
+    NONE = 0,
+    AWARD,
+}

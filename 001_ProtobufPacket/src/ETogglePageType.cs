@@ -1,0 +1,6 @@
+public enum ETogglePageType
+{
+    Quailty = 0,
+    UpDown,
+    Star,
+}

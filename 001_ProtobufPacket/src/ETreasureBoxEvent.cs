@@ -1,0 +1,5 @@
+public enum ETreasureBoxEvent
+{
+    EventSelect = 0,
+    Monster,
+}

@@ -1,0 +1,7 @@
+public enum EVENT_REPEAT_TYPE
+{
+    DEFAULT = 0,
+    INDEPENDENT_DATE,
+    EVERYDAY,
+    WEEKLY,
+}

@@ -1,0 +1,6 @@
+public enum EnvLimitType
+{
+    None = 0,
+    Day,
+    Night,
+}

@@ -1,0 +1,5 @@
+public enum EnvType
+{
+    DAY = 0,
+    NIGHT,
+}

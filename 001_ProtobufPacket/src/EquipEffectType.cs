@@ -1,0 +1,4 @@
+public enum EquipEffectType
+{
+    NoEquip = 0,
+}

@@ -1,0 +1,7 @@
+public static class Evnriomentinfo
+{
+    public static class ThisType
+    {
+        public const int RENJIE_TYPE = 0;
+    }
+}

@@ -1,0 +1,15 @@
+public enum FacebookType
+{
+    RegressionLogin = 0,
+    PatFace,
+    DailySign,
+    DailySignActivity,
+    DrawCardUp,
+    FunctionOpen,
+    HeroLevelUp,
+    LuckEmperorPassword,
+    ReCall,
+    AugurBag,
+    CardStarAward,
+    ColorCorrection,
+}

@@ -1,0 +1,5 @@
+public enum FairEnterMode
+{
+    Normal = 0,
+    NoTicket,
+}

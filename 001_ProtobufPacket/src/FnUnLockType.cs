@@ -1,0 +1,4 @@
+public enum FnUnLockType
+{
+    FUNC_NewWelfareShare = (int)Games.GlobeDefine.FunctionUnlockId.WelfareShare,
+}

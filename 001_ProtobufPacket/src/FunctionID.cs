@@ -1,0 +1,4 @@
+public enum FunctionID
+{
+    Card1 = (int)Games.GlobeDefine.FunctionUnlockId.CardAwakening,
+}

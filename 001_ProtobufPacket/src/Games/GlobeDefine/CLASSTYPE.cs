@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public enum CLASSTYPE
+    {
+        OTHER = 0,
+    }
+}

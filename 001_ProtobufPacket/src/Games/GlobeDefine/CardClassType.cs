@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public enum CardClassType
+    {
+        Token = 0,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Games.GlobeDefine
+{
+    public enum CommonQuestStatus
+    {
+        ACCEPTED = 0,
+        COMPLETED,
+        FINISHED,
+    }
+}

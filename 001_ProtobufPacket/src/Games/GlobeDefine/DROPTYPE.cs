@@ -1,0 +1,8 @@
+namespace Games.GlobeDefine
+{
+    public enum DROPTYPE
+    {
+        CARD = 0,
+        QUARTZ,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public enum ERR
+    {
+        GUILDBOSSTRAIL_CARDLIMIT = 0,
+    }
+}
