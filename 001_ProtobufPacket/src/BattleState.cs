@@ -1,5 +1,4 @@
-public enum BattleState
+public static class BattleState
 {
-    bs_None = 0,
-    bs_Prepare,
+    public const BattleController.ClientBattleState bs_Prepare = BattleController.ClientBattleState.Prepare;
 }
