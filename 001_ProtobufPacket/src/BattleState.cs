@@ -1,0 +1,4 @@
+public static class BattleState
+{
+    public const BattleController.ClientBattleState bs_Prepare = BattleController.ClientBattleState.Prepare;
+}
