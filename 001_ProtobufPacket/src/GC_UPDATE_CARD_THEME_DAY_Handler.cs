@@ -66,7 +66,7 @@ public class GC_UPDATE_CARD_THEME_DAY_Handler
                     int cardId = packet.hireCard.CardId;
 
                     // A card id missing from the table is dropped, so no popup is shown for it.
-                    CardTableData cardTable = TableManager.GetCardByID(cardId);
+                    Tab_Card cardTable = TableManager.GetCardByID(cardId, 0);
                     if (cardTable != null)
                     {
                         Card card = new Card();
