@@ -1,6 +1,5 @@
 public enum EnvLimitType
 {
-    None = 0,
-    Day,
-    Night,
+    Day = (int)Games.GlobeDefine.SCENE_ENVIRONMENT_TYPE.DAY,
+    Night = (int)Games.GlobeDefine.SCENE_ENVIRONMENT_TYPE.NIGHT,
 }

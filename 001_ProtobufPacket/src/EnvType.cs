@@ -1,5 +1,7 @@
-public enum EnvType
+/// <summary>
+/// Environment types as the tables write them (Environment.EnvirType, a hero skin's env type).
+/// </summary>
+public static class EnvType
 {
-    DAY = 0,
-    NIGHT,
+    public const int DAY = (int)Games.GlobeDefine.SCENE_ENVIRONMENT_TYPE.DAY;
 }

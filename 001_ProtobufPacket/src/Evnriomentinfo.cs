@@ -2,6 +2,7 @@ public static class Evnriomentinfo
 {
     public static class ThisType
     {
-        public const int RENJIE_TYPE = 0;
+        // the human world, the day environment
+        public const int RENJIE_TYPE = (int)Games.GlobeDefine.SCENE_ENVIRONMENT_TYPE.DAY;
     }
 }
