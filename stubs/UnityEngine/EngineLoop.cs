@@ -197,6 +197,7 @@ namespace UnityEngine
             return !QuitRequested;
         }
 
+        // frames until Application.Quit, each at least frameSeconds long
         public static void Run(float frameSeconds)
         {
             while (true)
@@ -206,6 +207,8 @@ namespace UnityEngine
                 double left = frameSeconds - (Time.s_Clock.Elapsed.TotalSeconds - start);
                 if (left > 0) Thread.Sleep(TimeSpan.FromSeconds(left));
             }
+            // the player's shutdown: every object is destroyed (OnDisable, OnDestroy)
+            foreach (GameObject root in s_Roots.ToArray()) DestroyGameObject(root);
         }
 
         static void CallAll(MonoBehaviour[] behaviours, string message)
@@ -309,6 +312,13 @@ namespace UnityEngine
             if (!s_Objects.Contains(go) || go.m_Destroyed || go.m_Destroying) return;
             foreach (Component c in go.m_Components.ToArray())
             {
+                Animation anim = c as Animation;
+                if ((object)anim != null && !anim.m_AutoPlayed && go.activeInHierarchy)
+                {
+                    // a legacy Animation plays its clip when its object first becomes active
+                    anim.m_AutoPlayed = true;
+                    if (anim.playAutomatically && anim.clip != null) anim.Play();
+                }
                 MonoBehaviour mb = c as MonoBehaviour;
                 if (mb == null || mb.m_Destroyed) continue;
                 if (s_BehaviourSet.Add(mb)) s_Behaviours.Add(mb);

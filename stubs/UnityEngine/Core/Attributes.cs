@@ -13,7 +13,9 @@ namespace UnityEngine
     {
     }
 
-    public class PropertyAttribute : Attribute
+    // base of the attributes that change how a field shows in the inspector; the project derives its own
+    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
+    public abstract class PropertyAttribute : Attribute
     {
     }
 
