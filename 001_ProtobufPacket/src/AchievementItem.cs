@@ -148,11 +148,11 @@ public class AchievementItem : MonoBehaviour
             // the label already had.
             if (PlatformHelper.RetData != null)
             {
-                if (PlatformHelper.RetData.platform == (int)SdkRetDefine.QQ_PLATFORM_QQ)
+                if (PlatformHelper.RetData.platform == (int)Msdk.ePlatform.ePlatform_QQ)
                 {
                     m_ClassNameLabel.text = StrDictionary.GetDicByID(7179);
                 }
-                else if (PlatformHelper.RetData.platform == (int)SdkRetDefine.QQ_PLATFORM_WX)
+                else if (PlatformHelper.RetData.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
                 {
                     m_ClassNameLabel.text = StrDictionary.GetDicByID(7181);
                 }
@@ -388,11 +388,11 @@ public class AchievementItem : MonoBehaviour
         {
             if (PlatformHelper.RetData != null)
             {
-                if (PlatformHelper.RetData.platform == (int)SdkRetDefine.QQ_PLATFORM_QQ)
+                if (PlatformHelper.RetData.platform == (int)Msdk.ePlatform.ePlatform_QQ)
                 {
                     m_ContentLabel.text = StrDictionary.GetDicByID(7180);
                 }
-                else if (PlatformHelper.RetData.platform == (int)SdkRetDefine.QQ_PLATFORM_WX)
+                else if (PlatformHelper.RetData.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
                 {
                     m_ContentLabel.text = StrDictionary.GetDicByID(7182);
                 }

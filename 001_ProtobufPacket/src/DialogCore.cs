@@ -501,9 +501,9 @@ public class DialogCore
                 }
                 if (GameManager.PlayerDataPool.IsHaveReputationAward())
                     return MissionBoardState.MISSION_CANCOMPLETED;
-                int onDoingCount = Games.TutorialQuestTool.GetTutorialQuestCountByStatus((int)Games.GlobeDefine.QuestStatus.Going);
-                int finishCount = Games.TutorialQuestTool.GetTutorialQuestCountByStatus((int)Games.GlobeDefine.QuestStatus.Award);
-                int totalCount = Games.TutorialQuestTool.GetTotalCount();
+                int onDoingCount = TutorialQuestTool.GetTutorialQuestCountByStatus((int)Games.GlobeDefine.QuestStatus.Going);
+                int finishCount = TutorialQuestTool.GetTutorialQuestCountByStatus((int)Games.GlobeDefine.QuestStatus.Award);
+                int totalCount = TutorialQuestTool.GetTotalCount();
                 // Every tutorial quest still in progress counts as "can accept". For example, 3 of
                 // 3 going gives CANACCEPTED. With 2 going and 1 awaiting award, the next check
                 // gives CANCOMPLETED.

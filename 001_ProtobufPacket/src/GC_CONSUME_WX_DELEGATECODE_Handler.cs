@@ -9,7 +9,7 @@ public class GC_CONSUME_WX_DELEGATECODE_Handler
         {
             // Only accounts signed in on the WeChat platform act on the code. Any other platform
             // drops it.
-            if (PlatformHelper.RetData == null || PlatformHelper.RetData.platform != (int)StatusPlatform.PlatformWx)
+            if (PlatformHelper.RetData == null || PlatformHelper.RetData.platform != (int)Msdk.ePlatform.ePlatform_Weixin)
                 return;
             LogModule.DebugLog("wx delegate code callback received");
             string appId = "YOUR_WX_APP_ID";

@@ -400,7 +400,7 @@ public class HeroTraitTool
 
             // Returns true on the first award whose state is ALREADY_RECEIVE; any other state is
             // ignored.
-            if (UITraitSkillAwardItem.GetAwardState(iter.Key) == TraitSkillAwardState.ALREADY_RECEIVE)
+            if (UITraitSkillAwardItem.GetAwardState(iter.Key) == UITraitSkillAwardItem.E_BtnState.Gotton)
             {
                 return true;
             }

@@ -238,7 +238,7 @@ public class MapScene : Scene
 	{
 		// Waits for as many frames as needed. If the flow type never returns to SUFT_NONE, the map
 		// UI is never shown.
-		while( SpecialUIManager.s_openUIType != Games.GlobeDefine.SpecialUIFlowType.SUFT_NONE )
+		while( SpecialUIManager.s_openUIType != SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE )
 		{
 			yield return null;
 		}

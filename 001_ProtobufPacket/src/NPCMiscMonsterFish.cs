@@ -124,7 +124,7 @@ public class NPCMiscMonsterFish : NPCMiscBase
         // Other players and the main player are hidden while the fishing view is open.
         Display.MonsterFishHide = true;
         ObjManager.UpdateHidePlayers();
-        ObjManager.MainPlayer.SetVisible(UnityUtility.ObjLayer.player, false);
+        ObjManager.MainPlayer.SetVisible(Games.GlobeDefine.ObjVisibleLayer.MonsterFish, false);
 
         ShowUI();
     }

@@ -112,7 +112,7 @@ public class NPCMiscOpenUI : NPCMiscBase
         // visible and no UI opens.
         Display.MonsterFishHide = true;
         ObjManager.UpdateHidePlayers();
-        ObjManager.MainPlayer.SetVisible(SceneLoded_Flag.InitMainPlayer, false);
+        ObjManager.MainPlayer.SetVisible(ObjVisibleLayer.MonsterFish, false);
 
         ShowUI();
     }

@@ -166,11 +166,11 @@ public class PandoraController : MonoBehaviour
 			Msdk.LoginRet ret = PlatformHelper.RetData;
 			if(ret == null)
 				return ;
-			if(ret.platform == (int)Msdk.ePlatform.OMP_PLAT_WECHAT)
+			if(ret.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
 			{
 				StartCoroutine(ShareToWXWithOpenId( dataDict["title"],dataDict["desc"],  dataDict["gameTag"],dataDict["targetId"],dataDict["icon"]));
 			}
-			else if(ret.platform == (int)Msdk.ePlatform.OMP_PLAT_QQ)
+			else if(ret.platform == (int)Msdk.ePlatform.ePlatform_QQ)
 			{
 				MsdkController.ShareToQQElviLix( dataDict["targetId"], dataDict["title"], dataDict["desc"], MsdkController.GetQQGameCenterUrl(string.Empty, string.Empty) , dataDict["icon"], string.Empty, dataDict["gameTag"], "msdkExtInfo");
 
@@ -1302,11 +1302,11 @@ public class PandoraController : MonoBehaviour
 		Msdk.LoginRet ret = PlatformHelper.RetData;
 		if (ret == null)
 			return;
-		if (ret.platform == (int)Msdk.ePlatform.OMP_PLAT_WECHAT)
+		if (ret.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
 		{
 			StartCoroutine(ShareToWX(title, desc, targetUrl, iconUrl));
 		}
-		else if (ret.platform == (int)Msdk.ePlatform.OMP_PLAT_QQ)
+		else if (ret.platform == (int)Msdk.ePlatform.ePlatform_QQ)
 		{
 			StartCoroutine(ShareToQQ(title, desc, targetUrl, iconUrl));
 		}
@@ -1436,10 +1436,10 @@ public class PandoraController : MonoBehaviour
 		{
 			switch (PlatformHelper.RetData.platform)
 			{
-				case (int)Msdk.ePlatform.OMP_PLAT_QQ:
+				case (int)Msdk.ePlatform.ePlatform_QQ:
 					retDic["sPayToken"] = PlatformHelper.RetData.GetTokenByType((int)Msdk.eTokenType.JOIN_QQ);
 					break;
-				case (int)Msdk.ePlatform.OMP_PLAT_WECHAT:
+				case (int)Msdk.ePlatform.ePlatform_Weixin:
 					retDic["sPayToken"] = PlatformHelper.RetData.GetTokenByType((int)Msdk.eTokenType.JOIN_WX);
 					break;
 				default:

@@ -155,7 +155,7 @@ public class RankListItemPlayerNode : MonoBehaviour
         if (!GlobeVar._GameConfig.m_bIsMSDKQQWXOpen)
             return;
 
-        if (platid == (int)ePlatID.ePlatID_QQ)
+        if (platid == (int)Msdk.ePlatform.ePlatform_QQ)
         {
             // An unexpired VIP end time shows the VIP mark, which takes precedence over the login
             // mark. For example, end time 1000 with server time 900 shows VIP only.
@@ -163,7 +163,7 @@ public class RankListItemPlayerNode : MonoBehaviour
             m_qqMakr.SetActive(generalqqsvip);
             m_qqloginMakr.SetActive(!generalqqsvip && todayMSDKLoginPlat);
         }
-        else if (platid == (int)ePlatID.ePlatID_WX)
+        else if (platid == (int)Msdk.ePlatform.ePlatform_Weixin)
         {
             m_wxMark.SetActive(todayMSDKLoginPlat);
         }

@@ -216,7 +216,7 @@ public class Scene : MonoBehaviour
         set { m_EnvEffectCamera = value; }
     }
 
-    public List<Water> m_WaterList = new List<Water>();
+    public List<Water.Water> m_WaterList = new List<Water.Water>();
 
     public FakeDof DofEffect
     {

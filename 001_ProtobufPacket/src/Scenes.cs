@@ -219,7 +219,7 @@ public class AsyncPVPSceneRobot : LobbyScene
         UIManager.ShowUI(UIInfo.AsyncPVPRobotRoot, null);
         UIManager.ShowUI(UIInfo.JoyStick, OnOpenJoystick);
 
-        if (SpecialUIManager.s_openUIType != SpecialUIType.None &&
+        if (SpecialUIManager.s_openUIType != SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE &&
             IsBattle() == false)
         {
             SpecialUIManager.LoadSpecialUIProcess();

@@ -1002,7 +1002,7 @@ public class ServerChooseWindow : MonoBehaviour
         }
 
         LogModule.DebugLog("ReqFriendRoleListData");
-        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.QQPlat)
+        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_QQ)
         {
             WGPlatform.Instance.WGQueryQQElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)
@@ -1010,7 +1010,7 @@ public class ServerChooseWindow : MonoBehaviour
                 LogModule.DebugLog("5------------------WGPlatform.Instance.WGQueryQQElviLixsInfo()------------------");
             }
         }
-        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.WXPlat)
+        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_Weixin)
         {
             WGPlatform.Instance.WGQueryWXElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)

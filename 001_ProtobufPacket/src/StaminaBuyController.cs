@@ -75,7 +75,7 @@ public class StaminaBuyController : MonoBehaviour
 
         // The packet carries no amount, so the price shown here comes only from local data. The
         // panel closes only after the packet is sent in the confirm callback.
-        RechargeTipContorller.ShowTips(RechargeTipType.Stamina, (int)moneyType.YuanBao,
+        RechargeTipContorller.ShowTips(RechargeTipType.Stamina, (int)SpecialItemID.Yuanbao,
                                         nCost, false,
                                         new System.Action(
                                             delegate()
@@ -117,7 +117,7 @@ public class StaminaBuyController : MonoBehaviour
                                                         return;
                                                     }
 
-                                                    RechargeTipContorller.ShowTips(RechargeTipType.Stamina, (int)moneyType.YuanBao,
+                                                    RechargeTipContorller.ShowTips(RechargeTipType.Stamina, (int)SpecialItemID.Yuanbao,
                                                                                     nCost, false,
                                                                                     new System.Action(
                                                                                         delegate()

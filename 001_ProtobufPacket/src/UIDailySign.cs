@@ -606,7 +606,7 @@ public class UIDailySign : MonoBehaviour {
 			{
 				// Only in the main scene. Other lobby-type scenes skip it without marking it
 				// shown, so it can still appear later.
-				if (GameManager.RunningScene != (int)SCENE_ID.SCENE_MAIN)
+				if (GameManager.RunningScene != (int)SCENE_DEFINE.SCENE_GAMESCENE)
 					return false;
 				if (MainUI.m_TutorialGroupOnFunctionOpenRootClose != TutorialGroup.Invalid &&
 					MainUI.m_TutorialStepOnFunctionOpenRootClose != -1)

@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public enum Share_INDEX
+    {
+        SHARE_INDEX_LUCKEMPERORREADY,
+    }
+}

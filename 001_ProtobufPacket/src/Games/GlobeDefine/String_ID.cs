@@ -1,0 +1,11 @@
+namespace Games.GlobeDefine
+{
+    public enum String_ID
+    {
+        STRID_BATTLE_HERO_SKILLNOTENOUGH,
+        STRID_NO_LEAGUE_CARD_BATTLE_TIMES,
+        STRID_BATTLE_HERO_HAVEACTED,
+        STRID_BATTLE_HERO_DELAYACT,
+        STRID_BATTLE_HERO_NOTENERGY,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Games
+{
+    public class Script
+    {
+        public enum ActionType
+        {
+            Move = 1,
+        }
+    }
+}

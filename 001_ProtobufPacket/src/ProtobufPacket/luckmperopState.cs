@@ -1,0 +1,9 @@
+namespace ProtobufPacket
+{
+    public enum luckmperopState
+    {
+        WAITING = 1,
+        AWARD,
+        CLOSE,
+    }
+}

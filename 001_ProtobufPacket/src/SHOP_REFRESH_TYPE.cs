@@ -1,0 +1,5 @@
+public enum SHOP_REFRESH_TYPE
+{
+    SHOP_REFRESH_HOUR = 1,
+    SHOP_REFRESH_DAY,
+}

@@ -1,0 +1,5 @@
+public enum SYSTEM_PLAT_TYPE
+{
+    OPEN_SYSTEM_IOS,
+    OPEN_SYSTEM_ANDROID,
+}

@@ -1,0 +1,7 @@
+public enum SevenDayActivityDataStatus
+{
+    None,
+    Cannot,
+    CanAward,
+    Get,
+}

@@ -1,0 +1,5 @@
+public enum SevenDayPhaseAwardType
+{
+    None,
+    Item,
+}

@@ -1,0 +1,6 @@
+public enum SkillLogicID
+{
+    Invilid,
+    RelifeAlies,
+    AddRole,
+}

@@ -1,0 +1,5 @@
+public enum SoulStarCopyType
+{
+    ACT,
+    DEFEND,
+}

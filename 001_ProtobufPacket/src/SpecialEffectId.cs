@@ -1,0 +1,4 @@
+public enum SpecialEffectId
+{
+    LevelUp = 1,
+}

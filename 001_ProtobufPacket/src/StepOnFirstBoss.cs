@@ -1,0 +1,4 @@
+public enum StepOnFirstBoss
+{
+    CLICK_BACKHOME_BTN = 1,
+}

@@ -1,0 +1,6 @@
+public enum Step_Level
+{
+    ClickLittleCard = 1,
+    ClickLevelUpButton,
+    ClickCloseButton,
+}

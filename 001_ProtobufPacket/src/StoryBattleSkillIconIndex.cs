@@ -1,0 +1,7 @@
+// Indices into UIBattle.skillIconWidget.
+public enum StoryBattleSkillIconIndex
+{
+    STORYBATTLESKILLICONINDEX_1,
+    STORYBATTLESKILLICONINDEX_2,
+    STORYBATTLESKILLICONINDEX_3,
+}

@@ -1,0 +1,4 @@
+public enum StoryCopySearchType
+{
+    AutoSearch,
+}

@@ -1,0 +1,4 @@
+public enum StoryLevelModeType
+{
+    Recommend,
+}

@@ -1,0 +1,6 @@
+public enum StoryLevelWaveType
+{
+    BATTLE = 1,
+    PROTECT,
+    ARTIFACT,
+}

@@ -1,0 +1,6 @@
+public enum StoryType
+{
+    AlliseBuffMax = 1,
+    AlliseClingKill,
+    WeakUpset,
+}

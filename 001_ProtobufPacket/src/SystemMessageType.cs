@@ -1,0 +1,4 @@
+public enum SystemMessageType
+{
+    SMT_ALL,
+}

@@ -1,0 +1,5 @@
+public enum TipStringInfo
+{
+    ShareToQZoneTipsTitle,
+    ShareToWXClickTipsTitle,
+}

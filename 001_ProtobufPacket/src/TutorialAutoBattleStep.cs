@@ -1,0 +1,5 @@
+public enum TutorialAutoBattleStep
+{
+    TUTORIALAUTOBATTLESTEP_1 = 1,
+    TUTORIALAUTOBATTLESTEP_2 = 2,
+}

@@ -1,0 +1,6 @@
+public enum TutorialBattle1Step
+{
+    TUTORIALBATTLE1STEP_1 = 1,
+    TUTORIALBATTLE1STEP_2 = 2,
+    TUTORIALBATTLE1STEP_3 = 3,
+}

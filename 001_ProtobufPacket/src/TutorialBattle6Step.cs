@@ -1,0 +1,7 @@
+public enum TutorialBattle6Step
+{
+    TUTORIALBATTLE6_STEP_1 = 1,
+    TUTORIALBATTLE6_STEP_2 = 2,
+    TUTORIALBATTLE6_STEP_3 = 3,
+    TUTORIALBATTLE6_STEP_4 = 4,
+}

@@ -1,0 +1,5 @@
+public enum TutorialContent
+{
+    ARENA = 1,
+    ASYNCPVP,
+}

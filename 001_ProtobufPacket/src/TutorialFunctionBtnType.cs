@@ -1,0 +1,4 @@
+public enum TutorialFunctionBtnType
+{
+    FunctionBtnType_BattleUIChat = 1,
+}

@@ -1,0 +1,4 @@
+public enum TutorialGuiBingComicStep
+{
+    TUTORIALGUIBINGCOMIDSTEP_1 = 1,
+}

@@ -1,0 +1,5 @@
+public enum TutorialLoopQuestStep
+{
+    FirstStep = 1,
+    ShareQuestStep,
+}

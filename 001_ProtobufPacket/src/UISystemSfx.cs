@@ -1,0 +1,5 @@
+public enum UISystemSfx
+{
+    EXP_ADD = 1,
+    CARD_LVLUP,
+}

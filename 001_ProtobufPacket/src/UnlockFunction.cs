@@ -1,0 +1,6 @@
+using Games.GlobeDefine;
+
+public enum UnlockFunction
+{
+    CardIntimacy = (int)FunctionUnlockId.CardIntimacy,
+}

@@ -1,0 +1,4 @@
+public enum WindowID
+{
+    Wnd_CommonMenu = 1,
+}

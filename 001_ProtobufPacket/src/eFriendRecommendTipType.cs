@@ -1,0 +1,4 @@
+public enum eFriendRecommendTipType
+{
+    Icon = 1,
+}

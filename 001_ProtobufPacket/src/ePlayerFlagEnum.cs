@@ -1,0 +1,5 @@
+public enum ePlayerFlagEnum
+{
+    GuildTreasuerGoHome = 1,
+    GuildTreasuerSelect,
+}

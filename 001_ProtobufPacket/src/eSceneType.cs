@@ -1,0 +1,4 @@
+public enum eSceneType
+{
+    UI_Scene_Compound,
+}
