@@ -88,7 +88,7 @@ public partial class BattleController : MonoBehaviour
         }
 
         // 检查沉默
-        if ((baseTab.SkillClass & (int)SkillClass.TrueDamage) != 0 && obj.IsSilence())
+        if ((baseTab.SkillClass & (int)SkillClass.CanSilence) != 0 && obj.IsSilence())
         {
             if (tips)
             {

@@ -678,7 +678,7 @@ public class MapUI : MonoBehaviour
             List<int> awards = StoryLevelTools.GetAllAwardId(storyLevelTable.ChapterId, (int)mode);
             foreach(var awarId in awards)
             {
-                if(UIStoryLevelStarAwardItem.GetAwardState(awarId) == UIStoryLevelStarAwardItem.AWARD_STATE.CAN_PICK)
+                if(UIStoryLevelStarAwardItem.GetAwardState(awarId) == UIStoryLevelStarAwardItem.E_BtnState.CanGet)
                 {
                     return true;
                 }

@@ -328,7 +328,7 @@ public class PlatformListener : MonoBehaviour
 
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(false);
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(false);
                 }
 
                 MsdkController.InitGVoiceInfo(uid);
@@ -346,8 +346,8 @@ public class PlatformListener : MonoBehaviour
         {
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(true);
-                        ServerChooseWindow.Instance().LoginWithPwordSDK();
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(true);
+                        ServerChooseWindow.Instance().LoginWithRenroraSDK();
                 }
         }
 

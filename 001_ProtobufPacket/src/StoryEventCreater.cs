@@ -48,7 +48,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.OBJ_MOVE:
+		case STORY_EVENT.OBJMOVE:
 		{
 			StoryEvent_ObjMove objMove = new StoryEvent_ObjMove();
 			if (null != objMove)
@@ -88,7 +88,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.FADEINOUT:
+		case STORY_EVENT.FADE_IN_OUT:
 		{
 			StoryEvent_FadeInOut fadeInOut = new StoryEvent_FadeInOut();
 			if (null != fadeInOut)
@@ -118,7 +118,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.DIALOGEX:
+		case STORY_EVENT.DIALOG_EX:
 		{
 			StoryEvent_DialogEx dialogEX = new StoryEvent_DialogEx();
 			if(null != dialogEX)
@@ -138,7 +138,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.SWITCHENV:
+		case STORY_EVENT.SWITCH_ENV:
 		{
 			StoryEvent_SwitchEnv switchenv = new StoryEvent_SwitchEnv();
 			if(null != switchenv)
@@ -158,7 +158,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.DRAW_CARD:
+		case STORY_EVENT.DrawCard:
 		{
 			StoryEvent_DrawCard drawCard = new StoryEvent_DrawCard();
 			if(null != drawCard)

@@ -13,7 +13,7 @@ public class StoryEvent_SwitchEnv : StoryEvent
 
     public override void Enter()
     {
-        if (m_State == STORY_EVENT_STATE.ACITVE)
+        if (State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

@@ -9,7 +9,7 @@ public class StoryEvent_TV : StoryEvent
     public override STORY_EVENT GetStoryEventType() { return STORY_EVENT.TV; }
     public override void Enter()
     {
-        if (m_State == STORY_EVENT_STATE.ACITVE)
+        if (State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

@@ -221,7 +221,7 @@ public class StoryLevelTools
 
         for(int i = 0; i < arrId.Count; i++)
         {
-            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.Get)
+            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.CanGet)
             {
                 return 0;
             }

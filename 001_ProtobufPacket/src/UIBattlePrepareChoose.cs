@@ -1253,6 +1253,23 @@ public class UIBattlePrepareChoose : MonoBehaviour
         }
     }
 
+    // Whether the bag shows hire cards: the normal tab, which the hire cards are added to, lists one.
+    public bool IsShowHire()
+    {
+        if (m_currentCardType != CardTabType.Normal || null == m_CardList)
+        {
+            return false;
+        }
+        foreach (Card card in m_CardList)
+        {
+            if (card != null && CardThemeTool.IsHireCard(card.Guid))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
     public void UpdateTutorialHuanZhenHire()
     {
         // The hint shows only when the widget is both active itself and active in the hierarchy.

@@ -112,13 +112,13 @@ public class UIRegressionItem : MonoBehaviour
 
         // A GainId of -1 means there is no jump target. An unfinished quest then shows the "not
         // done" marker instead of the go button.
-        _weiDaCheng.SetActive(table.GainId == -1 && _quest.status == (int)_Quest._Status.UnFinished);
+        _weiDaCheng.SetActive(table.GainId == -1 && _quest.status == (int)Games.GlobeDefine.QuestStatus.Going);
 
-        _getAwardBtn.SetActive(_quest.status == (int)_Quest._Status.Receive);
+        _getAwardBtn.SetActive(_quest.status == (int)Games.GlobeDefine.QuestStatus.Award);
 
-        _goBtn.SetActive((_quest.status == (int)_Quest._Status.UnFinished) && (!(table.GainId == -1)));
+        _goBtn.SetActive((_quest.status == (int)Games.GlobeDefine.QuestStatus.Going) && (!(table.GainId == -1)));
 
-        _finishBtn.SetActive(_quest.status == (int)_Quest._Status.Finish);
+        _finishBtn.SetActive(_quest.status == (int)Games.GlobeDefine.QuestStatus.Finish);
     }
 
     public void LeaveForClick()

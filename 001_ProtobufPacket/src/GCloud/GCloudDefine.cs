@@ -215,6 +215,7 @@ namespace GCloud
         New = 4,
         Limited = 8,
         Experience = 16,
+        Seal = 32,
     }
 
     public enum TreeNodeType

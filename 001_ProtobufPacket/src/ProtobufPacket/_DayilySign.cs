@@ -11,6 +11,14 @@ namespace ProtobufPacket
 	[System.Serializable]
 	public class _DayilySign
 	{
+		// What the Award field holds: the day is not reached yet, its award can be taken, or it was taken.
+		public enum _AwardState
+		{
+			Unqualified = 0,
+			Available = 1,
+			Receive = 2,
+		}
+
 		#region Optional Field : TableID
 		private bool m_isHave_TableID = false;
 		private int m_TableID;

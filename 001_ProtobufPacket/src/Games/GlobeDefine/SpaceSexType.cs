@@ -5,6 +5,8 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum SpaceSexType
     {
+        Invalid = -1,
+
         /// <summary>
         /// 保密
         /// </summary>

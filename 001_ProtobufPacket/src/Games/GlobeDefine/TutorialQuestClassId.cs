@@ -116,9 +116,15 @@ namespace Games.GlobeDefine
         KillMonster = 81,
         CostStamina = 82,
         CostCoin = 83,
-        /// <summary>
-        /// Largest template ID so far; the next new template would take 85.
-        /// </summary>
         FestivalExchange = 84,
+        UseItemToCity = 85,
+        GetAppointSendCashAward = 86,
+        OpenPresentShop = 87,
+        BuyTongCount = 88,
+        UpdateSoul = 89,
+        UseHonor = 90,
+        RefreshableExchangeShop = 91,
+        MysterySalesRefreshableExchangeShop = 92,
+        RefreshableExchangeShopAll = 93,
     }
 }
