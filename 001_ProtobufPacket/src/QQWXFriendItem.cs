@@ -108,7 +108,7 @@ public class QQWXFriendItem : MonoBehaviour
 
         // Only the colour follows the world check here; visibility is set from isAddFriendActive
         // below, so a row from another world can show a grey button.
-        ChangeState(m_addFriend, Games.Utils.GetWorldIdByGuid(LoginData.user.guid) == Games.Utils.GetWorldIdByGuid(accountRole.Guid));
+        ChangeState(m_addFriend, LoginData.user.guid.GetWorldIdByGuid() == accountRole.Guid.GetWorldIdByGuid());
 
         if (m_ButtonRecall != null)
         {
