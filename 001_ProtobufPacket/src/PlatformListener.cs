@@ -327,7 +327,7 @@ public class PlatformListener : MonoBehaviour
 
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(false);
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(false);
                 }
 
                 MsdkController.InitGVoiceInfo(uid);
@@ -345,8 +345,8 @@ public class PlatformListener : MonoBehaviour
         {
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(true);
-                        ServerChooseWindow.Instance().LoginWithPwordSDK();
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(true);
+                        ServerChooseWindow.Instance().LoginWithRenroraSDK();
                 }
         }
 
