@@ -42,7 +42,8 @@ public static class Scenes
         }
         GameObject root = Program.BuildRoot(name, logic);
         // nobody clicks the login windows here (they can't open): the stand-in does
-        if (name == "Login")
-            root.AddComponent<LoginStandIn>();
+        Type standIn = Type.GetType("LoginStandIn");
+        if (name == "Login" && standIn != null)
+            root.AddComponent(standIn);
     }
 }

@@ -25,6 +25,29 @@ namespace UnityEngine
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
         public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
 
+        // the world box around the mesh of the object's MeshFilter (none: an empty box at the object)
+        public Bounds bounds
+        {
+            get
+            {
+                MeshFilter filter = GetComponent<MeshFilter>();
+                Vector3 p = transform.position;
+                if (filter == null || filter.sharedMesh == null)
+                    return new Bounds(p, Vector3.zero);
+                Bounds local = filter.sharedMesh.bounds;
+                Vector3 lo = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue), hi = -lo;
+                for (int i = 0; i < 8; i++)
+                {
+                    Vector3 c = local.center + new Vector3((i & 1) == 0 ? -local.extents.x : local.extents.x,
+                        (i & 2) == 0 ? -local.extents.y : local.extents.y, (i & 4) == 0 ? -local.extents.z : local.extents.z);
+                    Vector3 w = transform.TransformPoint(c);
+                    lo = new Vector3(Mathf.Min(lo.x, w.x), Mathf.Min(lo.y, w.y), Mathf.Min(lo.z, w.z));
+                    hi = new Vector3(Mathf.Max(hi.x, w.x), Mathf.Max(hi.y, w.y), Mathf.Max(hi.z, w.z));
+                }
+                return new Bounds((lo + hi) * 0.5f, hi - lo);
+            }
+        }
+
         public Material[] sharedMaterials
         {
             get { return (Material[])m_SharedMaterials.Clone(); }

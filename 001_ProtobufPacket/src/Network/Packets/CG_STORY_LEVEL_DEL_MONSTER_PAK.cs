@@ -9,7 +9,7 @@ public class CG_STORY_LEVEL_DEL_MONSTER_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 470;
+		return 564;
 	}
 	public override byte[] GetPacketArray()
 	{
