@@ -1,0 +1,7 @@
+public class GameCmd
+{
+    public enum QuestType
+    {
+        Type_CloudSky = 1,
+    }
+}

@@ -1,0 +1,4 @@
+public enum GameFunctionType
+{
+    GFT_InTimacyCompendium = Games.GlobeDefine.FunctionUnlockId.CardIntimacy,
+}

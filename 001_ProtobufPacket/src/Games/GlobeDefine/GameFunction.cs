@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public static class GameFunction
+    {
+        public const int Guild = (int)FunctionUnlockId.Guild;
+    }
+}

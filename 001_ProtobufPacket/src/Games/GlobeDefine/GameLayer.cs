@@ -1,0 +1,7 @@
+namespace Games.GlobeDefine
+{
+    public enum GameLayer
+    {
+        CharacterCtrl = 9,
+    }
+}

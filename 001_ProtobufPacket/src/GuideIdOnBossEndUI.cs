@@ -1,0 +1,4 @@
+public enum GuideIdOnBossEndUI
+{
+    BossGetAward = 1,
+}

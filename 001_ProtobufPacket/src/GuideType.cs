@@ -1,0 +1,4 @@
+public enum GuideType
+{
+    EnterLvController = 0,
+}

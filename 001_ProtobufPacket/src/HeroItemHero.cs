@@ -1,0 +1,4 @@
+public enum HeroItemHero
+{
+    HERO_SWITCH = 1,
+}

@@ -1,0 +1,13 @@
+public class ItemDefine
+{
+    public enum EItemType
+    {
+        EIT_Item = 0,
+        EIT_Resource = 1,
+    }
+
+    public enum EItemResourceType
+    {
+        EIT_Exp = 0,
+    }
+}

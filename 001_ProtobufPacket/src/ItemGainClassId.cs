@@ -1,0 +1,5 @@
+public enum ItemGainClassId
+{
+    ItemGainClassId_DailyMission = 1,
+    ItemGainClassId_OpenServerMission = 2,
+}

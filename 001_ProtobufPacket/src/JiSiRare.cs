@@ -1,0 +1,5 @@
+public enum JiSiRare
+{
+    SSR = 3,
+    UR = 4,
+}

@@ -1,0 +1,4 @@
+public enum LAYER
+{
+    DIALOG = 5,
+}

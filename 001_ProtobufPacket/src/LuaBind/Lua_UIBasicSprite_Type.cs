@@ -1,0 +1,12 @@
+using System;
+using garrobex.pandora;
+using UnityEngine;
+
+/// <summary>
+/// Lua binding for UIBasicSprite.Type: registers the type's table under its name; this build exposes none of its members to scripts.
+/// </summary>
+public class Lua_UIBasicSprite_Type : garrobex.pandora.LuaObject {
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"UIBasicSprite.Type");
+	}
+}

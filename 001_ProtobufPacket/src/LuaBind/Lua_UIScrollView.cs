@@ -1,0 +1,13 @@
+using System;
+using garrobex.pandora;
+using UnityEngine;
+
+/// <summary>
+/// Lua binding for UIScrollView: registers the type's table under its name; this build exposes none of its members to scripts.
+/// </summary>
+public class Lua_UIScrollView : garrobex.pandora.LuaObject {
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"UIScrollView");
+		createTypeMetatable(l,null, typeof(UIScrollView),typeof(MonoBehaviour));
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using garrobex.pandora;
+using UnityEngine;
+
+/// <summary>
+/// Lua binding for UnityEngine.Color: registers the type's table under its name; this build exposes none of its members to scripts.
+/// </summary>
+public class Lua_UnityEngine_Color : garrobex.pandora.LuaObject {
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"UnityEngine.Color");
+		createTypeMetatable(l,null, typeof(UnityEngine.Color),typeof(IEquatable));
+	}
+}

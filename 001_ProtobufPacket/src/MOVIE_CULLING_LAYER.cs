@@ -1,0 +1,4 @@
+public enum MOVIE_CULLING_LAYER
+{
+    GENDELWINDOW_CARD = 8,
+}

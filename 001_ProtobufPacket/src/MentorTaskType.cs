@@ -1,0 +1,5 @@
+public enum MentorTaskType
+{
+    Task_Master = 0,
+    Task_TeamHelp = 1,
+}

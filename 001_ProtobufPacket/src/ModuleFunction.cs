@@ -1,0 +1,4 @@
+public enum ModuleFunction
+{
+    ENTER_BLESSINGBAG = Games.GlobeDefine.FunctionUnlockId.BlessBag,
+}

@@ -1,0 +1,4 @@
+public enum NPCDialogID
+{
+    StoryLevel_Assistant = 1,
+}

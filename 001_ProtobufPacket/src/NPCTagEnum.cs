@@ -1,0 +1,4 @@
+public enum NPCTagEnum
+{
+    Invalid = 0,
+}

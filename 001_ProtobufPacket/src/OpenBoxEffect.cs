@@ -1,0 +1,5 @@
+public enum OpenBoxEffect
+{
+    Normal = 0,
+    Rank = 1,
+}

@@ -1,0 +1,5 @@
+public enum PlatformType
+{
+    QQ = (int)Msdk.ePlatform.ePlatform_QQ,
+    WEIXIN = (int)Msdk.ePlatform.ePlatform_Weixin,
+}

@@ -1,0 +1,5 @@
+public enum PlayerExpType
+{
+    PlayerExp = -1,
+    CardExp = -2,
+}

@@ -1,0 +1,5 @@
+public enum PreUnLockType
+{
+    Not_PreUnLock = 0,
+    PreUnLock = 1,
+}

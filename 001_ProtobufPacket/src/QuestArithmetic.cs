@@ -1,0 +1,7 @@
+public class QuestArithmetic
+{
+    public enum SourceType
+    {
+        Player = 0,
+    }
+}

@@ -1,0 +1,5 @@
+public enum QuestOptType
+{
+    ASK_QUEST = 0,
+    GalaInviteFriend = 1,
+}

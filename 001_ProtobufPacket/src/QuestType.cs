@@ -1,0 +1,4 @@
+public enum QuestType
+{
+    QuestTypeGuide = 1,
+}

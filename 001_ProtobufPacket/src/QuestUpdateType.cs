@@ -1,0 +1,4 @@
+public enum QuestUpdateType
+{
+    TEAMINFO = 0,
+}

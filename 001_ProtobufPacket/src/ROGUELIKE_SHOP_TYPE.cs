@@ -1,0 +1,5 @@
+public enum ROGUELIKE_SHOP_TYPE
+{
+    EQUIP = 1,
+    CARD = 2,
+}

@@ -1,0 +1,4 @@
+public enum RankType
+{
+    RANK_ARENA = 1,
+}

@@ -1,0 +1,4 @@
+public enum RechargeExplain
+{
+    EXPLAIN_NEW = 1,
+}

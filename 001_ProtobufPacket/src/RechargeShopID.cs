@@ -1,0 +1,5 @@
+public enum RechargeShopID
+{
+    WEEK_CARD = 1,
+    MONTH_CARD = 2,
+}

@@ -1,0 +1,5 @@
+public enum ReqSignType
+{
+    ReqSignSetSign = 0,
+    ReqSignDelSign = 1,
+}

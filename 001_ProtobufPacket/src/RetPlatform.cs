@@ -1,0 +1,5 @@
+public enum RetPlatform
+{
+    QQ = (int)Msdk.ePlatform.ePlatform_QQ,
+    WX = (int)Msdk.ePlatform.ePlatform_Weixin,
+}

@@ -1,0 +1,4 @@
+public enum RoleSpawnRuleType
+{
+    SpawnRule_InEnter = 0,
+}

@@ -1,0 +1,14 @@
+namespace XLua.CSObjectWrap
+{
+    using System;
+
+    /// <summary>
+    /// Lua wrapper of LuaGlobalFunc: the initer hands __Register to the translator, which runs it when a script first uses the type.
+    /// </summary>
+    public class LuaGlobalFuncWrap
+    {
+        public static void __Register(IntPtr L)
+        {
+        }
+    }
+}
