@@ -1,10 +1,10 @@
 public class GameFrameWork
 {
-    // Price types as CurrencyShowItem.CurrencyType counts them.
+    // Price types as CurrencyShowItem.CurrencyType counts them (Yuanbao 0, Gold 1).
     public enum ePriceType
     {
-        PriceType_GoldTicket = CurrencyShowItem.CurrencyType.Yuanbao,
-        PriceType_GoldCoin = CurrencyShowItem.CurrencyType.Gold,
+        PriceType_GoldTicket = 0,
+        PriceType_GoldCoin = 1,
     }
 
     public enum SystemFunctionID

@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_AssetBundle : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.AssetBundle");
-		createTypeMetatable(l,null, typeof(UnityEngine.AssetBundle),typeof(Object));
+		createTypeMetatable(l,null, typeof(UnityEngine.AssetBundle),typeof(UnityEngine.Object));
 	}
 }

@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Color : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Color");
-		createTypeMetatable(l,null, typeof(UnityEngine.Color),typeof(IEquatable));
+		createTypeMetatable(l,null, typeof(UnityEngine.Color),null);
 	}
 }

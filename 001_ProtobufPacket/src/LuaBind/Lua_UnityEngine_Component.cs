@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Component : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Component");
-		createTypeMetatable(l,null, typeof(UnityEngine.Component),typeof(Object));
+		createTypeMetatable(l,null, typeof(UnityEngine.Component),typeof(UnityEngine.Object));
 	}
 }

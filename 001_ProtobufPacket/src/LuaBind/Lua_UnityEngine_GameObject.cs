@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_GameObject : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.GameObject");
-		createTypeMetatable(l,null, typeof(UnityEngine.GameObject),typeof(Object));
+		createTypeMetatable(l,null, typeof(UnityEngine.GameObject),typeof(UnityEngine.Object));
 	}
 }

@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Material : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Material");
-		createTypeMetatable(l,null, typeof(UnityEngine.Material),typeof(Object));
+		createTypeMetatable(l,null, typeof(UnityEngine.Material),typeof(UnityEngine.Object));
 	}
 }

@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Texture : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Texture");
-		createTypeMetatable(l,null, typeof(UnityEngine.Texture),typeof(Object));
+		createTypeMetatable(l,null, typeof(UnityEngine.Texture),typeof(UnityEngine.Object));
 	}
 }

@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Vector2 : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Vector2");
-		createTypeMetatable(l,null, typeof(UnityEngine.Vector2),typeof(IEquatable));
+		createTypeMetatable(l,null, typeof(UnityEngine.Vector2),null);
 	}
 }

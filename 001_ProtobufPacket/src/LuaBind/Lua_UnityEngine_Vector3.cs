@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Vector3 : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Vector3");
-		createTypeMetatable(l,null, typeof(UnityEngine.Vector3),typeof(IEquatable));
+		createTypeMetatable(l,null, typeof(UnityEngine.Vector3),null);
 	}
 }

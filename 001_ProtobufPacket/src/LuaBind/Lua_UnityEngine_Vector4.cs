@@ -8,6 +8,6 @@ using UnityEngine;
 public class Lua_UnityEngine_Vector4 : garrobex.pandora.LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"UnityEngine.Vector4");
-		createTypeMetatable(l,null, typeof(UnityEngine.Vector4),typeof(IEquatable));
+		createTypeMetatable(l,null, typeof(UnityEngine.Vector4),null);
 	}
 }
