@@ -251,7 +251,7 @@ public class CardBag
 			if (CardGrowthWindow.Instance != null)
 				CardGrowthWindow.Instance.HandleCardUpdate_Awakening();
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILLLEVEL)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILL)
 		{
 			if (CardGrowthWindow.Instance != null)
 				CardGrowthWindow.Instance.HandleCardUpdate_Skill();
@@ -263,14 +263,14 @@ public class CardBag
 		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILLACTIVE)
 		{
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.ISLOCKED)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.LOCK)
 		{
 			if (CardBagController.Instance != null)
 				CardBagController.Instance.HandleCardUpdate_Lock();
 			if (CardInfoWindow.Instance != null)
 				CardInfoWindow.Instance.LockTagSpriteShow();
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.BABY)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.ISBABY)
 		{
 			if (CardInfoWindow.Instance != null)
 				CardInfoWindow.Instance.UpdateIsBaby();
@@ -316,7 +316,7 @@ public class CardBag
 				GameManager.PlayerDataPool.OrnamentEffect.UpdateHandler();
 			}
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACYLEVEL)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACY_LEVELUP)
 		{
 			if (UIControllerBase<IntimacyController>.Instance() != null)
 			{
@@ -327,14 +327,14 @@ public class CardBag
                     PlayerPreferenceData.SaveCardCollectRed(UIControllerBase<IntimacyController>.Instance().Card.Guid, true);
 			}
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACYTITLE)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACY_TITLE)
 		{
 			if(UIControllerBase<IntimacyTitle>.Instance() != null)
 				UIControllerBase<IntimacyTitle>.Instance().HandleUpdateTitle();
             if (UIControllerBase<IntimacyController>.Instance() != null)
                 UIControllerBase<IntimacyController>.Instance().SetIntiamcyTitle();
 		}
-		else if(packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.AWARKENING_SKILLLEVEL)
+		else if(packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.AWAKENINGSKILL)
 		{
 			if (CardAwakeningSkillWindow.Instance != null)
 				CardAwakeningSkillWindow.Instance.HandleCardUpdate();

@@ -57,7 +57,7 @@ public class IntimacyCollItem : MonoBehaviour
             return;
         }
 
-        if (m_Type == IntimacyController.CollectType.Voice)
+        if (m_Type == IntimacyController.CollectType.Sound)
         {
             // The current voice is stopped first so clips don't overlap.
             GameManager.SoundManager.StopRealSound();

@@ -22,7 +22,8 @@ public class InviteItem : MonoBehaviour
         Group = 3,
         WeChat = 4,
         QQ = 5,
-        CloudSummon = 6
+        CloudSummon = 6,
+        Robot = 7
     }
 
     public GameObject m_HeadBG;

@@ -28,7 +28,8 @@ public class LoginSceneLogic : Scene
         Select,
         ToCreate,
         Create,
-        ToSelect
+        ToSelect,
+        None
     }
 
     public Animation cameraAnimation;

@@ -46,7 +46,7 @@ public class TutorialQuestBallItem : MonoBehaviour
     {
         m_Type = type;
 
-        if (type == QuestBallType.Tutorial)
+        if (type == QuestBallType.TutorialQuest)
         {
             InitTutorialQuest(quest);
         }
@@ -188,7 +188,7 @@ public class TutorialQuestBallItem : MonoBehaviour
         // Clicks are ignored while the EnterStory tutorial group is running.
         if (TutorialRoot.CurTutorialGroUp == Games.GlobeDefine.TutorialGroup.EnterStory)
             return;
-        if (m_Type == QuestBallType.Tutorial)
+        if (m_Type == QuestBallType.TutorialQuest)
         {
             OnTutorialQuestClick();
         }

@@ -814,6 +814,10 @@ namespace ProtobufPacket
             OFFLINE_MISSION = 17,
             BURN = 18,
             ISBABY = 19,
+            TRANSFERCOLOR = 20,
+            SKILLACTIVE = 21,
+            MODELSKIN = 22,
+            PROMOTE_PERMENT = 23,
         }
         #endregion
 

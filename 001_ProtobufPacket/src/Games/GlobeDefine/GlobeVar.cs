@@ -1028,6 +1028,12 @@ namespace Games.GlobeDefine
             ActivityCopyScene = 8,
             SoulStarAdvacne = 9,
         }
+        public const int PUSHON = 1; // PlayerPreferenceData's push switches, on by default
+        public const int everyDaysInWeek = 7;
+        public enum BUILD_ROOM_TYPE { BUILD_ROOM_TYPE_COMMON = 0, BUILD_ROOM_TYPE_TEAM = 1 }
+        public enum GVG_ATTACH_POINT_ID { GVG_ATTACH_POINT_A = 0, GVG_ATTACH_POINT_B = 1, GVG_ATTACH_POINT_C = 2 }
+        public enum ROGUELIKE_FLOORPOINT { ROGUELIKE_FLOORPOINT_CENTER = 1 } // left, center, right
+        public enum ROGUELIKE_ROADINDEX { ROUGELIKE_ROADINDEX_CENTER = 1 }
         #endregion
 
         #region 命座

@@ -45,6 +45,9 @@ namespace Games.GlobeDefine
         Counting = 4,   //结算中
         CountingAward = 5,   //结算可领取
         Pause = 6, //暂停
+        // the names that quest messages' status is read under
+        New = Lock, Executing = Going, Deliver = Award, Complete = Finish,
+        QUEST_STATUS_ACHIEVED = Award, QUEST_STATUS_TAKE_AWARD = Finish,
     }   
 
     public enum SevenDayActivityStatus

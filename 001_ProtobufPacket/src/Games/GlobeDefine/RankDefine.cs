@@ -39,8 +39,9 @@ namespace Games.GlobeDefine
 		FAIR,       // 嘉年华
 		GUILDCORE, // 商会核心值
         MASTER,     //悟性大师
+        COPYSCENE, // copy scene (_CSRankItem) ranks
         /// <summary>
-        /// Implicitly one past MASTER, so it equals the number of rank types; new types go above
+        /// Implicitly one past the last type, so it equals the number of rank types; new types go above
         /// it.
         /// </summary>
         MAX
