@@ -334,7 +334,7 @@ public class BattleCardItem : MonoBehaviour
 
     public void RefreshSuitState(Card card)
     {
-        bool finish = Melee.Melee.IsEquipSuitFinish(card);
+        bool finish = Melee.IsEquipSuitFinish(card);
         if (_already != null && _noReady)
         {
             _already.SetActive(finish);

@@ -189,6 +189,7 @@ public class Melee
         get;
         private set;
     }
+    public int CurSelectScheme { get; set; } // the rank prize scheme chosen in MeleeRankPrizeController
     /// <summary>
     /// 玩家自己卡队的信息
     /// </summary>
