@@ -8,7 +8,7 @@ public class GC_PIECE_SYNC_RET_DELTA_Handler
     /// </summary>
     public static void ReceivePacket(GC_PIECE_SYNC_RET_DELTA packet)
     {
-        GuildDataInfo data = GameManager.PlayerDataPool.GuildData;
+        Guild data = GameManager.PlayerDataPool.GuildData;
         if (data != null)
             data.Handle(packet);   
     }

@@ -7,7 +7,7 @@ public class GC_PIECE_SYNC_RET_Handler
     /// </summary>
     public static void ReceivePacket(GC_PIECE_SYNC_RET packet)
     {
-        GuildDataInfo data = GameManager.PlayerDataPool.GuildData;
+        Guild data = GameManager.PlayerDataPool.GuildData;
         if (data != null)
             data.Handle(packet);   
     }

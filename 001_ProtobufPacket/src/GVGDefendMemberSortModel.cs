@@ -1,0 +1,9 @@
+/// <summary>
+/// A guild member that may defend, with what GVGInterface.GVGDefendModelSort orders by.
+/// </summary>
+public class GVGDefendMemberSortModel
+{
+    public ulong player;
+    public int areanPoint;
+    public int level;
+}
