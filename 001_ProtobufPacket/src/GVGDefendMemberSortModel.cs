@@ -5,5 +5,5 @@ public class GVGDefendMemberSortModel
 {
     public ulong player;
     public int areanPoint;
-    public int level;
+    public uint level;
 }
