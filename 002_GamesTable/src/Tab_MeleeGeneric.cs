@@ -64,11 +64,16 @@ namespace Games.Table
             ID_THEMEICON = 30, // 30	主题图标, 
             ID_COMICNAME = 31, // 31	漫画名, 
             ID_SKILLID = 32, // 32	技能描述, 
+            ID_RANKSCHEME1 = 33, // 33-36 rank prize schemes (Tab_MeleeScheme ids)
+            ID_RANKTITLE = 37,
+            ID_RANKDESC1 = 38,
+            ID_RANKDESC2 = 39,
+            ID_RANKPRIZE1 = 40, // 40-44 the scheme of each rank tier's prize
             /// <summary>
             /// Required cell count per row. The rank block takes 15 columns (5 tiers times 3),
             /// running from 15 to 29.
             /// </summary>
-            MAX_RECORD = 33,
+            MAX_RECORD = 45,
         };     
 
         /// <summary>
@@ -151,6 +156,11 @@ namespace Games.Table
         /// 技能描述
         /// </summary>
         private int m_SkillID;
+        private int[] m_RankScheme = new int[4];
+        private string[] m_RankTitle = new string[1];
+        private string[] m_RankDesc1 = new string[1];
+        private string[] m_RankDesc2 = new string[1];
+        private int[] m_RankPrize = new int[5];
 
         /// <summary>
         /// 构造
@@ -230,6 +240,58 @@ namespace Games.Table
         /// <summary>
         /// Fixed at 5 to match the length of m_RankDrop and the five tier columns.
         /// </summary>
+        public int getRankSchemeNameCount()
+        {
+            return 4;
+        }
+        public int GetRankSchemebyIndex(int idx)
+        {
+            if (idx >=0 && idx < this.getRankSchemeNameCount())
+            {
+                return m_RankScheme[idx]; 
+            }
+            return -1;
+        }
+        public int getRankTitleCount()
+        {
+            return 1;
+        }
+        public string GetRankTitlebyIndex(int idx)
+        {
+            if (idx >=0 && idx < this.getRankTitleCount())
+            {
+                return m_RankTitle[idx]; 
+            }
+            return "";
+        }
+        public string GetRankDesc1(int idx)
+        {
+            if (idx >=0 && idx < m_RankDesc1.Length)
+            {
+                return m_RankDesc1[idx]; 
+            }
+            return "";
+        }
+        public string GetRankDesc2(int idx)
+        {
+            if (idx >=0 && idx < m_RankDesc2.Length)
+            {
+                return m_RankDesc2[idx]; 
+            }
+            return "";
+        }
+        public int getRankPrizeCount()
+        {
+            return 5;
+        }
+        public int GetRankPrizebyIndex(int idx)
+        {
+            if (idx >=0 && idx < this.getRankPrizeCount())
+            {
+                return m_RankPrize[idx]; 
+            }
+            return -1;
+        }
         public int getRankDropCount()
         {
             return 5;
@@ -353,7 +415,7 @@ namespace Games.Table
         /// <param name="skey">skey</param>
         public static Tab_MeleeGeneric SerializableTable(string[] valuesList, int skey)
         {
-            // Example: a row of 32 cells reports CodeSize:33 and DataSize:32, and the load stops.
+            // Example: a row of 32 cells reports CodeSize:45 and DataSize:44, and the load stops.
             if (valuesList.Length != (int)_ID.MAX_RECORD)
             {
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}",
@@ -429,6 +491,17 @@ namespace Games.Table
             info.m_ComicName = valuesList[(int)_ID.ID_COMICNAME];
             // 32	技能描述, 
             info.m_SkillID = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_SKILLID]);
+            for (int i = 0; i < 4; ++i)
+            {
+                info.m_RankScheme[i] = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_RANKSCHEME1 + i]);
+            }
+            info.m_RankTitle[0] = valuesList[(int)_ID.ID_RANKTITLE];
+            info.m_RankDesc1[0] = valuesList[(int)_ID.ID_RANKDESC1];
+            info.m_RankDesc2[0] = valuesList[(int)_ID.ID_RANKDESC2];
+            for (int i = 0; i < 5; ++i)
+            {
+                info.m_RankPrize[i] = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_RANKPRIZE1 + i]);
+            }
             return info;
         }
     }
