@@ -117,7 +117,7 @@ public class CardBagItemLogic : MonoBehaviour
         if (null == m_RedPoint || null == m_Card || !m_Card.IsValid())
             return false;
 
-        if (SpecialUIManager.s_openUIType == SpecialUIManager.OpenUIType.None)
+        if (SpecialUIManager.s_openUIType == SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE)
         {
             if (m_Card.IsIntimacyCanLevelUp())
             {

@@ -639,7 +639,7 @@ public class Scene : MonoBehaviour
         ConvenientNoticeController.Show();
         UIManager.ShowUI(UIInfo.CenterNoticeEx, null, null, UIStack.StackType.None);
         UIManager.ShowUI(UIInfo.RollNotice, null, null, UIStack.StackType.None);
-        if (SpecialUIManager.s_openUIType != OpenUIType.none && IsBattle() == false)
+        if (SpecialUIManager.s_openUIType != SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE && IsBattle() == false)
         {
             SpecialUIManager.LoadSpecialUIProcess();
         }

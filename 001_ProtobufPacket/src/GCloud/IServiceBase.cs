@@ -1,0 +1,9 @@
+namespace GCloud
+{
+    /// <summary>
+    /// What every GCloud service (account, network, pay) is, so the services can be kept and looked up together.
+    /// </summary>
+    public interface IServiceBase
+    {
+    }
+}

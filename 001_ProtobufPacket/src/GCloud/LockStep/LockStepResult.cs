@@ -1,0 +1,9 @@
+namespace GCloud.LockStep
+{
+    /// <summary>
+    /// The outcome that the lock-step callbacks (login, logout, ready, state change) are handed.
+    /// </summary>
+    public class LockStepResult
+    {
+    }
+}
