@@ -7,7 +7,6 @@ using ProtobufPacket;
 using PandoraLogger;
 using Games.Table;
 using Games.GlobeDefine;
-using Sensors;
 
 public partial class BattleController : MonoBehaviour
 {
@@ -88,7 +87,7 @@ public partial class BattleController : MonoBehaviour
         }
 
         // 检查沉默
-        if ((baseTab.SkillClass & (int)SkillClass.TrueDamage) != 0 && obj.IsSilence())
+        if ((baseTab.SkillClass & (int)SkillClass.CanSilence) != 0 && obj.IsSilence())
         {
             if (tips)
             {

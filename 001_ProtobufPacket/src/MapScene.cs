@@ -4,12 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Scene;
 using Games.EventSys;
 using Games.GlobeDefine;
 using cmd = Games.EventSys.Command;
 using Games.Events;
-using Games.Event;
 using Games;
 
 public class MapScene : Scene
@@ -238,7 +236,7 @@ public class MapScene : Scene
 	{
 		// Waits for as many frames as needed. If the flow type never returns to SUFT_NONE, the map
 		// UI is never shown.
-		while( SpecialUIManager.s_openUIType != Games.GlobeDefine.SpecialUIFlowType.SUFT_NONE )
+		while( SpecialUIManager.s_openUIType != SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE )
 		{
 			yield return null;
 		}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SRF;
 using System;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -328,7 +327,7 @@ public class PlatformListener : MonoBehaviour
 
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(false);
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(false);
                 }
 
                 MsdkController.InitGVoiceInfo(uid);
@@ -346,8 +345,8 @@ public class PlatformListener : MonoBehaviour
         {
                 if (ServerChooseWindow.Instance() != null)
                 {
-                        ServerChooseWindow.Instance().ShowPwrdLoginWindow(true);
-                        ServerChooseWindow.Instance().LoginWithPwordSDK();
+                        ServerChooseWindow.Instance().ShowJalvanoLoginWindow(true);
+                        ServerChooseWindow.Instance().LoginWithRenroraSDK();
                 }
         }
 

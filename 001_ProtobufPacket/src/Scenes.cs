@@ -2,13 +2,11 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
-using Games.Logic;
 using Games.GlobeDefine;
 using Games.Table;
 using ProtobufPacket;
 using System;
 using Games.LogicObj;
-using GUIEffectManager;
 
 public class AsyncPVPSceneRobot : LobbyScene
 {
@@ -219,7 +217,7 @@ public class AsyncPVPSceneRobot : LobbyScene
         UIManager.ShowUI(UIInfo.AsyncPVPRobotRoot, null);
         UIManager.ShowUI(UIInfo.JoyStick, OnOpenJoystick);
 
-        if (SpecialUIManager.s_openUIType != SpecialUIType.None &&
+        if (SpecialUIManager.s_openUIType != SpecialUIManager.ENUM_UITYPE.ENUM_UITYPE_NONE &&
             IsBattle() == false)
         {
             SpecialUIManager.LoadSpecialUIProcess();

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Games.Table;
-using Games.LevelLogic;
 using Games.GlobeDefine;
-using Common.Utils;
 
 /// <summary>
 /// Builds a story's events from Tab_Story, drives them each frame, and restores the game speed on
@@ -188,7 +186,7 @@ public class Story
                 continue;
             }
 
-            if (STORY_EVENT_STATE.INIT == m_EventList[i].State)
+            if (STORY_EVENT_STATE.DEACTIVE == m_EventList[i].State)
             {
                 // Events that are not AutoActive stay in INIT until started elsewhere. An event
                 // started this frame is not updated until the next frame.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.GlobeData;
 
 /// <summary>
 /// Runs the card-draw tutorial only the first time the current story line is entered, and only
@@ -14,7 +13,7 @@ public class StoryEvent_DrawCard : StoryEvent
 
     public override void Enter()
     {
-        if (m_State == STORY_EVENT_STATE.ACITVE)
+        if (State == STORY_EVENT_STATE.ACITVE)
             return;
         base.Enter();
         if (GameManager.storyManager != null && GameManager.storyManager.IsCurStoryLineFirstEnter() &&

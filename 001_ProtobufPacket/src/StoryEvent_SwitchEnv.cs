@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.GlobeData;
 
 /// <summary>
 /// 切换环境事件
@@ -13,7 +12,7 @@ public class StoryEvent_SwitchEnv : StoryEvent
 
     public override void Enter()
     {
-        if (m_State == STORY_EVENT_STATE.ACITVE)
+        if (State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Games;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.UDSDefine;
-using Games.Core.Rendering.Cache;
 
 public class StoryLevelTools
 {
@@ -221,7 +219,7 @@ public class StoryLevelTools
 
         for(int i = 0; i < arrId.Count; i++)
         {
-            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.Get)
+            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.CanGet)
             {
                 return 0;
             }

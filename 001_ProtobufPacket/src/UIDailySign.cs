@@ -4,16 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ProtobufPacket;
-using ClientVersion;
 
 using Games;
-using Games.Dojo;
 using Games.UI;
-using Games.Story;
 using Games.Events;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Story.Trigger;
 using Games.Table;
 
 /// <summary>
@@ -606,7 +602,7 @@ public class UIDailySign : MonoBehaviour {
 			{
 				// Only in the main scene. Other lobby-type scenes skip it without marking it
 				// shown, so it can still appear later.
-				if (GameManager.RunningScene != (int)SCENE_ID.SCENE_MAIN)
+				if (GameManager.RunningScene != (int)SCENE_DEFINE.SCENE_GAMESCENE)
 					return false;
 				if (MainUI.m_TutorialGroupOnFunctionOpenRootClose != TutorialGroup.Invalid &&
 					MainUI.m_TutorialStepOnFunctionOpenRootClose != -1)
