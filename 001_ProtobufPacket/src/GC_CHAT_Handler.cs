@@ -3,7 +3,6 @@ using Games.GlobeDefine; // for sceneid
 using Games.Chat; // for language system
 using Games.LogicObj;
 using ProtobufPacket;
-using XmlConfig;
 
 public class GC_CHAT_Handler
 {
@@ -123,7 +122,7 @@ public class GC_CHAT_Handler
     /// Refreshes open chat views; the right side is skipped when a system filter does not match the
     /// new item.
     /// </summary>
-    public static void HandleOnUpdateHistory(ChatHistory info, bool bigEmoji)
+    public static void HandleOnUpdateHistory(ChatHistory info, bool bigEmoji = false)
     {
         if (info == null)
             return;

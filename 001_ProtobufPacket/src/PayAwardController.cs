@@ -3,8 +3,6 @@ using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
-using Games.RepresentObj;
-using GameManager;
 using ProtobufPacket;
 
 /// <summary>
