@@ -6,7 +6,6 @@ using ProtobufPacket;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
-using UTGDataOperation;
 
 //===================================================================
 //-------------------------主体----------------------------------------
@@ -438,7 +437,7 @@ public partial class BattleController : MonoBehaviour
     {
         if (!this.IsBanPick)
             return false;
-        UTGDataOperation.BattlePickData data = GameManager.PlayerDataPool.BattlePick;
+        BattlePickData data = GameManager.PlayerDataPool.BattlePick;
         // Once the ban step is done, ban-pick no longer counts as in progress.
         if (data.IsBanOk())
             return false;

@@ -59,7 +59,6 @@ public partial class BattleController : MonoBehaviour
 		}
 	}
 
-    public static int ProcessChangeEnvTimes;
     public static BattleController CurBattleController = null;
 
 	public BattleScene CurScene { get; set; }
@@ -80,29 +79,14 @@ public partial class BattleController : MonoBehaviour
 		protected set { m_spirit = value; }
 	}
 
-	public static int FirstSkillTimes;
-	public static int SecondSkillTimes;
-	public static int ThirdSkillTimes;
 
 
 	private int LastSkillSelected = -1;
 	
-	public static int HeroFirstSkillTimes;
-	public static int HeroSecondSkillTimes;
-	public static int HeroThirdSkillTimes;
 	
-	public static int EnemySelectedEffID;  //选中目标的特效
-    public static int OurSelectedEffID; 	//选中目标的特效
 
-    public static int EnemyAOESelectedEffID;  //选中目标的群特效
-    public static int OurAOESelectedEffID; 	 //选中目标的群特效
-	public static int CurRoundRoleEffect;      //当前回合角色特效
-    public static int CurRoundRoleEnemyEff;    //当前回合角色敌方特效
-	public static int AITargetEffID;
-	public static int OurAITargetEffID;
 	protected List<CardAdapter> m_InBattleCards = new List<CardAdapter>();
 
-	public static Color NotSelfCardGray;
 	private bool m_IsAuto;
 	private int m_SpeedLv;
 	int m_spiritMax;
@@ -114,13 +98,6 @@ public partial class BattleController : MonoBehaviour
 	protected float pauseStartTime;
 	protected float timeStart;
 
-	static HashSet<BattleEventType> stateChangeEvents = new HashSet<BattleEventType>() {
-		BattleEventType.BattleStart,
-		BattleEventType.Prepare,
-		BattleEventType.RoundBegin,
-		BattleEventType.Round,
-		BattleEventType.WaveStart,
-    };
 
 	public int BattleTabID { get; set; }
 	public int BattleSeed { get; set; }
@@ -149,8 +126,6 @@ public partial class BattleController : MonoBehaviour
 	ProtobufPacket._DROP_LIST mergedDropList;
 	private bool isHeroActed = false;
 
-	static bool gm_AutoAlive;
-	static bool gm_NoCD;
 	static bool gm_Chance100;
 	static bool gm_impact_chance_100;
     static bool gm_debugLogEnable;
@@ -174,8 +149,6 @@ public partial class BattleController : MonoBehaviour
 	private List<Obj_Char> virtualDeadRoles;
 	private Dictionary<int, int> m_RoleObjMap;
 	private long m_lTotalDamageLastWave;
-	private Transform CurLookAtTransform;
-	public static float MaxLookAtRotAngle;
 	private const int Tutorial_Pos = 3;
 
 	private List<BattleMsgWithTimestamp> msgQueue = new List<BattleMsgWithTimestamp>();
@@ -875,7 +848,6 @@ public partial class BattleController : MonoBehaviour
     
 	private bool m_bProcessingParallelEvents;
 	private bool isProcessingBubble = false;
-	private static float bubbleTime = 0.0f;
     #endregion
 
 	public virtual void PlayFinish(BattleSide winner, IEnumerator finish)
@@ -1074,7 +1046,6 @@ public partial class BattleController : MonoBehaviour
 	
 	HashSet<int> m_SelfRoles = new HashSet<int>();
 	
-	Dictionary<int, BattleController.ClientBattleStatist> m_ClientStatDict = new Dictionary<int, ClientBattleStatist>();
 
 	List<Obj_Char> objs = new List<Obj_Char>();
 	///////////////////////////////////////////////////////////////////////////
@@ -1083,13 +1054,11 @@ public partial class BattleController : MonoBehaviour
 	#region skill
 	///////////////////////////////////////////////////////////////////////////
 
-	int m_nPickMode = (int)ProtobufPacket.PickMode.Auto;
 	
 	List<RoleSync> m_PrepareRoles = new List<RoleSync>();
 
     Dictionary<int, Obj_BattlePos> m_BattlePosObj = new Dictionary<int, Obj_BattlePos>();
 	
-	List<ulong> m_ReadyGuidList = new List<ulong>();
 
     Dictionary<int, List<Obj_Char>> m_AvatarCharParts = new Dictionary<int, List<Obj_Char>>();
 
