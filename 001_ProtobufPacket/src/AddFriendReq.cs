@@ -19,6 +19,15 @@ public class AddFriendReq : Relation
         this.addFriendReqList = addFriendReqList;
     }
 
+    public ProtobufPacket._MsdkPlatData MsdkPlatData;
+
+    // the sender's platform data comes with the request
+    public new void Init(ProtobufPacket._DBRelation info)
+    {
+        base.Init(info);
+        MsdkPlatData = info == null ? null : info.msdkPlatData;
+    }
+
     public string AddFriendMsg
     {
         get { return addFriendMsg; }
@@ -52,6 +61,7 @@ public class AddFriendReq : Relation
         AGREED,//已经同意
         IGNORE,//取消
         DELETE,//删除
+        NORMAL,
         Max,//待加最后一个使用
     }
 }

@@ -10,6 +10,13 @@ using Games;
 /// </summary>
 public class AdventureController : MonoBehaviour
 {
+    // the boss show of the adventure map: START once it is to be shown, END when it was shown
+    public enum ADVENTURE_BOSS_STATUS
+    {
+        START = 1,
+        END = 2,
+    }
+
     public static AdventureController _instance;
     public UILabel Name;
     public UILabel Desc;

@@ -1032,6 +1032,7 @@ public partial class BattleController : MonoBehaviour
         WaveStart, // 某波开始，整个游戏中可能执行多次
         WaveEnd, // 某波结束，整个游戏中可能执行多次
         BattleEnd, // 战斗结束
+        Ready,
     }
 }
 

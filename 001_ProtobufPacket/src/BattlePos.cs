@@ -14,6 +14,17 @@ public class BattlePos : MonoBehaviour
     /// Areas are looked up by the enum's name, so each area's name must match the enum name
     /// exactly.
     /// </summary>
+    // three card and three summon positions on each side
+    public enum BattlePosType
+    {
+        Count = 3,
+    }
+
+    public enum BattleSummonPosType
+    {
+        Count = 3,
+    }
+
     public enum BattleAreaType
     {
         Blue = 0,
@@ -24,6 +35,14 @@ public class BattlePos : MonoBehaviour
 
         BlueHero,
         RedHero,
+        blueCard,
+        redCard,
+        blueHero,
+        redHero,
+        blueSummon,
+        redSummon,
+        Role_0_LeftBottom,
+        Role_5_RightTop,
     }
 
     [Serializable]

@@ -27,6 +27,7 @@ public class CSRankController : MonoBehaviour
         SoulStar = 1,
         Tower = 2,
         CommonCopyScene = 3,
+        AwakenMaterial = 4,
     }
     /// <summary>
     /// These are static so ShowRank can set them before the window exists. OnDestroy resets them,

@@ -6,6 +6,13 @@ using Games.GlobeDefine;
 
 public class CardTool
 {
+    public enum CardColor
+    {
+        White = 0,
+        Green,
+        Purple,
+    }
+
     public enum SKILL_BOX_TYPE
     {
         LEVEL,

@@ -11,6 +11,13 @@ using System.Collections.Generic;
 /// </summary>
 public class DefenderController : MonoBehaviour
 {
+    public enum UpdateType
+    {
+        Create = 0,
+        Delete,
+        Update,
+    }
+
     private static DefenderController m_Instance = null;
 
     public UILabel m_StoneHPLabel = null;

@@ -2,6 +2,11 @@ using Games.Table;
 
 public class DialogOption
 {
+    public enum Option_Type
+    {
+        None = -1,
+    }
+
     public float FloatParam;
     public int DialogID = -1;
     public int OptionID = -1;

@@ -32,6 +32,7 @@ namespace ProtobufPacket
             Vegetable = 2, 
             Fruit = 3, 
             FineFood = 4, 
+            None = Nothing,
         }
 
         public CG_YARD_FEEDRABBIT()

@@ -598,6 +598,8 @@ namespace ProtobufPacket {
 			CANCLE = 1,
 			QUERY = 2,
 			TRIGGER = 3,
+			OPTYPE_SUBSCRIBE = CONFIRM,
+			OPTYPE_CANCEL_SUBSCRIBE = CANCLE,
         	}
 	} // end class CG_SUBSCRIBE
 	[global::System.Serializable]

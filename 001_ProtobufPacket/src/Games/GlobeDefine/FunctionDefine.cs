@@ -189,6 +189,18 @@ namespace Games.GlobeDefine
         GuildCore = 158,
         GuildTreasure = 159,
         CraftCard = 160,
+        STAMINAEXPSTORE = StaminaExpStore,
+        UNLOCK_SEVEN_DAY_SEVEN = SevenDayActivity,
+        UNLOCK_TRAINING_PAGE = TrainingQuest,
+        CARD_THEME_DAY = CardThemeDay,
+        MONTH_ACTIVITY = MonthActivity,
+        WORLD_BOSS = WorldBoss,
+        DAILYSTAMINAPACK = DailyStamina,
+        UNLOCK_LUCKEMPEROR = 161,
+        DAILYQUEST,
+        SOULSTAR,
+        UNLOCK_STAMINA_BUY,
+        UNLOCK_LUCK,
     }
 
     //隐藏头牌界面

@@ -254,6 +254,7 @@ namespace Games.GlobeDefine
         Day = 1,
         Week = 2,
         Forever = 3,
+        Ever = Forever,
     }
 
     /// <summary>
@@ -265,6 +266,8 @@ namespace Games.GlobeDefine
         Going = 1,
         Award = 2,
         Finish = 3,
+        AwardAchievement = Award,
+        TakeAwardAchievement = Finish,
     }
 
     public enum AchievementType
@@ -274,6 +277,40 @@ namespace Games.GlobeDefine
         Company = 2,
         Battle = 3,
         Event = 4,
+        AchievementType_YearCard,
+        AchievementType_MainStory,
+        AchievementType_GetCard,
+        AchievementType_CardRarePhase,
+        AchievementType_CardAwakePhase,
+        AchievementType_CardRareCount,
+        AchievementType_CardAwakeCount,
+        AchievementType_PvpRankPhase,
+        AchievementType_SoulStarCopySceneClearInfo,
+        AchievementType_AwakeCopySceneClearInfo,
+        AchievementType_HeroArenaAwardCount,
+        AchievementType_ArenaAwardCount,
+        AchievementType_CardEvolutionCount,
+        AchievementType_EternalTowerWeekScoreCount,
+        AchievementType_SoulStarLotteryGetCountCount,
+        AchievementType_LifePhase,
+        AchievementType_ItemValuebleScore,
+        AchievementType_EquipmentScore,
+        AchievementType_SoulstoneStrengthenLevel,
+        AchievementType_SnowMan,
+        AchievementType_BBQPhase,
+        AchievementType_LapPhase,
+        AchievementType_CrusadeFinish,
+        AchievementType_StoryLine,
+        AchievementType_AdventureLevel,
+        AchievementType_GlamourType,
+        AchievementType_EmblemScore,
+        AchievementType_EmblemExCount,
+        AchievementType_GuildBattleEachScoreAndRank,
+        AchievementType_ContinuousLogin,
+        AchievementType_ArenaGetRankCount,
+        AchievementType_ArenaBeatCount,
+        AchievementType_SinglePvpBeatCount,
+        AchievementType_StoryLevelEnd,
     }
 
     public enum AppearanceShopType
@@ -282,6 +319,7 @@ namespace Games.GlobeDefine
         Hang = 1,
         Ornament = 2,
         CardSkin = 3,
+        ASHOP_MAX,
     }
 
     /// <summary>
@@ -309,6 +347,8 @@ namespace Games.GlobeDefine
         /// needs Max entries with slot 0 unused.
         /// </summary>
         Max = 9,
+        ZHANBU,
+        QUARTZ_UP,
     }
 
     public enum AugurWindowType
@@ -398,6 +438,14 @@ namespace Games.GlobeDefine
         Roguelike = 28,
         Rabbit = 30,
         WorldBoss = 31,
+        br_RoguelikeFirst = 32,
+        DefencePinnacle,
+        TeamCopyType,
+        EliteCopyScene,
+        ElementChallengeCopy,
+        LeagueMatchCopy,
+        RefooorBoss,
+        PVPToeday,
     }
 
     /// <summary>
@@ -432,6 +480,11 @@ namespace Games.GlobeDefine
         Finish = 2,
         Shared = 3,
         Max = 4,
+        Init = 0,
+        CanShare = Finish,
+        CanGetAward = Finish,
+        HaveCompleted = Shared,
+        BlessFinish = Shared,
     }
 
     public enum CARD_AWAKE_EX_COND_TYPE
@@ -639,12 +692,18 @@ namespace Games.GlobeDefine
         GoldCoin = 0,
         GoldCoinAndBindYuanbao = 1,
         GoldCoinAndYuanbao = 2,
+        COST_DIAMOND,
+        COST_BINDDIAMOND,
+        COST_GIFTMONEY,
     }
 
     public enum CURRENCY_TYPE
     {
         CURRENCY_INVALID = -1,
         CURRENCY_YUANBAO = 0,
+        COST_TYPE_BIND_DIAMOND,
+        COST_TYPE_PRIVILEGE_DIAMOND,
+        COST_TYPE_GIFT,
     }
 
     public enum CardAwakeningItemLevel
@@ -699,6 +758,7 @@ namespace Games.GlobeDefine
         Simple = 0,
         Middle = 1,
         High = 2,
+        Off = -1,
     }
 
     public enum CircleQuestStatus
@@ -846,6 +906,24 @@ namespace Games.GlobeDefine
         GVG = 27,
         GUILD_TREASURE_MONSTER = 28,
         GUILD_TREASURE_SELECT = 29,
+        EnterStory = ENTERSTORY,
+        OpenUI = OPENUI,
+        Melee = MELEE,
+        LOCAL_DIALOG_SUB = LOCAL_SUB_HANDLE,
+        AssitInHelp = ASSISTIN_HELP,
+        GUILD_EventSelect = GUILD_TREASURE_SELECT,
+        GUILD_Monster = GUILD_TREASURE_MONSTER,
+        Defender = DEFENDER,
+        Fair = FAIR,
+        Teleport = TELEPORT,
+        Battle = BATTLE,
+        DrawCard = DRAW_CARD,
+        Treasure = TREASURE,
+        Vigour = GATHER_VIGOUR,
+        World = 30,
+        KingCityTransfer,
+        Dialog,
+        ConnmunityDialog,
     }
 
     /// <summary>
@@ -951,6 +1029,10 @@ namespace Games.GlobeDefine
         DROP_CHANNEL_MENTOR_TASK_DAILY = 109,
         DROP_CHANNEL_MENTOR_TASK_ACHIEVE = 110,
         DROP_CHANNEL_CDKEY = 111,
+        EDC_AUGUR_BATTLEFINISH,
+        EDC_LIMIT_ACT_BATTLEFINISH,
+        EDC_ARE_YOU_A_CUBE_BATTLEFINISH,
+        DROPCHANNEL_Yuanbao,
     }
 
     public enum DefenderDialogStatus
@@ -959,6 +1041,8 @@ namespace Games.GlobeDefine
         Before = 1,
         InTime = 2,
         Over = 3,
+        NoOpen = Close,
+        No = 4,
     }
 
     public enum DefenderGuildStatus
@@ -966,6 +1050,8 @@ namespace Games.GlobeDefine
         Closed = 0,
         Open = 1,
         Over = 2,
+        NO_OPEN = Closed,
+        EXPECT_OPEN = 3,
     }
 
     public enum DefenderMonsterType
@@ -1015,6 +1101,9 @@ namespace Games.GlobeDefine
         Advance_combo = 4,
         UPWeightSingle = 5,
         UPWeightCombo = 6,
+        Advance_2,
+        Advance_10,
+        Advance_10_2,
     }
 
     /// <summary>
@@ -1037,6 +1126,8 @@ namespace Games.GlobeDefine
         ENUM_REPLACEMENT = 14,
         ENUM_SUBSCRIPTION = 16,
         ENUM_WELFARESHARE = 27,
+        ENUM_DAILYSIGN,
+        ENUM_ACTIVITY,
     }
 
     /// <summary>
@@ -1255,6 +1346,10 @@ namespace Games.GlobeDefine
         Name_invalid_char = 10,
         Name_dumplicate = 11,
         DelItemError = 12,
+        OverTextLen,
+        IllegalChar,
+        OverNameLen,
+        TimeOut,
     }
 
     /// <summary>
@@ -1310,6 +1405,7 @@ namespace Games.GlobeDefine
         AddScore = 2,
         BillFinish = 3,
         TimeFreeze = 4,
+        TimeAddTime = AddTime,
     }
 
     public enum FairMode
