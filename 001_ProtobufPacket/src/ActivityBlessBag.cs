@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Games;
 using Games.GlobeDefine;
 using Games.Table;
+using ProtobufPacket;
 
 /// <summary> 
 /// 为幸运祈祷活动

@@ -4,6 +4,7 @@ using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using UnityEngine;
+using Games.Chat;
 
 /// <summary>
 /// Base for one tab of the invite window. SelectGuids holds the guids shown as already invited, so

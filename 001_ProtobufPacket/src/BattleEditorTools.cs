@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using UnityEngine;
+using Games.GlobeDefine;
 
 /// <summary>
 /// 战斗相关共用方法

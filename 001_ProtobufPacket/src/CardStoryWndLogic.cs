@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.Table;
 using Games.LogicObj;
+using ProtobufPacket;
 
 
 /// <summary>

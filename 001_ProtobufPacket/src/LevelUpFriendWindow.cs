@@ -1,6 +1,7 @@
 using UnityEngine;
 using ProtobufPacket;
 using System.Collections.Generic;
+using Msdk;
 
 /// <summary>
 /// Level-up popup comparing the player with the social-platform friend just passed in the ranking,

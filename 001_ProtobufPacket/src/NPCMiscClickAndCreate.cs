@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using Games.GlobeDefine;
 
 //提供一条顺序链表支持
 public class LineupData2

@@ -4,6 +4,7 @@ using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using Games.Item;
+using Games;
 
 /// <summary>
 /// 找不同结束管理器

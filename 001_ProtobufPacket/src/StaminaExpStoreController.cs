@@ -3,6 +3,7 @@ using Games;
 using Games.Table;
 using System.Collections;
 using System.Collections.Generic;
+using Games.GlobeDefine;
 
 /// <summary>
 /// Root of the stamina/experience store: rotating tips, red dots, level display, exchange routed to

@@ -9,6 +9,12 @@ using System;
   
 public class TeamUniteEntryController : MonoBehaviour  
 {  
+    // TeamUniteEntryGroup.ShowGroupItem: a group shown at all times
+    public enum ShowType
+    {
+        AlwayShow = 1,
+    }
+
     #region static var  
     public static TeamUniteEntryController Ins;  
     #endregion  

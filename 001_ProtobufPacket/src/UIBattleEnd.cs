@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using CurrencyType = CurrencyShowItem.CurrencyType;
 
 public class UIBattleEnd : MonoBehaviour
 {
