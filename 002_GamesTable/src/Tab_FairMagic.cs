@@ -15,6 +15,7 @@ namespace Games.Table
 
         private int m_EffectCount;
         private string m_Icon;
+        private string m_FullIcon;
         private int m_Id;
         private int m_Logic;
         private int m_MaxCount;
@@ -42,6 +43,14 @@ namespace Games.Table
             get
             {
                 return this.m_Icon;
+            }
+        }
+
+        public string FullIcon
+        {
+            get
+            {
+                return this.m_FullIcon;
             }
         }
 
@@ -106,19 +115,20 @@ namespace Games.Table
         }
 
         /// <summary>
-        /// A row must have exactly 9 columns, and column 1 is skipped. In file order, columns 2 to
-        /// 8 are name, icon, logic, effect count, param, max count and weight. Only name and icon
-        /// stay as raw strings; the rest are parsed as ints.
+        /// A row must have exactly 10 columns, and column 1 is skipped. In file order, columns 2 to
+        /// 9 are name, icon, logic, effect count, param, max count, weight and full icon. Only the
+        /// name and icons stay as raw strings; the rest are parsed as ints.
         /// </summary>
         public static Tab_FairMagic SerializableTable(string[] valuesList, int skey)
         {
-            if (valuesList.Length != 9)
+            if (valuesList.Length != (int)_ID.MAX_RECORD)
             {
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             return new Tab_FairMagic { 
                 m_EffectCount = TableManager.ConvertToInt32(valuesList[5]), 
                 m_Icon = valuesList[3], 
+                m_FullIcon = valuesList[9], 
                 m_Id = TableManager.ConvertToInt32(valuesList[0]), 
                 m_Logic = TableManager.ConvertToInt32(valuesList[4]), 
                 m_MaxCount = TableManager.ConvertToInt32(valuesList[7]), 
@@ -141,7 +151,8 @@ namespace Games.Table
             ID_NAME = 2,
             ID_PARAM = 6,
             ID_WEIGHT = 8,
-            MAX_RECORD = 9
+            ID_FULLICON = 9,
+            MAX_RECORD = 10
         }
     }
 }

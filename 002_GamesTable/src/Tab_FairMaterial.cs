@@ -16,8 +16,9 @@ namespace Games.Table
             INVLAID_INDEX = -1,
             ID_ID,
             ID_ICON = 2,
+            ID_FULLICON,
             /// <summary>
-            /// Resolves to 3, the exact number of tab-separated fields a row must have, including
+            /// Resolves to 4, the exact number of tab-separated fields a row must have, including
             /// the skipped column 1.
             /// </summary>
             MAX_RECORD,
@@ -30,6 +31,7 @@ namespace Games.Table
         
         //<-- GENERATE START
         private string m_Icon;
+        private string m_FullIcon;
         private int m_Id;
                 
         //<-- GENERATE END
@@ -51,6 +53,11 @@ namespace Games.Table
         public string Icon 
         {
             get{ return m_Icon; }
+        }
+
+        public string FullIcon 
+        {
+            get{ return m_FullIcon; }
         }
 
         public int Id 
@@ -80,6 +87,7 @@ namespace Games.Table
             Tab_FairMaterial tmp = new Tab_FairMaterial
 			{
 			    m_Icon = (valuesList[(int)_ID.ID_ICON]),
+			    m_FullIcon = (valuesList[(int)_ID.ID_FULLICON]),
 			    m_Id = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_ID]),
 			};
 			return tmp;            
