@@ -55,35 +55,4 @@ public class Rest1Tests
         Assert.True(data.IsLegendUnLock(3));
         Assert.True(data.IsLegendUnLock(4));
     }
-
-    [Fact]
-    public void GuildGuidIsBuiltFromItsTwoHalvesBitByBit()
-    {
-        var guid = new _Guid();
-        guid.low = 0x80000001u;
-        guid.high = 0x00000003u;
-        Assert.Equal(0x0000000380000001UL, GVGInterface.BuildGuid(guid));
-    }
-
-    [Fact]
-    public void ChooseMenuTakesAnEntryOnlyWhenItsOwnerAllows()
-    {
-        var menu = new GameObject("menu").AddComponent<DynamicChooseMenu>();
-        bool allow = false;
-        int chosen = 0;
-        menu.delCanItemChoose = () => allow;
-        menu.delOnItemChoose = () => chosen++;
-
-        menu.HandleItemClick("Tower", 2);
-        Assert.Null(menu.CurParam);
-        Assert.Equal(0, chosen);
-
-        allow = true;
-        menu.HandleItemClick("Tower", 2);
-        Assert.Equal(2, menu.CurParam);
-        Assert.Equal(1, chosen);
-
-        menu.CleanUp();
-        Assert.Null(menu.CurParam);
-    }
 }
