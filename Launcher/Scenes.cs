@@ -1,7 +1,5 @@
 // The engine host's part for the game's scenes: the root objects that each scene of the build holds.
 using System;
-using System.Collections;
-using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
@@ -18,10 +16,6 @@ public static class Scenes
 
     public static void Register()
     {
-        // scene 0, as Program registers it, with the objects that its LaunchSceneLogic is given
-        Type launch = Type.GetType("LaunchSceneLogic, Games");
-        if (launch != null)
-            EngineLoop.RegisterScene("Launch", () => InitSerializedFields(new GameObject("LaunchSceneLogic", launch).GetComponent(launch)));
         foreach (string[] scene in s_Scenes)
         {
             string name = scene[0];
@@ -46,33 +40,9 @@ public static class Scenes
             Debug.LogError("scene " + name + ": its Scene class is not in the build");
             return;
         }
-        GameObject root = new GameObject(name);
-        Component comp = root.AddComponent(logic);
-        InitSerializedFields(comp);
+        GameObject root = Program.BuildRoot(name, logic);
         // nobody clicks the login windows here (they can't open): the stand-in does
         if (name == "Login")
             root.AddComponent<LoginStandIn>();
-    }
-
-    // as the engine's serializer leaves them: a public list or array field is empty, not null; an
-    // object that the scene holds for a field is a blank child of that name, hidden
-    static void InitSerializedFields(Component comp)
-    {
-        foreach (FieldInfo field in comp.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (field.GetValue(comp) != null)
-                continue;
-            if (field.FieldType == typeof(GameObject))
-            {
-                GameObject child = new GameObject(field.Name);
-                child.transform.SetParent(comp.transform, false);
-                child.SetActive(false);
-                field.SetValue(comp, child);
-            }
-            else if (field.FieldType.IsArray)
-                field.SetValue(comp, Array.CreateInstance(field.FieldType.GetElementType(), 0));
-            else if (field.FieldType.IsGenericType && typeof(IList).IsAssignableFrom(field.FieldType))
-                field.SetValue(comp, Activator.CreateInstance(field.FieldType));
-        }
     }
 }
