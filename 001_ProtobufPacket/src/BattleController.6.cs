@@ -6,7 +6,6 @@ using ProtobufPacket;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
-using UTGDataOperation;
 
 //===================================================================
 //-------------------------主体----------------------------------------
@@ -438,7 +437,7 @@ public partial class BattleController : MonoBehaviour
     {
         if (!this.IsBanPick)
             return false;
-        UTGDataOperation.BattlePickData data = GameManager.PlayerDataPool.BattlePick;
+        BattlePickData data = GameManager.PlayerDataPool.BattlePick;
         // Once the ban step is done, ban-pick no longer counts as in progress.
         if (data.IsBanOk())
             return false;
@@ -1033,6 +1032,7 @@ public partial class BattleController : MonoBehaviour
         WaveStart, // 某波开始，整个游戏中可能执行多次
         WaveEnd, // 某波结束，整个游戏中可能执行多次
         BattleEnd, // 战斗结束
+        Ready,
     }
 }
 
