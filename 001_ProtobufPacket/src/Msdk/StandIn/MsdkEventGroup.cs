@@ -1,4 +1,4 @@
-// Stand-in for the MSDK's group and location events: plain; no group or location service answers, so they are never raised.
+// Stand-in for the MSDK's group and location events: plain; no location service answers, and a group call is answered with a failure as on a device without QQ or WeChat.
 namespace Msdk
 {
     public partial class MsdkEvent
@@ -13,5 +13,59 @@ namespace Msdk
         public event OnQueryGroupInfoV2Delegate QueryGroupInfoV2Event;
         public event OnRemindGuildLeaderV2Delegate RemindGuildLeaderV2Event;
         public event OnUnbindGroupV2Delegate UnbindGroupV2Event;
+
+        internal void RaiseCreateWXGroup(GroupRet ret)
+        {
+            if (CreateWXGroupEvent != null)
+                CreateWXGroupEvent(ret);
+        }
+
+        internal void RaiseJoinWXGroup(GroupRet ret)
+        {
+            if (JoinWXGroupEvent != null)
+                JoinWXGroupEvent(ret);
+        }
+
+        internal void RaiseQueryGroup(GroupRet ret)
+        {
+            if (QueryGroupEvent != null)
+                QueryGroupEvent(ret);
+        }
+
+        internal void RaiseUnbindGroup(GroupRet ret)
+        {
+            if (UnbindGroupEvent != null)
+                UnbindGroupEvent(ret);
+        }
+
+        internal void RaiseCreateGroupV2(GroupRet ret)
+        {
+            if (OnCreateGroupV2Event != null)
+                OnCreateGroupV2Event(ret);
+        }
+
+        internal void RaiseJoinGroupV2(GroupRet ret)
+        {
+            if (OnJoinGroupV2Event != null)
+                OnJoinGroupV2Event(ret);
+        }
+
+        internal void RaiseQueryGroupInfoV2(GroupRet ret)
+        {
+            if (QueryGroupInfoV2Event != null)
+                QueryGroupInfoV2Event(ret);
+        }
+
+        internal void RaiseRemindGuildLeaderV2(GroupRet ret)
+        {
+            if (RemindGuildLeaderV2Event != null)
+                RemindGuildLeaderV2Event(ret);
+        }
+
+        internal void RaiseUnbindGroupV2(GroupRet ret)
+        {
+            if (UnbindGroupV2Event != null)
+                UnbindGroupV2Event(ret);
+        }
     }
 }

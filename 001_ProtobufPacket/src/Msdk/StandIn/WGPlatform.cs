@@ -1,4 +1,4 @@
-// Stand-in for the MSDK platform: plain; sign-in answers with the local test account of Assets/StreamingAssets/Msdk/TestAccount.txt, sharing and friend queries answer as a device without QQ or WeChat, the rest does nothing.
+// Stand-in for the MSDK platform: plain; sign-in answers with the local test account of Assets/StreamingAssets/Msdk/TestAccount.txt, sharing, friend and group calls answer as a device without QQ or WeChat, the rest does nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -273,41 +273,56 @@ namespace Msdk
             ShareNotInstalled(ePlatform.ePlatform_Weixin);
         }
 
-        // Group functions need the QQ or WeChat app, which this device does not have: nothing answers.
+        // Group functions need the QQ or WeChat app, which this device does not have: each answers
+        // with the not-installed flag.
+        private GroupRet GroupNotInstalled(ePlatform platform)
+        {
+            return new GroupRet { flag = FLAG_NOT_INSTALLED, platform = (int)platform };
+        }
+
         public void WGCreateQQGroupV2(GameGuild gameGuild)
         {
+            MsdkEvent.Instance.RaiseCreateGroupV2(GroupNotInstalled(ePlatform.ePlatform_QQ));
         }
 
         public void WGJoinQQGroupV2(GameGuild gameGuild, string groupId)
         {
+            MsdkEvent.Instance.RaiseJoinGroupV2(GroupNotInstalled(ePlatform.ePlatform_QQ));
         }
 
         public void WGQueryQQGroupInfoV2(string groupId)
         {
+            MsdkEvent.Instance.RaiseQueryGroupInfoV2(GroupNotInstalled(ePlatform.ePlatform_QQ));
         }
 
         public void WGUnbindQQGroupV2(GameGuild gameGuild)
         {
+            MsdkEvent.Instance.RaiseUnbindGroupV2(GroupNotInstalled(ePlatform.ePlatform_QQ));
         }
 
         public void WGRemindGuildLeaderV2(GameGuild gameGuild)
         {
+            MsdkEvent.Instance.RaiseRemindGuildLeaderV2(GroupNotInstalled(ePlatform.ePlatform_QQ));
         }
 
         public void WGCreateWXGroup(string unionid, string chatRoomName, string chatRoomNickName)
         {
+            MsdkEvent.Instance.RaiseCreateWXGroup(GroupNotInstalled(ePlatform.ePlatform_Weixin));
         }
 
         public void WGJoinWXGroup(string unionid, string chatRoomNickName)
         {
+            MsdkEvent.Instance.RaiseJoinWXGroup(GroupNotInstalled(ePlatform.ePlatform_Weixin));
         }
 
         public void WGQueryWXGroupInfo(string unionid, string openIdList)
         {
+            MsdkEvent.Instance.RaiseQueryGroup(GroupNotInstalled(ePlatform.ePlatform_Weixin));
         }
 
         public void WGUnbindWeiXinGroup(string unionid)
         {
+            MsdkEvent.Instance.RaiseUnbindGroup(GroupNotInstalled(ePlatform.ePlatform_Weixin));
         }
 
         public void WGOpenUrl(string url)
