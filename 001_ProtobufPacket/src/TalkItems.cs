@@ -38,7 +38,7 @@ public class TalkItems
             talkItems.Remove(guid);
         }
     }
-    public bool Add(ChatHistory info, bool selected, bool refresh, bool fromServer, bool updateIndex)
+    public bool Add(ChatHistory info, bool selected = false, bool refresh = true, bool fromServer = false, bool updateIndex = true)
     {
         if (info == null ||  SocialController.Instance() == null)
         {
