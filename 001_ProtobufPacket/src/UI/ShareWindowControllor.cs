@@ -45,6 +45,8 @@ public class ShareWindowControllor : MonoBehaviour
     public delegate void OnShowSuccess();
     public delegate void OnCloseSuccess();
     public delegate void OnShareSuccess();
+    public delegate void OnShareFillparams(string note, ref string newNote);
+    public delegate void OnShareFillLinkObjs(ref ProtobufPacket._LinkObjs objs);
 
     private static ShareWindowControllor m_Instance = null;
     /// <summary>
@@ -79,6 +81,13 @@ public class ShareWindowControllor : MonoBehaviour
     private OnCloseSuccess m_delOnClose;
     private OnShareSuccess m_delOnShareSuccess;
     private OnShareSuccess m_delOnNotifySuccess;
+    private OnShareFillparams m_delOnShareFillparams;
+    private OnShareFillLinkObjs m_delOnShareFillLinkObjs;
+
+    /// <summary>
+    /// Set while the picture of a share to the world chat is uploading; the upload's end sends it.
+    /// </summary>
+    public bool IsWaitingForPicSend = false;
 
     public static ShareWindowControllor Instance
     {
@@ -209,6 +218,75 @@ public class ShareWindowControllor : MonoBehaviour
         {
             m_delOnNotifySuccess();
         }
+    }
+
+    public void SetOnShareFillparams(OnShareFillparams del)
+    {
+        m_delOnShareFillparams = del;
+    }
+
+    public void SetOnShareFillLinkObjs(OnShareFillLinkObjs del)
+    {
+        m_delOnShareFillLinkObjs = del;
+    }
+
+    /// <summary>
+    /// Shares the picture at picPath to the world chat: it is uploaded first, and sent when the
+    /// upload ends.
+    /// </summary>
+    public void ShareToWorldChat(string picPath)
+    {
+        if (string.IsNullOrEmpty(picPath) || UploadImageManager._instance == null)
+        {
+            return;
+        }
+        IsWaitingForPicSend = true;
+        UploadImageManager._instance.UploadForSign(picPath, Games.GlobeDefine.UPLOAD_TYPE.CHATPHOTO, true);
+    }
+
+    /// <summary>
+    /// Sends the uploaded picture to the world chat, with the text and links that the window which
+    /// opened the share fills in.
+    /// </summary>
+    public void OnUploadPicComplete(string picName)
+    {
+        IsWaitingForPicSend = false;
+        ulong customPicId = 0;
+        ulong.TryParse(picName, out customPicId);
+        if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.PlayerHeadFrame == null)
+        {
+            return;
+        }
+        if (ChatUtils.CannotWorldChat(true))
+        {
+            return;
+        }
+        string note = string.Empty;
+        if (m_delOnShareFillparams != null)
+        {
+            m_delOnShareFillparams(string.Empty, ref note);
+        }
+        ProtobufPacket._LinkObjs linkObjs = null;
+        if (m_delOnShareFillLinkObjs != null)
+        {
+            m_delOnShareFillLinkObjs(ref linkObjs);
+        }
+        ChatHistory world = GameManager.PlayerDataPool.Histories.WorldChannel;
+        CG_CHAT_PAK pak = new CG_CHAT_PAK();
+        pak.data.chat = new ProtobufPacket._Chat();
+        pak.data.chat.CustomPic = customPicId;
+        pak.data.chat.Content = note;
+        if (linkObjs != null)
+        {
+            pak.data.chat.linkObjs = linkObjs;
+        }
+        if (world != null)
+        {
+            pak.data.chat.Channel = world.m_TargetGuid;
+        }
+        pak.data.chat.HeadFrame = GameManager.PlayerDataPool.PlayerHeadFrame.EquipHeadFrame;
+        pak.data.chat.msdkPlatData = GameManager.PlayerDataPool.GetMsdkPlatData();
+        pak.SendPacket();
     }
 
     public void OnClickClose()
