@@ -257,7 +257,7 @@ public class ShareWindowControllor : MonoBehaviour
         {
             return;
         }
-        if (ChatUtils.CannotWorldChat(true))
+        if (ChatUtils.CannotWorldChat(true, true))
         {
             return;
         }
