@@ -8,7 +8,6 @@ using Games.UI;
 using Msdk;
 using System.IO;
 
-using global::Common;
 using LitJson;
 
 public partial class PlatformHelper

@@ -8,9 +8,7 @@ using Games.GlobeDefine;
 
 /*Logic State*/
 /*Logic Object*/
-using Object = Games.LogicObj.Object;
-using Obj_Player = Games.LogicObj.Obj_Player;
-using Obj_Char = Games.LogicObj.Obj_Char;
+using Object = Games.LogicObj.Obj;
 using Games;
 
 /// <summary>

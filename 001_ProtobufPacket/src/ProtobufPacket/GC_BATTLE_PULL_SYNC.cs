@@ -8,7 +8,7 @@ namespace ProtobufPacket
   public class GC_BATTLE_PULL_SYNC
   {
     private bool m_isHave_sync;
-    private global::SyncBattleState m_sync;
+    private global::ProtobufPacket.SyncBattleState m_sync;
     
     /// <summary>
     /// True only after the sync setter has run; assigning null still sets it, so has_sync can be
@@ -22,7 +22,7 @@ namespace ProtobufPacket
       }
     }
     
-    public global::SyncBattleState sync
+    public global::ProtobufPacket.SyncBattleState sync
     {
       get
       {
@@ -97,9 +97,9 @@ namespace ProtobufPacket
           case 10:
           {
             if (instance.sync == null)
-              instance.sync = global::SyncBattleState.DeserializeLengthDelimited(stream);
+              instance.sync = global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream);
             else
-              global::SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
+              global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
             continue;
           }
           default:
@@ -152,9 +152,9 @@ namespace ProtobufPacket
             case 10:
             {
               if (instance.sync == null)
-                instance.sync = global::SyncBattleState.DeserializeLengthDelimited(stream);
+                instance.sync = global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream);
               else
-                global::SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
+                global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
               continue;
             }
             default:
@@ -198,9 +198,9 @@ namespace ProtobufPacket
             case 10:
             {
               if (instance.sync == null)
-                instance.sync = global::SyncBattleState.DeserializeLengthDelimited(stream);
+                instance.sync = global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream);
               else
-                global::SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
+                global::ProtobufPacket.SyncBattleState.DeserializeLengthDelimited(stream, instance.sync);
               continue;
             }
             default:
@@ -229,7 +229,7 @@ namespace ProtobufPacket
         stream.WriteByte(10);
         using (var memStream = new global::System.IO.MemoryStream())
         {
-          global::SyncBattleState.Serialize(memStream, instance.sync);
+          global::ProtobufPacket.SyncBattleState.Serialize(memStream, instance.sync);
           uint num = (uint) memStream.Length;
           global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, num);
           // GetBuffer returns the internal array, which can be longer than the data; only the
