@@ -3,6 +3,7 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;
+using Water;
 
 public class Display
 {
