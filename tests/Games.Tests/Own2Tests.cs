@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using Games.GlobeDefine;
+using ProtobufPacket;
+using Xunit;
+
+public class Own2Tests
+{
+    static _QUARTZ MakeQuartz(ulong guid)
+    {
+        return new _QUARTZ { Guid = guid, QuartzId = 1 };
+    }
+
+    [Fact]
+    public void QuartzBagFollowsSyncAddEquipAndSell()
+    {
+        var bag = new QuartzBag();
+        bag.HandlePacket(new GC_QUARTZ_SYNC { QuartzList = new List<_QUARTZ> { MakeQuartz(1), MakeQuartz(2) } });
+        var add = new GC_QUARTZ_ADD();
+        add.NewQuartz.Add(MakeQuartz(3));
+        bag.HandlePacket(add);
+        Assert.NotNull(bag.GetQuartz(3));
+
+        // the equipped quartz leaves the bag, the one it replaced comes back
+        bag.HandlePacket(new GC_QUARTZ_EQUIP { Quartz = MakeQuartz(2), OldQuartz = MakeQuartz(9), CardGuid = 100, SlotIndex = 0 });
+        Assert.Null(bag.GetQuartz(2));
+        Assert.NotNull(bag.GetQuartz(9));
+
+        var sell = new GC_QUARTZ_SELL();
+        sell.QuartzGuid.Add(1);
+        bag.HandlePacket(sell);
+        Assert.Null(bag.GetQuartz(1));
+
+        int size = GlobeVar._GameConfig.m_nQuartzBagSize;
+        try
+        {
+            GlobeVar._GameConfig.m_nQuartzBagSize = 3;          // 3 and 9 are left
+            Assert.False(bag.IsFull(1));
+            Assert.True(bag.IsFull(2));
+        }
+        finally
+        {
+            GlobeVar._GameConfig.m_nQuartzBagSize = size;
+        }
+
+        // a second sync replaces the whole bag
+        bag.HandlePacket(new GC_QUARTZ_SYNC { QuartzList = new List<_QUARTZ> { MakeQuartz(5) } });
+        Assert.Null(bag.GetQuartz(3));
+        Assert.NotNull(bag.GetQuartz(5));
+    }
+
+    [Fact]
+    public void FriendListKeepsOnlineFirstAndOnlyUpdatesKnownFriends()
+    {
+        var friends = new RelationList(RelationListType.TYPE_FRIENDS);
+        var full = new GC_SYC_FULL_FRIEND_LIST();
+        full.infos.Add(new _DBRelation { guid = 10, time = 2 });
+        full.infos.Add(new _DBRelation { guid = 11, time = 1 });
+        full.State.Add(false);
+        full.State.Add(true);
+        friends.RebuildRelationList(full, false);
+        Assert.Equal(11UL, friends.SortedList[0].Guid);
+        Assert.Equal(1, friends.GetOnLinePlayerCount());
+
+        var state = new GC_SYC_FRIEND_STATE();
+        state.guid.Add(10);
+        state.guid.Add(12);                                      // not a friend: ignored
+        state.State.Add(true);
+        state.State.Add(true);
+        friends.UpdateRelationState(state);
+        Assert.Equal(2, friends.GetOnLinePlayerCount());
+        Assert.False(friends.IsExist(12));
+        Assert.Equal(10UL, friends.SortedList[0].Guid);          // both online: the newest first
+
+        Assert.True(friends.UpdateRelationState(11, false));
+        Assert.False(friends.UpdateRelationState(11, false));    // no change
+        Assert.Single(friends.RelationListFilter_Online());
+
+        var stranger = new Relation { Guid = 13 };
+        friends.UpdateRelationUserInfo(stranger);
+        Assert.Null(friends.GetTargetFriendInfo(13));
+
+        friends.DelRelation(10);
+        Assert.Equal(1, friends.GetRelationNum());
+        Assert.Single(friends.SortedList);
+    }
+}
