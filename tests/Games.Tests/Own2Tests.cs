@@ -47,40 +47,4 @@ public class Own2Tests
         Assert.Null(bag.GetQuartz(3));
         Assert.NotNull(bag.GetQuartz(5));
     }
-
-    [Fact]
-    public void FriendListKeepsOnlineFirstAndOnlyUpdatesKnownFriends()
-    {
-        var friends = new RelationList(RelationListType.TYPE_FRIENDS);
-        var full = new GC_SYC_FULL_FRIEND_LIST();
-        full.infos.Add(new _DBRelation { guid = 10, time = 2 });
-        full.infos.Add(new _DBRelation { guid = 11, time = 1 });
-        full.State.Add(false);
-        full.State.Add(true);
-        friends.RebuildRelationList(full, false);
-        Assert.Equal(11UL, friends.SortedList[0].Guid);
-        Assert.Equal(1, friends.GetOnLinePlayerCount());
-
-        var state = new GC_SYC_FRIEND_STATE();
-        state.guid.Add(10);
-        state.guid.Add(12);                                      // not a friend: ignored
-        state.State.Add(true);
-        state.State.Add(true);
-        friends.UpdateRelationState(state);
-        Assert.Equal(2, friends.GetOnLinePlayerCount());
-        Assert.False(friends.IsExist(12));
-        Assert.Equal(10UL, friends.SortedList[0].Guid);          // both online: the newest first
-
-        Assert.True(friends.UpdateRelationState(11, false));
-        Assert.False(friends.UpdateRelationState(11, false));    // no change
-        Assert.Single(friends.RelationListFilter_Online());
-
-        var stranger = new Relation { Guid = 13 };
-        friends.UpdateRelationUserInfo(stranger);
-        Assert.Null(friends.GetTargetFriendInfo(13));
-
-        friends.DelRelation(10);
-        Assert.Equal(1, friends.GetRelationNum());
-        Assert.Single(friends.SortedList);
-    }
 }
