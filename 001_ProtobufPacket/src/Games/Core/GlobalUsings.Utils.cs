@@ -1,0 +1,2 @@
+// one of the project-wide aliases of GlobalUsings.cs, in a file of its own
+global using Utils = Games.Utils;
