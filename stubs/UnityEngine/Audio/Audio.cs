@@ -11,4 +11,9 @@ namespace UnityEngine
     {
         public static float volume { get; set; } = 1f;
     }
+
+    // a sound asset: kept, never played
+    public class AudioClip : Object
+    {
+    }
 }
