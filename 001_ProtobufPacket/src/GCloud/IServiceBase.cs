@@ -1,3 +1,4 @@
+// Stand-in for the GCloud SDK's IServiceBase: empty, as its callers only name it.
 namespace GCloud
 {
     /// <summary>

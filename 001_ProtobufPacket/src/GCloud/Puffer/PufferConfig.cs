@@ -1,3 +1,4 @@
+// Stand-in for the GCloud SDK's PufferConfig: empty, as its callers only name it.
 namespace GCloud.Puffer
 {
     /// <summary>
