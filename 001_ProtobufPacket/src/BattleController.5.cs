@@ -128,7 +128,7 @@ public partial class BattleController : MonoBehaviour
                 // Every summon slot is scanned, and a single empty slot is enough for the summon.
                 for (int i = 0; i < (int)BattlePos.BattleSummonPosType.Count; i++)
                 {
-                    GameObject pGo = GetObjByBattlePos(OurSummonArea, i);
+                    Obj_Char pGo = GetObjByBattlePos(OurSummonArea, i);
                     if (pGo == null)
                     {// 发现空位置
                         bFind = true;
@@ -151,7 +151,7 @@ public partial class BattleController : MonoBehaviour
 
                 for (int i = 0; i < (int)BattlePos.BattlePosType.Count; i++)
                 {
-                    GameObject pGo = GetObjByBattlePos(nAreaType, i);
+                    Obj_Char pGo = GetObjByBattlePos(nAreaType, i);
                     if (pGo == null)
                     {// 发现空位置
                         bFind = true;

@@ -174,7 +174,7 @@ public class BattlePos : MonoBehaviour
         return GetBattleArea(type.ToString());
     }
 
-    public Transform GetPos(BattleAreaType type, int index)
+    public Transform GetPos(BattleAreaType type, int index = 0)
     {
         return GetPos(type.ToString(), index);
     }

@@ -219,7 +219,7 @@ public class HeroData
     /// <param name="nHeroId"></param>
     /// <param name="nTraitType"></param>
     /// <returns></returns>
-    public bool CanTraitSkillLevelUp(int nHeroId, int nTraitType, bool bTips)
+    public bool CanTraitSkillLevelUp(int nHeroId, int nTraitType, bool bTips = false)
     {
         Hero hero = GetHero(nHeroId);
         if (hero == null || !hero.Unlocked)

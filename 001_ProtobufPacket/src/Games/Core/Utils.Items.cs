@@ -17,9 +17,9 @@ namespace Games
         }
 
         // the head icon sprite of an icon id
-        public static string GetIconStrByID(int iconId)
+        public static string GetIconStrByID(ulong iconId)
         {
-            Tab_UserIcon icon = TableManager.GetUserIconByID(iconId, 0);
+            Tab_UserIcon icon = TableManager.GetUserIconByID((int)iconId, 0);
             return null == icon ? string.Empty : icon.Icon;
         }
 

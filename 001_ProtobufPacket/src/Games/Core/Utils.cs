@@ -40,6 +40,11 @@ namespace Games
             return new DateTime(1970, 1, 1).AddSeconds(ansiTime + GameManager.TimeZoonOffest);
         }
 
+        public static DateTime GetServerAnsiDateTime(ulong ansiTime)
+        {
+            return GetServerAnsiDateTime((long)ansiTime);
+        }
+
         // a time in seconds since 1970 as this machine's wall clock shows it
         public static DateTime GetAnsiDateTime(long ansiTime)
         {

@@ -94,7 +94,7 @@ namespace Games.LogicObj
         protected float m_RotateTime = 0f;
         protected float m_RotateElapsed = 0f;
         protected bool m_bRotating = false;
-        protected Dictionary<ObjVisibleLayer, bool> m_HideLayers = new Dictionary<ObjVisibleLayer, bool>();
+        protected Dictionary<int, bool> m_HideLayers = new Dictionary<int, bool>();
         protected List<GameObject> m_SceneEffects = new List<GameObject>();
         protected string m_BubbleText = string.Empty;
         protected float m_BubbleTime = 0f;
@@ -104,9 +104,9 @@ namespace Games.LogicObj
         public bool IsLoadingAvatar { get { return m_bLoadingAvatar; } }
         public bool IsHeadLooking { get { return m_bHeadLooking; } }
         public bool IsCameraVisible { get { return IsVisible(); } }
-        public BattleRoleData BattleRoleData { get { return m_BattleRoleData; } }
+        public BattleRoleData BattleRoleData { get { return m_BattleRoleData; } set { m_BattleRoleData = value; } }
         public BattleHeadInfoLogic BattleHeadInfoLogic { get { return m_BattleHeadInfoLogic; } }
-        public SkillLogic CurSkill { get { return m_CurSkill; } }
+        public SkillLogic CurSkill { get { return m_CurSkill; } set { m_CurSkill = value; } }
         public MinionLogic ObjMinionLogic { get { return m_MinionLogic; } }
         public AnimationLogic AnimLogic { get { return m_AnimLogic; } }
         public AvatarHeadMove HeadMove { get { return m_HeadMove; } }
@@ -541,7 +541,7 @@ namespace Games.LogicObj
             ObjTransform.rotation = Quaternion.LookRotation(dir);
         }
 
-        public void FaceToWithTween(Vector3 targetPos, float time)
+        public void FaceToWithTween(Vector3 targetPos, float time = 0.2f)
         {
             Vector3 dir = targetPos - Position;
             dir.y = 0f;
@@ -640,15 +640,16 @@ namespace Games.LogicObj
         }
 
         /// <summary>
-        /// An effect placed in the scene at the character (or at a point), not bound to it.
+        /// An effect placed in the scene at the character (or at one of its model points), not bound to it.
         /// </summary>
-        public GameObject PlayEffectAtScene(int effectId, int layer = -1, Vector3? pos = null)
+        public GameObject PlayEffectAtScene(int effectId, int layer = -1, string pointName = "")
         {
             if (effectId < 0 || GameManager.CurScene == null)
             {
                 return null;
             }
-            GameObject effect = GameManager.CurScene.PlayEffect(effectId, pos.HasValue ? pos.Value : Position, true);
+            Transform point = string.IsNullOrEmpty(pointName) ? null : FindCharModelPoint(pointName);
+            GameObject effect = GameManager.CurScene.PlayEffect(effectId, point != null ? point.position : Position, true);
             if (effect != null)
             {
                 m_SceneEffects.Add(effect);
@@ -661,7 +662,15 @@ namespace Games.LogicObj
         /// <summary>
         /// Hides or shows the character for one reason; it shows only when no reason hides it.
         /// </summary>
-        public void SetVisible(ObjVisibleLayer layer, bool bVisible, ObjVisible part = ObjVisible.Avatar)
+        public void SetVisible(ObjVisibleLayer layer, bool bVisible, params ObjVisible[] parts)
+        {
+            SetVisible((int)layer, bVisible, parts);
+        }
+
+        /// <summary>
+        /// The reason may also be a key of the caller's own (e.g. an effect's instance id).
+        /// </summary>
+        public void SetVisible(int layer, bool bVisible, params ObjVisible[] parts)
         {
             if (bVisible)
             {

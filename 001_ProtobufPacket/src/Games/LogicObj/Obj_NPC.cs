@@ -117,6 +117,14 @@ namespace Games.LogicObj
             ShowDialog(DialogID);
         }
 
+        /// <summary>
+        /// The NPC's own dialog.
+        /// </summary>
+        public void ShowDialog()
+        {
+            ShowDialog(DialogID);
+        }
+
         public void ShowDialog(int dialogId)
         {
             Tab_NpcDialog tabDialog = TableManager.GetNpcDialogByID(dialogId, 0);

@@ -18,11 +18,11 @@ namespace ProtobufPacket {
 		}
 
 		private bool m_isHave_appid;
-		private string m_appid;
+		private int m_appid;
 		public bool has_appid {
 			get { return m_isHave_appid; }
 		}
-		public string appid {
+		public int appid {
 			get { return m_appid; }
 			set {
 				m_appid = value;
@@ -112,9 +112,9 @@ namespace ProtobufPacket {
 					instance.bucketname = ProtocolParser.ReadString(stream);
 					continue;
 				case 2:
-					if (key.WireType != Wire.LengthDelimited)
+					if (key.WireType != Wire.Varint)
 						break;
-					instance.appid = ProtocolParser.ReadString(stream);
+					instance.appid = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				case 3:
 					if (key.WireType != Wire.LengthDelimited)
@@ -164,9 +164,9 @@ namespace ProtobufPacket {
 					instance.bucketname = ProtocolParser.ReadString(stream);
 					continue;
 				case 2:
-					if (key.WireType != Wire.LengthDelimited)
+					if (key.WireType != Wire.Varint)
 						break;
-					instance.appid = ProtocolParser.ReadString(stream);
+					instance.appid = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				case 3:
 					if (key.WireType != Wire.LengthDelimited)
@@ -207,10 +207,10 @@ namespace ProtobufPacket {
 				stream.WriteByte(10);
 				ProtocolParser.WriteBytes(stream, System.Text.Encoding.UTF8.GetBytes(instance.bucketname));
 			}
-			if (instance.appid != null)
+			if (instance.has_appid)
 			{
-				stream.WriteByte(18);
-				ProtocolParser.WriteBytes(stream, System.Text.Encoding.UTF8.GetBytes(instance.appid));
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.appid);
 			}
 			if (instance.sign != null)
 			{

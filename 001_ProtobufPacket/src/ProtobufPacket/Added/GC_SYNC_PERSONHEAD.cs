@@ -5,11 +5,11 @@ namespace ProtobufPacket {
 	[global::System.Serializable]
 	public class GC_SYNC_PERSONHEAD {
 		private bool m_isHave_personHead;
-		private int m_personHead;
+		private ulong m_personHead;
 		public bool has_personHead {
 			get { return m_isHave_personHead; }
 		}
-		public int personHead {
+		public ulong personHead {
 			get { return m_personHead; }
 			set {
 				m_personHead = value;
@@ -44,7 +44,7 @@ namespace ProtobufPacket {
 				case 1:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.personHead = (int)ProtocolParser.ReadUInt64(stream);
+					instance.personHead = ProtocolParser.ReadUInt64(stream);
 					continue;
 				default:
 					break;
@@ -71,7 +71,7 @@ namespace ProtobufPacket {
 				case 1:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.personHead = (int)ProtocolParser.ReadUInt64(stream);
+					instance.personHead = ProtocolParser.ReadUInt64(stream);
 					continue;
 				default:
 					break;
@@ -90,7 +90,7 @@ namespace ProtobufPacket {
 			if (instance.has_personHead)
 			{
 				stream.WriteByte(8);
-				ProtocolParser.WriteUInt64(stream, (ulong)instance.personHead);
+				ProtocolParser.WriteUInt64(stream, instance.personHead);
 			}
 		}
 
