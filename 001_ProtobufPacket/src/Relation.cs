@@ -35,6 +35,14 @@ public class Relation
     public ulong Icon { get { return m_Icon; } set { m_Icon = value; } }
     public int Level { get { return m_nLevel; } set { m_nLevel = value; } }
 
+    /// <summary>
+    /// The relation names a player (its guid was filled in).
+    /// </summary>
+    public bool IsValid()
+    {
+        return m_Guid != Games.GlobeDefine.GlobeVar.INVALID_GUID;
+    }
+
     public string IconStr
     {
         get { return Games.Utils.GetIconStrByID(m_Icon); }

@@ -12,6 +12,12 @@ namespace ProtobufPacket
 [Serializable]
 public class GC_DROP_LIST {
     
+    // dropchannel values that the client tells apart by name (the numbers of Games.GlobeDefine.DROP_CHANNEL)
+    public enum LIST_CHANNEL_TYPE
+    {
+        LIST_CHANNEL_ACTIVITY_STORYLINE = 40,
+    }
+
     public GC_DROP_LIST() {
     }
   public static GC_DROP_LIST Deserialize(Stream stream) {

@@ -19,6 +19,7 @@ namespace ProtobufPacket
 		public enum   REPLY_RET
 		{
 			NONE = 0,
+			Succ = NONE,
 			InCDTime = 1,
 			InGuild = 2,
 			GuildInvalid = 3,

@@ -1317,14 +1317,14 @@ namespace Games.GlobeDefine
     }
 
     /// <summary>
-    /// PARTS_NUM is the count of parts 0..2 and is not itself a part.
+    /// MAX is the count of parts 0..2 and is not itself a part.
     /// </summary>
     public enum E_AvatarPart
     {
         MAIN = 0,
         PARTS_1 = 1,
         PARTS_2 = 2,
-        PARTS_NUM = 3,
+        MAX = 3,
     }
 
     /// <summary>

@@ -890,7 +890,7 @@ namespace Games.LogicObj
         /// </summary>
         public bool IsParts()
         {
-            return AvatarParts != null && AvatarParts.Type != E_AvatarPart.PARTS_MAIN;
+            return AvatarParts != null && AvatarParts.Type != E_AvatarPart.MAIN;
         }
 
         public void HeroOnBattleStart() { PlayDefaultAnim(); }

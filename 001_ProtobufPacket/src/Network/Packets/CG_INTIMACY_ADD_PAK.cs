@@ -7,6 +7,17 @@ public class CG_INTIMACY_ADD_PAK: ProtoPacket
 	{
 		get { return m_packet; }
 	}
+	// AddType: what the intimacy is paid with (0: items given from the bag)
+	public enum ePayType
+	{
+		FREEPROPSUPPLY = 0,
+	}
+	// GivingWay: where the gift was given from (0: the card bag, 1: anywhere else)
+	public enum eGiftBagType
+	{
+		CARDBAG = 0,
+		HEROSKIN = 1,
+	}
 	public override short GetMessageID()
 	{
 		return 328;

@@ -4,6 +4,12 @@ namespace ProtobufPacket {
 
 	[global::System.Serializable]
 	public class CG_GUILD_CONTRIBUTE_AWARD_YESTERDAY {
+		private List<int> m_AwardIdList = new List<int>();
+		public List<int> AwardIdList {
+			get { return m_AwardIdList; }
+			set { m_AwardIdList = value; }
+		}
+
 		public static CG_GUILD_CONTRIBUTE_AWARD_YESTERDAY Deserialize(System.IO.Stream stream)
 		{
 			var instance = new CG_GUILD_CONTRIBUTE_AWARD_YESTERDAY();
@@ -28,6 +34,11 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AwardIdList.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
 				default:
 					break;
 				}
@@ -50,6 +61,11 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.AwardIdList.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
 				default:
 					break;
 				}
@@ -64,6 +80,11 @@ namespace ProtobufPacket {
 
 		public static void Serialize(System.IO.Stream stream, CG_GUILD_CONTRIBUTE_AWARD_YESTERDAY instance)
 		{
+			foreach (var item in instance.AwardIdList)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
+			}
 		}
 
 		public static byte[] SerializeToBytes(CG_GUILD_CONTRIBUTE_AWARD_YESTERDAY instance)

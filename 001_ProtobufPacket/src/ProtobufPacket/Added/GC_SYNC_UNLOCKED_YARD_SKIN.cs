@@ -4,6 +4,18 @@ namespace ProtobufPacket {
 
 	[global::System.Serializable]
 	public class GC_SYNC_UNLOCKED_YARD_SKIN {
+		private List<int> m_SkinIds = new List<int>();
+		public List<int> SkinIds {
+			get { return m_SkinIds; }
+			set { m_SkinIds = value; }
+		}
+
+		private List<int> m_DecoIds = new List<int>();
+		public List<int> DecoIds {
+			get { return m_DecoIds; }
+			set { m_DecoIds = value; }
+		}
+
 		public static GC_SYNC_UNLOCKED_YARD_SKIN Deserialize(System.IO.Stream stream)
 		{
 			var instance = new GC_SYNC_UNLOCKED_YARD_SKIN();
@@ -28,6 +40,16 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.SkinIds.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoIds.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
 				default:
 					break;
 				}
@@ -50,6 +72,16 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.SkinIds.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoIds.Add((int)ProtocolParser.ReadUInt64(stream));
+					continue;
 				default:
 					break;
 				}
@@ -64,6 +96,16 @@ namespace ProtobufPacket {
 
 		public static void Serialize(System.IO.Stream stream, GC_SYNC_UNLOCKED_YARD_SKIN instance)
 		{
+			foreach (var item in instance.SkinIds)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
+			}
+			foreach (var item in instance.DecoIds)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_UNLOCKED_YARD_SKIN instance)

@@ -4,6 +4,19 @@ namespace ProtobufPacket {
 
 	[global::System.Serializable]
 	public class GC_SYNC_YARD_FEEDRABBIT {
+		private bool m_isHave_yardFeedRabbit;
+		private _YardFeedRabbit m_yardFeedRabbit;
+		public bool has_yardFeedRabbit {
+			get { return m_isHave_yardFeedRabbit; }
+		}
+		public _YardFeedRabbit yardFeedRabbit {
+			get { return m_yardFeedRabbit; }
+			set {
+				m_yardFeedRabbit = value;
+				m_isHave_yardFeedRabbit = true;
+			}
+		}
+
 		public static GC_SYNC_YARD_FEEDRABBIT Deserialize(System.IO.Stream stream)
 		{
 			var instance = new GC_SYNC_YARD_FEEDRABBIT();
@@ -28,6 +41,14 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.LengthDelimited)
+						break;
+					if (instance.yardFeedRabbit == null)
+						instance.yardFeedRabbit = _YardFeedRabbit.DeserializeLengthDelimited(stream);
+					else
+						_YardFeedRabbit.DeserializeLengthDelimited(stream, instance.yardFeedRabbit);
+					continue;
 				default:
 					break;
 				}
@@ -50,6 +71,14 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.LengthDelimited)
+						break;
+					if (instance.yardFeedRabbit == null)
+						instance.yardFeedRabbit = _YardFeedRabbit.DeserializeLengthDelimited(stream);
+					else
+						_YardFeedRabbit.DeserializeLengthDelimited(stream, instance.yardFeedRabbit);
+					continue;
 				default:
 					break;
 				}
@@ -64,6 +93,16 @@ namespace ProtobufPacket {
 
 		public static void Serialize(System.IO.Stream stream, GC_SYNC_YARD_FEEDRABBIT instance)
 		{
+			if (instance.yardFeedRabbit != null)
+			{
+				stream.WriteByte(10);
+				using (var ms = new System.IO.MemoryStream())
+				{
+					_YardFeedRabbit.Serialize(ms, instance.yardFeedRabbit);
+					ProtocolParser.WriteUInt32(stream, (uint)ms.Length);
+					stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_YARD_FEEDRABBIT instance)

@@ -4,6 +4,32 @@ namespace ProtobufPacket {
 
 	[global::System.Serializable]
 	public class GC_YARD_UNLOCK_DECO {
+		private bool m_isHave_Suc;
+		private bool m_Suc;
+		public bool has_Suc {
+			get { return m_isHave_Suc; }
+		}
+		public bool Suc {
+			get { return m_Suc; }
+			set {
+				m_Suc = value;
+				m_isHave_Suc = true;
+			}
+		}
+
+		private bool m_isHave_DecoId;
+		private int m_DecoId;
+		public bool has_DecoId {
+			get { return m_isHave_DecoId; }
+		}
+		public int DecoId {
+			get { return m_DecoId; }
+			set {
+				m_DecoId = value;
+				m_isHave_DecoId = true;
+			}
+		}
+
 		public static GC_YARD_UNLOCK_DECO Deserialize(System.IO.Stream stream)
 		{
 			var instance = new GC_YARD_UNLOCK_DECO();
@@ -28,6 +54,16 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.Suc = ProtocolParser.ReadBool(stream);
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
 				default:
 					break;
 				}
@@ -50,6 +86,16 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.Suc = ProtocolParser.ReadBool(stream);
+					continue;
+				case 2:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
 				default:
 					break;
 				}
@@ -64,6 +110,16 @@ namespace ProtobufPacket {
 
 		public static void Serialize(System.IO.Stream stream, GC_YARD_UNLOCK_DECO instance)
 		{
+			if (instance.has_Suc)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteBool(stream, instance.Suc);
+			}
+			if (instance.has_DecoId)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.DecoId);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_YARD_UNLOCK_DECO instance)
