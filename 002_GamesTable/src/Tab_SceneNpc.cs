@@ -35,6 +35,11 @@ namespace Games.Table
             ID_RANDOMBUBBLE = 17,
             ID_RANDOMBUBBLEINTERVAL = 18,
             ID_REPLACEID = 19,
+            ID_DATAID = 20,
+            ID_DIALOGID = 21,
+            ID_NIGHTDATAID = 22,
+            ID_NIGHTDIALOGID = 23,
+            ID_CREATERULE = 24,
             MAX_RECORD,
         }
 
@@ -43,6 +48,30 @@ namespace Games.Table
         {
             get {
                 return m_CanBeSelect;
+            }
+        }
+
+        private int m_CreateRule;
+        public int CreateRule
+        {
+            get {
+                return m_CreateRule;
+            }
+        }
+
+        private int m_DataID;
+        public int DataID
+        {
+            get {
+                return m_DataID;
+            }
+        }
+
+        private int m_DialogID;
+        public int DialogID
+        {
+            get {
+                return m_DialogID;
             }
         }
 
@@ -123,6 +152,22 @@ namespace Games.Table
         {
             get {
                 return m_MiscID;
+            }
+        }
+
+        private int m_NightDataID;
+        public int NightDataID
+        {
+            get {
+                return m_NightDataID;
+            }
+        }
+
+        private int m_NightDialogID;
+        public int NightDialogID
+        {
+            get {
+                return m_NightDialogID;
             }
         }
 
@@ -233,6 +278,11 @@ namespace Games.Table
             _item.m_RandomBubbleInterval = TableManager.ConvertToSingle(valuesList[(int)Tab_SceneNpc._ID.ID_RANDOMBUBBLEINTERVAL]);
             _item.m_ReplaceId = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_REPLACEID]);
             _item.m_SceneID = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_SCENEID]);
+            _item.m_DataID = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_DATAID]);
+            _item.m_DialogID = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_DIALOGID]);
+            _item.m_NightDataID = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_NIGHTDATAID]);
+            _item.m_NightDialogID = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_NIGHTDIALOGID]);
+            _item.m_CreateRule = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpc._ID.ID_CREATERULE]);
 
             return _item;
         }

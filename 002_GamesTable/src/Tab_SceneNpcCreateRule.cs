@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace Games.Table
 {
     /// <summary>
-    /// A rule for creating scene NPCs, keyed by its id; no column besides the id is read.
+    /// A rule for creating scene NPCs, keyed by its id: the function that must be open and the story
+    /// line that must be finished (-1: none).
     /// </summary>
     [System.Serializable]
     public class Tab_SceneNpcCreateRule
@@ -16,7 +17,25 @@ namespace Games.Table
         {
             INVLAID_INDEX = -1,
             ID_ID = 0,
+            ID_REQFUNCTION = 1,
+            ID_REQSTORYLINE = 2,
             MAX_RECORD,
+        }
+
+        private int m_ReqFunction;
+        public int ReqFunction
+        {
+            get {
+                return m_ReqFunction;
+            }
+        }
+
+        private int m_ReqStoryLine;
+        public int ReqStoryLine
+        {
+            get {
+                return m_ReqStoryLine;
+            }
         }
 
 
@@ -43,6 +62,8 @@ namespace Games.Table
             }
             
             Tab_SceneNpcCreateRule _item = new Tab_SceneNpcCreateRule();
+            _item.m_ReqFunction = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpcCreateRule._ID.ID_REQFUNCTION]);
+            _item.m_ReqStoryLine = TableManager.ConvertToInt32(valuesList[(int)Tab_SceneNpcCreateRule._ID.ID_REQSTORYLINE]);
 
             return _item;
         }

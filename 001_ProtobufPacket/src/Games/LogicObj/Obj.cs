@@ -77,6 +77,11 @@ namespace Games.LogicObj
             return ObjType == OBJ_TYPE.OBJ_CARD;
         }
 
+        public bool IsTalisman()
+        {
+            return ObjType == OBJ_TYPE.OBJ_TALISMAN;
+        }
+
         /// <summary>
         /// True for the card the main player has called out.
         /// </summary>

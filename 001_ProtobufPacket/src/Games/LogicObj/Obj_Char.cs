@@ -444,6 +444,9 @@ namespace Games.LogicObj
             return m_bAlive && !IsHide;
         }
 
+        // how near to its target the current move stops
+        public float StopRange { get { return m_MoveStopRange; } }
+
         public void MoveTo(Vector3 targetPos, GameObject targetObj = null, float stopRange = 0f, int animId = (int)MOTION.NORMAL_RUN)
         {
             if (!IsCanMove())
@@ -656,6 +659,12 @@ namespace Games.LogicObj
             }
             return effect;
         }
+
+        // the effect that a misc logic plays, in the scene at the character (the NPC's or the main player's)
+        public GameObject PlayEffectAtSceneByNpcMisc(int effectId)
+        {
+            return PlayEffectAtScene(effectId);
+        }
         #endregion
 
         #region 显示
@@ -800,6 +809,20 @@ namespace Games.LogicObj
             m_CurSkill = skill;
             skill.Cast();
             return true;
+        }
+
+        /// <summary>
+        /// An instance of the skill prefab Skill/skillName under the character, named by the key of
+        /// the one that loads it; its root carries the SkillLogic.
+        /// </summary>
+        public SkillLogic LoadSkillLogic(int key, string skillName)
+        {
+            GameObject go = AssetManager.LoadObj("Skill/" + skillName, ObjTransform, skillName + "_" + key, false);
+            if (go == null)
+            {
+                return null;
+            }
+            return go.TryAddComponent<SkillLogic>();
         }
 
         public bool IsSkillDone()

@@ -138,6 +138,31 @@ namespace Games.LogicObj
             }
         }
 
+        /// <summary>
+        /// The event of the playing story that this NPC starts when clicked (a dialog, battle or TV
+        /// event naming its scene NPC id), or null.
+        /// </summary>
+        public StoryEvent GetStoryEvent()
+        {
+            if (GameManager.storyManager == null || GameManager.storyManager.CurStory == null)
+            {
+                return null;
+            }
+            foreach (StoryEvent storyEvent in GameManager.storyManager.CurStory.EventList)
+            {
+                StoryEvent_Dialog dialog = storyEvent as StoryEvent_Dialog;
+                StoryEvent_Battle battle = storyEvent as StoryEvent_Battle;
+                StoryEvent_TV tv = storyEvent as StoryEvent_TV;
+                if ((dialog != null && dialog.IsNPCCanActiveEvent(SceneNPCID))
+                    || (battle != null && battle.IsNPCCanEnterBattle(SceneNPCID))
+                    || (tv != null && tv.IsNPCCanEnterTV(SceneNPCID)))
+                {
+                    return storyEvent;
+                }
+            }
+            return null;
+        }
+
         public bool IsStoryEnterNpc()
         {
             return SceneNPCID != -1 && GameManager.storyManager != null && GameManager.storyManager.GetCurTutorialSceneNpcId() == SceneNPCID;
@@ -203,11 +228,6 @@ namespace Games.LogicObj
         {
             yield return new WaitForSeconds(delay);
             NPCMiscHandler.SendTriggerMisc(miscId, (uint)SceneNPCID);
-        }
-
-        public GameObject PlayEffectAtSceneByNpcMisc(int effectId)
-        {
-            return PlayEffectAtScene(effectId);
         }
         #endregion
 

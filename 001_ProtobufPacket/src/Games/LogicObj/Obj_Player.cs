@@ -230,6 +230,32 @@ namespace Games.LogicObj
             }
         }
 
+        /// <summary>
+        /// The player was hidden (or shown again) for the limit of players on screen; its called
+        /// card and talisman go with it.
+        /// </summary>
+        public void OnDisplayHide()
+        {
+            SetCallVisible(false);
+        }
+
+        public void OnDisplayShow()
+        {
+            SetCallVisible(true);
+        }
+
+        private void SetCallVisible(bool bVisible)
+        {
+            if (CallCard != null)
+            {
+                CallCard.SetVisible(ObjVisibleLayer.MaxSameScreen, bVisible);
+            }
+            if (CallTalisman != null)
+            {
+                CallTalisman.SetVisible(ObjVisibleLayer.MaxSameScreen, bVisible);
+            }
+        }
+
         public void DeleteCallCard()
         {
             if (CallCard == null)
