@@ -345,9 +345,10 @@ public partial class BattleController : MonoBehaviour
         }
 
         Obj_Char obj = null;
-        // Avatar parts whose type is not CHILD make a minion-sub object; otherwise a plain char is
-        // created. A missing table row gives null parts and therefore a plain char.
-        if (parts != null && parts.Type != LogicObj.ORDER_TYPE.CHILD)
+        // Avatar parts other than the main one make a minion-sub object (the main one takes them as
+        // its minions); otherwise a plain char is created. A missing table row gives null parts and
+        // therefore a plain char.
+        if (parts != null && parts.Type != Games.GlobeDefine.E_AvatarPart.MAIN)
         {
             obj = ObjManager.CreateMinionSub(objInitData, name);
         }

@@ -1353,7 +1353,7 @@ public class MainUI : MonoBehaviour
         // 初始等级是4且背包里有祈灵券且符灵背包里小于等于两张卡片 
         if (m_TutorialGroupOnMenuBtn == TutorialGroup.Invalid && m_TutorialStepOnMenuBtn == -1 && 
             !TutorialManager.IsTutorialComplete(TutorialGroup.DrawCard_2) && GameManager.PlayerDataPool.PlayerHeroData.Level >= 4 && 
-            GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId((int)ItemID.DrawCard_Item) > 0 && 
+            GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId((int)SpecialItemID.DrawCardMat_0) > 0 && 
             GameManager.PlayerDataPool.PlayerCardBag.CardList.Count <= 2)
         {
             m_TutorialGroupOnMenuBtn = TutorialGroup.DrawCard_2;

@@ -14,6 +14,14 @@ public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeC
         RefreshReward();
     }
     
+    // the scheme names, and the prizes of the scheme chosen last (it is kept on the shared data)
+    void RefreshReward()
+    {
+        InitSchemeText();
+        Melee rank = GameManager.PlayerDataPool.MeleeGeneric;
+        OnCheakBtnClick(rank == null ? 0 : rank.CurSelectScheme);
+    }
+
     void OnClose()
     {
         UIManager.CloseUI(UIInfo.MeleeRankPrizeRoot);

@@ -62,7 +62,7 @@ public class TeamBagItemList : MonoBehaviour {
         ItemTipsController.TipsParams param = new ItemTipsController.TipsParams();
         param.Item = item;
 
-        if (item.Type == Games.Item.ItemType.ET_CHEST)
+        if (item.Type == ProtobufPacket.DROPITEMTYPE.DROP_ITEM_DROPITEM)
         {
             param.OnlyTips = true;
             param.ShowHasNumber = true;
