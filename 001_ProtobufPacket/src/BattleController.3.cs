@@ -811,7 +811,7 @@ public partial class BattleController : MonoBehaviour
         return ret;
     }
 
-    public virtual IEnumerator ExcuteBattleEvent(BattleEvent e, bool immediate)
+    public virtual IEnumerator ExcuteBattleEvent(BattleEvent e, bool immediate = false)
     {
         if (e == null)
         {

@@ -39,7 +39,7 @@ public partial class BattleController : MonoBehaviour
         FSM = fsm;
     }
     
-    protected void SwitchState(ClientBattleState state, BattleEvent e)
+    protected void SwitchState(ClientBattleState state, BattleEvent e = null)
     {
         ClientBattleState last_state = m_State;
         // Re-entering the current state is ignored, so onLeave/onEnter never fire for a self

@@ -330,7 +330,7 @@ public class CardCosply
     /// <summary>
     /// Both the missing-skin and locked-skin cases show the same notice.
     /// </summary>
-    public bool CanCosplyChat(int nSkinId, bool bTips)
+    public bool CanCosplyChat(int nSkinId, bool bTips = true)
     {
         if (!CanCosplyChat())
         {

@@ -948,7 +948,7 @@ public class CardInfoWindow : MonoBehaviour
 				
 				if(GameManager.PlayerDataPool.PlayerCardBag.IsHaveCardSkin(m_PreviewSkinId, ulong.MaxValue))
 				{//有皮肤的话取原染色，没有的话取主题染色（没有就取默认）
-					nDyeColor = PlayerPreferenceData.GetCurrSkinDyeColor(m_PreviewSkinId);
+					nDyeColor = PlayerPreferenceData.GetCurrSkinDyeColor(m_PreviewSkinId, false);
 				}
 			}
 		ModelBGPointLogic.Instance.LoadCardModel(tblCard.InfoFakeObjId, nCharModelId, nDyeColor, m_Card.OrnamentEffectId, false, OnInfoFakeLoadOver);

@@ -244,7 +244,7 @@ public class CardLittleItem : MonoBehaviour {
     }
 
     //没有拥有的空白卡
-    public void InitEmpty(bool bOpen)
+    public void InitEmpty(bool bOpen = true)
     {
         m_Card = null;
         m_ItemType = ItemType.Invalid;

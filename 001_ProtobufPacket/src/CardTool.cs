@@ -1919,7 +1919,7 @@ public class CardTool
         return enhance.EnvLimit == 0;
     }
 
-    public static string GetName(int cardId, int awakening)
+    public static string GetName(int cardId, int awakening = 0)
     {
         Tab_Card card = TableManager.GetCardByID(cardId, 0);
 

@@ -7,7 +7,7 @@ public class ChatUtils
     public static long WorldChat = 0;
     // 公会发言时间
     public static long GuildChat = 0;
-    public static bool CannotWorldChat(bool tip, bool update)
+    public static bool CannotWorldChat(bool tip = true, bool update = true)
     {
         // Seconds remaining: config CD plus last send minus server time. For example, CD 10, last
         // send 100 and now 105 gives 5, so sending is refused.
@@ -35,7 +35,7 @@ public class ChatUtils
         }
         return true;
     }
-    public static bool CannotGuildChat(bool tip, bool update)
+    public static bool CannotGuildChat(bool tip = true, bool update = true)
     {
         long cd = GlobeVar._GameConfig.m_nGuildChatCD + GuildChat - GameManager.ServerAnsiTime;
         if (cd <= 0)

@@ -373,7 +373,7 @@ public class ConvenientNoticeItem : HyperlinkBase
     /// With bTips set, a refusal shows a notice: adventure links get their own message, everything
     /// else the generic busy text.
     /// </summary>
-    public static bool IsCanHandle(ProtobufPacket._LinkObjs linkObjs, bool bTips)
+    public static bool IsCanHandle(ProtobufPacket._LinkObjs linkObjs, bool bTips = true)
     {
         bool res = _isCanHandle(linkObjs);
         if (!res && bTips)

@@ -119,7 +119,7 @@ public class DailyCharge
         return E_AwardState.Unlock;
     }
 
-    public E_AwardState GetFinalAwardState(bool bTips)
+    public E_AwardState GetFinalAwardState(bool bTips = false)
     {
         if (ActivityRechargeId <= -1)
         {

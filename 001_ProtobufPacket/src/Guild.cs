@@ -2661,7 +2661,7 @@ public class Guild
             sDelBriefListUpdated(packet.Usage, packet.Manual);
     }
 
-    public static void SendReqBriefById(GuildBriefUsage usage, UInt64 id, UInt64 msgId, UInt64 senderGuid)
+    public static void SendReqBriefById(GuildBriefUsage usage, UInt64 id, UInt64 msgId = ulong.MaxValue, UInt64 senderGuid = ulong.MaxValue)
     {
         CG_GUILD_BRIEF_PAK packet = new CG_GUILD_BRIEF_PAK();
         packet.data.Usage = usage;
@@ -3382,7 +3382,7 @@ public class Guild
     /// Fills the given list with open weekdays (0 Sunday to 6 Saturday); a null argument gets a new
     /// list that the caller never sees.
     /// </summary>
-    public static bool IsInGuildAnswerOpenTime(List<int> openDayList)
+    public static bool IsInGuildAnswerOpenTime(List<int> openDayList = null)
     {
         if (null == openDayList)
             openDayList = new List<int>();

@@ -15,7 +15,7 @@ public class ItemBagItem : MonoBehaviour
     /// </summary>
     /// <param name="nItemId">物品配表Id</param>
     /// <param name="nCount">物品数量</param>
-    public void Init(int nItemId, int nCount)
+    public void Init(int nItemId, int nCount = 1)
     {
         // Unknown ids return before any field is set, so a reused list row keeps whatever it
         // showed before.

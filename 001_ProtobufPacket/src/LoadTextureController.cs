@@ -42,7 +42,7 @@ public class LoadTextureController : MonoBehaviour
     /// Returns true only when a download was started on uiTexture; system icons, the default
     /// platform icon and a null uiTexture all return false and leave the sprite showing.
     /// </summary>
-    public static bool LoadTexture(ulong icon, LoadTextureController.BucketType bucketType, UITexture uiTexture, UISprite sprite = null,
+    public static bool LoadTexture(ulong icon, LoadTextureController.BucketType bucketType, UITexture uiTexture = null, UISprite sprite = null,
         UIWWWTexture.OnTextureLoaded onTextureLoaded = null, LoadTextureController.LoadImageStyle loadImageStyle = LoadTextureController.LoadImageStyle.MEDIUM)
     {
         // The texture stays hidden until a URL has been assigned, so a stale picture from a

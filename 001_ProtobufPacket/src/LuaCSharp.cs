@@ -265,7 +265,7 @@ public class ScreenShoot
     }
 
     ///  显示
-    static public void Show(bool bShow)
+    static public void Show(bool bShow = false)
     {
         if (bShow == false)
         {

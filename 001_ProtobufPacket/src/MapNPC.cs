@@ -214,7 +214,7 @@ public class MapNPC : MonoBehaviour
     /// Restores a previous selection, using the resume path in the camera shot and handler UI, and
     /// makes sure the model exists.
     /// </summary>
-    public void Resume(int index)
+    public void Resume(int index = -1)
     {
         mCurHandlerIndex = index;
         Enter(true);
@@ -452,7 +452,7 @@ public class MapNPC : MonoBehaviour
         return false;
     }
     // index == -1 : 全部合并判断
-    public bool IsCanEnter(int index)
+    public bool IsCanEnter(int index = -1)
     {
         if (index == -1)
         {

@@ -115,7 +115,7 @@ public abstract class MapNpcHandler
     /// <summary>
     /// Passing true lets a subclass show a refusal tip; the base always allows entry.
     /// </summary>
-    public virtual bool IsCanEnter(bool tips)
+    public virtual bool IsCanEnter(bool tips = false)
     {
         return true;
     }

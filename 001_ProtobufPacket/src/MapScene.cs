@@ -513,7 +513,7 @@ public class MapScene : Scene
 	/// <summary>
 	/// index -1 means no particular handler; FocusSelectedNPC then calls DoEnter with no index.
 	/// </summary>
-	public void OnClickMapNPC(MapNPC npc, int index)
+	public void OnClickMapNPC(MapNPC npc, int index = -1)
 	{
 		if (mainPlayer == null)
 		{

@@ -358,7 +358,7 @@ public class MessageBoxController : MonoBehaviour {
         OpenOKClose(contentStr, titleStr, delOK, okStr,autoOK);
     }
 
-    public static void OpneNoButton(string content, string title, int autoClose, OnCancelClick delClose)
+    public static void OpneNoButton(string content, string title, int autoClose, OnCancelClick delClose = null)
     {
         MessageBoxInit init = new MessageBoxInit();
         init.InitNoButtonBox(content, title, autoClose, delClose);

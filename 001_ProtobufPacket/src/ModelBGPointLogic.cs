@@ -219,7 +219,7 @@ public class ModelBGPointLogic : MonoBehaviour
         }      
     }
     // 切换环境
-    public void SwitchEnv(int target, bool immediate)
+    public void SwitchEnv(int target, bool immediate = false)
     {
         // Requires at least one EnvironmentScene child, since currEnv is otherwise null.
         if (currEnv.m_EnvirSceneType == target)

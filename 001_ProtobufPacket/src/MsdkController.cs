@@ -897,7 +897,7 @@ public class MsdkController : MonoBehaviour
     }
 
     //上报实时数据
-    public static void WGReportEvent(string name, Dictionary<string, string> dic, bool isRealTime)
+    public static void WGReportEvent(string name, Dictionary<string, string> dic, bool isRealTime = true)
     {
     }
 

@@ -551,7 +551,7 @@ public class PlayerData
     /// <summary>
     /// 是否可以购买兑换商店
     /// </summary>
-    public bool IsCanBuyRechargeShop(int nCommodityId, int nNum, bool bTips)
+    public bool IsCanBuyRechargeShop(int nCommodityId, int nNum = 1, bool bTips = false)
     {
         if (nNum <= 0)
         {

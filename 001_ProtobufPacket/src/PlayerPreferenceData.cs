@@ -1206,7 +1206,7 @@ public class PlayerPreferenceData
 
     //换染色
 
-    public static int GetCurrSkinDyeColor(int skinId, bool isHero)
+    public static int GetCurrSkinDyeColor(int skinId, bool isHero = true)
     {
         ulong guid = ulong.MaxValue;
         if (LoginData.user != null)

@@ -403,7 +403,7 @@ public class QuestBallWindow : MonoBehaviour
         }
     }
 
-    public static TutorialGroup GetTutorialGroup(bool bMainUI)
+    public static TutorialGroup GetTutorialGroup(bool bMainUI = false)
     {
         if (m_TutorialQuest == null)
             return TutorialGroup.Invalid;

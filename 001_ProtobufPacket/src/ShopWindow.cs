@@ -348,7 +348,7 @@ public class ShopItemWindow1 : MonoBehaviour
     }
 
     //尝试购买月卡
-    public static void TryRechargeBuySubscription(int commodityId, int days, int num, bool bTips)
+    public static void TryRechargeBuySubscription(int commodityId, int days, int num = 1, bool bTips = true)
     {
         if (!GameManager.PlayerDataPool.IsCanBuyRechargeShop(commodityId, num, bTips))
             return;

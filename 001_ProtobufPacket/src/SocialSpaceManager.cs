@@ -46,7 +46,7 @@ public static class SocialSpaceManager
 
 		public bool m_AddSign;
 
-		public SocialSpaceParam(string param, bool addsign)
+		public SocialSpaceParam(string param, bool addsign = true)
 		{
 			m_szParam = param;
 			m_AddSign = addsign;

@@ -120,7 +120,7 @@ public class StoryCopySceneData
     /// <summary>
     /// Open also needs the copy scene rule to pass; a negative rule id skips that check.
     /// </summary>
-    public bool IsStoryLevelOpen(int nLevelId, bool bTips)
+    public bool IsStoryLevelOpen(int nLevelId, bool bTips = false)
     {
         if(!IsStoryLevelUnlock(nLevelId, bTips))
         {

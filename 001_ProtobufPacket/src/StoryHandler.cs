@@ -3,7 +3,7 @@ using Games.LogicObj;
 
 public class StoryHandler
 {
-    public static bool ReqEnterStory(int nStoryLineIndex, bool bRestart, int nStoryId = -1, bool isRecon = false)
+    public static bool ReqEnterStory(int nStoryLineIndex, bool bRestart = false, int nStoryId = -1, bool isRecon = false)
     {
         if (null == GameManager.CDManager)
             return false;

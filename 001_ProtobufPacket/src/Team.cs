@@ -25,7 +25,7 @@ public class Team
 	/// With update false this only checks whether the cooldown has passed; with update true an
 	/// allowed invite also records the current time for that scene and guid.
 	/// </summary>
-	public bool IsCanInvaite(int copySceneId, ulong guid, bool update)
+	public bool IsCanInvaite(int copySceneId, ulong guid, bool update = false)
 	{
 		if (InvitationHistory.ContainsKey(copySceneId))
 		{

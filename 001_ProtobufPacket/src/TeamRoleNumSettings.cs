@@ -280,7 +280,7 @@ public class TeamRoleNumSettings : MonoBehaviour
         UIManager.CloseUI(UIInfo.TeamRoleNumSettings);
     }
 
-    public static void Show(bool isClear)
+    public static void Show(bool isClear = false)
     {
         // Passing true forgets earlier choices, so every slot starts as the player.
         if (isClear)

@@ -39,7 +39,7 @@ public class TowerData
 	/// Returns 0 when nothing is cached or the issue is not the cached one; mode 1 reads the hard
 	/// count and every other mode reads the normal count.
 	/// </summary>
-	public int GetTowerLastPassLevel(int nIssue, int nModel)
+	public int GetTowerLastPassLevel(int nIssue, int nModel = 0)
 	{
 		if (m_TowerLastPass == null)
 		{

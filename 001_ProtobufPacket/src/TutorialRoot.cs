@@ -1155,7 +1155,7 @@ public class TutorialRoot : UIControllerBase<TutorialRoot>
     /// Blocks the whole screen with no step active. The UI is created if needed, then cleared so
     /// only the blocker shows. nDicId, when not −1, is the notice shown on each click.
     /// </summary>
-    public static void ShowMaskWhole(int nDicId)
+    public static void ShowMaskWhole(int nDicId = -1)
     {
         if (!TutorialManager.IsOpenTutorial)
         {

@@ -54,7 +54,7 @@ namespace Games.LogicObj
 
         #region 创建obj
 
-        public static Obj_NPC CreateNPC(Obj_Init_Data initData, string szRoleName)
+        public static Obj_NPC CreateNPC(Obj_Init_Data initData, string szRoleName = "")
         {
             if (null == GameManager.CurScene || initData == null)
                 return null;
@@ -80,7 +80,7 @@ namespace Games.LogicObj
         }
 
         // 此版本创建的角色没有用到 Obj_Player的版本
-        public static Obj_Char CreateChar(Obj_Init_Data initData, string szRoleName)
+        public static Obj_Char CreateChar(Obj_Init_Data initData, string szRoleName = "")
         {
             if (null == GameManager.CurScene || initData == null)
                 return null;
@@ -100,7 +100,7 @@ namespace Games.LogicObj
             return objChar;
         }
 
-        public static Obj_Char CreateMapNPC(Obj_Init_Data initData, string szRoleName)
+        public static Obj_Char CreateMapNPC(Obj_Init_Data initData, string szRoleName = "")
         {
             if (null == GameManager.CurScene || initData == null)
                 return null;
