@@ -1,8 +1,8 @@
 namespace Games.GlobeDefine
 {
     /// <summary>
-    /// Drop types (a drop item's droptype) that the drop merges tell apart: a quartz drop (5) is
-    /// one piece with its own data, so it never merges with another (as in ReplacementData).
+    /// Drop types (a drop item's droptype) that the drop merges tell apart: type 5 is an item with
+    /// its own random data (its level), so it never merges with another (as in ReplacementData).
     /// </summary>
     public enum DropType
     {
