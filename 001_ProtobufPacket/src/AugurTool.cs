@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using System.Text;
+using Games;
+using Games.GlobeDefine;
+using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;
 
@@ -116,28 +119,213 @@ public class AugurTool
     }
 
     /// <summary>
-    /// A text written top to bottom: one character a line.
+    /// A text written top to bottom, one character a line: each line of the text ("#r" or a line
+    /// break ends one) in a label of its own, in the labels' order; labels left over are emptied.
     /// </summary>
-    public static void SetVerticalText(string text, UILabel label)
+    public static void SetVerticalText(string text, UILabel[] labels)
     {
-        if (label == null)
+        if (labels == null)
         {
             return;
         }
-        if (string.IsNullOrEmpty(text))
+        string[] lines = string.IsNullOrEmpty(text) ? new string[0] : text.Replace("#r", "\n").Split('\n');
+        for (int i = 0; i < labels.Length; i++)
         {
-            label.text = string.Empty;
-            return;
-        }
-        StringBuilder vertical = new StringBuilder();
-        for (int i = 0; i < text.Length; i++)
-        {
-            if (i > 0)
+            if (labels[i] == null)
             {
-                vertical.Append('\n');
+                continue;
             }
-            vertical.Append(text[i]);
+            if (i >= lines.Length)
+            {
+                labels[i].text = string.Empty;
+                continue;
+            }
+            StringBuilder vertical = new StringBuilder();
+            for (int j = 0; j < lines[i].Length; j++)
+            {
+                if (j > 0)
+                {
+                    vertical.Append('\n');
+                }
+                vertical.Append(lines[i][j]);
+            }
+            labels[i].text = vertical.ToString();
         }
-        label.text = vertical.ToString();
+    }
+
+    /// <summary>
+    /// Augur draws the player has left, as the server syncs them (AUGUR_TIMES).
+    /// </summary>
+    public static int GetLeftTimes()
+    {
+        _AugurData data = GetProtoData();
+        if (data == null || data.AugurTimes < 0)
+        {
+            return 0;
+        }
+        return data.AugurTimes;
+    }
+
+    /// <summary>
+    /// The effect row (Tab_AugurEffect) of the day's main draw.
+    /// </summary>
+    public static int GetMainAugurJiazi()
+    {
+        _AugurData data = GetProtoData();
+        return data == null ? 0 : data.Effect;
+    }
+
+    /// <summary>
+    /// The open, valid augur of that function (main, then the player's list, then the guild's);
+    /// a param of -1 matches any value of that table column.
+    /// </summary>
+    public static _Augur GetOpenAugur(int functionId, int param1, int param2)
+    {
+        List<_Augur> augurs = new List<_Augur>();
+        augurs.Add(GetMainAugur());
+        augurs.AddRange(GetProtoAugurList());
+        augurs.AddRange(GetGuildAugurList());
+        foreach (_Augur augur in augurs)
+        {
+            if (augur == null || !augur.Open || !augur.Valid)
+            {
+                continue;
+            }
+            Tab_Augur tab = TableManager.GetAugurByID(augur.Id, 0);
+            if (tab == null || tab.FunctionId != functionId)
+            {
+                continue;
+            }
+            if ((param1 == -1 || tab.GetParambyIndex(0) == param1) && (param2 == -1 || tab.GetParambyIndex(1) == param2))
+            {
+                return augur;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Whether the augur in that slot of the player's list was drawn since the list was last seen.
+    /// </summary>
+    public static bool IsNewGet(int index)
+    {
+        List<_Augur> augurs = GetProtoAugurList();
+        if (index < 0 || index >= augurs.Count || augurs[index] == null)
+        {
+            return false;
+        }
+        return BuffWindowRoot.IsNewGet(augurs[index].Guid);
+    }
+
+    /// <summary>
+    /// Asks the server to switch the augur on or off; GC_AUGUR_OPEN_CHANGE answers.
+    /// </summary>
+    public static void SendAugurChangeOpen(ulong guid)
+    {
+        CG_AUGUR_OPEN_CHANGE_PAK packet = new CG_AUGUR_OPEN_CHANGE_PAK();
+        packet.data.Guid = guid;
+        packet.SendPacket();
+    }
+
+    /// <summary>
+    /// The time left until the augur expires, in its largest whole unit.
+    /// </summary>
+    public static string GetFormatValidTime(_Augur augur)
+    {
+        if (augur == null)
+        {
+            return string.Empty;
+        }
+        int left = (int)(augur.ValidTimestamp - GameManager.ServerAnsiTime);
+        if (left < 0)
+        {
+            left = 0;
+        }
+        if (left >= 86400)
+        {
+            return StrDictionary.GetClientDictionaryString("#{9362}", left / 86400);
+        }
+        if (left >= 3600)
+        {
+            return StrDictionary.GetClientDictionaryString("#{9363}", left / 3600);
+        }
+        if (left >= 60)
+        {
+            return StrDictionary.GetClientDictionaryString("#{9364}", left / 60);
+        }
+        return StrDictionary.GetClientDictionaryString("#{9365}", left);
+    }
+
+    public static string GetAugurRareName(int rare)
+    {
+        return CardTool.GetCardRareName(rare);
+    }
+
+    public static string GetRareLabelSprite(int rare)
+    {
+        return CardTool.GetRareIcon(rare);
+    }
+
+    /// <summary>
+    /// The icon of the first augur row of that function.
+    /// </summary>
+    public static string GetAugurFunctionIcon(AugurFunctionId function)
+    {
+        foreach (KeyValuePair<int, List<Tab_Augur>> pair in TableManager.GetAugur())
+        {
+            if (pair.Value != null && pair.Value.Count > 0 && pair.Value[0] != null && pair.Value[0].FunctionId == (int)function)
+            {
+                return pair.Value[0].Icon;
+            }
+        }
+        return string.Empty;
+    }
+
+    /// <summary>
+    /// The augur functions that pay out in a battle of that type (as the copy scene map shows
+    /// them); null where none does.
+    /// </summary>
+    public static List<int> GetShowFunctionList(int battleRetType)
+    {
+        switch ((BattleRetType)battleRetType)
+        {
+            case BattleRetType.Story:
+            case BattleRetType.StoryLevel:
+                return new List<int> { (int)AugurFunctionId.ExtraCoin, (int)AugurFunctionId.ExtraCardExp };
+            case BattleRetType.AwakenCopyScene:
+            case BattleRetType.AwakenCopyScene_Team:
+                return new List<int> { (int)AugurFunctionId.ExtraAwakenMaterial };
+            case BattleRetType.SoulStarCS:
+            case BattleRetType.SoulStarCS_Team:
+                return new List<int> { (int)AugurFunctionId.ExtraQuartz };
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The augur NPCs show whether a draw is left (their head flag asks GetLeftTimes).
+    /// </summary>
+    public static void UpdateEntranceNPCEffect()
+    {
+        int[] npcIds = { GlobeVar.AUGUR_ENTRANCE_NPC, GlobeVar.AUGUR_LOBBY_NPC };
+        foreach (int npcId in npcIds)
+        {
+            Obj_NPC npc = ObjManager.GetObjNPCBySceneNPCID(npcId);
+            if (npc != null)
+            {
+                npc.RefreshHeadFlag();
+            }
+        }
+    }
+
+    /// <summary>
+    /// After the player's list changed: the buff window shows it again.
+    /// </summary>
+    public static void CheckAugurList()
+    {
+        if (BuffWindowRoot.Ins != null)
+        {
+            BuffWindowRoot.Ins.Init();
+        }
     }
 }

@@ -1,4 +1,8 @@
-public enum BattleGroupRule
+/// <summary>
+/// The battle group lock tags that the story level screen names (the tag of
+/// PlayerData/BattleController.SetCardBattleGroupLock).
+/// </summary>
+public class BattleGroupRule
 {
-    AUTO = 0,
+    public const int AUTO = (int)CardBattleGroupLockType.AUTO;
 }

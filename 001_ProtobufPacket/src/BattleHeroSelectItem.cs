@@ -150,7 +150,7 @@ public class BattleHeroSelectItem : MonoBehaviour
             return;
         }
 
-        Melee.Melee.SendHeroData(m_meleeHeroID);
+        Melee.SendHeroData(m_meleeHeroID);
 
         if (m_Window != null)
         {

@@ -220,7 +220,7 @@ public class CardAdapter
     /// <summary>
     /// 升级经验条所需总值 isRaw为false 显示剩余经验 true 显示原始经验
     /// </summary>
-    public int LevelUpExpNeed(bool isRaw)
+    public int LevelUpExpNeed(bool isRaw = true)
     {
         return LevelUpExpNeed(Level, isRaw);
     }
@@ -229,7 +229,7 @@ public class CardAdapter
     /// 返回卡牌（level）升级所需经验 isRaw为false 显示剩余经验
     /// </summary>
     /// <param name="level">需要判断的经验</param>
-    public int LevelUpExpNeed(int level, bool isRaw)
+    public int LevelUpExpNeed(int level, bool isRaw = true)
     {
         int result = 0;
         if (IsHero())

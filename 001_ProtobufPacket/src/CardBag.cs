@@ -656,7 +656,7 @@ public class CardBag
 					continue;
 
 				// 万圣节3卡牌伪吃
-				if (card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.ORANGE && m_CardList[i].CardId == 303)
+				if (card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.UR && m_CardList[i].CardId == 303)
 					continue;
 			}
 
@@ -720,7 +720,7 @@ public class CardBag
 			}
 
 			// 万圣节3卡牌伪吃
-			if (card.IsLevelMax() && card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.ORANGE && m_CardList[i].CardId == 303)
+			if (card.IsLevelMax() && card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.UR && m_CardList[i].CardId == 303)
 				continue;
 			
 			list.Add(m_CardList[i]);

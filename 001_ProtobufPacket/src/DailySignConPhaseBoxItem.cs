@@ -42,7 +42,7 @@ public class DailySignConPhaseBoxItem : MonoBehaviour
         
     }
 
-    public void Refresh(int index, _DAILY_SIGN_CONTINUEPHASE_PRIZE data, bool bNextGetBG)
+    public void Refresh(int index, _DAILY_SIGN_CONTINUEPHASE_PRIZE data, bool bNextGetBG = false)
     {
         if (data == null)
             return;
@@ -91,7 +91,7 @@ public class DailySignConPhaseBoxItem : MonoBehaviour
         }
     }
 
-    public void Refresh(int index, _DAILY_SIGN_CONTINUE_PRIZE data, bool bNextGetBG)
+    public void Refresh(int index, _DAILY_SIGN_CONTINUE_PRIZE data, bool bNextGetBG = false)
     {
         if (data == null)
             return;

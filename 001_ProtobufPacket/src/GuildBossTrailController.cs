@@ -419,7 +419,7 @@ public class GuildBossTrailController : MonoBehaviour
                 int count = m_memberList.Count;
                 // Members are hidden until the floor is in a passed state by the guild's check,
                 // even when damage data exists.
-                if (count == 0 || guild.IsSelectLevelPassState(level) == false)
+                if (count == 0 || guild.IsSelectLevelPassState(level) == _GuildBossTrailLevelData.LevelStateType.NOTPASS)
                 {
                     m_uiRankScrollView.InitList(0, OnUpdateRankListItem);
                     m_uiMyRankItem.gameObject.SetActive(false);

@@ -260,9 +260,9 @@ public class NpcMiscDialogController : UIControllerBase<NpcMiscDialogController>
 
     public void LoadFakeObj(
             int LeftSpeakerID
-            , int LeftSpeakerAnim
-            , int RightSpeakerID
-            , int RightSpeakerAnim)
+            , int LeftSpeakerAnim = -1
+            , int RightSpeakerID = -1
+            , int RightSpeakerAnim = -1)
     {
         // Both slots are always loaded highlighted (showFlag 1). Slot 0 is the left speaker and
         // slot 1 is the right.

@@ -1,5 +1,8 @@
-public enum OpenBoxEffect
+/// <summary>
+/// The opened box whose effect starts the daily sign's flying effect, as the type that
+/// UIDelegate.OnDailySignPlayEffect takes (UIDailySign.DailySignAwardType).
+/// </summary>
+public class OpenBoxEffect
 {
-    Normal = 0,
-    Rank = 1,
+    public const int Rank = (int)UIDailySign.DailySignAwardType.DailySignBoxItem;
 }

@@ -135,4 +135,87 @@ public class QuartzTool
         }
         return right.CreateTime.CompareTo(left.CreateTime);
     }
+
+    /// <summary>
+    /// QuartzFlag bits that the server keeps (GC_QUARTZ_UPDATE_FLAG): locked, marked to throw away.
+    /// </summary>
+    public const int QUARTZ_FLAG_LOCK = 1;
+    public const int QUARTZ_FLAG_THROW = 2;
+
+    public static bool IsLock(int quartzFlag)
+    {
+        return (quartzFlag & QUARTZ_FLAG_LOCK) != 0;
+    }
+
+    public static bool IsThrow(int quartzFlag)
+    {
+        return (quartzFlag & QUARTZ_FLAG_THROW) != 0;
+    }
+
+    /// <summary>
+    /// A quartz's stars rank it as a card's rarity does: the colours follow CardTool's.
+    /// </summary>
+    public static int GetQuartzStarColor(int star)
+    {
+        return (int)CardTool.GetColorByRare(star);
+    }
+
+    public static string GetColorStrByRare(int rare)
+    {
+        return CardTool.GetColorStrByRare(rare);
+    }
+
+    public static string GetQuartzStarIconName(int star)
+    {
+        return CardTool.GetRareIcon(star);
+    }
+
+    public static string GetQuartzStarName(int star)
+    {
+        return star + "星";
+    }
+
+    /// <summary>
+    /// The stars and the class name, e.g. "5 stars Class" for a gift that gives a quartz of that class.
+    /// </summary>
+    public static string GetRareQuartzNameByClass(int classId, int star)
+    {
+        Tab_QuartzClass tabClass = TableManager.GetQuartzClassByID(classId, 0);
+        return GetQuartzStarName(star) + (tabClass == null ? string.Empty : tabClass.Name);
+    }
+
+    /// <summary>
+    /// The mark of how many attached attributes the quartz was made with.
+    /// </summary>
+    public static string GetCizhuiSpriteName(int createAttachCount)
+    {
+        return "Quartz_Cizhui_" + createAttachCount;
+    }
+
+    /// <summary>
+    /// "name+value" of an attribute, the name as the set table writes that refix type.
+    /// </summary>
+    public static string GetQuartzAttrDesc(QuartzAttr attr)
+    {
+        if (attr == null || attr.RefixType == -1)
+        {
+            return string.Empty;
+        }
+        foreach (KeyValuePair<int, List<Tab_QuartzSet>> pair in TableManager.GetQuartzSet())
+        {
+            if (pair.Value == null || pair.Value.Count <= 0 || pair.Value[0] == null)
+            {
+                continue;
+            }
+            Tab_QuartzSet tabSet = pair.Value[0];
+            for (int i = 0; i < tabSet.getAttrRefixTypeCount() && i < tabSet.getAttrRefixNameCount(); i++)
+            {
+                if (tabSet.GetAttrRefixTypebyIndex(i) == attr.RefixType)
+                {
+                    return tabSet.GetAttrRefixNamebyIndex(i) + "+" + attr.AttrValue;
+                }
+            }
+        }
+        return ((EquipRefixType)attr.RefixType).ToString() + "+" + attr.AttrValue;
+    }
 }

@@ -104,7 +104,7 @@ public class RelaxAnimForPicItem : MonoBehaviour {
 		}
 		
 		// Only the first step's role base is checked, and only the first row is used.
-		Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID (_card.GetRoleBaseIDStepbyIndex (0), 0)[0];
+		Tab_RoleBaseAttr roleBase = TableManager.GetRoleBaseAttrByID (_card.GetRoleBaseIDStepbyIndex (0), 0);
 		if (roleBase == null) {
 			LogModule.ErrorLog ("Rolebase不存在", true);
 			return;

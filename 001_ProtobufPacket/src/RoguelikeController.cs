@@ -187,7 +187,7 @@ public class RoguelikeController : MonoBehaviour
         }
     }
 
-    public void HandleShowEquipTips(ProtobufPacket._RoguelikeEquip equip, bool bEquiped)
+    public void HandleShowEquipTips(ProtobufPacket._RoguelikeEquip equip, bool bEquiped = false)
     {
         m_EquipTips.Show(equip, bEquiped);
     }

@@ -124,14 +124,14 @@ namespace Games.LogicObj
             return true;
         }
 
-        public void PlayEffect(int effectId)
+        public void PlayEffect(int effectId, EffectLogic.EffectLoadOverDelegate delLoadOver = null, EffectLogic.EffectStopDelegate delStop = null, object param = null, bool bFromUseSkill = false)
         {
             if (m_EffectLogic == null)
             {
                 m_EffectLogic = gameObject.TryAddComponent<EffectLogic>();
                 m_EffectLogic.InitEffect(gameObject, m_Layer);
             }
-            m_EffectLogic.PlayEffect(effectId);
+            m_EffectLogic.PlayEffect(effectId, delLoadOver, delStop, param, bFromUseSkill);
         }
 
         public void BeginHeadLookAt(bool bLookAtCamera, bool bImmediately)

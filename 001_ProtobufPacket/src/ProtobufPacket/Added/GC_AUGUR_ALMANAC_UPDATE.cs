@@ -4,30 +4,16 @@ namespace ProtobufPacket {
 
 	[global::System.Serializable]
 	public class GC_AUGUR_ALMANAC_UPDATE {
-		private bool m_isHave_AlmanacGoodId;
-		private int m_AlmanacGoodId;
-		public bool has_AlmanacGoodId {
-			get { return m_isHave_AlmanacGoodId; }
-		}
-		public int AlmanacGoodId {
+		private List<int> m_AlmanacGoodId = new List<int>();
+		public List<int> AlmanacGoodId {
 			get { return m_AlmanacGoodId; }
-			set {
-				m_AlmanacGoodId = value;
-				m_isHave_AlmanacGoodId = true;
-			}
+			set { m_AlmanacGoodId = value; }
 		}
 
-		private bool m_isHave_AlmanacBadId;
-		private int m_AlmanacBadId;
-		public bool has_AlmanacBadId {
-			get { return m_isHave_AlmanacBadId; }
-		}
-		public int AlmanacBadId {
+		private List<int> m_AlmanacBadId = new List<int>();
+		public List<int> AlmanacBadId {
 			get { return m_AlmanacBadId; }
-			set {
-				m_AlmanacBadId = value;
-				m_isHave_AlmanacBadId = true;
-			}
+			set { m_AlmanacBadId = value; }
 		}
 
 		public static GC_AUGUR_ALMANAC_UPDATE Deserialize(System.IO.Stream stream)
@@ -57,12 +43,12 @@ namespace ProtobufPacket {
 				case 1:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.AlmanacGoodId = (int)ProtocolParser.ReadUInt64(stream);
+					instance.AlmanacGoodId.Add((int)ProtocolParser.ReadUInt64(stream));
 					continue;
 				case 2:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.AlmanacBadId = (int)ProtocolParser.ReadUInt64(stream);
+					instance.AlmanacBadId.Add((int)ProtocolParser.ReadUInt64(stream));
 					continue;
 				default:
 					break;
@@ -89,12 +75,12 @@ namespace ProtobufPacket {
 				case 1:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.AlmanacGoodId = (int)ProtocolParser.ReadUInt64(stream);
+					instance.AlmanacGoodId.Add((int)ProtocolParser.ReadUInt64(stream));
 					continue;
 				case 2:
 					if (key.WireType != Wire.Varint)
 						break;
-					instance.AlmanacBadId = (int)ProtocolParser.ReadUInt64(stream);
+					instance.AlmanacBadId.Add((int)ProtocolParser.ReadUInt64(stream));
 					continue;
 				default:
 					break;
@@ -110,15 +96,15 @@ namespace ProtobufPacket {
 
 		public static void Serialize(System.IO.Stream stream, GC_AUGUR_ALMANAC_UPDATE instance)
 		{
-			if (instance.has_AlmanacGoodId)
+			foreach (var item in instance.AlmanacGoodId)
 			{
 				stream.WriteByte(8);
-				ProtocolParser.WriteUInt64(stream, (ulong)instance.AlmanacGoodId);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
 			}
-			if (instance.has_AlmanacBadId)
+			foreach (var item in instance.AlmanacBadId)
 			{
 				stream.WriteByte(16);
-				ProtocolParser.WriteUInt64(stream, (ulong)instance.AlmanacBadId);
+				ProtocolParser.WriteUInt64(stream, (ulong)item);
 			}
 		}
 

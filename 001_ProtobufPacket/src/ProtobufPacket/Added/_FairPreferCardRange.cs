@@ -23,6 +23,14 @@ namespace ProtobufPacket {
 			set { m_PreferCardMagicId = value; }
 		}
 
+		// GC_FAIR_PREFERCARD lists the cards by id alone: such an entry has no magic.
+		public static implicit operator _FairPreferCardRange(int preferCardId)
+		{
+			var instance = new _FairPreferCardRange();
+			instance.PreferCardId = preferCardId;
+			return instance;
+		}
+
 		public static _FairPreferCardRange Deserialize(System.IO.Stream stream)
 		{
 			var instance = new _FairPreferCardRange();
