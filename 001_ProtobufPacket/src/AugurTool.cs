@@ -154,16 +154,18 @@ public class AugurTool
     }
 
     /// <summary>
-    /// Augur draws the player has left, as the server syncs them (AUGUR_TIMES).
+    /// Augurs the player has left: the most a player has (GlobeVar.AUGUR_MAX_TIMES) less those
+    /// taken, as the server syncs them (AUGUR_TIMES); never below 0.
     /// </summary>
     public static int GetLeftTimes()
     {
         _AugurData data = GetProtoData();
-        if (data == null || data.AugurTimes < 0)
+        if (data == null)
         {
             return 0;
         }
-        return data.AugurTimes;
+        int left = GlobeVar.AUGUR_MAX_TIMES - data.AugurTimes;
+        return left < 0 ? 0 : left;
     }
 
     /// <summary>
