@@ -94,6 +94,9 @@ namespace GameServer
         public long YuanBao;
         public int Stamina;
         public int Vigour;
+        public _CARD Card;
+        public _HERO Hero;
+        public _Mail Mail;
     }
 
     public class Server
@@ -103,6 +106,7 @@ namespace GameServer
         public const int XX_REQUEST_HEARTBEAT_ID = 4, XX_RESPONSE_HEARTBEAT_ID = 5;
         public const int GC_SYN_ATTR_ID = 19, CG_CREATE_USER_ID = 20, GC_CREATE_USER_RET_ID = 21;
         public const int GC_STAMINA_ID = 61, GC_ENTER_CONTAINER_ID = 69, GC_CHANGE_SCENE_ID = 471;
+        public const int GC_MAIL_ID = 71, GC_CARD_SYNC_ID = 136, GC_HERO_SYNC_ID = 167;
 
         readonly Settings m_settings;
         readonly TcpListener m_listener;
@@ -351,6 +355,27 @@ namespace GameServer
                 player.YuanBao = s.GetInt("yuanbao", 0);
                 player.Stamina = s.GetInt("stamina", 0);
                 player.Vigour = s.GetInt("vigour", 0);
+                // the card, hero and mail that a new player starts with
+                player.Card = new _CARD();
+                player.Card.CardId = s.GetInt("card", 1);
+                player.Card.Level = 1;
+                player.Card.Star = 1;
+                player.Hero = new _HERO();
+                player.Hero.HeroId = s.GetInt("hero", 1);
+                player.Hero.Unlocked = true;
+                player.Hero.Activated = true;
+                player.Mail = new _Mail();
+                player.Mail.publicData = new _MailPublicData();
+                player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
+                player.Mail.publicData.content = s.Get("mailContent", string.Empty);
+                player.Mail.privateData = new _MailPrivateData();
+                lock (m_server.m_lock)
+                {
+                    player.Card.Guid = m_server.m_nextGuid++;
+                    player.Mail.publicData.guid = m_server.m_nextGuid++;
+                }
+                player.Mail.privateData.guid = player.Mail.publicData.guid;
+                player.Mail.publicData.createTime = player.Mail.privateData.createTime = player.Mail.privateData.receivedTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 m_player = player;
                 Console.WriteLine("created user " + player.User.name + " (" + player.User.guid + ") for " + m_account);
 
@@ -390,6 +415,21 @@ namespace GameServer
                 GC_STAMINA stamina = new GC_STAMINA();
                 stamina.stamina = m_player.Stamina;
                 Send(GC_STAMINA_ID, Serialize(stamina));
+
+                GC_CARD_SYNC cards = new GC_CARD_SYNC();
+                cards.CardList.Add(m_player.Card);
+                Send(GC_CARD_SYNC_ID, Serialize(cards));
+
+                GC_HERO_SYNC heroes = new GC_HERO_SYNC();
+                heroes.HeroList.Add(m_player.Hero);
+                heroes.Level = user.level;
+                heroes.CurHeroId = m_player.Hero.HeroId;
+                Send(GC_HERO_SYNC_ID, Serialize(heroes));
+
+                GC_MAIL mail = new GC_MAIL();
+                mail.isNew = true;
+                mail.mails.Add(m_player.Mail);
+                Send(GC_MAIL_ID, Serialize(mail));
             }
 
             // Any other request: the reply its handler expects, with the request's fields of the same
