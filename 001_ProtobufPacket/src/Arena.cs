@@ -74,7 +74,7 @@ public class ArenaData
 		}
 
         //竞技排行榜请求
-        if (null != RankController.Instance() && RankController.Instance().CurRankType == RankType.RANK_ARENA)
+        if (null != RankController.Instance() && RankController.Instance().CurRankType == RANK_TYPE.ARENA)
         {
             RankController.Instance().UpdateInfo_Arena(packet);
         }

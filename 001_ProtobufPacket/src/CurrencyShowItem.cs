@@ -441,7 +441,7 @@ public class CurrencyShowItem : MonoBehaviour
                             // Without a valid guild the count reads as 0.
                             if (GameManager.PlayerDataPool.GuildData.Valid)
                             {
-                                _num = GameManager.PlayerDataPool.GuildData.GuildGold;
+                                _num = (long)GameManager.PlayerDataPool.GuildData.GuildGold;
                             }
                             else
                             {

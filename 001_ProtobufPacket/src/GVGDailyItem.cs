@@ -32,7 +32,7 @@ public class GVGDailyItem : MonoBehaviour
 
     void InitPoint()
     {
-        Tab_DropPreview drop = TableManager.GetDropPreviewByID(Games.GlobeDefine.GlobeVar.GVG_POINT_RANK_DROP, 0);
+        Tab_DropPreview drop = TableManager.GetDropPreviewByID(Games.GlobeDefine.GlobeVar.GVG_JOIN_DROP, 0);
         if (drop == null)
         {
             return;

@@ -436,9 +436,9 @@ public class LoginSceneLogic : Scene
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = Vector3.one;
 
-            // With shadows disabled in quality settings, the model's own shadow object is shown in
+            // With dynamic shadows off (Simple quality), the model's own shadow object is shown in
             // their place.
-            if (Display.GetShadowQuality() == ShadowQuality.Disable && obj.ShadowTrans != null)
+            if (Display.GetShadowQuality() == CharShadowQuality.Simple && obj.ShadowTrans != null)
             {
                 obj.ShadowTrans.gameObject.SetActive(true);
             }

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using Games.GlobeDefine;
 
 //在2的基础上邮添加了其他npc接受任务说话功能，点击非接受npc，像玩家说话终结npc
 //优化：如果链表中所有id都相同，自己记录处理

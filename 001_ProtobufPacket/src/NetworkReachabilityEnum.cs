@@ -1,6 +1,7 @@
-public enum NetworkReachabilityEnum
+/// <summary>
+/// The reachability name that the launch scene compares PlatformHelper.GetNetworkState with.
+/// </summary>
+public static class NetworkReachabilityEnum
 {
-    NotReachable = 0,
-    ReachableViaCarrierDataNetwork = 1,
-    ReachableViaLocalAreaNetwork = 2,
+    public const PlatformHelper.NetworkState NotReachable = PlatformHelper.NetworkState.S_CLOSE;
 }

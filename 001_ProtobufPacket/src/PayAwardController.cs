@@ -4,6 +4,7 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
 using ProtobufPacket;
+using static GameManager;
 
 /// <summary>
 /// Panel for the two-tier first-purchase reward, the featured card and the recommended purchases.

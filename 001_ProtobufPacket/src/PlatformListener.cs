@@ -323,7 +323,7 @@ public class PlatformListener : MonoBehaviour
                 // The account is stored before the login window is hidden and before voice is set
                 // up with the same uid.
                 LoginData.SetAccountInfo(uid, token);
-                LoginData.m_PwrdUDID = PlatformHelper.GetDeviceUDID();
+                LoginData.m_JalvanoUDID = PlatformHelper.GetDeviceUDID();
 
                 if (ServerChooseWindow.Instance() != null)
                 {

@@ -963,7 +963,7 @@ public class Scene : MonoBehaviour
 	}
 
 
-	public GameObject PlayEffect(string effName, Vector3 pos, float duration, bool asyncLoad = true)
+	public GameObject PlayEffect(string effName, Vector3 pos, float duration = -1, bool asyncLoad = true)
 	{
 		if (SkillBulletMgr.Ins == null || string.IsNullOrEmpty(effName))
 		{

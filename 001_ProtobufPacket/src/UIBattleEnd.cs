@@ -7,7 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using CurrencyType = CurrencyShowItem.CurrencyType;
+using CurrencyType = Games.GlobeDefine.SpecialItemID;
 
 public class UIBattleEnd : MonoBehaviour
 {

@@ -4,18 +4,23 @@ using System.Collections.Generic;
 namespace Games.Table
 {
     /// <summary>
-    /// One channel, keyed by its id; no column besides the id is read.
+    /// One channel of a channel group; the rows of a group share its id (column 0), column 1 names
+    /// the channel (the login channel id that the platform reports).
     /// </summary>
     [System.Serializable]
     public class Tab_Channel
     {
         //表格数据的文件路径
         private const string TAB_FILE_DATA = "Table/Channel.txt";
+        private int m_ChannelId;
+        public int ChannelId { get { return m_ChannelId; } }
+
         //表格数据的定义
         private enum _ID
         {
             INVLAID_INDEX = -1,
             ID_ID = 0,
+            ID_CHANNELID,
             MAX_RECORD,
         }
 
@@ -43,6 +48,7 @@ namespace Games.Table
             }
             
             Tab_Channel _item = new Tab_Channel();
+            _item.m_ChannelId = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_CHANNELID]);
 
             return _item;
         }

@@ -10,6 +10,8 @@ namespace Msdk
         ePlatform_QQ,
         ePlatform_WTLogin,
         ePlatform_QQHall,
-        ePlatform_Guest
+        ePlatform_Guest,
+        QQ = ePlatform_QQ,
+        WX = ePlatform_Weixin,
     }
 }

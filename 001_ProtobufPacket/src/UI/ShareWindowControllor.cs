@@ -89,6 +89,12 @@ public class ShareWindowControllor : MonoBehaviour
     /// </summary>
     public bool IsWaitingForPicSend = false;
 
+    /// <summary>
+    /// The log of the share made from this window: its start is filled when the window opens, and
+    /// the platform's share reply adds the end and the result and sends it.
+    /// </summary>
+    public CG_SHARE_FINISH_PAK ShareLogData = null;
+
     public static ShareWindowControllor Instance
     {
         get { return m_Instance; }
@@ -172,6 +178,10 @@ public class ShareWindowControllor : MonoBehaviour
         m_ShareBoardPreInfo = param.preInfo;
         m_ShareBoardInfoPrepareEnd = param.preInfo == null;
         m_delOnClose = param.delOnClose;
+        ShareLogData = new CG_SHARE_FINISH_PAK();
+        ShareLogData.data.isNeedLog = true;
+        ShareLogData.data.shareScene = (int)currShareType;
+        ShareLogData.data.shareStartDate = Games.Utils.GetServerDateTime().ToString();
 
         Tab_ShareSetting setting = TableManager.GetShareSettingByID((int)currShareType, 0);
         string bg = GetShareBGBySetting(setting);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Base of windows reached through one static instance: the window registers itself with
-/// SetInstance (usually in Awake or Start) and clears it with SetInstance(null) when it goes.
+/// SetInstance (usually in Awake or Start) and clears it with Release (or SetInstance(null)) when it goes.
 /// </summary>
 public class UIControllerBase<T> : MonoBehaviour where T : MonoBehaviour
 {
@@ -16,5 +16,10 @@ public class UIControllerBase<T> : MonoBehaviour where T : MonoBehaviour
     public static void SetInstance(T instance)
     {
         m_Instance = instance;
+    }
+
+    protected void Release()
+    {
+        m_Instance = null;
     }
 }

@@ -100,6 +100,26 @@ namespace Games
             return null;
         }
 
+        // whether the channel the player logged in through is one of the channel group's rows
+        public static bool IsChannelInGroup(int groupId)
+        {
+            List<Tab_Channel> channels = TableManager.GetChannelByID(groupId);
+            int loginChannel;
+            if (channels == null || Msdk.WGPlatform.Instance == null
+                || !int.TryParse(Msdk.WGPlatform.Instance.WGGetChannelId(), out loginChannel))
+            {
+                return false;
+            }
+            foreach (Tab_Channel channel in channels)
+            {
+                if (channel != null && channel.ChannelId == loginChannel)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         // a debug command (",,cmd args") to the server
         public static void ProcessGMCmd(string cmd)
         {

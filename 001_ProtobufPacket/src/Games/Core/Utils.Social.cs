@@ -2,7 +2,8 @@ using ProtobufPacket;
 
 namespace Games
 {
-    // The requests of the player menus: befriend, block, visit a player's space.
+    // The requests of the player menus: befriend, block, visit a player's space, chat, invite to
+    // the guild, challenge to a duel.
     public static partial class Utils
     {
         public static void ReqAddFriend(ulong guid, string message)
@@ -30,6 +31,29 @@ namespace Games
         {
             CG_SOCIALSPACE_VISIT_PAK pak = new CG_SOCIALSPACE_VISIT_PAK();
             pak.data.SpaceOwnerGuid = guid;
+            pak.SendPacket();
+        }
+
+        // Opens the chat with the player (the conversation is made if there is none).
+        public static void ReqBeginChat(ulong guid, string name, ulong icon, int level, int headFrame)
+        {
+            SocialController.Show(guid, name, icon, level, headFrame);
+        }
+
+        public static void ReqInviteGuild(ulong guid, string name)
+        {
+            if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.GuildData == null)
+            {
+                return;
+            }
+            GameManager.PlayerDataPool.GuildData.Invite(guid, name);
+        }
+
+        // The server answers both players with GC_SOLO_INVITE.
+        public static void ReqSolo(ulong guid)
+        {
+            CG_SOLO_INVITE_PAK pak = new CG_SOLO_INVITE_PAK();
+            pak.data.ReceiverGuid = guid;
             pak.SendPacket();
         }
     }

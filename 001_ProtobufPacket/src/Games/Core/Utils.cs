@@ -345,8 +345,8 @@ namespace Games
             return guid.ToString("X16");
         }
 
-        // the world (server) a guid was made on: its top 16 bits
-        public static int GetWorldIdByGuid(ulong guid)
+        // the world (server) a guid was made on: its top 16 bits (also called on the guid itself)
+        public static int GetWorldIdByGuid(this ulong guid)
         {
             return (int)(guid >> 48);
         }

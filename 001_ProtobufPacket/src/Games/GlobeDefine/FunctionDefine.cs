@@ -196,6 +196,7 @@ namespace Games.GlobeDefine
         MONTH_ACTIVITY = MonthActivity,
         WORLD_BOSS = WorldBoss,
         DAILYSTAMINAPACK = DailyStamina,
+        CRAFTCARD = CraftCard,
         UNLOCK_LUCKEMPEROR = 161,
         DAILYQUEST,
         SOULSTAR,

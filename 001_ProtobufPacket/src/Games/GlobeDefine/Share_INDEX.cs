@@ -1,7 +1,10 @@
 namespace Games.GlobeDefine
 {
-    public enum Share_INDEX
+    /// <summary>
+    /// Bless bag table rows that a share is made from (BlessBagShare.Share_LuckEmperor takes the id).
+    /// </summary>
+    public static class Share_INDEX
     {
-        SHARE_INDEX_LUCKEMPERORREADY,
+        public const int SHARE_INDEX_LUCKEMPERORREADY = 0;
     }
 }

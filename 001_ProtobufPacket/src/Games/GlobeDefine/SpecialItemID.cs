@@ -107,5 +107,9 @@ namespace Games.GlobeDefine
         /// </summary>
         Energy = 5601,
 
+        // Names of the battle-end award rows (UIBattleEnd).
+        k_gold = Gold,
+        k_bindYuanbao = BindYuanbao,
+        k_power = Stamina,
     }
 }

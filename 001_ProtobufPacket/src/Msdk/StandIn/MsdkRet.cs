@@ -85,6 +85,16 @@ namespace Msdk
         public List<PersonInfo> persons = new List<PersonInfo>();
     }
 
+    /// <summary>
+    /// RelationRet.type of a reply with the player's own info, and of an invitation to the player
+    /// (a friend list reply is eFlag.QQ_Friend, 0).
+    /// </summary>
+    public enum RelationType
+    {
+        ME_INFO = 1,
+        INVITE_ME = 2,
+    }
+
     public class ShareRet
     {
         public int flag;

@@ -1,4 +1,0 @@
-public enum RankType
-{
-    RANK_ARENA = 1,
-}
