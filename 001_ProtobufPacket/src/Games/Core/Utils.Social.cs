@@ -2,8 +2,8 @@ using ProtobufPacket;
 
 namespace Games
 {
-    // The requests of the player menus: befriend, block, visit a player's space, chat, invite to
-    // the guild, challenge to a duel.
+    // The requests of the player menus: befriend, block, visit a player's space, challenge to a
+    // duel (the chat and the guild invitation are in Utils.cs, beside the player data they use).
     public static partial class Utils
     {
         public static void ReqAddFriend(ulong guid, string message)
@@ -32,21 +32,6 @@ namespace Games
             CG_SOCIALSPACE_VISIT_PAK pak = new CG_SOCIALSPACE_VISIT_PAK();
             pak.data.SpaceOwnerGuid = guid;
             pak.SendPacket();
-        }
-
-        // Opens the chat with the player (the conversation is made if there is none).
-        public static void ReqBeginChat(ulong guid, string name, ulong icon, int level, int headFrame)
-        {
-            SocialController.Show(guid, name, icon, level, headFrame);
-        }
-
-        public static void ReqInviteGuild(ulong guid, string name)
-        {
-            if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.GuildData == null)
-            {
-                return;
-            }
-            GameManager.PlayerDataPool.GuildData.Invite(guid, name);
         }
 
         // The server answers both players with GC_SOLO_INVITE.

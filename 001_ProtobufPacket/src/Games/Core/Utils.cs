@@ -350,6 +350,19 @@ namespace Games
             return guid.ToString("X16");
         }
 
+        // the player menus' chat: opens the chat with the player (the conversation is made if
+        // there is none)
+        public static void ReqBeginChat(ulong guid, string name, ulong icon, int level, int headFrame)
+        {
+            SocialController.Show(guid, name, icon, level, headFrame);
+        }
+
+        // the player menus' guild invitation
+        public static void ReqInviteGuild(ulong guid, string name)
+        {
+            GameManager.PlayerDataPool.GuildData.Invite(guid, name);
+        }
+
         // the world (server) a guid was made on: its top 16 bits (also called on the guid itself)
         public static int GetWorldIdByGuid(this ulong guid)
         {
