@@ -124,7 +124,7 @@ public class AddFriendItem : UnityEngine.MonoBehaviour
             return;
         }
 
-        UIInfo info = UIInfo.SI_ValidateFriendItem;
+        UIPathData info = UIInfo.SI_ValidateFriendItem;
         UIManager.ShowUI(info, OnOpenUIDelegate);
     }
 

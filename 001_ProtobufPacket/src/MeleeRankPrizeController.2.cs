@@ -5,6 +5,9 @@ using Games.GlobeDefine;
 
 public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeController>
 {
+    public Transform bgButtonTrans;
+    public UIGrid fakeUIGrid;
+
 	void Start()
 	{
 		UIControllerBase<MeleeRankPrizeController>.SetInstance(this);
@@ -33,7 +36,7 @@ public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeC
             {
                 if (GameManager.CurScene != null && GameManager.CurScene is MeleeFormationScene)
                 {
-                    UIManager.ShowUI(UIInfo.MeleeFormationWin);
+                    UIManager.ShowUI(UIInfo.MeleeRoot);
                 }
 
                 OnClose();

@@ -488,7 +488,7 @@ public class QuestBallWindow : MonoBehaviour
             return;
         }
 
-        UIInfo teamUniteUIInfo = UIInfo.TeamUniteEntryRoot;        
+        UIPathData teamUniteUIInfo = UIInfo.TeamUniteEntryRoot;        
         UIManager.ShowUI(teamUniteUIInfo, null, null, UIStack.StackType.PushAndPop);
 
         UpdateTutorial();

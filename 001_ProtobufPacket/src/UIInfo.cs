@@ -236,6 +236,7 @@ public class UIInfo
     public static UIPathData RankRoot = new UIPathData("RankRoot", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.DontDestroy, true);
     public static UIPathData CollectionRoot = new UIPathData("HandBookRoot", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.Destroy, true);
     public static UIPathData LuckyGiftRoot = new UIPathData("LuckyGiftRoot", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.Destroy, true);
+    public static UIPathData ExchangeGiftRoot = new UIPathData("ExchangeGiftRoot", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.Destroy, true);
     public static UIPathData MonthActivity = new UIPathData("ActivityMonthRoot", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.Destroy, true);
     public static UIPathData DrawCardUpRootPop = new UIPathData("JiSiUpRootPop", UIPathData.UIType.TYPE_POP, UIPathData.DestroyType.Destroy, true);
 
