@@ -144,7 +144,7 @@ public class ColorCorrectionController : MonoBehaviour
             // The close button stays hidden during step 1, so the player has to look at the filter
             // options before leaving.
             m_TutorialCloseBtn.gameObject.SetActive(false);
-            TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 1, m_TutorialFilterTexture.gameObject, (float)m_TutorialFilterTexture.width, (float)m_TutorialFilterTexture.height,null, false);
+            TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 1, m_TutorialFilterTexture.gameObject, m_TutorialFilterTexture.width, m_TutorialFilterTexture.height,null, false);
         }
 
         // Cleared here so a later reopen does not replay the tutorial.
@@ -171,11 +171,11 @@ public class ColorCorrectionController : MonoBehaviour
     void UpdateTutorial_Close_OnTimeOver()
     {
         m_TutorialCloseBtn.gameObject.SetActive(true);
-        TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 2, m_m_TutorialCloseBtnIcon.gameObject, (float)m_m_TutorialCloseBtnIcon.width, (float)m_m_TutorialCloseBtnIcon.height, null, false);
+        TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 2, m_m_TutorialCloseBtnIcon.gameObject, m_m_TutorialCloseBtnIcon.width, m_m_TutorialCloseBtnIcon.height, null, false);
     }
     void UpdateTutorialOnTimeOver()
     {
-        TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 3, m_m_TutorialCloseBtnIcon.gameObject, (float)m_m_TutorialCloseBtnIcon.width, (float)m_m_TutorialCloseBtnIcon.height, null, false);
+        TutorialRoot.ShowTutorial(TutorialGroup.FilterChoose, 3, m_m_TutorialCloseBtnIcon.gameObject, m_m_TutorialCloseBtnIcon.width, m_m_TutorialCloseBtnIcon.height, null, false);
     }
 
     /// <summary>

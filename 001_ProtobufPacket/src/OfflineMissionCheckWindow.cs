@@ -124,7 +124,7 @@ public class OfflineMissionCheckWindow : MonoBehaviour
         int hour = 0;
         int minute = 0;
         int second = 0;
-        Utils.GetDurationHourFromSec((int)NextRefreshSeconds, out hour, out minute, out second);
+        Utils.GetDurationHourFromSec((int)NextRefreshSeconds, ref hour, ref minute, ref second);
         TimeLabel.text = string.Format("{0:D2}:{1:D2}:{2:D2}", hour, minute, second);
     }
 }

@@ -563,6 +563,27 @@ namespace UnityEngine
                     c.m_Done = true;
         }
 
+        // a coroutine started by its method's name, which StopCoroutine(name) then stops
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, string methodName)
+        {
+            IEnumerator routine = Call(owner, methodName, null) as IEnumerator;
+            if (routine == null)
+            {
+                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+                return null;
+            }
+            Coroutine c = StartCoroutine(owner, routine);
+            c.m_MethodName = methodName;
+            return c;
+        }
+
+        internal static void StopCoroutine(MonoBehaviour owner, string methodName)
+        {
+            foreach (Coroutine c in s_Coroutines)
+                if (c.m_Owner == owner && !c.m_Done && c.m_MethodName == methodName)
+                    c.m_Done = true;
+        }
+
         internal static void StopAllCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine c in s_Coroutines)

@@ -2,9 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The UI's logical screen size (UIRoot's height, and the width the screen's aspect gives it) and
-/// the notch of the device. This machine's screen has no notch.
+/// the notch of the device. This machine's screen has no notch. As a component it sits on a UIRoot.
 /// </summary>
-public static class UIRootAdapter
+public class UIRootAdapter : MonoBehaviour
 {
     public delegate void OnDeviceOrientationChanged();
 
@@ -47,5 +47,14 @@ public static class UIRootAdapter
     public static bool IsWaterDrop()
     {
         return false;
+    }
+
+    // after the screen's resolution changed: the widgets kept clear of the notch place themselves again
+    public void ChangeHorizontalScreen()
+    {
+        if (m_delOnDeviceOrientationChanged != null)
+        {
+            m_delOnDeviceOrientationChanged();
+        }
     }
 }

@@ -31,6 +31,7 @@ public class UICamera : MonoBehaviour
     public static RaycastHit lastHit;
 
     public bool allowMultiTouch = true;
+    public bool debug = false;
 
     public static Camera mainCamera
     {

@@ -244,6 +244,11 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    public bool canMoveHorizontally
+    {
+        get { return (movement == Movement.Horizontal || movement == Movement.Unrestricted) && bounds.size.x > ClipSize().x; }
+    }
+
     public bool canMoveVertically
     {
         get { return (movement == Movement.Vertical || movement == Movement.Unrestricted) && bounds.size.y > ClipSize().y; }
@@ -258,6 +263,14 @@ public class UIScrollView : MonoBehaviour
     public void InvalidateBounds()
     {
         mBoundsValid = false;
+    }
+
+    // stops a spring that is pulling the content, so that a move set now stays
+    public void DisableSpring()
+    {
+        SpringPanel sp = GetComponent<SpringPanel>();
+        if (sp != null)
+            sp.enabled = false;
     }
 
     // Moves the content and shifts the panel's clip the other way, so the view stays put.
@@ -435,5 +448,12 @@ public class UIRoot : MonoBehaviour
     void OnDisable()
     {
         list.Remove(this);
+    }
+
+    // the root's scale maps activeHeight pixels onto two world units, as the UI camera sees them
+    public void UpdateScale(bool updateAnchors = true)
+    {
+        float size = 2f / activeHeight;
+        transform.localScale = new Vector3(size, size, size);
     }
 }

@@ -15,5 +15,7 @@ namespace UnityEngine
     // a sound asset: kept, never played
     public class AudioClip : Object
     {
+        // seconds; no sound is decoded here, so a loaded clip is silent and has no length
+        public float length { get; internal set; }
     }
 }

@@ -13,6 +13,7 @@ namespace UnityEngine
         internal MonoBehaviour m_Owner;
         internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         internal IEnumerator m_Root;
+        internal string m_MethodName;
         internal object m_Waiting;
         internal float m_ResumeTime;
         internal int m_StepFrame;

@@ -22,6 +22,17 @@ namespace UnityEngine
             return EngineLoop.StartCoroutine(this, routine);
         }
 
+        public Coroutine StartCoroutine(string methodName)
+        {
+            if (m_Destroyed || m_GameObject == null || !m_GameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
+                return null;
+            }
+            return EngineLoop.StartCoroutine(this, methodName);
+        }
+
+        public void StopCoroutine(string methodName) { EngineLoop.StopCoroutine(this, methodName); }
         public void StopCoroutine(Coroutine routine) { EngineLoop.StopCoroutine(this, routine, null); }
         public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutine(this, null, routine); }
         public void StopAllCoroutines() { EngineLoop.StopAllCoroutines(this); }

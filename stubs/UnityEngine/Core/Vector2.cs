@@ -11,7 +11,7 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        internal float this[int index]
+        public float this[int index]
         {
             get { return index == 0 ? x : y; }
             set { if (index == 0) x = value; else y = value; }
@@ -26,6 +26,7 @@ namespace UnityEngine
         public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 
         public void Set(float newX, float newY) { x = newX; y = newY; }
+        public void Normalize() { this = normalized; }
 
         public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
         internal static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }

@@ -71,6 +71,7 @@ namespace UnityEngine
         public static string TextField(Rect position, string text, GUIStyle style) { return text; }
         public static void DrawTexture(Rect position, Texture image) { }
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) { return scrollPosition; }
+        public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical) { return scrollPosition; }
         public static void EndScrollView() { }
         public static void SetNextControlName(string name) { }
         public static void FocusControl(string name) { }

@@ -104,6 +104,7 @@ namespace UnityEngine.AI
         public float height { get; set; } = 2f;
         public float radius { get; set; } = 0.5f;
         public float speed { get; set; } = 3.5f;
+        public bool updateRotation { get; set; } = true;
     }
 
     public sealed class NavMeshObstacle : Behaviour

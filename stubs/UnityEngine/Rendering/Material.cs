@@ -97,6 +97,7 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { m_Props.m_Values[name] = value; }
         public void SetFloat(int nameID, float value) { SetFloat(Shader.IdToName(nameID), value); }
         public float GetFloat(string name) { return m_Props.Get(name, 0f); }
+        public float GetFloat(int nameID) { return GetFloat(Shader.IdToName(nameID)); }
         public void SetVector(string name, Vector4 value) { m_Props.m_Values[name] = value; }
         public void SetTexture(string name, Texture value) { m_Props.m_Values[name] = value; }
         public void SetTextureOffset(string name, Vector2 value) { m_Props.m_Values[name + "_ST_Offset"] = value; }

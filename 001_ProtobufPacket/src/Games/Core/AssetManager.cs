@@ -88,7 +88,7 @@ namespace Games
             return obj;
         }
 
-        public static GameObject InstantiateObjToParent(GameObject prefab, Transform parent, string name = null)
+        public static GameObject InstantiateObjToParent(Object prefab, Transform parent, string name = null)
         {
             if (null == prefab)
             {

@@ -134,7 +134,7 @@ public class TutorialManager
     }
 
     // tips: the function's lock text when it is locked
-    public static bool IsFunctionUnlock(int functionId, ref string tips, int accountTutorialType)
+    public static bool IsFunctionUnlock(int functionId, ref string tips, int accountTutorialType = 0)
     {
         Tab_FunctionUnlock row = GetFunctionUnlock(functionId);
         if (null == row)

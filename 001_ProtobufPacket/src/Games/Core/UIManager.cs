@@ -108,9 +108,10 @@ public class UIManager : MonoBehaviour
     }
 
     #region open and close
-    public static void ShowUI(UIPathData pathData, OnOpenUIDelegate delOpenUI = null, object param = null, UIStack.StackType stackType = UIStack.StackType.None)
+    // false when there is no window to open; the window itself may still fail to load (delOpenUI says so)
+    public static bool ShowUI(UIPathData pathData, OnOpenUIDelegate delOpenUI = null, object param = null, UIStack.StackType stackType = UIStack.StackType.None)
     {
-        Instance().DoShowUI(pathData, delOpenUI, param, stackType);
+        return Instance().DoShowUI(pathData, delOpenUI, param, stackType);
     }
 
     public static void CloseUI(UIPathData pathData, bool bRestoreStack = true)
@@ -127,11 +128,11 @@ public class UIManager : MonoBehaviour
         Instance().StartCoroutine(Instance().LoadItemCoroutine(pathData, delLoadItem, param));
     }
 
-    private void DoShowUI(UIPathData pathData, OnOpenUIDelegate delOpenUI, object param, UIStack.StackType stackType)
+    private bool DoShowUI(UIPathData pathData, OnOpenUIDelegate delOpenUI, object param, UIStack.StackType stackType)
     {
         if (null == pathData)
         {
-            return;
+            return false;
         }
         UILayer layer = GetUILayer(pathData.uiType);
         GameObject ui = layer.GetUI(pathData.path);
@@ -143,9 +144,10 @@ public class UIManager : MonoBehaviour
             {
                 delOpenUI(true, param);
             }
-            return;
+            return true;
         }
         StartCoroutine(LoadUICoroutine(pathData, delOpenUI, param, stackType));
+        return true;
     }
 
     private IEnumerator LoadUICoroutine(UIPathData pathData, OnOpenUIDelegate delOpenUI, object param, UIStack.StackType stackType)

@@ -401,7 +401,7 @@ namespace Games
         }
 
         // removes the children of a grid
-        public static void CleanGrid(GameObject grid)
+        public static void CleanGrid(this GameObject grid)
         {
             if (null == grid)
             {
