@@ -2,7 +2,8 @@ using ProtobufPacket;
 
 namespace Games
 {
-    // The requests of the player menus: befriend, block, visit a player's space.
+    // The requests of the player menus: befriend, block, visit a player's space, challenge to a
+    // duel (the chat and the guild invitation are in Utils.cs, beside the player data they use).
     public static partial class Utils
     {
         public static void ReqAddFriend(ulong guid, string message)
@@ -30,6 +31,14 @@ namespace Games
         {
             CG_SOCIALSPACE_VISIT_PAK pak = new CG_SOCIALSPACE_VISIT_PAK();
             pak.data.SpaceOwnerGuid = guid;
+            pak.SendPacket();
+        }
+
+        // The server answers both players with GC_SOLO_INVITE.
+        public static void ReqSolo(ulong guid)
+        {
+            CG_SOLO_INVITE_PAK pak = new CG_SOLO_INVITE_PAK();
+            pak.data.ReceiverGuid = guid;
             pak.SendPacket();
         }
     }

@@ -277,6 +277,7 @@ namespace Games.GlobeDefine
         Company = 2,
         Battle = 3,
         Event = 4,
+        Invalid = All,
         AchievementType_YearCard,
         AchievementType_MainStory,
         AchievementType_GetCard,
@@ -920,6 +921,12 @@ namespace Games.GlobeDefine
         DrawCard = DRAW_CARD,
         Treasure = TREASURE,
         Vigour = GATHER_VIGOUR,
+        HelpTips = HELPTIPS,
+        RelaxAnim = RELAXANIM,
+        HelpRoot = HELPROOT,
+        HouseLvUp = HOUSE_LVUP,
+        HouseDecoration = HOUSE_DECO,
+        Arena = ARENA,
         World = 30,
         KingCityTransfer,
         Dialog,
@@ -1317,14 +1324,14 @@ namespace Games.GlobeDefine
     }
 
     /// <summary>
-    /// PARTS_NUM is the count of parts 0..2 and is not itself a part.
+    /// MAX is the count of parts 0..2 and is not itself a part.
     /// </summary>
     public enum E_AvatarPart
     {
         MAIN = 0,
         PARTS_1 = 1,
         PARTS_2 = 2,
-        PARTS_NUM = 3,
+        MAX = 3,
     }
 
     /// <summary>

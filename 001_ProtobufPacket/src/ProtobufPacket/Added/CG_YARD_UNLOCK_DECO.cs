@@ -3,22 +3,35 @@ using System.Collections.Generic;
 namespace ProtobufPacket {
 
 	[global::System.Serializable]
-	public class ChatHistories {
-		public static ChatHistories Deserialize(System.IO.Stream stream)
+	public class CG_YARD_UNLOCK_DECO {
+		private bool m_isHave_DecoId;
+		private int m_DecoId;
+		public bool has_DecoId {
+			get { return m_isHave_DecoId; }
+		}
+		public int DecoId {
+			get { return m_DecoId; }
+			set {
+				m_DecoId = value;
+				m_isHave_DecoId = true;
+			}
+		}
+
+		public static CG_YARD_UNLOCK_DECO Deserialize(System.IO.Stream stream)
 		{
-			var instance = new ChatHistories();
+			var instance = new CG_YARD_UNLOCK_DECO();
 			Deserialize(stream, instance);
 			return instance;
 		}
 
-		public static ChatHistories DeserializeLengthDelimited(System.IO.Stream stream)
+		public static CG_YARD_UNLOCK_DECO DeserializeLengthDelimited(System.IO.Stream stream)
 		{
-			var instance = new ChatHistories();
+			var instance = new CG_YARD_UNLOCK_DECO();
 			DeserializeLengthDelimited(stream, instance);
 			return instance;
 		}
 
-		public static ChatHistories Deserialize(System.IO.Stream stream, ChatHistories instance)
+		public static CG_YARD_UNLOCK_DECO Deserialize(System.IO.Stream stream, CG_YARD_UNLOCK_DECO instance)
 		{
 			while (true)
 			{
@@ -28,6 +41,11 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
 				default:
 					break;
 				}
@@ -38,7 +56,7 @@ namespace ProtobufPacket {
 			return instance;
 		}
 
-		public static ChatHistories DeserializeLengthDelimited(System.IO.Stream stream, ChatHistories instance)
+		public static CG_YARD_UNLOCK_DECO DeserializeLengthDelimited(System.IO.Stream stream, CG_YARD_UNLOCK_DECO instance)
 		{
 			long limit = ProtocolParser.ReadUInt32(stream);
 			limit += stream.Position;
@@ -50,6 +68,11 @@ namespace ProtobufPacket {
 				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				switch (key.Field)
 				{
+				case 1:
+					if (key.WireType != Wire.Varint)
+						break;
+					instance.DecoId = (int)ProtocolParser.ReadUInt64(stream);
+					continue;
 				default:
 					break;
 				}
@@ -62,11 +85,16 @@ namespace ProtobufPacket {
 			return instance;
 		}
 
-		public static void Serialize(System.IO.Stream stream, ChatHistories instance)
+		public static void Serialize(System.IO.Stream stream, CG_YARD_UNLOCK_DECO instance)
 		{
+			if (instance.has_DecoId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.DecoId);
+			}
 		}
 
-		public static byte[] SerializeToBytes(ChatHistories instance)
+		public static byte[] SerializeToBytes(CG_YARD_UNLOCK_DECO instance)
 		{
 			using (var ms = new System.IO.MemoryStream())
 			{
