@@ -64,10 +64,12 @@ public class DorlaTecController: LocationOper
     public override void Start()
     {
         locationChanged = new DelegateOnLocationChanged(SetLocationInfo);
+        StartLocation();
     }
 
     public override void Stop()
     {
+        StopLocation();
         base.Stop();
     }
 

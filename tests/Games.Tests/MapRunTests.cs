@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using DorlaTec.API;
+using DorlaTec.Geometry;
+using DorlaTec.MapLogic;
+using System.Text.Json;
+using Xunit;
+
+/// <summary>
+/// The player's location as the program finds it (LBSManager's location sync: DorlaTecController over the
+/// location service stand-in, Assets/StreamingAssets/TencentLocation.json), and the map scene's objects
+/// around it in the player loop, with the tiles from the tile server stand-in (stubs/TileServer).
+/// </summary>
+public class MapRunTests : IDisposable
+{
+    TileServer.TileServer m_server;
+    GameObject m_pivot;
+    GameObject m_map;
+
+    public MapRunTests()
+    {
+        // Tiles stored by an earlier map would be read instead of requested.
+        string storage = Application.dataPath + "/" + FileStorageManager.FILE_STORAGE_NAME;
+        if (Directory.Exists(storage))
+            Directory.Delete(storage, true);
+        try
+        {
+            m_server = new TileServer.TileServer(Application.dataPath, Path.Combine(Application.dataPath, "..", "stubs", "TileServer", TileServer.TileServer.DataFile));
+            m_server.Start();
+        }
+        catch (HttpListenerException)
+        {
+            // the tile server already listens on the setting's address (another test class's, or one started by hand)
+            m_server = null;
+        }
+    }
+
+    public void Dispose()
+    {
+        if (m_server != null)
+            m_server.Dispose();
+        GameObject.Destroy(m_map);
+        GameObject.Destroy(m_pivot);
+        EngineLoop.Tick();
+    }
+
+    static bool RunFrames(Func<bool> done, double seconds)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+        while (DateTime.UtcNow < end)
+        {
+            EngineLoop.Tick();
+            if (done())
+                return true;
+            Thread.Sleep(5);
+        }
+        return false;
+    }
+
+    static TileStatus StatusOf(TileController tile)
+    {
+        return (TileStatus)typeof(TileController).GetField("tileStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tile);
+    }
+
+    static void SetField(object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    // The map scene's objects as the engine would load them: the camera under its pivot, the MapController
+    // with its settings and the CameraMovement that drives it. The map's prefabs are not in the first
+    // commit: their blank stand-ins get the mesh components that the map fills.
+    MapController MakeMapScene(Coordinate location)
+    {
+        foreach (string name in new string[] { "map_tile_prefab", "map_line_prefab", "map_region_prefab", "map_building_prefab" })
+        {
+            GameObject prefab = (GameObject)Resources.Load(name, typeof(GameObject));
+            if (prefab.GetComponent<MeshFilter>() == null)
+            {
+                prefab.AddComponent<MeshFilter>();
+                prefab.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+            }
+        }
+        m_pivot = new GameObject("map_camera_pivot");
+        GameObject camera = new GameObject("map_camera", typeof(Camera));
+        camera.transform.parent = m_pivot.transform;
+        m_map = new GameObject("map");
+        m_map.SetActive(false);
+        MapController map = m_map.AddComponent<MapController>();
+        SetField(map, "m_cameraPivot", m_pivot.transform);
+        SetField(map, "m_initZoomLevel", 18.0);
+        SetField(map, "m_initCoordinate", location);
+        SetField(m_map.AddComponent<CameraMovement>(), "map", map);
+        m_map.SetActive(true);
+        return map;
+    }
+
+    [Fact]
+    public void TheMapAroundThePlayersLocationLoadsItsTilesInThePlayerLoop()
+    {
+        JsonElement setting = JsonDocument.Parse(File.ReadAllText(Application.streamingAssetsPath + "/TencentLocation.json")).RootElement;
+        // the location service on its host, as GameManager.InitServices adds it (the rest of GameManager's start
+        // is the start chain's)
+        if (GameManager.m_LocationService == null)
+            typeof(GameManager).GetProperty("m_LocationService").SetValue(null, new GameObject("GameManager").AddComponent<TencentLocationService>());
+        LBSManager.locationCache = null;
+
+        // The location sync's coroutine: DorlaTecController starts the location service and waits for its fix.
+        LBSManager.SyncLoc();
+        Assert.True(RunFrames(() => LBSManager.locationCache != null, 5), "no location");
+        Assert.Equal(setting.GetProperty("latitude").GetDouble(), LBSManager.locationCache.lat);
+        Assert.Equal(setting.GetProperty("longitude").GetDouble(), LBSManager.locationCache.lng);
+
+        Coordinate location = new Coordinate(LBSManager.locationCache.lat, LBSManager.locationCache.lng);
+        MapController map = MakeMapScene(location);
+        TileID here = location.ToMapPoint().ToTildID(18);
+        Func<TileController[]> tiles = () => map.GetComponentsInChildren<TileController>(true);
+        Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => StatusOf(t) == TileStatus.SUCCESS || StatusOf(t) == TileStatus.FAILED), 20),
+            "tiles still loading");
+
+        // The tiles around the location, the one under it built into its meshes.
+        TileController[] around = tiles();
+        Assert.True(around.Length > 1);
+        TileController tile = Array.Find(around, t => t.tileID == here);
+        Assert.NotNull(tile);
+        Assert.Equal(TileStatus.SUCCESS, StatusOf(tile));
+        foreach (string part in new string[] { "Region", "Line", "Building" })
+            Assert.NotEmpty(tile.transform.Find(part).GetComponent<MeshFilter>().mesh.triangles);
+    }
+}
