@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -11,7 +12,7 @@ using System.Text.Json;
 using Xunit;
 
 /// <summary>
-/// The player's location as the program finds it (LBSManager's location sync: DorlaTecController over the
+/// The player's location as the program finds it (LBSManager.OnceLocation: DorlaTecController over the
 /// location service stand-in, Assets/StreamingAssets/TencentLocation.json), and the map scene's objects
 /// around it in the player loop, with the tiles from the tile server stand-in (stubs/TileServer).
 /// </summary>
@@ -99,6 +100,13 @@ public class MapRunTests : IDisposable
         return map;
     }
 
+    static IEnumerator Locate(Action<LocationOper> done)
+    {
+        LocationOper oper = LBSManager.OnceLocation();
+        yield return oper;
+        done(oper);
+    }
+
     [Fact]
     public void TheMapAroundThePlayersLocationLoadsItsTilesInThePlayerLoop()
     {
@@ -107,15 +115,18 @@ public class MapRunTests : IDisposable
         // is the start chain's)
         if (GameManager.m_LocationService == null)
             typeof(GameManager).GetProperty("m_LocationService").SetValue(null, new GameObject("GameManager").AddComponent<TencentLocationService>());
-        LBSManager.locationCache = null;
 
-        // The location sync's coroutine: DorlaTecController starts the location service and waits for its fix.
-        LBSManager.SyncLoc();
-        Assert.True(RunFrames(() => LBSManager.locationCache != null, 5), "no location");
-        Assert.Equal(setting.GetProperty("latitude").GetDouble(), LBSManager.locationCache.lat);
-        Assert.Equal(setting.GetProperty("longitude").GetDouble(), LBSManager.locationCache.lng);
+        // A location request in the player loop, as LBSManager's location sync makes it: DorlaTecController starts
+        // the location service and the coroutine waits until the fix has come.
+        LocationOper found = null;
+        AssetLoader.Instance.StartCoroutine(Locate(op => found = op));
+        Assert.True(RunFrames(() => found != null, 5), "no location");
+        Assert.IsType<DorlaTecController>(found);
+        Assert.Equal(0, found.error);
+        Assert.Equal(setting.GetProperty("latitude").GetDouble(), found.ret.lat);
+        Assert.Equal(setting.GetProperty("longitude").GetDouble(), found.ret.lng);
 
-        Coordinate location = new Coordinate(LBSManager.locationCache.lat, LBSManager.locationCache.lng);
+        Coordinate location = new Coordinate(found.ret.lat, found.ret.lng);
         MapController map = MakeMapScene(location);
         TileID here = location.ToMapPoint().ToTildID(18);
         Func<TileController[]> tiles = () => map.GetComponentsInChildren<TileController>(true);
