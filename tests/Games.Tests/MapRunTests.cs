@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -18,35 +17,38 @@ using Xunit;
 /// </summary>
 public class MapRunTests : IDisposable
 {
-    TileServer.TileServer m_server;
     GameObject m_pivot;
     GameObject m_map;
 
     public MapRunTests()
     {
+        DropLoom();
         // Tiles stored by an earlier map would be read instead of requested.
         string storage = Application.dataPath + "/" + FileStorageManager.FILE_STORAGE_NAME;
         if (Directory.Exists(storage))
             Directory.Delete(storage, true);
-        try
-        {
-            m_server = new TileServer.TileServer(Application.dataPath, Path.Combine(Application.dataPath, "..", "stubs", "TileServer", TileServer.TileServer.DataFile));
-            m_server.Start();
-        }
-        catch (HttpListenerException)
-        {
-            // the tile server already listens on the setting's address (another test class's, or one started by hand)
-            m_server = null;
-        }
+        // The tile server of the test process: MapTests starts it once on the setting's address (a server
+        // closed in the process leaves the port taken for a while, so there is one for all).
+        new MapTests();
     }
 
     public void Dispose()
     {
-        if (m_server != null)
-            m_server.Dispose();
         GameObject.Destroy(m_map);
         GameObject.Destroy(m_pivot);
+        DropLoom();
         EngineLoop.Tick();
+    }
+
+    // The map's hidden thread host (Loom) goes with the test's map, and one that another test's EngineLoop.Reset
+    // has dropped is forgotten: the next map makes a new one, as the first map does.
+    static void DropLoom()
+    {
+        FieldInfo field = typeof(DorlaTec.Network.Singleton<Loom>).GetField("sm_Instance", BindingFlags.Static | BindingFlags.NonPublic);
+        Loom host = (Loom)field.GetValue(null);
+        if (host != null)
+            GameObject.Destroy(host.gameObject);
+        field.SetValue(null, null);
     }
 
     static bool RunFrames(Func<bool> done, double seconds)
