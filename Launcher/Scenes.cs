@@ -4,10 +4,11 @@ using UnityEngine;
 
 public static class Scenes
 {
-    // the scenes of the build after "Launch" (index 0), in the order of their build index, with the
-    // Scene class of each; the names are the SceneResource of their Tab_SceneClass rows
+    // the scenes of the build in the order of their build index, with the Scene class of each; the names
+    // are the SceneResource of their Tab_SceneClass rows
     static readonly string[][] s_Scenes = new string[][]
     {
+        new string[] { "Launch", "LaunchSceneLogic" },
         new string[] { "Login", "LoginSceneLogic" },
         new string[] { "Lobby", "LobbyScene" },
         new string[] { "BeforeLogin", "LobbyScene" },
@@ -28,6 +29,12 @@ public static class Scenes
     // Scene class (named as the scene, where GameManager finds it)
     static void Build(string name, Type logic)
     {
+        // scene 0 of the build: its root object carries LaunchSceneLogic, which does the rest
+        if (name == "Launch")
+        {
+            Program.BuildRoot(name, logic);
+            return;
+        }
         GameObject uiRoot = new GameObject("UI Root");
         GameObject uiCamera = new GameObject("Camera-UI", typeof(Camera));
         uiCamera.transform.SetParent(uiRoot.transform, false);

@@ -368,6 +368,7 @@ namespace GameServer
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
                 player.Mail.publicData.content = s.Get("mailContent", string.Empty);
+                player.Mail.publicData.tableId = -1;
                 player.Mail.privateData = new _MailPrivateData();
                 lock (m_server.m_lock)
                 {

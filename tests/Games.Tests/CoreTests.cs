@@ -43,6 +43,13 @@ public class CoreTests
             Assert.Equal((int)SCENE_DEFINE.SCENE_LOGIN, GameManager.LastSceneId);
             Assert.NotNull(LoginData.user);
             Assert.Equal(LoginStandIn.DefaultRoleName, LoginData.user.name);
+
+            // the card, hero and mail that the server syncs to a new player
+            Assert.True(RunFrames(() => GameManager.PlayerDataPool.Mails.Mails.Count > 0, 10), "the mail");
+            Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);
+            Assert.Equal(1, GameManager.PlayerDataPool.PlayerCardBag.CardList[0].CardId);
+            Assert.Equal(1, GameManager.PlayerDataPool.PlayerHeroData.GetCurHero().HeroId);
+            Assert.Equal("Welcome", GameManager.PlayerDataPool.Mails.Mails[0].publicData.title);
         }
         finally
         {

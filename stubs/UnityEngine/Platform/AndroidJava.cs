@@ -1,5 +1,8 @@
-// Stand-in for the engine's Java bridge: there is no Java VM on this machine, so calls do nothing and answer the type's default.
+// Stand-in for the engine's Java bridge: there is no Java VM on this machine, so calls do nothing; a call answers what the
+// device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string or the type's default.
 using System;
+using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -10,12 +13,38 @@ namespace UnityEngine
         public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
 
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
         public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+        public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
         public T GetStatic<T>(string fieldName) { return default(T); }
 
         public void Dispose() { }
+
+        // "method firstArgument=value" or "method=value" lines
+        static Dictionary<string, string> s_Answers;
+
+        static T Answer<T>(string methodName, object[] args)
+        {
+            if (s_Answers == null)
+            {
+                Dictionary<string, string> answers = new Dictionary<string, string>();
+                string path = Path.Combine(Application.streamingAssetsPath, "AndroidJava.txt");
+                if (File.Exists(path))
+                {
+                    foreach (string line in File.ReadAllLines(path))
+                    {
+                        int eq = line.IndexOf('=');
+                        if (eq > 0 && !line.StartsWith("#"))
+                            answers[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                    }
+                }
+                s_Answers = answers;
+            }
+            string value;
+            if (!(args.Length > 0 && s_Answers.TryGetValue(methodName + " " + args[0], out value)) && !s_Answers.TryGetValue(methodName, out value))
+                return typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
+            return (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
