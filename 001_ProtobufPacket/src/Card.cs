@@ -11,12 +11,13 @@ using ProtobufPacket;
 /// </summary>
 public class Card
 {
+    // the values of Games.GlobeDefine.CardClass (Exp, Skill); a pet takes the class that it leaves free
     public enum CLASS_TYPE
     {
         NORMAL = 0,
-        MATERIAL = 1,
-        SKILL = 2,
-        PET = 3,
+        PET = 1,
+        MATERIAL = 2,
+        SKILL = 3,
     }
 
     public enum CardClass

@@ -113,6 +113,32 @@ public class CardTests
         Assert.Same(card, new CardBag().GetCanStarUpCard(new List<Card> { top, card }));
     }
 
+    // Card classes (Games.GlobeDefine.CardClass): 2 experience, 3 skill, 4 star cards.
+    [Fact]
+    public void MaterialCardsServeByTheirClass()
+    {
+        // an experience card gives its growth row's experience, whatever its own
+        Assert.Equal(500, Make(20, 3, 2, 1, 40).GetTotalExp());
+
+        // a copy of the card raises its skills, and so does a skill card whose growth row reaches its rarity
+        Card hero = Make(21, 1, 3, 1);
+        Assert.True(hero.IsSkillUpCard(Make(22, 1, 1, 1)));
+        Assert.True(hero.IsSkillUpCard(Make(23, 4, 1, 1)));
+        Assert.False(Make(24, 2, 1, 1).IsSkillUpCard(Make(23, 4, 1, 1)));
+        Assert.False(hero.IsSkillUpCard(Make(25, 3, 1, 1)));
+
+        // star-up material: cards of the star row's material star, and star cards made for the card's star
+        CardBag bag = new CardBag();
+        GC_CARD_SYNC sync = new GC_CARD_SYNC();
+        sync.CardList.Add(Proto(21, 1, 3, 1));
+        sync.CardList.Add(Proto(26, 1, 1, 1));
+        sync.CardList.Add(Proto(27, 2, 1, 2));
+        sync.CardList.Add(Proto(28, 5, 1, 3));     // star card for star 1
+        sync.CardList.Add(Proto(29, 6, 1, 1));     // star card for star 2
+        bag.HandlePacket(sync);
+        Assert.Equal(new ulong[] { 26, 28 }, bag.CardFilter_Star(bag.GetCard(21)).ConvertAll(c => c.Guid));
+    }
+
     [Fact]
     public void MissingRowsGiveNoCardAndNoValues()
     {

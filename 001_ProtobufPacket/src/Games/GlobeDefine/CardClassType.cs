@@ -2,6 +2,7 @@ namespace Games.GlobeDefine
 {
     public enum CardClassType
     {
-        Token = 0,
+        // a star card (CardClass.Star): star-up material with its own CardGrowthStar row
+        Token = 4,
     }
 }
