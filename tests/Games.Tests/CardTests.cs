@@ -255,5 +255,14 @@ public class CardTests
 
         Assert.False(new Relation().IsValid());
         Assert.True(friends.GetTargetFriendInfo(2).IsValid());
+
+        // a favorite award (FriendFavoriteAward: 10, 30) is reached and not yet taken
+        Relation friend = friends.GetTargetFriendInfo(1);
+        friend.favoriteNum = 20;
+        Assert.True(friend.CanGetfavoriteAward);
+        friend.favoriteAward.Add(0);
+        Assert.False(friend.CanGetfavoriteAward);
+        friend.favoriteNum = 30;
+        Assert.True(friend.CanGetfavoriteAward);
     }
 }
