@@ -176,6 +176,9 @@ public class DispatcherTests : IDisposable
             Thread.Sleep(1);
         }
         TickUntil(() => GameManager.ServerAnsiTime == 111);
+        // its answer waits for the session
+        Thread.Sleep(50);
+        Assert.Equal(0, m_server.Available);
 
         // three frames in one write: the session (allows sending), then two heartbeats whose answers
         // come back in their order
@@ -184,7 +187,7 @@ public class DispatcherTests : IDisposable
         TickUntil(() => GameManager.ServerAnsiTime == 333);
         Assert.Equal("99", Encoding.ASCII.GetString(NetworkLogic.Session));
 
-        // the first heartbeat's answer waited for the session; all three went out
+        // all three answers went out
         int id;
         for (int i = 0; i < 3; i++)
         {

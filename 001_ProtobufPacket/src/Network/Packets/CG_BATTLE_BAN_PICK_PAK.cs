@@ -9,7 +9,7 @@ public class CG_BATTLE_BAN_PICK_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 117;
+		return 1070;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_GUILD_TREASURE_BOX_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 271;
+		return 1076;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_HANGPIECE_BUY_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 287;
+		return 652;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_HERO_ACTIVATE_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 293;
+		return 463;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_HERO_TRAIT_SKILL_AWARD_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 305;
+		return 619;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_PIECE_MAKE_DONATION_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 350;
+		return 581;
 	}
 	public override byte[] GetPacketArray()
 	{

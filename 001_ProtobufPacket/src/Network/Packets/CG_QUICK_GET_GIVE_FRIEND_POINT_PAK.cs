@@ -9,7 +9,7 @@ public class CG_QUICK_GET_GIVE_FRIEND_POINT_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 355;
+		return 719;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_SOLO_INVITE_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 896;
+		return 456;
 	}
 	public override byte[] GetPacketArray()
 	{

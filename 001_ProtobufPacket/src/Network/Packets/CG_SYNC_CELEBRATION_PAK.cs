@@ -9,7 +9,7 @@ public class CG_SYNC_CELEBRATION_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 477;
+		return 983;
 	}
 	public override byte[] GetPacketArray()
 	{
