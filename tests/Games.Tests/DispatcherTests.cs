@@ -116,6 +116,19 @@ public class DispatcherTests : IDisposable
         return ReadExactly(length);
     }
 
+    // the client closed its end (a reset where it left bytes unread)
+    bool ClientClosed()
+    {
+        try
+        {
+            return m_stream.Read(new byte[1], 0, 1) == 0;
+        }
+        catch (IOException e)
+        {
+            return e.InnerException is SocketException && ((SocketException)e.InnerException).SocketErrorCode == SocketError.ConnectionReset;
+        }
+    }
+
     static void TickUntil(Func<bool> done)
     {
         Stopwatch sw = Stopwatch.StartNew();
@@ -141,7 +154,8 @@ public class DispatcherTests : IDisposable
     public void HeartbeatRequestSentByTheClientComesBackThroughTheDispatcherToItsHandler()
     {
         ConnectThroughNetManager();
-        m_stream.Write(Session(4711), 0, Session(4711).Length);
+        byte[] session = Session(4711);
+        m_stream.Write(session, 0, session.Length);
         TickUntil(() => NetworkLogic.Session != null && Encoding.ASCII.GetString(NetworkLogic.Session) == "4711");
 
         XX_REQUEST_HEARTBEAT_PAK request = new XX_REQUEST_HEARTBEAT_PAK();
@@ -228,8 +242,7 @@ public class DispatcherTests : IDisposable
         Assert.Equal(4, packet.MessageID);
         Assert.Equal(42, XX_REQUEST_HEARTBEAT.Deserialize(new MemoryStream(packet.Body)).ansi_time);
         Assert.False(NetworkLogic.PopPacket(out packet));
-        // the client closed its end
-        Assert.Equal(0, m_stream.Read(new byte[1], 0, 1));
+        Assert.True(ClientClosed());
     }
 
     [Fact]
@@ -250,7 +263,7 @@ public class DispatcherTests : IDisposable
         Assert.Null(NetworkLogic.Connect("127.0.0.1", Port));
         Accept();
         NetworkLogic.Disconnect();
-        Assert.Equal(0, m_stream.Read(new byte[1], 0, 1));
+        Assert.True(ClientClosed());
         Thread.Sleep(50);
         Assert.False(NetworkLogic.TakeConnectLost());
     }
