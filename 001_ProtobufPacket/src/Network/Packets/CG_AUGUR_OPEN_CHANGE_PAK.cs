@@ -9,7 +9,7 @@ public class CG_AUGUR_OPEN_CHANGE_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 1867;
+		return 216;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_DRAWCARD_ROOM_CREATE_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 216;
+		return 1867;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_REQ_OPEN_AWAKEN_MIS_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 425;
+		return 1853;
 	}
 	public override byte[] GetPacketArray()
 	{

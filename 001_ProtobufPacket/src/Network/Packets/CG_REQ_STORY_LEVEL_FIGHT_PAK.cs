@@ -9,7 +9,7 @@ public class CG_REQ_STORY_LEVEL_FIGHT_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 432;
+		return 1854;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_WILDTREASURE_CANCEL_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 1854;
+		return 432;
 	}
 	public override byte[] GetPacketArray()
 	{

@@ -9,7 +9,7 @@ public class CG_WILDTREASURE_STARTQUESTION_OPTION_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 1853;
+		return 425;
 	}
 	public override byte[] GetPacketArray()
 	{
