@@ -95,8 +95,9 @@ namespace UnityEngine
             {
                 if (!load.Additive)
                 {
+                    // an object kept out of the scene (DontSave) outlives the load, as one marked DontDestroyOnLoad
                     foreach (GameObject root in s_Roots.ToArray())
-                        if (!root.m_DontDestroyOnLoad) DestroyGameObject(root);
+                        if (!root.m_DontDestroyOnLoad && (root.hideFlags & HideFlags.DontSave) != HideFlags.DontSave) DestroyGameObject(root);
                     s_ActiveScene = load.Index;
                 }
                 int before = s_ActiveScene;
