@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Games;
+using UMA;
 using UnityEngine.Networking;
 using UnityEngine.Profiling;
 

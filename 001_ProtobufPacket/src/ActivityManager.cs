@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Table = Games.Table;
+using Games.Operation;
 using Games.Events;
 using Games;
 using Games.Table;

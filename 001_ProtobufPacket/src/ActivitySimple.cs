@@ -5,6 +5,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using OfflinePacket;
+using Games.WorldMaps;
+using Games.NewHandbook;
 
 /// <summary>
 /// Simple table-driven event: visibility comes only from the Tab_ActivitySimple row named by the

@@ -1,6 +1,7 @@
 using Games;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.SDK;
 using ProtobufPacket;
 
 

@@ -1,5 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
+using JaldeLio;
+using JaldeLio.Table;
 using Games;
 using Games.Table;
 

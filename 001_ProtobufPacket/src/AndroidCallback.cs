@@ -2,9 +2,13 @@ using UnityEngine;
 using System.Collections;
 using LitJson;
 using System.Collections.Generic;
+using ProtocolModel;
 using System;
 using Games;
+using Games.Seer;
 using Games.UI;
+using Net;
+using GameUI;
 
 /// <summary>
 /// Receives messages from the Android side by method name, so renaming a handler silently breaks

@@ -6,6 +6,7 @@ using Games.UI;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using Games.Network;
 using UnityEngine.UI;
 using UnityEngine;
 

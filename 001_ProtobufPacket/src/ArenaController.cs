@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using Games.Table;
+using Games.Logic;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.Logic;
 
 /// <summary>
 /// One row in the tier reward list. It shows the score threshold, weekly and season rewards, and

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.Logic;
 
 /// <summary>
 /// One rank bracket row. Its range runs from one more than the previous bracket's upper rank up to

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using ProtobufPacket;
 using Games.Table;
+using HelperType;
 
 /// <summary>
 /// Rank screen for the arena; the single live instance is reachable through Instance between Awake

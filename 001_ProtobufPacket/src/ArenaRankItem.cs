@@ -1,4 +1,5 @@
 using UnityEngine;
+using Logic;
 using Games.Table;
 using ProtobufPacket;
 

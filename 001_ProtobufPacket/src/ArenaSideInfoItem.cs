@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using HelperType;
 
 public class ArenaSideInfoItem : MonoBehaviour 
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.WorldMap;
 using System.Linq;
 using Games.Events;
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Augurs;
 using Games.LogicObj;
 using Games;
 using Games.Table;

@@ -1,11 +1,13 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using Augurs;
 using Games.LogicObj;
 using Games;
 using Games.Table;
 using Games.UI;
 using Games.GlobeDefine;
+using JCHotUpdate;
 
 /// <summary>
 /// Root of the card screen, switching between the draw view and the bag view; _ShowType picks the

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Augurs;
 using Games.LogicObj;
 using Games;
 using Games.GlobeDefine;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Games;
 using Games.Table;
+using Augurs;
 
 
 /// <summary>

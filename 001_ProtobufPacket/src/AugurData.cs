@@ -5,6 +5,7 @@ using Games.GlobeDefine;
 using Games.UI;
 using Games.LogicObj;
 using Games.Table;
+using Games.Network;
 using UnityEngine;
 using ProtobufPacket;
 using UnityEngine.UI;

@@ -1,3 +1,4 @@
+using GameTable;
 using System;
 using System.Collections.Generic;
 using System.Linq;

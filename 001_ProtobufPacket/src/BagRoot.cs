@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.Rune;
+using Games.UserOperationLog;
 
 /// <summary>
 ///   背包物品

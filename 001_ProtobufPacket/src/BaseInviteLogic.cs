@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Network.LogicObject;
 using UnityEngine;
 using Games.Chat;
 

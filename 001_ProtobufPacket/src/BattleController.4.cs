@@ -6,6 +6,7 @@ using Games.LogicObj;
 using System;
 using System.Diagnostics;
 using Games;
+using Top.Protocol;
 
 public partial class BattleController : MonoBehaviour
 {

@@ -7,6 +7,7 @@ using ProtobufPacket;
 using PandoraLogger;
 using Games.Table;
 using Games.GlobeDefine;
+using Sensors;
 
 public partial class BattleController : MonoBehaviour
 {

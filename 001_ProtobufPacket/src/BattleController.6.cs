@@ -6,6 +6,9 @@ using ProtobufPacket;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
+using PathologicalGames;
+using UTGDataOperation;
+using TableAccess;
 
 //===================================================================
 //-------------------------主体----------------------------------------

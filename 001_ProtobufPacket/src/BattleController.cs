@@ -1,4 +1,9 @@
+using Games.Player.Data;
+using GameSDK.PandoraSupport.Structs;
+using GameSDK.PandoraSupport;
+using Games.Operation;
 using Games.Table;
+using Games.Map;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,6 +11,11 @@ using System.Security.Cryptography;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using UnityEngine;
+using Invasion.Data;
+using Bomb;
+using Games.GlobeDefine.Bubble;
+using Invasion;
+using Games.Activity;
 using ProtobufPacket;
 
 public partial class BattleController : MonoBehaviour

@@ -3,9 +3,14 @@ using ProtobufPacket;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using ProtobufCS.Game.Battle.Enum;
+using ProtobufCS.Game.ServerData.pvestrongholdhard.Message;
 using Games.GlobeDefine;
+using Games.GlobeDefine.Message;
 using Games.LogicObj;
+using Game.Role.Action;
 using Games.UI;
+using Message;
 using Object = UnityEngine.Object;
 using Table = Games.Table;
 

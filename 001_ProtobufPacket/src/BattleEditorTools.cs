@@ -1,4 +1,5 @@
 using Games.Table;
+using PND;
 using ProtobufPacket;
 using System;
 using System.Collections.Generic;

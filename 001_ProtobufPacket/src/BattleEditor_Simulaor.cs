@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using Games.Table;
 using Games.GlobeDefine;
+using PND;
 using ProtobufPacket;
 
 /// <summary>

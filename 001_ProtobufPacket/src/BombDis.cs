@@ -1,3 +1,5 @@
+using Games.Help;
+using Games.PSEffect;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -5,6 +5,7 @@ using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
 using ProtobufPacket;
+using Cross;
 
 /// <summary>
 /// One row of the buff list: shows a single BuffItemData and, for augurs, lets the player switch it

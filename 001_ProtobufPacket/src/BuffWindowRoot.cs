@@ -7,6 +7,8 @@ using ProtobufPacket;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using GCGame;
+using GCGame.Table;
 
 /// <summary>
 /// What a single list row shows. Only augur types fill m_Augur and m_Id, and only AwardExtra fills

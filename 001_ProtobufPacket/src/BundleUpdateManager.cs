@@ -8,6 +8,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using LitJson;
 using Games;
+using Games.LogicManager;
+using GameFramework;
 using Games.GlobeDefine;
 using Games.Events;
 using Games.Table;

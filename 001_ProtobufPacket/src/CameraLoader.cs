@@ -1,3 +1,4 @@
+using Games.Flow;
 using UnityEngine;
 
 public class CameraLoader : MonoBehaviour

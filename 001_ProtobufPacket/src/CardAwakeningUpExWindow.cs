@@ -3,6 +3,7 @@ using System.Collections;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
+using UI;
 
 /// <summary>
 /// Window shown after an awakening, comparing the card before it (the buffer passed in) with the

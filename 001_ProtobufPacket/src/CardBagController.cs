@@ -3,9 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Games;
+using Games.Crown;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
+using Games.Team;
+using GameTable.TableDefine;
+using GameTable.TableStructure;
 using UnityEngine;
 
 public class CardBagController : MonoBehaviour

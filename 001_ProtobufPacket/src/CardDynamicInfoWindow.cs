@@ -1,6 +1,7 @@
 using System;
 using ProtobufPacket;
 using System.Collections.Generic;
+using Games.Entity;
 using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;

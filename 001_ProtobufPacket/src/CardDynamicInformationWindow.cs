@@ -1,4 +1,5 @@
 using System;
+using Games.Entity;
 using Games.Table;
 using UnityEngine;
 

@@ -1,3 +1,4 @@
+using Games.Entity;
 using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;

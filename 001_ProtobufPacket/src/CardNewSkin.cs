@@ -1,3 +1,4 @@
+using ProtobufServer;
 using ProtobufPacket;
 using Games.Table;
 

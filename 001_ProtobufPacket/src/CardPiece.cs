@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using Games.Table;
 using ProtobufPacket;
+using ProtobufServer;
 
 
 /// <summary>

@@ -1,12 +1,15 @@
 using Games.Events;
 using Games.GlobeDefine;
+using Games.Mod.SportsTalent.Role;
 using Games.Table;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
 using Games;
+using Games.Mod;
 using Games.UI;
+using Games.Mod.Main;
 
 public class CardStoryController : MonoBehaviour
 {

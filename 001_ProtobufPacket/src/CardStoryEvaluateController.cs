@@ -3,6 +3,7 @@ using Games.Table;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games;
+using ClientServerCommon;
 using System;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games;
+using ClientServerCommon;
 
 /// <summary>
 /// One row in the comment list, built from the shared static data in CardStoryEvaluateController.

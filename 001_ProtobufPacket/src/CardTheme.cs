@@ -2,6 +2,7 @@ using ProtobufPacket;
 using System;
 using Games;
 using System.Collections.Generic;
+using Games.CardDevelop;
 
 //  卡片主题活动 
 public class CardTheme

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.UiEffect;
+using Battle;
+using Battle.PD;
 
 public class CardTool
 {

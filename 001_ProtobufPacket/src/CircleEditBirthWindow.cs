@@ -3,8 +3,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.Events.Login;
 using Games.LogicObj;
+using Games.NetWork;
 using Games.Table;
+using Games.UserData;
+using Events;
 using Games;
 
 /// <summary>

@@ -5,6 +5,9 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.NetWork;
+using Games.UserData;
+using Events;
 using Games;
 
 public class CircleEditWordsWindow : MonoBehaviour

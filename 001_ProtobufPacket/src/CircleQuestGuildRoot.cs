@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.Table;
+using Games.Logic;
 using ProtobufPacket;
 using Games;
 

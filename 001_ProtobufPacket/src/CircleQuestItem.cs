@@ -5,7 +5,9 @@ using Games;
 using ProtobufPacket;
 using Games.Item;
 using LitJson;
+using TencentLBS;
 using Games.GlobeDefine;
+using Games.ItemSkill;
 
 public class CircleQuestItem : MonoBehaviour {
 

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
+using Games.Net.Utils;
 using Games.GlobeDefine;
 
 public class CircleSendCommentWindow : MonoBehaviour

@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using Games.Table;
 using Games.Item;
+using Games.Cards;
+using Games.Datas;
 using UnityEngine;
+using Games.Event;
 
 /// <summary>
 /// Collection screen for charm skins. It lists the first skin of each table group, shows the unlock

@@ -1,3 +1,5 @@
+using Games.Cards;
+using Games.Event;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;

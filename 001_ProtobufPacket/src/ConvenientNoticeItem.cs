@@ -2,6 +2,10 @@ using UnityEngine;
 using Games;
 using ProtobufPacket;
 using System.Collections.Generic;
+using UnityForm;
+using BugHunter;
+using LuaInterface;
+using UpdaterLib;
 
 /// <summary>
 /// One pop-up request entry: fills text, portrait and buttons from a ConvenientNotice by the type

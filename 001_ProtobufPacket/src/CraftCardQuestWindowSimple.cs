@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using Games.Logic;
 
 /// <summary>
 /// Panel that lists one craft-card recipe's quests and required cards, and starts its quest.

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games;
 using Games.LogicObj;
 using Games.Table;
+using GameClient;
 using ProtoBuf;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games;
+using Games.Dojo;
 using Games.LogicObj;
 using Games.UI;
 using Games.Table;

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using Games.Dojo;
 using Games.Events;
 using Games.UI;
 using Games.Table;

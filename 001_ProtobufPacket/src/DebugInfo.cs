@@ -6,6 +6,8 @@ using Games;
 using Games.GlobeDefine;
 using Network;
 using Games.LogicObj;
+using Games.CampaignModle;
+using Games.ArenaModle;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -4,6 +4,7 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using System.Collections.Generic;
+using Games.GlobeData;
 
 /// <summary>
 /// Scene UI for the defence event; one live instance is reachable through Instance, set in Awake

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Games;
 using Games.Animation_Modle;
+using Games.Network;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

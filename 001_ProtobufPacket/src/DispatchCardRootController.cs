@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using DataCenter;
 
 /// <summary>
 /// 派遣卡牌选卡界面

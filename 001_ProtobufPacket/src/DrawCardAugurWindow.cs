@@ -1,6 +1,7 @@
 using Games.Table;
 using UnityEngine;
 using System.Collections.Generic;
+using Engine.Utility;
 using System;
 
 public class DrawCardAugurWindow : MonoBehaviour

@@ -6,6 +6,7 @@ using System.Text;
 using Games.GlobeDefine;
 using Games;
 using Games.Table;
+using GF_ARPG;
 using PandoraLogger;
 
 

@@ -1,4 +1,5 @@
 using Games;
+using Games.Items;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;

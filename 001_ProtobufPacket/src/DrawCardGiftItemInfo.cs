@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using LibMilSpecGame;
 
 /// <summary>
 /// Info panel for one gift package row: name, rarity frame, price and a preview of up to

@@ -1,4 +1,6 @@
 using UnityEngine;
+using LibMilSpecGame.Protocol;
+using LibMilSpecGame;
 using Games.Table;
 using Games.GlobeDefine;
 

@@ -6,6 +6,7 @@ using Games.GlobeDefine;
 using Games.Table;
 
 using ProtobufPacket;
+using MapCenterFacilityWindow;
 
 
 /// <summary>

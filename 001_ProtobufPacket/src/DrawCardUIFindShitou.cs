@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using MapCenterFacilityWindow;
 
 /// <summary>
 /// Holds only an index and an offset, which default to 100 units down.

@@ -4,6 +4,7 @@ using Games;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using ProtobufPacket.Account;
 
 /// <summary>
 /// The draw-count reward tier list. It refreshes from DrawCardData and closes itself once the event

@@ -3,6 +3,7 @@ using Games;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using ProtobufPacket.Account;
 
 /// <summary>
 /// One reward tier row. It shows the tier's drops and count, and the button that matches the award

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games;
 using Games.Table;
+using Games.CardComponent;
+using ValteVel.PandoraLogger;
+using MSDKDotNet;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using Games;
+using Games.Cards;
 using UnityEngine;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using CameraPipelineSystem;
 using Games;
 using System.Collections.Generic;
 using UnityEngine;

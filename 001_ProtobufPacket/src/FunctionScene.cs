@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
+using Games.Route;
 using Games.Table;
 using Games.LogicObj;
 

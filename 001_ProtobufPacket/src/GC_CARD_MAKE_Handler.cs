@@ -4,6 +4,7 @@ using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;
 
+using GsGmStruct_U3D;
 
 /// <summary>
 /// 制作卡片

@@ -1,5 +1,6 @@
 using Games.LogicObj;
 using Games.GlobeDefine;
+using GsGmStruct_U3D;
 using ProtobufPacket;
 
 public class GC_CARD_UNCALL_Handler

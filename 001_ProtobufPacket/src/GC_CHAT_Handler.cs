@@ -3,6 +3,7 @@ using Games.GlobeDefine; // for sceneid
 using Games.Chat; // for language system
 using Games.LogicObj;
 using ProtobufPacket;
+using XmlConfig;
 
 public class GC_CHAT_Handler
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using Games.LogicObj;
+using Games.SocialIntercourse;
 
 public class GC_COLLECTIONGROUP_RECEIVEAWARD_Handler {
 

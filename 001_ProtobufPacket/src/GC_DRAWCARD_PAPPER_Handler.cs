@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameFramework;
 using Games.GlobeDefine;
 using Games.Table;
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameFramework;
 
 public class GC_DRAWCARD_SYNC_PATH_RET_Handler
 {

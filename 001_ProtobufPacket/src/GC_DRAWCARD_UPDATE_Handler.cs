@@ -1,3 +1,4 @@
+using GameFramework;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

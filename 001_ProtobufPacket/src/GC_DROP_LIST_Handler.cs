@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Games;
 using Games.Table;
+using Lua;
 using ProtobufPacket;
 using UnityEngine;
 using Games.GlobeDefine;

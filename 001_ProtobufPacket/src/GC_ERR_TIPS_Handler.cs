@@ -1,5 +1,6 @@
 using Games;
 using Games.GlobeDefine;
+using Lua;
 using ProtobufPacket;
 using UnityEngine;
 

@@ -1,3 +1,4 @@
+using Lua;
 using ProtobufPacket;
 
 public class GC_FAIR_START_Handler

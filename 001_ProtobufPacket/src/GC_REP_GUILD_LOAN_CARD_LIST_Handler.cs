@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtobufPacket;
 using Games;
+using Games.Safe;
 
 public class GC_REP_GUILD_LOAN_CARD_LIST_Handler
 {

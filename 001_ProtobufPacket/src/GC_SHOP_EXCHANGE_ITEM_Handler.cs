@@ -1,3 +1,4 @@
+using Games.Data;
 using ProtobufPacket;
 using UnityEngine;
 

@@ -1,6 +1,7 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Network;
+using GameClient;
 using UnityEngine;
 using Games.Table;
 

@@ -1,6 +1,7 @@
 using Network;
 using ProtobufPacket;
 using UnityEngine;
+using Games.Data;
 using Games.GlobeDefine;
 
 /// <summary>

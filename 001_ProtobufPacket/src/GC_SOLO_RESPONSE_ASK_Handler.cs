@@ -1,4 +1,5 @@
 using ProtobufPacket;
+using Games.MessageBox;
 using Games.GlobeDefine;
 using UnityEngine;
 

@@ -1,4 +1,7 @@
 using Games;
+using Games.TimeLimitBoss;
+using Games.TimeLimitBoss.DisplayData;
+using Games.TimeLimitBoss.ViewLogic;
 using ProtobufPacket;
 using UnityEngine.EventSystems;
 using UnityEngine;

@@ -1,5 +1,6 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
+using Games.Data;
 
 /// <summary>
 /// 收到协议得到,对方分数

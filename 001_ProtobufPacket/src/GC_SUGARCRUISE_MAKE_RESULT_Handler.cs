@@ -1,3 +1,4 @@
+using Games.ActivitySystem;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Games.Logic;
 using Games.Table;
 using Games.LogicObj;
 

@@ -1,4 +1,5 @@
 using ProtobufPacket;
+using Games.Logic;
 using UnityEngine;
 
 public class GC_SYNC_SUGARCRUISE_Handler

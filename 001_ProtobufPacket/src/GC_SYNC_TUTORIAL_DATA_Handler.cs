@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Games.Logic;
 
 public class GC_SYNC_TUTORIAL_DATA_Handler
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Games.Logic;
 using Games.LogicObj;
 
 public class GC_SYNC_TUTORIAL_QUEST_Handler

@@ -1,9 +1,13 @@
 using UnityEngine;
+using Networks;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Items;
 using Games.Table;
 using Games;
+using Games.Login;
+using Games.CopyScene.Offline;
 
 /// <summary>
 /// Handles team sync. syncType 1 carries the matching request, and any other value carries the full

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Networks;
 
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Networks;
 
 /// <summary>
 /// The gift is handed over only while the current scene is a StoryCopyScene, and dropped otherwise.

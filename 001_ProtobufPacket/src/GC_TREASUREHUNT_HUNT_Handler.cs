@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Networks;
 
 /// <summary>
 /// Starts a treasure hunt. PlayerDataPool is not null-checked here.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
+using Networks;
 
 /// <summary>
 /// Works only while StoryLevelNewUI is open. It also records the player's current position as

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Networks;
 using ProtobufPacket;
 
 /// <summary>

@@ -2,6 +2,8 @@ using UnityEngine;
 using Games;
 using ProtobufPacket;
 using Network;
+using Networks;
+using Games.CopyScene.Online;
 /// <summary>
 /// 自动战斗觉醒副本数据信息
 /// </summary>

@@ -1,9 +1,11 @@
 using UnityEngine;
 using Games;
 using ProtobufPacket;
+using Games.CopyScene.Online;
 using Games.LogicObj;
 using Games.Table;
 using Network;
+using Networks;
 /// <summary>
 /// 觉醒副本进度同步的包接收类，每个同步时间进行一次数据更新。
 /// </summary>

@@ -1,6 +1,8 @@
 using UnityEngine;
 using ProtobufPacket;
 using Network;
+using Networks;
+using Games.Configs;
 using Games.GlobeDefine;
 using Games.Events;
 using Games;

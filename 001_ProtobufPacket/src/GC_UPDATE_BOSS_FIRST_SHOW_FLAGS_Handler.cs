@@ -1,6 +1,7 @@
 using UnityEngine;
 using ProtobufPacket;
 using Network;
+using Networks;
 /// <summary>
 /// 任务boss首遇处理类
 /// </summary>

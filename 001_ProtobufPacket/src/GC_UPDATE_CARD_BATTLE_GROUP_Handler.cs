@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
+using Games.Items;
 using Games.Table;
 using ProtobufPacket;
 

@@ -3,7 +3,9 @@ using ProtobufPacket;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Networks;
 using System.Collections.Generic;
+using Games.Items;
 using Games.Table;
 
 /// <summary>

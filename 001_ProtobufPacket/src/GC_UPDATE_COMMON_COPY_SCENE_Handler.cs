@@ -2,6 +2,7 @@ using UnityEngine;
 using ProtobufPacket;
 using Games;
 using Games.LogicObj;
+using Networks;
 
 /// <summary>
 /// Updates copy scene data when it exists, and always refreshes an open window.

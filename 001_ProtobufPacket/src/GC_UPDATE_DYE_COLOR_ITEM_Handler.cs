@@ -1,8 +1,10 @@
 using UnityEngine;
 using ProtobufPacket;
 using Games;
+using Games.Items;
 using Games.GlobeDefine;
 using Network;
+using Networks;
 
 /// <summary>
 /// dyeColorData is assumed non-null once the pool exists.

@@ -2,7 +2,10 @@ using UnityEngine;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Network;
+using Networks;
 using Games.LogicObj;
+using EPOOutline;
+using Games.UI.MainUI;
 using Games;
 
 public class GC_UPDATE_STORY_LEVEL_FIN_Handler

@@ -5,9 +5,14 @@ using UnityEngine;
 using Games;
 using Games.Table;
 using Network;
+using Games.Arena;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
+using Games.ResPak;
+using Games.MysteryLand;
+using Games.Determine.Client;
+using Games.Port.MapleTree;
 
 /// <summary>
 /// Debug command panel. Lists command groups, then the commands in the chosen group, and runs the

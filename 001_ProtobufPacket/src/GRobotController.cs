@@ -1,6 +1,7 @@
 #region 顶部的引用
 using UnityEngine;
 using GCloud.GRobot;
+using AOT;
 using LitJson;
 using Games;
 using Msdk;

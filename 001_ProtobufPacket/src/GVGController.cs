@@ -1,3 +1,6 @@
+using GameStruct;
+using Games.Lang;
+using Games.Sound;
 using Games.Table;
 using ProtobufPacket;
 using System;

@@ -1,3 +1,4 @@
+using Games.Lang;
 using Games.Table;
 using System;
 using UnityEngine;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Table;
+using Module.Log;
 
 public class GVGInterface
 {

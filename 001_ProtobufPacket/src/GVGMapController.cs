@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using ProtobufPacket;
 using Games;
+using Games.ChitChat;
 using Games.Table;
 using Games.GlobeDefine;
 

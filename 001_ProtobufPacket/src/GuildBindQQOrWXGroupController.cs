@@ -1,4 +1,5 @@
 using System;
+using Games.RankModule;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;

@@ -5,6 +5,7 @@ using Games;
 using Games.Table;
 using Games.Table;
 using Games.Events;
+using Games.LearningGuide;
 
 /// <summary>
 /// 行会Detail系统

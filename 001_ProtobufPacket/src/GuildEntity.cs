@@ -5,6 +5,7 @@ using Games;
 using Games.Table;
 using ProtobufPacket;
 using Games.LogicObj;
+using SimpleAssetBundle;
 using Games.GlobeDefine;
 
 #endregion

@@ -7,6 +7,8 @@ using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.Chat;
 using Games.Table;
+using Games.AI;
+using Games.Utility.Voice;
 
 /// <summary>
 /// Player head context menu. The target's data is kept in static fields set by Show, and the single

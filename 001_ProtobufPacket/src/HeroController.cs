@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using BEER;
 
 public class HeroController : MonoBehaviour
 {

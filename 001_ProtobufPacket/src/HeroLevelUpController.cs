@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using Games.RealTime;
 using System;
 using Games.GlobeDefine;
 

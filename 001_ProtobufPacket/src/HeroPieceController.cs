@@ -1,4 +1,5 @@
 using UnityEngine;
+using Care;
 using System.Collections.Generic;
 using Games.Table;
 using ProtobufPacket;

@@ -1,3 +1,4 @@
+using Games.Data;
 using Games.Table;
 using UnityEngine;
 using Games.LogicObj;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using Games.Data;
 
 /// <summary>
 /// 战法选择界面的技能图标控制

@@ -1,7 +1,9 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.Table;
+using GCGame;
 using Games.Item;
+using GCGame.Table;
 
 namespace Games.GlobeDefine
 {

@@ -4,15 +4,27 @@ using System.Security.Cryptography;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using UnityEngine;
+using XEditor;
 
 
+using GameStorySystem;
 using Games.GlobeDefine;
+using Games.Battle;
 using Games.Events;
+using Games.FriendSystem;
+using Games.RedPoint;
 using Games.LogicObj;
+using Games.UISystem;
+using Games.BagSystem;
+using Games.ParticleEmitters;
+using Games.MallSystem;
+using GamePlayerShop;
 using Games.UI;
 
+using MmoNetwork;
 using ProtobufPacket;
 
+using StageElementSystem;
 
 
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GCGame;
 using Games.Table;
 
 namespace Games.GlobeDefine

@@ -1,7 +1,16 @@
 using System;
 using System.Collections.Generic;
+using GameDefine2;
 using UnityEngine;
+using Module.Log;
 
+using DataCenter;
+using DataCenter.Battle;
+using Module.IO;
+using Games.Global;
+using Games.BattleCommand;
+using Games.GlobeBattle;
+using Games.UI.DebugMessage;
 
 
 

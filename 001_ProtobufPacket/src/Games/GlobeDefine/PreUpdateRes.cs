@@ -1,4 +1,5 @@
 using UnityEngine;
+using GCGame;
 
 namespace Games.GlobeDefine
 {
