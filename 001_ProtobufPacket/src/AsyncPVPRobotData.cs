@@ -320,6 +320,6 @@ public class AsyncPVPRobotData
         {
             return;
         }
-        _scenesNPC.BoardState = IsBattle() ? MissionBoardState.MISSION_ACCEPTED : MissionBoardState.MISSION_NONE;
+        _scenesNPC.BoardState = IsBattle() ? MissionBoardState.Accept : MissionBoardState.None;
     }
 }

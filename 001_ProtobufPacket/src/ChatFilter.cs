@@ -10,7 +10,7 @@ public class ChatFilter
     /// </summary>
     private static string GetStrFilter(String str, int nFilterType)
     {
-        if (nFilterType < 0 || nFilterType >= (int)STRFILTER_TYPE.STRFILTER_MAX)
+        if (nFilterType < 0 || nFilterType >= (int)STRFILTER_TYPE.STRF_MAXNUM)
         {
             return null;
         }
@@ -52,7 +52,7 @@ public class ChatFilter
     public static string StrFilter_Chat(String strChat)
     {
         string ret = strChat;
-        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_CHAT);
+        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_CHAT);
         // Each pass replaces every occurrence of one word, so a text holding many different
         // filtered words is cleaned at most 20 words deep; anything past that is returned as is.
         int checkTimes = 20;
@@ -61,7 +61,7 @@ public class ChatFilter
             // Chat uses a replacement token instead of "*"; if the token itself contained a
             // filtered word the loop would stop only at the pass limit.
             ret = ret.Replace(strFilter, "&cg1");
-            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_CHAT);
+            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_CHAT);
 
             --checkTimes;
         }
@@ -80,12 +80,12 @@ public class ChatFilter
     public static string StrFilter_Mail(String strMailText)
     {
         string ret = strMailText;
-        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_EVALUATE);
+        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_MAIL);
         int checkTimes = 20;
         while (!string.IsNullOrEmpty(strFilter) && checkTimes > 0)
         {
             ret = ret.Replace(strFilter, "*");
-            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_EVALUATE);
+            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_MAIL);
 
             --checkTimes;
         }
@@ -96,12 +96,12 @@ public class ChatFilter
     public static string StrFilter_Evaluate(String strMailText)
     {
         string ret = strMailText;
-        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_EVALUATE);
+        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_MAIL);
         int checkTimes = 20;
         while (!string.IsNullOrEmpty(strFilter) && checkTimes > 0)
         {
             ret = ret.Replace(strFilter, "*");
-            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_EVALUATE);
+            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_MAIL);
             --checkTimes;
         }
         return ret;
@@ -109,7 +109,7 @@ public class ChatFilter
 
     public static bool IsStrFilter_Evaluate(String strString)
     {
-        string strFilter = GetStrFilter(strString, (int)STRFILTER_TYPE.STRFILTER_EVALUATE);
+        string strFilter = GetStrFilter(strString, (int)STRFILTER_TYPE.STRF_MAIL);
         if (!String.IsNullOrEmpty(strFilter))
         {
             return true;
@@ -120,12 +120,12 @@ public class ChatFilter
     public static string StrFilter_Name(String strText)
     {
         string ret = strText;
-        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_NAME);
+        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_NAME);
         int checkTimes = 20;
         while (!string.IsNullOrEmpty(strFilter) && checkTimes > 0)
         {
             ret = ret.Replace(strFilter, "*");
-            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_NAME);
+            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_NAME);
 
             --checkTimes;
         }
@@ -135,7 +135,7 @@ public class ChatFilter
 
     public static bool IsStrFilter_Name(String strName)
     {
-        string strFilter = GetStrFilter(strName, (int)STRFILTER_TYPE.STRFILTER_NAME);
+        string strFilter = GetStrFilter(strName, (int)STRFILTER_TYPE.STRF_NAME);
         if (strFilter != null)
         {
             return true;
@@ -145,7 +145,7 @@ public class ChatFilter
 
     public static bool IsStrFilter_Chat(String strString)
     {
-        string strFilter = GetStrFilter(strString, (int)STRFILTER_TYPE.STRFILTER_CHAT);
+        string strFilter = GetStrFilter(strString, (int)STRFILTER_TYPE.STRF_CHAT);
         if (!String.IsNullOrEmpty(strFilter))
         {
             return true;
@@ -156,12 +156,12 @@ public class ChatFilter
     public static string StrFilter_Space(String strSpaceInfo)
     {
         string ret = strSpaceInfo;
-        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_SPACE);
+        string strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_SPACE);
         int checkTimes = 20;
         while (!string.IsNullOrEmpty(strFilter) && checkTimes > 0)
         {
             ret = ret.Replace(strFilter, "*");
-            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRFILTER_SPACE);
+            strFilter = GetStrFilter(ret, (int)STRFILTER_TYPE.STRF_SPACE);
             --checkTimes;
         }
         return ret;

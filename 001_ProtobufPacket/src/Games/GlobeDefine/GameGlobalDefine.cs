@@ -205,6 +205,8 @@ namespace Games.GlobeDefine
         /// Implicitly 4, the number of filter kinds.
         /// </summary>
         STRFILTER_MAX,
+        // the names that ChatFilter reads them under
+        STRF_CHAT = STRFILTER_CHAT, STRF_NAME = STRFILTER_NAME, STRF_MAIL = STRFILTER_EVALUATE, STRF_SPACE = STRFILTER_SPACE, STRF_MAXNUM = STRFILTER_MAX,
     };
 
     //对象类型
@@ -292,6 +294,7 @@ namespace Games.GlobeDefine
         MISSION_ACCEPTED = 2,
         MISSION_CANCOMPLETED = 3,
         MISSION_COMPLETED = 4,
+        None = MISSION_NONE, Accept = MISSION_ACCEPTED,
     }
 
     public enum SEXTYPE
