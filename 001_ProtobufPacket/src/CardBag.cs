@@ -251,7 +251,7 @@ public class CardBag
 			if (CardGrowthWindow.Instance != null)
 				CardGrowthWindow.Instance.HandleCardUpdate_Awakening();
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILL)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILLLEVEL)
 		{
 			if (CardGrowthWindow.Instance != null)
 				CardGrowthWindow.Instance.HandleCardUpdate_Skill();
@@ -263,14 +263,14 @@ public class CardBag
 		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.SKILLACTIVE)
 		{
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.LOCK)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.ISLOCKED)
 		{
 			if (CardBagController.Instance != null)
 				CardBagController.Instance.HandleCardUpdate_Lock();
 			if (CardInfoWindow.Instance != null)
 				CardInfoWindow.Instance.LockTagSpriteShow();
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.ISBABY)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.BABY)
 		{
 			if (CardInfoWindow.Instance != null)
 				CardInfoWindow.Instance.UpdateIsBaby();
@@ -316,7 +316,7 @@ public class CardBag
 				GameManager.PlayerDataPool.OrnamentEffect.UpdateHandler();
 			}
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACY_LEVELUP)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACYLEVEL)
 		{
 			if (UIControllerBase<IntimacyController>.Instance() != null)
 			{
@@ -327,14 +327,14 @@ public class CardBag
                     PlayerPreferenceData.SaveCardCollectRed(UIControllerBase<IntimacyController>.Instance().Card.Guid, true);
 			}
 		}
-		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACY_TITLE)
+		else if (packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.INTIMACYTITLE)
 		{
 			if(UIControllerBase<IntimacyTitle>.Instance() != null)
 				UIControllerBase<IntimacyTitle>.Instance().HandleUpdateTitle();
             if (UIControllerBase<IntimacyController>.Instance() != null)
                 UIControllerBase<IntimacyController>.Instance().SetIntiamcyTitle();
 		}
-		else if(packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.AWAKENINGSKILL)
+		else if(packet.UpdateType == (int)ProtobufPacket.GC_CARD_UPDATE.UPDATETYPE.AWARKENING_SKILLLEVEL)
 		{
 			if (CardAwakeningSkillWindow.Instance != null)
 				CardAwakeningSkillWindow.Instance.HandleCardUpdate();
@@ -656,7 +656,7 @@ public class CardBag
 					continue;
 
 				// 万圣节3卡牌伪吃
-				if (card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.UR && m_CardList[i].CardId == 303)
+				if (card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.ORANGE && m_CardList[i].CardId == 303)
 					continue;
 			}
 
@@ -720,7 +720,7 @@ public class CardBag
 			}
 
 			// 万圣节3卡牌伪吃
-			if (card.IsLevelMax() && card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.UR && m_CardList[i].CardId == 303)
+			if (card.IsLevelMax() && card.GetRare() == (int)Games.GlobeDefine.CARD_RARE.ORANGE && m_CardList[i].CardId == 303)
 				continue;
 			
 			list.Add(m_CardList[i]);

@@ -818,6 +818,8 @@ namespace ProtobufPacket
             SKILLACTIVE = 21,
             MODELSKIN = 22,
             PROMOTE_PERMENT = 23,
+            // the names that CardBag reads them under
+            SKILLLEVEL = SKILL, ISLOCKED = LOCK, BABY = ISBABY, INTIMACYLEVEL = INTIMACY_LEVELUP, INTIMACYTITLE = INTIMACY_TITLE, AWARKENING_SKILLLEVEL = AWAKENINGSKILL,
         }
         #endregion
 

@@ -530,6 +530,7 @@ namespace Games.GlobeDefine
         SR = 2,
         SSR = 3,
         UR = 4,
+        ORANGE = UR,
     }
 
     /// <summary>
@@ -1324,14 +1325,15 @@ namespace Games.GlobeDefine
     }
 
     /// <summary>
-    /// MAX is the count of parts 0..2 and is not itself a part.
+    /// PARTS_NUM is the count of parts 0..2 and is not itself a part.
     /// </summary>
     public enum E_AvatarPart
     {
         MAIN = 0,
         PARTS_1 = 1,
         PARTS_2 = 2,
-        MAX = 3,
+        PARTS_NUM = 3,
+        MAX = PARTS_NUM,
     }
 
     /// <summary>
