@@ -117,7 +117,7 @@ public class AvatarBindingTools
             Tab_RoleBaseAttr tabRole = TableManager.GetRoleBaseAttrByID(tabMonster.RoleBaseID, 0);
             if (tabRole == null) { continue; }
             // 将领
-            if (tabRole.Type != (int)RoleType.Boss) { continue; }
+            if (tabRole.Type != (int)RoleType.RT_BOSS) { continue; }
             return tabRole.AvatarBinding;
         }
         return -1;

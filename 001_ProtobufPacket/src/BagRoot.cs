@@ -235,7 +235,7 @@ public class BagRoot : MonoBehaviour
                 }
 
                 //从背包制拿取 制符和贴图 的物品类型
-                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.NUM)
+                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.MAX)
                 {
                     continue;
                 }
@@ -635,7 +635,7 @@ public class BagRoot : MonoBehaviour
 
     private void OnCommonPackUpdate()
     {
-        if (currPackUIType > (ITEMPACK_UI_TYPE)(-1) && currPackUIType < ITEMPACK_UI_TYPE.NUM)
+        if (currPackUIType > (ITEMPACK_UI_TYPE)(-1) && currPackUIType < ITEMPACK_UI_TYPE.MAX)
         {
             Refresh();
         }
@@ -675,7 +675,7 @@ public class BagRoot : MonoBehaviour
 
 
                 //从背包制拿取 制符和贴图 的物品类型
-                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.NUM)
+                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.MAX)
                 {
                     continue;
                 }

@@ -3,6 +3,7 @@ public enum RoleType
     Normal = 0,
     Boss = 1,
     Protege = 2,
+    RT_BOSS = Boss,
 }
 
 public enum SkillCamTracePlayCondType

@@ -304,6 +304,7 @@ namespace Games.GlobeDefine
 	    KEY,//关键道具
         Other, //其他
         NUM,
+        MAX = NUM,
     }
 
 	public enum ITEMPACK_TYPE
