@@ -514,7 +514,7 @@ public class GVGController : MonoBehaviour
     }
 
     /// <summary>
-    /// Only leaders see the management buttons. The tip counts members whose state is not NOT_DEFEND,
+    /// Only leaders see the management buttons. The tip counts members whose state is not ATTACK,
     /// which is the server state, not the local picks.
     /// </summary>
     public void UpdateDefendPlayerList()
@@ -534,7 +534,7 @@ public class GVGController : MonoBehaviour
         int chooseNum = 0;
         for (int i = 0; i < m_Members.Count; ++i)
         {
-            if (m_Members[i].state != _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.NOT_DEFEND)
+            if (m_Members[i].state != _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK)
             {
                 chooseNum++;
             }

@@ -211,7 +211,7 @@ public class GVGEventLogController :  MonoBehaviour
             for (int i = 0; i < GameManager.PlayerDataPool.GVGData.mAttachGuild.eventLog.Count; i++)
             {
                 GuildBattle_Event item = GameManager.PlayerDataPool.GVGData.mAttachGuild.eventLog[i];
-                if (item.eventType == GuildBattle_Event.GUILD_BATTLE_EVENT_TYPE.ATTACH)
+                if (item.eventType == GuildBattle_Event.GUILD_BATTLE_EVENT_TYPE.ATTACK)
                 {
                     m_AttachEventList.Add(item);
                 }

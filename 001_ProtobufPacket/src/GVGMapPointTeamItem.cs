@@ -22,7 +22,7 @@ public class GVGMapPointTeamItem : MonoBehaviour
             return;
         }
         m_TeamInfo = teamInfo;
-        if (teamInfo.state == GuildBattle_PointTeam_Server.GUILD_BATTLE_TEAM_STATE.FREE)
+        if (teamInfo.state == GuildBattle_PointTeam_Server.GUILD_BATTLE_TEAM_STATE.IDLE)
         {
             m_State.ChangeState(0);
         }

@@ -21,7 +21,7 @@ public class GuildInvite
 
 public class Guild
 {
-    public static GuildSceneState SceneState = GuildSceneState.NONE;
+    public static GuildSceneState SceneState = GuildSceneState.NORMAL;
 
     public static _GuildBrief ReservedBrief = null;
     public static string CurrentProvince = string.Empty;

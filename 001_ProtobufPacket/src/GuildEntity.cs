@@ -136,7 +136,7 @@ public class GuildEntity : MonoBehaviour
             return;
 
         //更新属性
-        mHeadInfo.Setup(GuildBrief, GuildBrief == null || GuildBrief.Guid == ulong.MaxValue ? UIGuildHeadInfo.State.CREATE : UIGuildHeadInfo.State.ICON);
+        mHeadInfo.Setup(GuildBrief, GuildBrief == null || GuildBrief.Guid == ulong.MaxValue ? UIGuildHeadInfo.State.Default : UIGuildHeadInfo.State.Guild);
 
         // A head info loaded while this entity is inactive must start hidden, to match what
         // OnDisable would have done.
@@ -151,7 +151,7 @@ public class GuildEntity : MonoBehaviour
         if (mHeadInfo == null)
             return;
         //更新属性
-        mHeadInfo.Setup(GuildBrief, GuildBrief == null || GuildBrief.Guid == ulong.MaxValue ? UIGuildHeadInfo.State.CREATE : UIGuildHeadInfo.State.ICON);
+        mHeadInfo.Setup(GuildBrief, GuildBrief == null || GuildBrief.Guid == ulong.MaxValue ? UIGuildHeadInfo.State.Default : UIGuildHeadInfo.State.Guild);
     }
 
     #endregion

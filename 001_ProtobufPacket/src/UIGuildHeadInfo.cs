@@ -209,5 +209,6 @@ public class UIGuildHeadInfo : MonoBehaviour
 	public enum State {
 		CREATE,
 		ICON,
+		Default = CREATE, Guild = ICON, // the names that GuildEntity sets them under
 	}
 }

@@ -25,7 +25,9 @@ namespace ProtobufPacket
         {
             ATTACH = 0,
             
-            DEFEND = 1
+            DEFEND = 1,
+            
+            ATTACK = ATTACH
         }
         
         /// <summary>

@@ -40,7 +40,9 @@ namespace ProtobufPacket
             
             BATTLE = 1,
             
-            DEFEAT = 2
+            DEFEAT = 2,
+            
+            IDLE = FREE
         }
         
         /// <summary>

@@ -17,7 +17,8 @@ namespace ProtobufPacket
 		{
 			NONE     = 0,
 			NOT_DEFEND = 1,
-			DEFEND   = 2
+			DEFEND   = 2,
+			ATTACK = NOT_DEFEND
 		}
 		#endregion
 		#region Member variables

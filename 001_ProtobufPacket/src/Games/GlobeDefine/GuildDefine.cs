@@ -10,6 +10,7 @@ namespace Games.GlobeDefine
 		BRIEF = 3,
 		DETAIL = 4,
 		CREATE = 5,
+		NORMAL = NONE,
 	}
 
 	/// <summary>
