@@ -49,7 +49,7 @@ public class GC_GROUP_JOIN_Handler
 
 			if (InviteRootController.Ins != null)
 			{
-				InviteRootController.Ins.OnPageTabChanged(InviteRootController.Ins.m_PageController.GetHighlightTab());
+				InviteRootController.Ins.InitShowList();
 			}
 		}
 	}

@@ -99,6 +99,12 @@ public class InviteRootController : MonoBehaviour
         s_Instance = null;
     }
 
+    // the list of the page shown now
+    public void InitShowList()
+    {
+        OnPageTabChanged(m_PageController.GetHighlightTab());
+    }
+
     public void InitShowList(int index)
     {
         if (index < 0 || index >= inviteDatas.Count)
