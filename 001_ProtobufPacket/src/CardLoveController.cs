@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Utils = Games.Utils;
 using System.Text;
 
 public class CardLoveController : UIControllerBase<CardLoveController>
