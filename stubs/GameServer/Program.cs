@@ -7,42 +7,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using Network;
 using ProtobufPacket;
 
 namespace GameServer
 {
-    // Packet: body length (4 bytes) and message number (2 bytes), both big-endian, then the protobuf body.
-    public static class Wire
-    {
-        public const int HeaderSize = 6;
-
-        public static byte[] Frame(int messageID, byte[] body)
-        {
-            byte[] buf = new byte[HeaderSize + body.Length];
-            buf[0] = (byte)(body.Length >> 24);
-            buf[1] = (byte)(body.Length >> 16);
-            buf[2] = (byte)(body.Length >> 8);
-            buf[3] = (byte)body.Length;
-            buf[4] = (byte)(messageID >> 8);
-            buf[5] = (byte)messageID;
-            Buffer.BlockCopy(body, 0, buf, HeaderSize, body.Length);
-            return buf;
-        }
-
-        public static bool ReadExactly(Stream stream, byte[] buf)
-        {
-            int got = 0;
-            while (got < buf.Length)
-            {
-                int n = stream.Read(buf, got, buf.Length - got);
-                if (n <= 0)
-                    return false;
-                got += n;
-            }
-            return true;
-        }
-    }
-
     public class Settings
     {
         public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
@@ -236,16 +205,17 @@ namespace GameServer
                     int seconds = m_server.m_settings.GetInt("heartbeat", 10);
                     heartbeat = new Timer(_ => SendHeartbeat(), null, seconds * 1000, seconds * 1000);
 
-                    byte[] header = new byte[Wire.HeaderSize];
-                    while (Wire.ReadExactly(m_stream, header))
+                    // the packet format of the client's Network.NetworkLogic; a closed stream ends the loop (EndOfStreamException)
+                    byte[] header = new byte[NetworkLogic.HeaderSize];
+                    while (true)
                     {
+                        m_stream.ReadExactly(header);
                         int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
                         int id = (short)((header[4] << 8) | header[5]);
                         if (length < 0 || length > 16 * 1024 * 1024)
                             break;
                         byte[] body = new byte[length];
-                        if (!Wire.ReadExactly(m_stream, body))
-                            break;
+                        m_stream.ReadExactly(body);
                         Handle(id, body);
                     }
                 }
@@ -265,7 +235,7 @@ namespace GameServer
 
             void Send(int id, byte[] body)
             {
-                byte[] buf = Wire.Frame(id, body);
+                byte[] buf = NetworkLogic.Frame((short)id, body);
                 lock (m_sendLock)
                 {
                     m_stream.Write(buf, 0, buf.Length);

@@ -65,12 +65,7 @@ public class DispatcherTests : IDisposable
 
     static byte[] Frame(int id, byte[] body)
     {
-        byte[] buf = new byte[6 + body.Length];
-        buf[0] = (byte)(body.Length >> 24); buf[1] = (byte)(body.Length >> 16);
-        buf[2] = (byte)(body.Length >> 8); buf[3] = (byte)body.Length;
-        buf[4] = (byte)(id >> 8); buf[5] = (byte)id;
-        Buffer.BlockCopy(body, 0, buf, 6, body.Length);
-        return buf;
+        return NetworkLogic.Frame((short)id, body);
     }
 
     static byte[] Concat(params byte[][] parts)
