@@ -16,6 +16,4 @@ namespace EMPTYUNITYPROJECT { }
 namespace ProtocolehcClient.DTT_Reader { }
 namespace ProtocolehcClient.DTT_Writer { }
 namespace Games.Mission { }
-namespace Games.GlobeDefine { }
-namespace Games.LogicObj { }
 namespace Games.TableHelper { }
