@@ -67,7 +67,6 @@ namespace UnityEngine
             return i;
         }
 
-        internal static int SceneCount { get { return s_SceneOrder.Count; } }
         internal static int ActiveSceneIndex { get { return s_ActiveScene; } }
         internal static string SceneName(int index) { return index >= 0 && index < s_SceneOrder.Count ? s_SceneOrder[index] : ""; }
 
