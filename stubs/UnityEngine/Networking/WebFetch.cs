@@ -17,8 +17,6 @@ namespace UnityEngine
         volatile bool m_Done;
         public byte[] Data = new byte[0];
         public string Error;
-        public long ResponseCode;
-        public Dictionary<string, string> ResponseHeaders = new Dictionary<string, string>();
 
         public bool Done { get { return m_Done; } }
 
@@ -64,7 +62,6 @@ namespace UnityEngine
                     return;
                 }
                 Data = await File.ReadAllBytesAsync(path, m_Cancel.Token);
-                ResponseCode = 200;
                 return;
             }
             if (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
@@ -86,8 +83,6 @@ namespace UnityEngine
             }
             using (HttpResponseMessage resp = await s_Client.SendAsync(req, m_Cancel.Token))
             {
-                ResponseCode = (long)resp.StatusCode;
-                foreach (KeyValuePair<string, IEnumerable<string>> h in resp.Headers) ResponseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
                 Data = await resp.Content.ReadAsByteArrayAsync(m_Cancel.Token);
                 if (!resp.IsSuccessStatusCode) Error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
             }

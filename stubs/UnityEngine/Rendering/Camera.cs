@@ -22,7 +22,6 @@ namespace UnityEngine
     {
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
-        internal float farClipPlane { get; set; } = 1000f;
         public float orthographicSize { get; set; } = 5f;
         internal bool orthographic { get; set; }
         public float depth { get; set; }
@@ -43,8 +42,6 @@ namespace UnityEngine
             get { return (float[])m_LayerCullDistances.Clone(); }
             set { if (value != null && value.Length == 32) m_LayerCullDistances = (float[])value.Clone(); }
         }
-        internal Shader m_ReplacementShader;
-        internal string m_ReplacementTag;
 
         // the first enabled camera tagged MainCamera
         public static Camera main
@@ -80,7 +77,6 @@ namespace UnityEngine
         {
             fieldOfView = other.fieldOfView;
             nearClipPlane = other.nearClipPlane;
-            farClipPlane = other.farClipPlane;
             orthographicSize = other.orthographicSize;
             orthographic = other.orthographic;
             depth = other.depth;
@@ -97,17 +93,9 @@ namespace UnityEngine
 
         public void Render() { }
 
-        public void SetReplacementShader(Shader shader, string replacementTag)
-        {
-            m_ReplacementShader = shader;
-            m_ReplacementTag = replacementTag;
-        }
+        public void SetReplacementShader(Shader shader, string replacementTag) { }
 
-        public void ResetReplacementShader()
-        {
-            m_ReplacementShader = null;
-            m_ReplacementTag = null;
-        }
+        public void ResetReplacementShader() { }
 
         float pixelWidth { get { return targetTexture != null ? targetTexture.width : Screen.width; } }
         float pixelHeight { get { return targetTexture != null ? targetTexture.height : Screen.height; } }

@@ -80,7 +80,6 @@ namespace UnityEngine
         public void SetTriangles(int[] triangles, int submesh) { SetTriangles(new List<int>(triangles), submesh); }
 
         internal Bounds bounds { get; private set; }
-        internal bool m_Readable = true;
 
         public void RecalculateBounds()
         {
@@ -94,7 +93,7 @@ namespace UnityEngine
             bounds = new Bounds((min + max) * 0.5f, max - min);
         }
 
-        public void UploadMeshData(bool markNoLongerReadable) { if (markNoLongerReadable) m_Readable = false; }
+        public void UploadMeshData(bool markNoLongerReadable) { }
 
         // the meshes put into this one: vertices moved by each matrix, lightmap uvs placed by each scale/offset
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices, bool hasLightmapData)

@@ -96,10 +96,9 @@ namespace UnityEngine.Video
         public ulong frameCount { get { return 0; } }
         public float frameRate { get { return 0f; } }
         public double time { get; set; }
-        internal AudioSource m_AudioTarget;
         bool m_Playing;
 
-        public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { m_AudioTarget = source; }
+        public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { }
 
         public void Prepare() { isPrepared = true; }
 
