@@ -49,8 +49,7 @@ public static class Scenes
         }
         GameObject root = Program.BuildRoot(name, logic);
         // nobody clicks the login windows here (they can't open): the stand-in does
-        Type standIn = Type.GetType("LoginStandIn");
-        if (name == "Login" && standIn != null)
-            root.AddComponent(standIn);
+        if (name == "Login")
+            root.AddComponent<LoginStandIn>();
     }
 }
