@@ -7,9 +7,6 @@ using ProtobufPacket;
 public class CG_CHANGE_SCENE_PAK: ProtoPacket
 {
     ProtobufPacket.CG_CHANGE_SCENE m_packet = new ProtobufPacket.CG_CHANGE_SCENE();
-	public CG_CHANGE_SCENE_PAK()
-	{
-	}
 	public ProtobufPacket.CG_CHANGE_SCENE data
 	{
 		get { return m_packet; }
