@@ -64,40 +64,21 @@ public class MapRunTests : IDisposable
         return false;
     }
 
-    static TileStatus StatusOf(TileController tile)
-    {
-        return (TileStatus)typeof(TileController).GetField("tileStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tile);
-    }
-
-    static void SetField(object target, string name, object value)
-    {
-        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-    }
-
     // The map scene's objects as the engine would load them: the camera under its pivot, the MapController
-    // with its settings and the CameraMovement that drives it. The map's prefabs are not in the first
-    // commit: their blank stand-ins get the mesh components that the map fills.
+    // with its settings and the CameraMovement that drives it.
     MapController MakeMapScene(Coordinate location)
     {
-        foreach (string name in new string[] { "map_tile_prefab", "map_line_prefab", "map_region_prefab", "map_building_prefab" })
-        {
-            GameObject prefab = (GameObject)Resources.Load(name, typeof(GameObject));
-            if (prefab.GetComponent<MeshFilter>() == null)
-            {
-                prefab.AddComponent<MeshFilter>();
-                prefab.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-            }
-        }
+        MapTests.MeshPrefabs();
         m_pivot = new GameObject("map_camera_pivot");
         GameObject camera = new GameObject("map_camera", typeof(Camera));
         camera.transform.parent = m_pivot.transform;
         m_map = new GameObject("map");
         m_map.SetActive(false);
         MapController map = m_map.AddComponent<MapController>();
-        SetField(map, "m_cameraPivot", m_pivot.transform);
-        SetField(map, "m_initZoomLevel", 18.0);
-        SetField(map, "m_initCoordinate", location);
-        SetField(m_map.AddComponent<CameraMovement>(), "map", map);
+        MapTests.SetField(map, "m_cameraPivot", m_pivot.transform);
+        MapTests.SetField(map, "m_initZoomLevel", 18.0);
+        MapTests.SetField(map, "m_initCoordinate", location);
+        MapTests.SetField(m_map.AddComponent<CameraMovement>(), "map", map);
         m_map.SetActive(true);
         return map;
     }
@@ -132,7 +113,7 @@ public class MapRunTests : IDisposable
         MapController map = MakeMapScene(location);
         TileID here = location.ToMapPoint().ToTildID(18);
         Func<TileController[]> tiles = () => map.GetComponentsInChildren<TileController>(true);
-        Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => StatusOf(t) == TileStatus.SUCCESS || StatusOf(t) == TileStatus.FAILED), 20),
+        Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => MapTests.StatusOf(t) == TileStatus.SUCCESS || MapTests.StatusOf(t) == TileStatus.FAILED), 20),
             "tiles still loading");
 
         // The tiles around the location, the one under it built into its meshes.
@@ -140,7 +121,7 @@ public class MapRunTests : IDisposable
         Assert.True(around.Length > 1);
         TileController tile = Array.Find(around, t => t.tileID == here);
         Assert.NotNull(tile);
-        Assert.Equal(TileStatus.SUCCESS, StatusOf(tile));
+        Assert.Equal(TileStatus.SUCCESS, MapTests.StatusOf(tile));
         foreach (string part in new string[] { "Region", "Line", "Building" })
             Assert.NotEmpty(tile.transform.Find(part).GetComponent<MeshFilter>().mesh.triangles);
     }

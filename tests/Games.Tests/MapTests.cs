@@ -48,19 +48,9 @@ public class MapTests : IDisposable
     }
 
     // What the map's scene holds: a camera under a pivot, and the MapController with its settings.
-    // The map's prefabs are not in the first commit: their blank stand-ins get the mesh components
-    // that the map fills.
     MapController MakeMap(Coordinate location, double zoom)
     {
-        foreach (string name in new string[] { "map_tile_prefab", "map_line_prefab", "map_region_prefab", "map_building_prefab" })
-        {
-            GameObject prefab = (GameObject)Resources.Load(name, typeof(GameObject));
-            if (prefab.GetComponent<MeshFilter>() == null)
-            {
-                prefab.AddComponent<MeshFilter>();
-                prefab.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-            }
-        }
+        MeshPrefabs();
         GameObject pivot = new GameObject("map_camera_pivot");
         GameObject camera = new GameObject("map_camera");
         camera.AddComponent<Camera>();
@@ -77,12 +67,26 @@ public class MapTests : IDisposable
         return map;
     }
 
-    static void SetField(object target, string name, object value)
+    // The map's prefabs are not in the first commit: their blank stand-ins get the mesh components that the map fills.
+    internal static void MeshPrefabs()
+    {
+        foreach (string name in new string[] { "map_tile_prefab", "map_line_prefab", "map_region_prefab", "map_building_prefab" })
+        {
+            GameObject prefab = (GameObject)Resources.Load(name, typeof(GameObject));
+            if (prefab.GetComponent<MeshFilter>() == null)
+            {
+                prefab.AddComponent<MeshFilter>();
+                prefab.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
+            }
+        }
+    }
+
+    internal static void SetField(object target, string name, object value)
     {
         target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
-    static TileStatus StatusOf(TileController tile)
+    internal static TileStatus StatusOf(TileController tile)
     {
         return (TileStatus)typeof(TileController).GetField("tileStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tile);
     }
