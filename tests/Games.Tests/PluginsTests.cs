@@ -69,40 +69,10 @@ public class PluginsTests : IDisposable
     public void TileDataIsReadFromTheDataFieldOfItsJson()
     {
         string plain = "{\"ret\": 0}";
-        string json = "{\"v\": 2, \"data\": \"" + Convert.ToBase64String(EncodeForTile(Encoding.UTF8.GetBytes(plain))) + "\"}";
+        // the tile service's wrapping (the tile server stand-in's), with a field before the data
+        string json = "{\"v\": 2, " + TileServer.TileServer.Wrap(plain).Substring(1);
 
         Assert.Equal(plain, Encription.Decrypt(Encoding.UTF8.GetBytes(json)));
         Assert.Equal(string.Empty, Encription.Decrypt(Encoding.UTF8.GetBytes("not json")));
-    }
-
-    // The tile format's pair encoding: the inverse of the three rounds that Encription undoes.
-    private static byte[] EncodeForTile(byte[] src)
-    {
-        byte[] dest = new byte[src.Length];
-        for (int i = 0; i < src.Length; i += 2)
-        {
-            byte x = src[i];
-            byte y = i + 1 < src.Length ? src[i + 1] : (byte)0;
-            for (int j = 0; j < 3; j++)
-            {
-                byte nx = (byte)(y ^ F(x));
-                y = x;
-                x = nx;
-            }
-            dest[i] = x;
-            if (i + 1 < src.Length)
-                dest[i + 1] = y;
-        }
-        return dest;
-    }
-
-    private static byte F(byte x)
-    {
-        return (byte)(Rotl(x, 2) ^ Rotl(x, 1) & Rotl(x, 3));
-    }
-
-    private static byte Rotl(byte x, int n)
-    {
-        return (byte)((x >> (8 - n)) | (x << n));
     }
 }
