@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.Rune;
+using Games.UserOperationLog;
 
 /// <summary>
 ///   背包物品
@@ -233,7 +235,7 @@ public class BagRoot : MonoBehaviour
                 }
 
                 //从背包制拿取 制符和贴图 的物品类型
-                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.NUM)
+                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.MAX)
                 {
                     continue;
                 }
@@ -633,7 +635,7 @@ public class BagRoot : MonoBehaviour
 
     private void OnCommonPackUpdate()
     {
-        if (currPackUIType > (ITEMPACK_UI_TYPE)(-1) && currPackUIType < ITEMPACK_UI_TYPE.NUM)
+        if (currPackUIType > (ITEMPACK_UI_TYPE)(-1) && currPackUIType < ITEMPACK_UI_TYPE.MAX)
         {
             Refresh();
         }
@@ -673,7 +675,7 @@ public class BagRoot : MonoBehaviour
 
 
                 //从背包制拿取 制符和贴图 的物品类型
-                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.NUM)
+                if (item.ItemTab.PageType <= -1 || item.ItemTab.PageType >= (int)ITEMPACK_UI_TYPE.MAX)
                 {
                     continue;
                 }
