@@ -165,11 +165,11 @@ public class PandoraController : MonoBehaviour
 			Msdk.LoginRet ret = PlatformHelper.RetData;
 			if(ret == null)
 				return ;
-			if(ret.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
+			if(ret.platform == (int)Msdk.ePlatform.OMP_PLAT_WECHAT)
 			{
 				StartCoroutine(ShareToWXWithOpenId( dataDict["title"],dataDict["desc"],  dataDict["gameTag"],dataDict["targetId"],dataDict["icon"]));
 			}
-			else if(ret.platform == (int)Msdk.ePlatform.ePlatform_QQ)
+			else if(ret.platform == (int)Msdk.ePlatform.OMP_PLAT_QQ)
 			{
 				MsdkController.ShareToQQElviLix( dataDict["targetId"], dataDict["title"], dataDict["desc"], MsdkController.GetQQGameCenterUrl(string.Empty, string.Empty) , dataDict["icon"], string.Empty, dataDict["gameTag"], "msdkExtInfo");
 
@@ -1301,11 +1301,11 @@ public class PandoraController : MonoBehaviour
 		Msdk.LoginRet ret = PlatformHelper.RetData;
 		if (ret == null)
 			return;
-		if (ret.platform == (int)Msdk.ePlatform.ePlatform_Weixin)
+		if (ret.platform == (int)Msdk.ePlatform.OMP_PLAT_WECHAT)
 		{
 			StartCoroutine(ShareToWX(title, desc, targetUrl, iconUrl));
 		}
-		else if (ret.platform == (int)Msdk.ePlatform.ePlatform_QQ)
+		else if (ret.platform == (int)Msdk.ePlatform.OMP_PLAT_QQ)
 		{
 			StartCoroutine(ShareToQQ(title, desc, targetUrl, iconUrl));
 		}
@@ -1435,10 +1435,10 @@ public class PandoraController : MonoBehaviour
 		{
 			switch (PlatformHelper.RetData.platform)
 			{
-				case (int)Msdk.ePlatform.ePlatform_QQ:
+				case (int)Msdk.ePlatform.OMP_PLAT_QQ:
 					retDic["sPayToken"] = PlatformHelper.RetData.GetTokenByType((int)Msdk.eTokenType.JOIN_QQ);
 					break;
-				case (int)Msdk.ePlatform.ePlatform_Weixin:
+				case (int)Msdk.ePlatform.OMP_PLAT_WECHAT:
 					retDic["sPayToken"] = PlatformHelper.RetData.GetTokenByType((int)Msdk.eTokenType.JOIN_WX);
 					break;
 				default:

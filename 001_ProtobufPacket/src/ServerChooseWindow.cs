@@ -1000,7 +1000,7 @@ public class ServerChooseWindow : MonoBehaviour
         }
 
         LogModule.DebugLog("ReqFriendRoleListData");
-        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_QQ)
+        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.QQPlat)
         {
             WGPlatform.Instance.WGQueryQQElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)
@@ -1008,7 +1008,7 @@ public class ServerChooseWindow : MonoBehaviour
                 LogModule.DebugLog("5------------------WGPlatform.Instance.WGQueryQQElviLixsInfo()------------------");
             }
         }
-        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_Weixin)
+        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.WXPlat)
         {
             WGPlatform.Instance.WGQueryWXElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)

@@ -13,5 +13,9 @@ namespace Msdk
         ePlatform_Guest,
         QQ = ePlatform_QQ,
         WX = ePlatform_Weixin,
+        QQPlat = ePlatform_QQ,
+        WXPlat = ePlatform_Weixin,
+        OMP_PLAT_QQ = ePlatform_QQ,
+        OMP_PLAT_WECHAT = ePlatform_Weixin,
     }
 }
