@@ -86,6 +86,8 @@ public class StoryEvent
 		get { return m_nState; }
 		set { m_nState = value; }	
 	}
+	// the state, under the name that the event kinds read it by
+	protected STORY_EVENT_STATE m_State { get { return m_nState; } }
 
     public virtual void Init(Tab_StoryEvent _event)
     {

@@ -17,7 +17,7 @@ public class StoryEvent_DialogEx : StoryEvent
     {
         // Entering again while already active would reopen the dialog UI and reset its controller,
         // so a repeat Enter is ignored.
-        if (State == STORY_EVENT_STATE.ACITVE)            //防止事件在激活状态又被激活
+        if (m_State == STORY_EVENT_STATE.ACITVE)            //防止事件在激活状态又被激活
             return;
         
         base.Enter();

@@ -13,7 +13,7 @@ public class StoryEvent_DrawCard : StoryEvent
 
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
         base.Enter();
         if (GameManager.storyManager != null && GameManager.storyManager.IsCurStoryLineFirstEnter() &&

@@ -11,7 +11,7 @@ public class StoryEvent_Effect : StoryEvent
     public override STORY_EVENT GetStoryEventType() { return STORY_EVENT.EFFECT; }
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
         // m_IntParam[0] is the effect id, and -1 or lower plays nothing. m_IntParam[1] equal to 1
         // selects a screen effect. For world effects, m_FloatParam[0..2] give an absolute

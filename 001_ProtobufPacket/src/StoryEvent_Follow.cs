@@ -44,7 +44,7 @@ public class StoryEvent_Follow : StoryEvent
 
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)    //防止事件在激活状态又被激活
+        if (m_State == STORY_EVENT_STATE.ACITVE)    //防止事件在激活状态又被激活
             return;
         
         base.Enter();
@@ -139,7 +139,7 @@ public class StoryEvent_Follow : StoryEvent
     {
         base.Update();
 
-        if (State != STORY_EVENT_STATE.ACITVE)
+        if (m_State != STORY_EVENT_STATE.ACITVE)
             return;
 
         if (m_StopEvent == null)

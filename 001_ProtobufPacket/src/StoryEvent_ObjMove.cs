@@ -30,7 +30,7 @@ public class StoryEvent_ObjMove : StoryEvent
     public override void Enter()
     {
         // 防止事件在激活状态又被激活
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
         base.Enter();
 
@@ -91,7 +91,7 @@ public class StoryEvent_ObjMove : StoryEvent
     public override void Update()
     {
         base.Update();
-        if(State == STORY_EVENT_STATE.ACITVE)
+        if(m_State == STORY_EVENT_STATE.ACITVE)
         {
             if (null != m_MoveObj)
             {

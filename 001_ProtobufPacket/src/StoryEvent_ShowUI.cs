@@ -29,7 +29,7 @@ public class StoryEvent_ShowUI : StoryEvent
 
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)            //防止事件在激活状态又被激活
+        if (m_State == STORY_EVENT_STATE.ACITVE)            //防止事件在激活状态又被激活
             return;
 
         base.Enter();

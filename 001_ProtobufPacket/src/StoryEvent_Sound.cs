@@ -8,7 +8,7 @@ public class StoryEvent_Sound : StoryEvent
     public override STORY_EVENT GetStoryEventType() { return STORY_EVENT.SOUND; }
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
 
         // An id of -1 or lower plays nothing, but the event still becomes active.

@@ -12,7 +12,7 @@ public class StoryEvent_SwitchEnv : StoryEvent
 
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

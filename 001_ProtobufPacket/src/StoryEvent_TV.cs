@@ -8,7 +8,7 @@ public class StoryEvent_TV : StoryEvent
     public override STORY_EVENT GetStoryEventType() { return STORY_EVENT.TV; }
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();
