@@ -48,7 +48,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.OBJMOVE:
+		case STORY_EVENT.OBJ_MOVE:
 		{
 			StoryEvent_ObjMove objMove = new StoryEvent_ObjMove();
 			if (null != objMove)
@@ -88,7 +88,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.FADE_IN_OUT:
+		case STORY_EVENT.FADEINOUT:
 		{
 			StoryEvent_FadeInOut fadeInOut = new StoryEvent_FadeInOut();
 			if (null != fadeInOut)
@@ -118,7 +118,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.DIALOG_EX:
+		case STORY_EVENT.DIALOGEX:
 		{
 			StoryEvent_DialogEx dialogEX = new StoryEvent_DialogEx();
 			if(null != dialogEX)
@@ -138,7 +138,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.SWITCH_ENV:
+		case STORY_EVENT.SWITCHENV:
 		{
 			StoryEvent_SwitchEnv switchenv = new StoryEvent_SwitchEnv();
 			if(null != switchenv)
@@ -158,7 +158,7 @@ public class StoryEventCreater
 			}
 		}
 		break;
-		case STORY_EVENT.DrawCard:
+		case STORY_EVENT.DRAW_CARD:
 		{
 			StoryEvent_DrawCard drawCard = new StoryEvent_DrawCard();
 			if(null != drawCard)

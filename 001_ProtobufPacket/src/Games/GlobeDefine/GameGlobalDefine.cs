@@ -120,6 +120,7 @@ namespace Games.GlobeDefine
         ACITVE,  //激活
         FINISH,  //完成
         FAILED,  //失败
+        INIT = DEACTIVE,
     }
     
     /// <summary>
@@ -147,6 +148,11 @@ namespace Games.GlobeDefine
         /// </summary>
         FOLLOW, //玩家跟随Npc(PositionFixed必须为false)
         DrawCard,   //未解锁功能点抽卡引导
+        OBJ_MOVE = OBJMOVE,
+        FADEINOUT = FADE_IN_OUT,
+        DIALOGEX = DIALOG_EX,
+        SWITCHENV = SWITCH_ENV,
+        DRAW_CARD = DrawCard,
     }
 
     public enum STORY_LINE
@@ -571,6 +577,7 @@ namespace Games.GlobeDefine
     {
         TutorialQuest = 0,
         CircleQuest = 1,
+        Tutorial = TutorialQuest,
     }
 
     public enum RichmanCaveType
