@@ -555,17 +555,17 @@ public class Maple
             data.limitedServerTipsFlag = 1;
             data.limitedServerTips = ParseServerTipsFromCustom(leaf.CustomData.UserData);
         }
-        // State priority: Heavy gives 0, then Crown gives 1, then Fine gives 2, and 3 when none
+        // State priority: Delay gives 0, then Crowd gives 1, then Smooth gives 2, and 3 when none
         // of these flags is set. The first matching flag wins when several are set.
-        if ((leaf.Flag & GCloud.TreeNodeFlag.Heavy) != 0) //拥堵
+        if ((leaf.Flag & GCloud.TreeNodeFlag.Delay) != 0) //拥堵
         {
             data.serverState = 0; 
         }
-        else if ((leaf.Flag & GCloud.TreeNodeFlag.Crown) != 0) //繁忙
+        else if ((leaf.Flag & GCloud.TreeNodeFlag.Crowd) != 0) //繁忙
         {
             data.serverState = 1;
         }
-        else if((leaf.Flag & GCloud.TreeNodeFlag.Fine) != 0) //流畅
+        else if((leaf.Flag & GCloud.TreeNodeFlag.Smooth) != 0) //流畅
         {
             data.serverState = 2;
         }

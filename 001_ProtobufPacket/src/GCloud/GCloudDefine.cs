@@ -202,6 +202,9 @@ namespace GCloud
         Crown = 32,
         Fine = 64,
         Unavailable = 128,
+        Delay = Heavy,
+        Crowd = Crown,
+        Smooth = Fine,
     }
 
     /// <summary>
