@@ -9,6 +9,7 @@ public enum MonthWineStepStatus
     Done = 0,
     Doing = 1,
     ToDo = 2,
+    Completed = Done,
 }
 
 public enum PandoraActivityType
@@ -42,6 +43,8 @@ public enum RANLPRIZE
     NORMAL = 0,
     AWARD = 1,
     GETAWARD = 2,
+    CANGET = AWARD,
+    HAVEGET = GETAWARD,
 }
 
 internal enum RecommendType
@@ -101,6 +104,7 @@ public enum TeamUniteEntryGroupType
     TUEGT_AwakenMatCS1 = 10,
     TUEGT_AwakenMatCS2 = 11,
     TUEGT_AwakenMatCS3 = 12,
+    AWAKEN_COPY1_TEAM = TUEGT_AwakenMatCS0,
 }
 
 public enum TencentLocationServiceStatus

@@ -57,7 +57,7 @@ public class IntimacyCollItem : MonoBehaviour
             return;
         }
 
-        if (m_Type == IntimacyController.CollectType.Sound)
+        if (m_Type == IntimacyController.CollectType.Voice)
         {
             // The current voice is stopped first so clips don't overlap.
             GameManager.SoundManager.StopRealSound();

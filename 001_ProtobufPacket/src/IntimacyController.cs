@@ -83,7 +83,8 @@ public class IntimacyController : UIControllerBase<IntimacyController>
     {
         Sound = 0,
         Animation,
-        Award
+        Award,
+        Voice = Sound
     }
 
     public Card Card

@@ -487,9 +487,9 @@ public class MapNPC : MonoBehaviour
             return null;
         }
         // 根据类型获取第0个功能
-        if (type == GlobeVar.MapNPCHandlerType.Any)
+        if (type == GlobeVar.MapNPCHandlerType.None)
         {
-            // Type Any means the first slot, which may be null.
+            // Type None means the first slot, which may be null.
             return Handlers[0];
         }
         foreach (MapNpcHandler handler in Handlers)

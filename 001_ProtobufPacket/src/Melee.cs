@@ -62,7 +62,7 @@ public class Melee
 
         bool isGet = RankPrizeGetByIndex(index);
 
-        return isGet ? RANLPRIZE.GETAWARD : RANLPRIZE.AWARD;
+        return isGet ? RANLPRIZE.HAVEGET : RANLPRIZE.CANGET;
     }
     /// <summary>
     /// 是否有可领取的排名奖励 红点提示用

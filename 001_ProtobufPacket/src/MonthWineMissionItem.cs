@@ -57,7 +57,7 @@ public class MonthWineMissionItem : MonoBehaviour
 
         MonthWineStepStatus stepStatus = MonthWineDataManager.Inst.GetStepStatus(m_stepId);
         // A finished step shows full progress regardless of the server count.
-        if (stepStatus == MonthWineStepStatus.Done)              // 已完成
+        if (stepStatus == MonthWineStepStatus.Completed)              // 已完成
         {
             spProgress.value = 1.0f;
             m_ProgressLabel.text = string.Format("{0}/{1}", m_mission.GetNeedParambyIndex(0), m_mission.GetNeedParambyIndex(0));

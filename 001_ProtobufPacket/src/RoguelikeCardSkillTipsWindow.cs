@@ -6,7 +6,8 @@ public class RoguelikeCardSkillTipsWindow : MonoBehaviour
     public enum TipsType
     {
         ReadyWindow,
-        CardWindow
+        CardWindow,
+        Ready = ReadyWindow
     }
 
     public UITexture m_SkillIcon;

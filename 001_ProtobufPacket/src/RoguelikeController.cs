@@ -177,7 +177,7 @@ public class RoguelikeController : MonoBehaviour
     {
         m_CardSkillTips.Show(nSkillId, type);
 
-        if (type == RoguelikeCardSkillTipsWindow.TipsType.ReadyWindow)
+        if (type == RoguelikeCardSkillTipsWindow.TipsType.Ready)
         {
             m_CardSkillTips.transform.localPosition = SkillTipsPos_Ready;
         }

@@ -186,7 +186,7 @@ public class Story
                 continue;
             }
 
-            if (STORY_EVENT_STATE.DEACTIVE == m_EventList[i].State)
+            if (STORY_EVENT_STATE.INIT == m_EventList[i].State)
             {
                 // Events that are not AutoActive stay in INIT until started elsewhere. An event
                 // started this frame is not updated until the next frame.

@@ -219,7 +219,7 @@ public class StoryLevelTools
 
         for(int i = 0; i < arrId.Count; i++)
         {
-            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.CanGet)
+            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.Get)
             {
                 return 0;
             }

@@ -45,7 +45,7 @@ public class TutorialQuestBallItem : MonoBehaviour
     {
         m_Type = type;
 
-        if (type == QuestBallType.TutorialQuest)
+        if (type == QuestBallType.Tutorial)
         {
             InitTutorialQuest(quest);
         }
@@ -187,7 +187,7 @@ public class TutorialQuestBallItem : MonoBehaviour
         // Clicks are ignored while the EnterStory tutorial group is running.
         if (TutorialRoot.CurTutorialGroUp == Games.GlobeDefine.TutorialGroup.EnterStory)
             return;
-        if (m_Type == QuestBallType.TutorialQuest)
+        if (m_Type == QuestBallType.Tutorial)
         {
             OnTutorialQuestClick();
         }

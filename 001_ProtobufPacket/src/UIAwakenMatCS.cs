@@ -647,9 +647,9 @@ public class UIAwakenMatCS : MonoBehaviour
 
         if (lastSelected != null && lastSelected.TabAwakeCS != null)
         {
-            // The group type is derived from the tab id, for example id 3 gives TUEGT_AwakenMatCS0
+            // The group type is derived from the tab id, for example id 3 gives AWAKEN_COPY1_TEAM
             // + 2.
-            TeamUniteEntryGroupType teamUniteEntryGroupType = TeamUniteEntryGroupType.TUEGT_AwakenMatCS0 + currTab.Id - 1;
+            TeamUniteEntryGroupType teamUniteEntryGroupType = TeamUniteEntryGroupType.AWAKEN_COPY1_TEAM + currTab.Id - 1;
             TeamUniteEntryController.Show(teamUniteEntryGroupType, lastSelectedIndex);
         }
     }
@@ -663,7 +663,7 @@ public class UIAwakenMatCS : MonoBehaviour
         if (lastSelected != null && lastSelected.TabAwakeCS != null)
         {
             staminaCostTeam.text = string.Empty;
-            TeamUniteEntryGroupType teamUniteEntryGroupType = TeamUniteEntryGroupType.TUEGT_AwakenMatCS0 + currTab.Id - 1;
+            TeamUniteEntryGroupType teamUniteEntryGroupType = TeamUniteEntryGroupType.AWAKEN_COPY1_TEAM + currTab.Id - 1;
 
             var teamUniteEntryDic = TableManager.GetTeamUniteEntry();
             foreach (KeyValuePair<int, List<Tab_TeamUniteEntry>> kv in teamUniteEntryDic)

@@ -13,6 +13,7 @@ public class UIStoryLevelStarAwardItem : MonoBehaviour
         CanGet = 0,
         Disabel = 1,
         Got = 2,
+        Get = CanGet,
     }
     public UILabel m_StarNum;
     public UIGrid m_ItemGrid;

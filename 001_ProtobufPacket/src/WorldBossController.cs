@@ -47,6 +47,7 @@ public class WorldBossController : MonoBehaviour
             Normal,     // 普通
             Create,     // 创建
             NoShare,    // 无分享
+            BossInfo = Normal,
         };
 
         public InfoType m_InfoType;

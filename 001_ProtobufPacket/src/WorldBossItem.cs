@@ -56,7 +56,7 @@ public class WorldBossItem : MonoBehaviour
             StopCoroutine( m_CorUpdateTime );
         }
 
-        if ( info.m_InfoType == WorldBossController.WorldBossItemInfo.InfoType.Normal )
+        if ( info.m_InfoType == WorldBossController.WorldBossItemInfo.InfoType.BossInfo )
         {
             if ( info.m_WorldBoss == null || LoginData.user == null )
             {

@@ -1008,6 +1008,7 @@ namespace Games.GlobeDefine
         public enum MapNPCHandlerType
         {
             Any = 0,
+            None = Any,
             TowerCopyScene = 1,
             Roguelike = 2,
             AwakenMatCS = 3,
