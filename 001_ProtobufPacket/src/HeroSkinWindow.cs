@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.Table;
 using Games.LogicObj;
+using Games.MapObj;
 using Games;
 using Games.GlobeDefine;
 

@@ -1,3 +1,4 @@
+using Games.Protobuf;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using Games.Protobuf;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.Table;
 using Games.LogicObj;
+using Games.Team;
 
 using ProtobufPacket;
 

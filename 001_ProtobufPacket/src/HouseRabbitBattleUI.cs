@@ -1,9 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
+using LogicManager;
 using Games;
 using Games.Table;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using Games.Team;
 
 /// <summary>
 /// The pre-battle screen shows the reward preview and starts team formation for the player's level

@@ -13,6 +13,7 @@ using Msdk;
 using TencentLocation.Network;
 
 using Games;
+using Games.Protobuf;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Games;
 using Games.GlobeDefine;
+using Games.GameData;
 using Games.Table;
 
 public class IntimacyController : UIControllerBase<IntimacyController>

@@ -1,6 +1,9 @@
 using System;
+using Base;
 using Games;
 using Games.GlobeDefine;
+using Games.Logic;
+using Games.Network.LogicObject;
 using Games.UI;
 using UnityEngine;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Games;
+using Games.LogicManager;
 
 /// <summary>
 /// Client state for the level fund: the purchased grade plus one claimed flag per reward level,

@@ -1,7 +1,9 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.OfflineInfringeApply;
 using ProtobufPacket;
 using UnityEngine;
+using PD.SDK;
 
 public class LoginPlatWindow : MonoBehaviour
 {

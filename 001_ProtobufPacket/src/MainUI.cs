@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
+using Games.Map;
+using Games.Task;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -8,6 +8,7 @@ using Games.EventSys;
 using Games.GlobeDefine;
 using cmd = Games.EventSys.Command;
 using Games.Events;
+using Games.Event;
 using Games;
 
 public class MapScene : Scene

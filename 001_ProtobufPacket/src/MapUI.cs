@@ -6,6 +6,7 @@ using Games.Table;
 using Games;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using MSDK;
 
 /// <summary>
 /// Map screen controller; Ins points at the live instance from Awake until OnDestroy, so callers

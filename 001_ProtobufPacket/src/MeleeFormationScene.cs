@@ -1,4 +1,8 @@
+using App;
+using Framework;
 using Games;
+using GameUI;
+using Games.Configure;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;

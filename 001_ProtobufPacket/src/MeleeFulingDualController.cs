@@ -6,6 +6,7 @@ using ProtobufPacket;
 using Games;
 using System;
 using Games.LogicObj;
+using ClientScripts.PropertyData_Scripts;
 
 /// <summary>
 /// Screen controller for the ranked brawl mode: card pool with rarity filter, star item (suit)

@@ -2,10 +2,12 @@
 
 using System.Collections.Generic;
 using Games;
+using Games.ChatC;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;
+using StepTutorial;
 using UnityEngine;
 
 #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using protocol.share;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;

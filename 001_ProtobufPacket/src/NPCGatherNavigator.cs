@@ -1,4 +1,5 @@
 using UnityEngine;
+using Framework;
 using Games.LogicObj;
 using Games;
 

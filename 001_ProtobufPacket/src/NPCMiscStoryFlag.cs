@@ -1,4 +1,5 @@
 using System;
+using Common;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;

@@ -3,6 +3,7 @@ using UnityEngine;
 using Games;
 using Games.LogicObj;
 using System.Collections;
+using Common;
 
 /// <summary>
 /// Starts a conversation with another NPC (param 0) when the main player walks into a box sized by

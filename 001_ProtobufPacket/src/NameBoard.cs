@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using Games.Util;
 using Games.LogicObj;
 
 /// <summary>

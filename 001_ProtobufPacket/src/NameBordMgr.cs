@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using Games.LogicObj;
+using Games.Util;
 
 
 /// <summary>

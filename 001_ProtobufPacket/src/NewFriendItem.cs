@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Games;
+using Games.Contact;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -2,8 +2,21 @@ using System;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Events;
+using Games.Scenario;
+using Games.Game;
+using MapInfoOpt;
+using Multiplayer;
+using PfConfModel;
+using Games.LoginSDK;
+using Games.Global;
 using Games.Table;
+using Games.War;
+using Games.EventLog;
+using Games.RedPointTree;
+using Games.FuBen;
 using ProtobufPacket;
+using Games.GuideStep;
+using Games.Flowchart;
 
 /// <summary>
 /// 这个脚本挂在一个基础节点上 怎么都是显示的

@@ -1,4 +1,5 @@
 using System;
+using GameFramework;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using UnityEngine;

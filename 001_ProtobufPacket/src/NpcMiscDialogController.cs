@@ -5,10 +5,20 @@ using System.Collections.Generic;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Mode;
+using Games.Arena;
+using Games.FuBen;
 using Games.Events;
+using Games.Scenario;
 using Games.Item;
 using Games.Table;
+using Games.Team;
+using Games.Protocol;
 using UnityEngine.UI;
+using Games.War;
+using Games.AI;
+using Games.Station;
+using Games.Flowchart;
 
 /// <summary>
 /// Shows one row of the misc dialog table, picked by the static NpcMiscDialogId that callers set

@@ -4,9 +4,13 @@ using System;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Mode;
 using Games.Events;
+using Games.Scenario;
 using Games.Item;
 using Games.Table;
+using Games.Team;
+using Games.Protocol;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,6 +1,7 @@
 using ProtobufPacket;
 using Games.GlobeDefine;
 using UnityEngine;
+using StarOnHook;
 using Games.Table;
 
 //*******************************************

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.Data;
 using Games.LogicObj;
 using ProtobufPacket;
 using Games.Table;

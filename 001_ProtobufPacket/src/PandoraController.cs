@@ -5,6 +5,7 @@ using System;
 using System.Text.RegularExpressions;
 using garrobex.pandora;
 using LitJson;
+using Games.Operate;
 // Pandora活动-入口
 public class PandoraController : MonoBehaviour
 {

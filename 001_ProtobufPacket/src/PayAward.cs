@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CSCommonLangDef;
 using Games;
 
 public class PayAward

@@ -3,6 +3,7 @@ using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
+using Games.RepresentObj;
 using ProtobufPacket;
 using static GameManager;
 

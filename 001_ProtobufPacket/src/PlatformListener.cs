@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using SRF;
 using System;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;

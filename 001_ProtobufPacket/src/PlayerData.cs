@@ -8,6 +8,8 @@ using Games.Item;
 using Games.Table;
 using ProtobufPacket;
 using Games.GlobeDefine;
+using Games.DataCenter;
+using Games.Replacement;
 
 /// <summary>
 /// player module

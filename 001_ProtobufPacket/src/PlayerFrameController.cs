@@ -1,10 +1,14 @@
 using System;
 using UnityEngine;
 using Msdk;
+using PandoraPush;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Configure;
 using Games.Table;
+using Games.Network;
+using Games.Operators;
 
 public class PlayerFrameController : MonoBehaviour
 {

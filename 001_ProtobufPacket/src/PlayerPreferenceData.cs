@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games;
+using Games.GlobeData;
 using Games.LogicObj;
 
 public class PlayerPreferenceData

@@ -1,4 +1,5 @@
 using UnityEngine;
+using TEngine;
 
 /// <summary>
 /// A sampled map point with its 2D position, a time value and its matching world position.

@@ -1,5 +1,6 @@
 using System;
 using Games.GlobeDefine;
+using Games.LogicManager;
 using Games.LogicObj;
 using UnityEngine;
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Games.Table;
 using Games.GlobeDefine;
+using po;
 using LitJson;
 using Msdk;
 

@@ -3,6 +3,7 @@ using System.Collections;
 using Games.Table;
 using Games.GlobeDefine;
 using System.Collections.Generic;
+using po;
 using LitJson;
 using Msdk;
 

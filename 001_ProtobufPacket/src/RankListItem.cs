@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using Games;
 using Games.GlobeDefine;
+using StageSpace;
 using Games.Table;
 using Games.Item;
 

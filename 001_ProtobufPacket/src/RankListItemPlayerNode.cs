@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
+using StageSpace;
 
 /// <summary>
 /// One avatar slot in a rank row. It keeps the shown player's guid and platform data so a tap or

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Common;
 using Games.GlobeDefine;
 using Games.Table;
 using Msdk;

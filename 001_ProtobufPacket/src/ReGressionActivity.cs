@@ -1,5 +1,6 @@
 using Games;
 using Games.GlobeDefine;
+using OfflinePacket;
 
 public class ReGressionActivity : ActivityBase
 {

@@ -1,5 +1,8 @@
+using Framework;
 using Games;
+using Games.Configure;
 using Games.LogicObj;
+using Games.RealTime;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.GameData;
 using Games.Table;
 using Games.Chat;
 using Games.LogicObj;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Timers;
 using Games.LogicObj;
 using UnityEngine;
+using Ghost.Utils;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using Games.ItemGain;
 using Games.Item;
 using Games.Table;
 

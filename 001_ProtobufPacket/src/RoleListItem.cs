@@ -1,5 +1,7 @@
 using UnityEngine;
 using Games;
+using GUIDefine;
+using Msg.LoginMessage;
 
 public class RoleListItem : MonoBehaviour
 {

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Skill;
 using Games;
 
 /// <summary>

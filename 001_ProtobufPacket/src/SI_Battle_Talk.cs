@@ -1,4 +1,5 @@
 using Games.GlobeDefine;
+using GCloud.GVoice;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Games.Table;
 using Games;
 using ProtobufPacket;
+using Subway;
 
 public class Scene : MonoBehaviour
 {

@@ -2,11 +2,13 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using Games.Logic;
 using Games.GlobeDefine;
 using Games.Table;
 using ProtobufPacket;
 using System;
 using Games.LogicObj;
+using GUIEffectManager;
 
 public class AsyncPVPSceneRobot : LobbyScene
 {

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Games;
 using Games.Table;
+using Games.Mail;
 using Games.GlobeDefine;
 using Games.Item;
 /// <summary>

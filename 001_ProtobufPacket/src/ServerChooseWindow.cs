@@ -5,6 +5,8 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.Events;
+using Netease.Yowza;
+using MyPlatformUtility;
 using ProtobufPacket;
 using Msdk;
 using ElviLix;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.Table;
 using Games.UI;
+using Games.Items;
 using Games.GlobeDefine;
 using ProtobufPacket;
 

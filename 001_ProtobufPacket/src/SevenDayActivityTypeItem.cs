@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using Games.Items;
 using Games.Events;
 
 public class SevenDayActivityTypeItem : MonoBehaviour {

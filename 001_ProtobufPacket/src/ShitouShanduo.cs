@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using Games.Bullet;
 
 /// <summary>
 /// Moves rocks away from a followed target when it comes within each rock's radius, then puts them

@@ -1,5 +1,6 @@
 using ProtobufPacket;
 using Games.LogicObj;
+using Games.Event;
 using Games.GlobeDefine;
 using Games.Table;
 using Games;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using Games.UI.Battle;
 using Games.Table;
 
 /// <summary>

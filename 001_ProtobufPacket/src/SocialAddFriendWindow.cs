@@ -4,6 +4,7 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.Item;
+using Games.LangDict;
 using ProtobufPacket;
 
 /// <summary>

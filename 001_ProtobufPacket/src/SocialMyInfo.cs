@@ -1,4 +1,5 @@
 using Games.LogicObj;
+using Games.MapMark;
 using UnityEngine;
 
 /// <summary>

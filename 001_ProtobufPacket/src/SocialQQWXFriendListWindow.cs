@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System;
 using Games.LogicObj;
 using Games.Table;
+using RENNOLIA;
 using Games.GlobeDefine;
+using Caltanor.LitJson;
 using Msdk;
 
 /// <summary>

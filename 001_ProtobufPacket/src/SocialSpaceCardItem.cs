@@ -1,6 +1,8 @@
 using UnityEngine;
+using Games.DbDefine;
 using Games.LogicObj;
 using Games.Table;
+using RENNOLIA;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,6 +1,8 @@
 using UnityEngine;
+using Games.DbDefine;
 using Games.LogicObj;
 using Games.Table;
+using RENNOLIA;
 
 /// <summary>
 /// A bag item that shows a flower's charm and price and reports its id when clicked.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using RENNOLIA;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Games.DbDefine;
 
 public class SocialTopInviteListRoot : MonoBehaviour
 {

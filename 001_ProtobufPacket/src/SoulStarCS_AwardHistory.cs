@@ -3,6 +3,7 @@ using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
 using Games.GlobeDefine;
+using StarOnHook;
 
 //*******************************************
 //File:奖励记录

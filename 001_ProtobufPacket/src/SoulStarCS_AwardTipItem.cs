@@ -1,6 +1,7 @@
 using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
+using StarOnHook;
 
 //*******************************************
 //File:领取奖励提示

@@ -1,6 +1,7 @@
 using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
+using StarOnHook;
 public class SoulStarCS_DefenceTeamItem : MonoBehaviour
 {
 	/// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Games.Table;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using Games.Mail;
 using Games.Item;
 using Games;
 

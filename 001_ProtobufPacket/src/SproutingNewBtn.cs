@@ -1,4 +1,5 @@
 using UnityEngine;
+using Games.DbDefine;
 using Games.Table;
 public class SproutingNewBtn : MonoBehaviour
 {

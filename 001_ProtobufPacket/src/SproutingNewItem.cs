@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using Games.Mail;
 
 /// <summary>
 /// One selectable bond type in the relation picker; Type is set per item and compared against the

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Games.Player;
 
 /// <summary>
 /// Screen listing bond types for one friend. The static Relation must be set before the screen is

@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using ProtoBuf;
 using System.Collections.Generic;
+using DataCenter;
 using ProtobufPacket;
 using Games;
 using Games.Table;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Games.LogicObj;
+using Games.SkySwordOL;
 using Games.Table;
 using ProtobufPacket;
 using UnityEngine;

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Games.Table;
+using Games.LevelLogic;
 using Games.GlobeDefine;
+using Common.Utils;
 
 /// <summary>
 /// Builds a story's events from Tab_Story, drives them each frame, and restores the game speed on

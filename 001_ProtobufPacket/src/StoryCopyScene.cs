@@ -12,6 +12,7 @@ using Games.GlobeDefine;
 using Games.Events;
 using Games.Table;
 using Games.LogicObj;
+using MsdkCallback;
 
 public class StoryCopyScene : Scene
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
+using BattleCollectSystem;
 
 public class StoryEvent_Battle : StoryEvent
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 using Games.LogicObj;
 
 public class StoryEvent_DialogEx : StoryEvent

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 
 /// <summary>
 /// Runs the card-draw tutorial only the first time the current story line is entered, and only

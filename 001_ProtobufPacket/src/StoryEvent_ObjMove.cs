@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 
 // 物体移动
 public class StoryEvent_ObjMove : StoryEvent

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 
 /// <summary>
 /// 切换环境事件

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.Table;
 using Games;
 using Games.GlobeDefine;
+using Games.TableDate;
 
 /// <summary>
 /// Chapter entry on the map. A chapter counts as open when the normal first level's prerequisite is

@@ -4,7 +4,10 @@ using System.Collections.Generic;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.LevelObj;
+using Games.Data;
 using Games;
+using Games.Assistant;
 
 public class StoryLevelNewUI : MonoBehaviour
 {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Games;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.UDSDefine;
+using Games.Core.Rendering.Cache;
 
 public class StoryLevelTools
 {

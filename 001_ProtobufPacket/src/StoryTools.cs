@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Games.Table;
+using PCGame;
 
 
 /// <summary>

@@ -2,6 +2,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using LitJson;
 using UnityEngine.Events;
+using ArpgPc.Protol;
 
 /// <summary>
 /// 选择头像

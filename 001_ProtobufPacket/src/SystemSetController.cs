@@ -5,9 +5,17 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using Games;
+using uClient.AppGuard;
 using Games.Events;
 using Games.Mission;
+using Games.ArenaHelper;
+using GameResource;
+using uGUI;
+using PandoraDefine;
+using PandoraImplementation;
 using ProtobufPacket;
+using PashaNet;
+using SimpleJson;
 using ProtoBuf;
 
 

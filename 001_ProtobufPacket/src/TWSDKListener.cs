@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using LitJson;
+using Games.Network.MsSdk;
 using Games.GlobeDefine;
 using System.Collections.Generic;
 using Games.LogicObj;

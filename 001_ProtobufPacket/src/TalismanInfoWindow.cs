@@ -4,6 +4,7 @@ using Games.Table;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using Utility;
 
 /// <summary>
 /// Detail window for one element's talismans. It keeps a static Instance only while enabled, and

@@ -3,6 +3,7 @@ using System;
 using ProtobufPacket;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.ChatData;
 using Games.Table;
 using Games;
 

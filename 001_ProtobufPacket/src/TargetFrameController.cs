@@ -7,6 +7,7 @@ using Games.Table;
 using Games.GlobeDefine;
 
 /*Logic State*/
+using State;
 /*Logic Object*/
 using Object = Games.LogicObj.Obj;
 using Games;

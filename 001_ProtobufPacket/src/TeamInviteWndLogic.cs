@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
+using GuildDefine;
 using Msdk;
 
 /// <summary>

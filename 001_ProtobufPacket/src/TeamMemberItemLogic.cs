@@ -5,6 +5,7 @@ using UnityEngine;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.RandomFlag;
 
 /// <summary>
 /// One slot of the team panel: a member card, an empty slot with invite, or a locked slot.

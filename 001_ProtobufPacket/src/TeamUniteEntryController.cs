@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Games.LogicObj;  
 using Games.Table;  
 using Games.GlobeDefine;  
+using Games.SceneManager;  
 using Games;
 using System;
   

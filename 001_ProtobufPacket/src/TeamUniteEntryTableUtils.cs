@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using Games.Config;
 using System.Collections.Generic;
 using Games;
 using Games.Table;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Games.Network.MsSdk;
 using Games;
 using UnityEngine;
 using Games.GlobeDefine;

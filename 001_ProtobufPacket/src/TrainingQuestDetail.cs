@@ -1,6 +1,7 @@
 using System;
 using ProtobufPacket;
 using UnityEngine;
+using Games.Role;
 using Games.Item;
 using Games.Mission;
 using Games.GlobeDefine;

@@ -3,6 +3,7 @@ using Games;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Mission;
+using Games.Role;
 using Games.Table;
 
 /// <summary>

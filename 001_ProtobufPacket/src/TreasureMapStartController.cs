@@ -1,4 +1,5 @@
 using UnityEngine;
+using JaldeLio;
 
 public class TreasureMapStartController : MonoBehaviour {
     public UILabel contant;

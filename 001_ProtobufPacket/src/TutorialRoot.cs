@@ -2,8 +2,12 @@ using UnityEngine;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.SceneData;
 using System.Collections.Generic;
+using DataCenter;
+using PureMVC.Interfaces;
 using EventType = Games.Events.EventType;
+using DG.Tweening;
 
 /// <summary>
 /// Single-instance overlay for tutorial steps. Each step is one Tab_Tutorial row, found by id, plus

@@ -5,6 +5,9 @@ using Games;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.ArenaSystem;
+using Games.ClimbTowerSystem;
+using Games.Skill;
 
 /// <summary>
 /// Battle HUD singleton. Ins is set in Awake and cleared in OnDestroy, so callers must null-check

@@ -1,9 +1,12 @@
 using UnityEngine;
+using EventSystems;
 using Games.Events;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games;
+using Ghost.Utils;
+using Strategies;
 
 /// <summary>
 ///  伤害转换为金币标签

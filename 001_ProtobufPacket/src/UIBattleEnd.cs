@@ -1,7 +1,11 @@
 using Games;
 using Games.GlobeDefine;
 using Games.Item;
+using Games.Quartz;
 using Games.Table;
+using Games.Team;
+using GCloud.Core;
+using MapCore;
 using Msdk;
 using System;
 using System.Collections;

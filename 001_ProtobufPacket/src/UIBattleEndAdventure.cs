@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using Module.Log;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using Games.GlobeDefine;
+using Games.ItemData;
 using Games.LogicObj;
 using Games.Table;
 using ProtobufPacket;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Module.Log;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,4 +1,6 @@
 using UnityEngine;
+using Module;
+using Module.Log;
 using ProtobufPacket;
 using Games.GlobeDefine;
 

@@ -2,8 +2,10 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using Module.Log;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using Module;
 
 /// <summary>
 /// Story-boss victory panel: opens the gift bag, lists the drops in fixed slots, and runs a

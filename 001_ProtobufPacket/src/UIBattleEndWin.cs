@@ -1,4 +1,6 @@
 using Games.LogicObj;
+using Module;
+using Module.Log;
 using UnityEngine;
 
 /// <summary>

@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using DataHelper;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
+using Vectrosity;
 using Games;
 
 /// <summary>

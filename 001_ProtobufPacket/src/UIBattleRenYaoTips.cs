@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using ProtobufPacket.Client;
 
 
 public class UIBattleRenYaoTips : MonoBehaviour

@@ -1,6 +1,8 @@
 using Games.Table;
 using System.Collections;
 using Games.GlobeDefine;
+using Games.Module;
+using Games.AudioManage;
 using UnityEngine;
 using Games;
 

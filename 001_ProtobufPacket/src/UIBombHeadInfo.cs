@@ -1,3 +1,4 @@
+using Games.AudioManage;
 using Games.Table;
 using System;
 using UnityEngine;

@@ -2,6 +2,7 @@ using UnityEngine;
 
 using Games;
 using Games.GlobeDefine;
+using Games.Module;
 
 /// <summary>
 /// Matching panel; the static instance exists between Awake and OnDestroy.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using Games.Logic;
 using Games.Table;
 using Games.Events;
 using Games.GlobeDefine;

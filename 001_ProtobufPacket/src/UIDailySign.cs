@@ -4,8 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ProtobufPacket;
+using ClientVersion;
 
 using Games;
+using Games.Dojo;
 using Games.UI;
 using Games.Events;
 using Games.GlobeDefine;

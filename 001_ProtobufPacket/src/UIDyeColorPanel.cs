@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.Table;
+using ValteVel;
+using Games.CardComponent;
 
 
 /// <summary>

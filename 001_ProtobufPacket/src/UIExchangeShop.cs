@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games;
+using Games.Database;
 using System.Net.Sockets;
 using ProtobufPacket;
 /// <summary>

@@ -5,6 +5,7 @@ using Games.Table;
 using Games.GlobeDefine;
 using Games.Events;
 using Games.Item;
+using Games.Rank;
 
 /// <summary>
 /// Gathering progress bar shown while the player collects vigour at a map point.

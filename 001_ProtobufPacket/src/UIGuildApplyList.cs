@@ -5,6 +5,7 @@ using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Events;
+using Games.ProtoType;
 using Games.Table;
 using ProtobufPacket;
 

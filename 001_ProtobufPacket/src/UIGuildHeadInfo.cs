@@ -3,6 +3,7 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
+using Games.Guild;
 using Games.Table;
 
 /// <summary>

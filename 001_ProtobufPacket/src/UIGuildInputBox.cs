@@ -3,6 +3,7 @@ using System;
 using Games;
 using Games.GlobeDefine;
 using Games.Events;
+using Games.Guild;
 
 // 通用设置字符串的输入框
 public class UIGuildInputBox : MonoBehaviour

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games;
 using Games.Table;
+using Games.Guild;
 
 /// <summary>
 /// Popup listing the jobs a member may be moved to. The chosen job is passed to OnChooseJob and

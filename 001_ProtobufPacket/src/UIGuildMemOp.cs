@@ -1,8 +1,11 @@
 using UnityEngine;
 using Games;
 using Games.LogicObj;
+using Games.Guild;
 using Games.GlobeDefine;
+using Games.FinAudit;
 using Games.Table;
+using FastBuf;
 using System;
 
 /// <summary>

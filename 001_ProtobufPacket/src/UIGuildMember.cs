@@ -2,6 +2,9 @@ using UnityEngine;
 using System;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using Games.Guild;
+using Games.FinAudit;
+using FastBuf;
 
 // 当前版本的公会成员列表组件
 public class UIGuildMember : MonoBehaviour

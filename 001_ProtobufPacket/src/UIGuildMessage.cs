@@ -1,5 +1,7 @@
+using FastBuf;
 using Games;
 using Games.Table;
+using Games.Guild;
 using UnityEngine;
 
 /// <summary>

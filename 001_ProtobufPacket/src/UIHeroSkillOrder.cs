@@ -1,3 +1,4 @@
+using Games.Data;
 using Games.GlobeDefine;
 using Games.Table;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using Games.MainUIHelp;
 using System.Collections.Generic;
 using UnityEngine;
 

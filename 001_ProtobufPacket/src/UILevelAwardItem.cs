@@ -1,3 +1,4 @@
+using Games.MainUIHelp;
 using UnityEngine;
 
 public class UILevelAwardItem : MonoBehaviour

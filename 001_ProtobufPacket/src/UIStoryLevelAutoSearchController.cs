@@ -4,6 +4,7 @@ using Games.Table;
 using Games;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.TableDate;
 
 // use as a singleton class
 public class UIStoryLevelAutoSearchController : MonoBehaviour

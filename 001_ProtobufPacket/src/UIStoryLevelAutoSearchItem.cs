@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.Table;
 using Games;
 using Games.GlobeDefine;
+using Games.TableDate;
 
 public class UIStoryLevelAutoSearchItem : MonoBehaviour
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.Table;
 using Games;
 using Games.GlobeDefine;
+using Games.TableDate;
 
 /// <summary>
 /// One level button in the chapter grid. The parent screen sets the callbacks on each refresh.

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Games.Table;
 using UnityEngine;
 using Games;
+using Games.TableDate;
 
 public class UIStoryLevelStarAwardItem : MonoBehaviour
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games.Table;
 using Games;
 using Games.GlobeDefine;
+using Games.TableDate;
 /// <summary>
 /// Star condition popup for one level. With autoRefresh it fills itself from the current story
 /// battle result on enable.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Pandora;
+using GCGame;
 
 public class UiPandoraFeaturedRoot : MonoBehaviour
 {

@@ -10,6 +10,7 @@ using System.IO;
 using ConfigFloat = Games.GlobeDefine.ConfigFloat;
 using Games.LogicObj;
 using UnityEngine.Networking;
+using Games.PlatformSdk;
 
 public class UploadImageManager : MonoBehaviour {
     public static UploadImageManager _instance = null;

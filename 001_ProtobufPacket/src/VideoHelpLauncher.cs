@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameTable;
 
 public class VideoHelpLauncher : MonoBehaviour {
 

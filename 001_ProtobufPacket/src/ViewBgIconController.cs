@@ -5,6 +5,7 @@ using UnityEngine;
 using Games.UI;
 using Games.Events;
 using Games.GlobeDefine;
+using Games.Database;
 using ProtobufPacket;
 
 using EventType = Games.Events.EventType;

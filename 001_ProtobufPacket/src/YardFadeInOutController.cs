@@ -1,5 +1,7 @@
 using UnityEngine;
+using MobileCircle.StoryLine.StoryLineEvents;
 using System.Collections.Generic;
+using MobileCircle;
 
 public class YardFadeInOutController : MonoBehaviour
 {

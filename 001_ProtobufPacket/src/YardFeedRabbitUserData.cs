@@ -1,6 +1,7 @@
 using System;
 
 using UnityEngine;
+using Games.SiteActivity;
 
 
 public class YardFeedRabbitUserData

@@ -2,6 +2,7 @@ using UnityEngine;
 using Games;
 using Games.Table;
 using Games.LogicObj;
+using Games.PhotoStudio;
 using Games.GlobeDefine;
 
 //设置选项
