@@ -8,6 +8,7 @@ using Games.UI;
 using Msdk;
 using System.IO;
 
+using global::Common;
 using LitJson;
 
 public partial class PlatformHelper

@@ -3,6 +3,7 @@ using Games.Table;
 using Games.LogicObj;
 using Games.GlobeDefine;
 
+using proto = com.proto;
 
 /// <summary>
 /// Button for one intimacy-gated gesture of the summoned card; slot m_index unlocks at intimacy

@@ -3,6 +3,7 @@ using Games.Table;
 using Games.LogicObj;
 using Games.GlobeDefine;
 
+using proto = com.proto;
 
 /// <summary>
 /// One entry in the gesture list, for a solo gesture, a gesture with a card or one with a hero; an

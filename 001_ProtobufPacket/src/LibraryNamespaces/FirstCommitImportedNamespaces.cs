@@ -150,3 +150,4 @@ namespace po { }
 namespace protocol.share { }
 namespace uClient.AppGuard { }
 namespace uGUI { }
+namespace com.proto { }
