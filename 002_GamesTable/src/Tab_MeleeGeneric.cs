@@ -415,7 +415,7 @@ namespace Games.Table
         /// <param name="skey">skey</param>
         public static Tab_MeleeGeneric SerializableTable(string[] valuesList, int skey)
         {
-            // Example: a row of 32 cells reports CodeSize:45 and DataSize:44, and the load stops.
+            // Example: a row of 44 cells reports CodeSize:45 and DataSize:44, and the load stops.
             if (valuesList.Length != (int)_ID.MAX_RECORD)
             {
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}",
