@@ -46,7 +46,7 @@ public class RankController : MonoBehaviour
     /// One handler slot per RANK_TYPE value, indexed by the enum. The slots are filled in OnEnable
     /// and nulled in OnDisable, so clicks only work while the screen is active.
     /// </summary>
-    private HandleTypeButtonClick[]  m_delTypeButtonClick = new HandleTypeButtonClick[(int)RANK_TYPE.MAX];
+    private HandleTypeButtonClick[]  m_delTypeButtonClick = new HandleTypeButtonClick[(int)RANK_TYPE.RANK_NUM];
     public RANK_TYPE CurRankType
     {
         get { return m_CurRankType; }
@@ -140,7 +140,7 @@ public class RankController : MonoBehaviour
 
         // Values outside (INVALID, RANK_NUM) would index past the show-template table, so the view
         // is left in its empty state without any titles.
-        if (m_CurRankType <= RANK_TYPE.INVALID || m_CurRankType >= RANK_TYPE.MAX)
+        if (m_CurRankType <= RANK_TYPE.INVALID || m_CurRankType >= RANK_TYPE.RANK_NUM)
         {
             return;
         }
@@ -197,7 +197,7 @@ public class RankController : MonoBehaviour
     /// </summary>
     public void OnClickRankButton(int nRankType)
     {
-        if (nRankType <= (int)RANK_TYPE.INVALID || nRankType >= (int)RANK_TYPE.MAX)
+        if (nRankType <= (int)RANK_TYPE.INVALID || nRankType >= (int)RANK_TYPE.RANK_NUM)
         {
             return;
         }

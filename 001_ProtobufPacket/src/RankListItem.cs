@@ -392,7 +392,7 @@ public class RankListItem : MonoBehaviour
 
     public void Init(ProtobufPacket._FairRankItem item, int nIndex)
     {
-        UpdateItemWidgetShow(GlobeVar.m_RankShowTemplate[(int)RANK_TYPE.FAIR]);
+        UpdateItemWidgetShow(GlobeVar.m_RankShowTemplate[(int)RANK_TYPE.FAIR_RANK]);
 		// Forced off after the template is applied, so this rank type never shows the second
 		// column.
 		m_ItemLabel2.gameObject.SetActive(false);
@@ -459,7 +459,7 @@ public class RankListItem : MonoBehaviour
 
     public void Init(ProtobufPacket._MasterRankItem item, int nIndex)
     {
-        UpdateItemWidgetShow(GlobeVar.m_RankShowTemplate[(int)RANK_TYPE.MASTER]);
+        UpdateItemWidgetShow(GlobeVar.m_RankShowTemplate[(int)RANK_TYPE.MASTER_RANK]);
 
         if (item == null)
         {

@@ -44,6 +44,9 @@ namespace Games.GlobeDefine
         /// Implicitly one past the last type, so it equals the number of rank types; new types go above
         /// it.
         /// </summary>
-        MAX
+        MAX,
+        RANK_NUM = MAX,
+        FAIR_RANK = FAIR,
+        MASTER_RANK = MASTER,
 	}
 }
