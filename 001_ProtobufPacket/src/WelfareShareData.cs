@@ -137,7 +137,7 @@ public class WelfareShareData
         {
             int id = tab.Id;
             _WelfareShareData.Stage st = GetItemStatus(id);
-            if (st !=  _WelfareShareData.Stage.Close && st != _WelfareShareData.Stage.Done)
+            if (st !=  _WelfareShareData.Stage.Locked && st != _WelfareShareData.Stage.Done)
             {
                 return true;
             }

@@ -92,7 +92,7 @@ public class WelfareShareItem : MonoBehaviour
         lbTitle.text = config.Title;
         lbInfo.text = string.Empty;
         ProtobufPacket._WelfareShareData.Stage stage = WelfareShareData.Inst.GetItemStatus(m_id);
-        if (stage == ProtobufPacket._WelfareShareData.Stage.Close)
+        if (stage == ProtobufPacket._WelfareShareData.Stage.Stop)
         {
             // A locked entry tells the player to finish its dependency first when that one is not
             // Done, otherwise shows the login-day requirement.

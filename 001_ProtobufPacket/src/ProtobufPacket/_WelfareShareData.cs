@@ -21,6 +21,8 @@ namespace ProtobufPacket
             ToShare = 2,
             ToGetReward = 3,
             Done = 4,
+            Locked = Close,
+            Stop = Close,
         }
 
         public _WelfareShareData()
