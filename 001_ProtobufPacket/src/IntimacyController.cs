@@ -83,9 +83,9 @@ public class IntimacyController : UIControllerBase<IntimacyController>
     public enum CollectType
     {
         Sound = 0,
+        Voice = Sound,
         Animation,
-        Award,
-        Voice = Sound
+        Award
     }
 
     public Card Card

@@ -6,8 +6,8 @@ public class RoguelikeCardSkillTipsWindow : MonoBehaviour
     public enum TipsType
     {
         ReadyWindow,
-        CardWindow,
-        Ready = ReadyWindow
+        Ready = ReadyWindow,
+        CardWindow
     }
 
     public UITexture m_SkillIcon;
