@@ -6,6 +6,7 @@ public class RoguelikeCardSkillTipsWindow : MonoBehaviour
     public enum TipsType
     {
         ReadyWindow,
+        Ready = ReadyWindow,
         CardWindow
     }
 

@@ -5,6 +5,8 @@ using UnityEngine;
 using Games;
 using Games.GlobeDefine;
 using Games.Events;
+using Netease.Yowza;
+using MyPlatformUtility;
 using ProtobufPacket;
 using Msdk;
 using ElviLix;
@@ -1000,7 +1002,7 @@ public class ServerChooseWindow : MonoBehaviour
         }
 
         LogModule.DebugLog("ReqFriendRoleListData");
-        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_QQ)
+        if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.QQPlat)
         {
             WGPlatform.Instance.WGQueryQQElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)
@@ -1008,7 +1010,7 @@ public class ServerChooseWindow : MonoBehaviour
                 LogModule.DebugLog("5------------------WGPlatform.Instance.WGQueryQQElviLixsInfo()------------------");
             }
         }
-        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.ePlatform_Weixin)
+        else if (PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)ePlatform.WXPlat)
         {
             WGPlatform.Instance.WGQueryWXElviLixsInfo();
             if (DebugInfo.m_OpenQQWXFriendListDebugLog)

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 
 /// <summary>
 /// 切换环境事件
@@ -12,7 +13,7 @@ public class StoryEvent_SwitchEnv : StoryEvent
 
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
+using Games.GlobeData;
 
 public class StoryEvent_TV : StoryEvent
 {
@@ -8,7 +9,7 @@ public class StoryEvent_TV : StoryEvent
     public override STORY_EVENT GetStoryEventType() { return STORY_EVENT.TV; }
     public override void Enter()
     {
-        if (State == STORY_EVENT_STATE.ACITVE)
+        if (m_State == STORY_EVENT_STATE.ACITVE)
             return;
 
         base.Enter();

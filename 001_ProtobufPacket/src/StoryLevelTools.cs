@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Games;
 using Games.Table;
 using Games.GlobeDefine;
+using Games.UDSDefine;
+using Games.Core.Rendering.Cache;
 
 public class StoryLevelTools
 {
@@ -219,7 +221,7 @@ public class StoryLevelTools
 
         for(int i = 0; i < arrId.Count; i++)
         {
-            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.CanGet)
+            if (UIStoryLevelStarAwardItem.GetAwardState(arrId[i]) == UIStoryLevelStarAwardItem.E_BtnState.Get)
             {
                 return 0;
             }

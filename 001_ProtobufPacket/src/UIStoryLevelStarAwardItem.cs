@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Games.Table;
 using UnityEngine;
 using Games;
+using Games.TableDate;
 
 public class UIStoryLevelStarAwardItem : MonoBehaviour
 {
@@ -13,6 +14,7 @@ public class UIStoryLevelStarAwardItem : MonoBehaviour
         CanGet = 0,
         Disabel = 1,
         Got = 2,
+        Get = CanGet,
     }
     public UILabel m_StarNum;
     public UIGrid m_ItemGrid;

@@ -1017,6 +1017,7 @@ namespace Games.GlobeDefine
         public enum MapNPCHandlerType
         {
             Any = 0,
+            None = Any,
             TowerCopyScene = 1,
             Roguelike = 2,
             AwakenMatCS = 3,
