@@ -20,4 +20,11 @@ public class AssetLoader : MonoBehaviour
             return m_Instance;
         }
     }
+
+    // the task loads on this object, which outlives the scene loads
+    public void AddWWWTask(WWWLoader.WWWLoadTask task)
+    {
+        if (task != null)
+            StartCoroutine(WWWLoader.Load(task));
+    }
 }
