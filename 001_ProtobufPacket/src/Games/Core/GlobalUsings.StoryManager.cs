@@ -1,2 +1,0 @@
-// one of the project-wide aliases of GlobalUsings.cs, in a file of its own
-global using StoryManager = Games.LogicObj.StoryManager;
