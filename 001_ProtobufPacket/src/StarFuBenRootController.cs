@@ -162,8 +162,8 @@ public class StarFuBenRootController : MonoBehaviour
     }
     public static bool IsOpen()
     {
-        return TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenAttack)
-            || TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenDefense);
+        return TutorialManager.IsFunctionUnlock(eFunction.StarFuBenAttack)
+            || TutorialManager.IsFunctionUnlock(eFunction.StarFuBenDefense);
     }
     public static void SetHasReadSoulStarOpenRedShow()
     {
@@ -175,10 +175,10 @@ public class StarFuBenRootController : MonoBehaviour
         PageController.delTabWillChange = OnPageTabWillChange;
         PageController.delTabChanged = OnPageTabChanged;
 
-        bool attackLocked = !TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenAttack);
+        bool attackLocked = !TutorialManager.IsFunctionUnlock(eFunction.StarFuBenAttack);
         PageController.SetTabDisabled(0, attackLocked);
 
-        if (TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenDefense))
+        if (TutorialManager.IsFunctionUnlock(eFunction.StarFuBenDefense))
         {
             PageController.SetTabDisabled(1, false);
         }
@@ -230,17 +230,17 @@ public class StarFuBenRootController : MonoBehaviour
         TabType tagType = (TabType)PageController.GetTabButtonIndex(tab);
         if(tagType == TabType.TabTypeDefense)
         {
-            if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenDefense))
+            if (!TutorialManager.IsFunctionUnlock(eFunction.StarFuBenDefense))
             {
-                TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.StarFuBenDefense);
+                TutorialManager.SendFunctionLockNotice(eFunction.StarFuBenDefense);
                 return false;
             }
         }
         else if(tagType == TabType.TabTypeAttack)
         {
-            if(!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenAttack))
+            if(!TutorialManager.IsFunctionUnlock(eFunction.StarFuBenAttack))
             {
-                TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.StarFuBenAttack);
+                TutorialManager.SendFunctionLockNotice(eFunction.StarFuBenAttack);
                 return false;
             }
         }
@@ -250,17 +250,17 @@ public class StarFuBenRootController : MonoBehaviour
 
     public void OnClickDefence()	//防守
     {
-        if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenDefense))
+        if (!TutorialManager.IsFunctionUnlock(eFunction.StarFuBenDefense))
         {
-            TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.StarFuBenDefense);
+            TutorialManager.SendFunctionLockNotice(eFunction.StarFuBenDefense);
             return;
         }
     }
     public void OnClickAttack()		//进攻
     {
-        if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.StarFuBenAttack))
+        if (!TutorialManager.IsFunctionUnlock(eFunction.StarFuBenAttack))
         {
-            TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.StarFuBenAttack);
+            TutorialManager.SendFunctionLockNotice(eFunction.StarFuBenAttack);
             return;
         }
     }
@@ -526,12 +526,12 @@ public class StarFuBenRootController : MonoBehaviour
         }
 
         OnHookRoot.SetActive(hadPass);
-        OnHookOffBtn.SetActive(!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.SoulStarCopyAssistant));
+        OnHookOffBtn.SetActive(!TutorialManager.IsFunctionUnlock(eFunction.SoulStarCopyAssistant));
 
         if (!hadPass)
             return;
 
-        if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.BattleLock))
+        if (!TutorialManager.IsFunctionUnlock(eFunction.BattleLock))
         {
             m_LockUnable.SetActive(true);
             return;
@@ -552,9 +552,9 @@ public class StarFuBenRootController : MonoBehaviour
         if (table == null)
             return;
 
-        if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.BattleLock))
+        if (!TutorialManager.IsFunctionUnlock(eFunction.BattleLock))
         {
-            TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.BattleLock);
+            TutorialManager.SendFunctionLockNotice(eFunction.BattleLock);
             return;
         }
 
@@ -592,9 +592,9 @@ public class StarFuBenRootController : MonoBehaviour
     }
     public void OnClickNewOnHook()
     {
-        if (!TutorialManager.IsFunctionUnlock(FunctionUnlockTable.eFunction.SoulStarCopyAssistant))
+        if (!TutorialManager.IsFunctionUnlock(eFunction.SoulStarCopyAssistant))
         {
-            TutorialManager.SendFunctionLockNotice(FunctionUnlockTable.eFunction.SoulStarCopyAssistant);
+            TutorialManager.SendFunctionLockNotice(eFunction.SoulStarCopyAssistant);
             return;
         }
         if (!GlobeVar._GameConfig.m_IsSoulstarCopyAssistantOpen)
