@@ -507,7 +507,7 @@ public class DrawCardComboWindow : MonoBehaviour
 	/// </summary>
 	public void InitBubbleWindow()
 	{
-        ProtobufPacket._Augur augur = AugurTool.GetMainAugur();
+        Augur augur = AugurTool.GetMainAugur();
         if (augur != null && DrawCard.augurValid && augur.Open)
 		{
             Tab_Augur tabAugur = TableManager.GetAugurByID(augur.Id, 0);
