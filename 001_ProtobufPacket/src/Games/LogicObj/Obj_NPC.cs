@@ -32,7 +32,6 @@ namespace Games.LogicObj
         public Func<Obj_NPC, bool> onMainPlayerMoveToNpcDone;
 
         private bool m_bShowNameBoard = true;
-        private bool m_bOffScrTipsActive = false;
         private NpcHeadInfoLogic m_NpcHeadInfoLogic;
         private Coroutine m_RandomBubble;
         private Coroutine m_RandomAnim;
@@ -45,7 +44,6 @@ namespace Games.LogicObj
         public NpcHeadInfoLogic NpcHeadInfoLogic { get { return m_NpcHeadInfoLogic; } }
         public NameBoard HeadNameborad { get { return HeadInfo == null ? null : HeadInfo.GetComponent<NameBoard>(); } }
         public Transform HeadInfoTran { get { return HeadInfo == null ? FindCharModelPoint("HeadInfoPoint") : HeadInfo.transform; } }
-        public bool OffScrTipsActive { get { return m_bOffScrTipsActive; } }
 
         public static void CancelFocusPlayerSound()
         {
@@ -95,9 +93,9 @@ namespace Games.LogicObj
             }
         }
 
+        // the head info's off-screen tip: nothing of the NPC depends on it
         public void SetOffScrTipsActive(bool bActive)
         {
-            m_bOffScrTipsActive = bActive;
         }
 
         /// <summary>
