@@ -315,8 +315,7 @@ public class Card
 
     public int GetRare()
     {
-        Tab_Card tabCard = GetTable_Card();
-        return tabCard == null ? -1 : tabCard.Rare;
+        return CardTool.GetRare(m_CardId);
     }
 
     public int GetEnvironmentType()
