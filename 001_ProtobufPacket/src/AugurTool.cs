@@ -178,32 +178,16 @@ public class AugurTool
     }
 
     /// <summary>
-    /// The open, valid augur of that function (main, then the player's list, then the guild's);
-    /// a param of -1 matches any value of that table column.
+    /// The open, valid augur of that function (main, then the player's list, then the guild's), as
+    /// AugurData finds it; the callers match any params (-1).
     /// </summary>
     public static _Augur GetOpenAugur(int functionId, int param1, int param2)
     {
-        List<_Augur> augurs = new List<_Augur>();
-        augurs.Add(GetMainAugur());
-        augurs.AddRange(GetProtoAugurList());
-        augurs.AddRange(GetGuildAugurList());
-        foreach (_Augur augur in augurs)
+        if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.PlayerAugurData == null)
         {
-            if (augur == null || !augur.Open || !augur.Valid)
-            {
-                continue;
-            }
-            Tab_Augur tab = TableManager.GetAugurByID(augur.Id, 0);
-            if (tab == null || tab.FunctionId != functionId)
-            {
-                continue;
-            }
-            if ((param1 == -1 || tab.GetParambyIndex(0) == param1) && (param2 == -1 || tab.GetParambyIndex(1) == param2))
-            {
-                return augur;
-            }
+            return null;
         }
-        return null;
+        return GameManager.PlayerDataPool.PlayerAugurData.GetOpenAugurByFunctionId((AugurFunctionId)functionId);
     }
 
     /// <summary>
