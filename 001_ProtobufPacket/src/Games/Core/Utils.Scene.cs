@@ -8,8 +8,6 @@ namespace Games
     // When copy scenes open and what they ask of the player; when shop goods are on sale.
     public static partial class Utils
     {
-        private static readonly string[] WEEKDAYS = { "日", "一", "二", "三", "四", "五", "六" };
-
         // open now: its function is open and the server's clock is within today's hours (HHMM,
         // indexed by the day of the week from Sunday; -1 closed)
         public static bool IsCopySceneOpen(int openId)
@@ -56,7 +54,7 @@ namespace Games
                 {
                     sb.Append(' ');
                 }
-                sb.AppendFormat("{0} {1:D2}:{2:D2}-{3:D2}:{4:D2}", WEEKDAYS[day], begin / 100, begin % 100, end / 100, end % 100);
+                sb.AppendFormat("{0} {1:D2}:{2:D2}-{3:D2}:{4:D2}", WEEKDAY_NAMES[day], begin / 100, begin % 100, end / 100, end % 100);
             }
             return sb.ToString();
         }
