@@ -31,7 +31,6 @@ public class TutorialManager
 
     private static HashSet<int> m_CompleteSteps = new HashSet<int>();
     private static HashSet<int> m_FinishGroups = new HashSet<int>();
-    private static Dictionary<int, List<Tab_FunctionUnlock>> m_FunctionUnlocks = null;
 
     #region progress
     public static void HandleSyncData(GC_SYNC_TUTORIAL_DATA packet)
@@ -118,13 +117,7 @@ public class TutorialManager
     #region functions
     private static Tab_FunctionUnlock GetFunctionUnlock(int functionId)
     {
-        if (null == m_FunctionUnlocks)
-        {
-            m_FunctionUnlocks = new Dictionary<int, List<Tab_FunctionUnlock>>();
-            Tab_FunctionUnlock.LoadTable(m_FunctionUnlocks);
-        }
-        List<Tab_FunctionUnlock> rows;
-        return m_FunctionUnlocks.TryGetValue(functionId, out rows) && rows.Count > 0 ? rows[0] : null;
+        return TableManager.GetFunctionUnlockByID(functionId, 0);
     }
 
     public static bool IsFunctionUnlock(int functionId, int accountTutorialType = 0)
