@@ -101,18 +101,11 @@ public partial class SoundManager : MonoBehaviour
         return m_PlayingEffects.Contains(soundId);
     }
 
-    private static Dictionary<int, List<Games.Table.Tab_RandomSounds>> m_RandomSounds = null;
-
     // one of the sounds of a random sound group, picked by the rows' chances, played as the kind
     public void PlayRandomSound(int randomSoundId, Games.GlobeDefine.SOUND_TYPE soundType)
     {
-        if (null == m_RandomSounds)
-        {
-            m_RandomSounds = new Dictionary<int, List<Games.Table.Tab_RandomSounds>>();
-            Games.Table.Tab_RandomSounds.LoadTable(m_RandomSounds);
-        }
-        List<Games.Table.Tab_RandomSounds> rows;
-        if (!m_RandomSounds.TryGetValue(randomSoundId, out rows) || rows.Count == 0)
+        List<Games.Table.Tab_RandomSounds> rows = Games.Table.TableManager.GetRandomSoundsByID(randomSoundId);
+        if (rows == null || rows.Count == 0)
         {
             return;
         }

@@ -11,7 +11,6 @@ namespace Games
     {
         private const string RES_VERSION_FILE = "ResVersion.dat";
         private const string GRAY_UPDATE_FILE = "GrayUpdateID.dat";
-        private static Dictionary<int, List<Tab_PlatformPath>> m_PlatformPaths = null;
 
         // a number kept in a file of the persistent path, else of the streaming assets, else 0
         private static int ReadLocalNumber(string fileName)
@@ -87,17 +86,7 @@ namespace Games
         // the web addresses of the platform the game runs on
         public static Tab_PlatformPath GetPlatformPath()
         {
-            if (null == m_PlatformPaths)
-            {
-                m_PlatformPaths = new Dictionary<int, List<Tab_PlatformPath>>();
-                Tab_PlatformPath.LoadTable(m_PlatformPaths);
-            }
-            List<Tab_PlatformPath> rows;
-            if (m_PlatformPaths.TryGetValue(GameManager.SystemPlatId, out rows) && rows.Count > 0)
-            {
-                return rows[0];
-            }
-            return null;
+            return TableManager.GetPlatformPathByID(GameManager.SystemPlatId, 0);
         }
 
         // whether the channel the player logged in through is one of the channel group's rows
