@@ -1,6 +1,3 @@
-// StarFuBenRootController names FunctionUnlockTable.eFunction bare
-global using eFunction = FunctionUnlockTable.eFunction;
-
 public static class FunctionUnLockTable
 {
     public const int FUNCTION_BATTLE_LOCK = (int)Games.GlobeDefine.FunctionUnlockId.BattleGroupLock;
