@@ -17,5 +17,3 @@ global using BattleSide = Games.GlobeDefine.BattleSide;
 global using Augur = ProtobufPacket._Augur;
 // The Roguelike windows name the tool class nested in Roguelike without its outer class.
 global using RoguelikeTool = Roguelike.RoguelikeTool;
-// StarFuBenRootController names FunctionUnlockTable.eFunction bare
-global using eFunction = FunctionUnlockTable.eFunction;
