@@ -4,7 +4,7 @@ using UnityEngine;
 /// One tab of a TabController. A click goes to the controller above it; a disabled tab calls
 /// delOnDisableClick instead, or shows DisabledNotice when no handler is set.
 /// </summary>
-public partial class TabButton : MonoBehaviour
+public class TabButton : MonoBehaviour
 {
     public delegate void OnDisableClick();
 
@@ -56,11 +56,6 @@ public partial class TabButton : MonoBehaviour
         m_IsDisabled = bDisabled;
     }
 
-    /// <summary>
-    /// Shows DisabledNotice as a centre notice (TabButton.Notice.cs).
-    /// </summary>
-    partial void ShowDisabledNotice();
-
     void OnClick()
     {
         OnTabClick();
@@ -76,7 +71,7 @@ public partial class TabButton : MonoBehaviour
             }
             else if (!string.IsNullOrEmpty(DisabledNotice))
             {
-                ShowDisabledNotice();
+                Games.Utils.CenterNotice(DisabledNotice);
             }
             return;
         }
