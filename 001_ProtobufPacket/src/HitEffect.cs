@@ -2,7 +2,6 @@ public class HitEffect
 {
     public enum TargetHit
     {
-        THIT_NORMAL = 0,
         THIT_CRIT = 1,
         THIT_DOUBLE = 2,
         THIT_TRIPLE = 3,

@@ -2,7 +2,6 @@ public class ItemDefine
 {
     public enum EItemType
     {
-        EIT_Item = 0,
         EIT_Resource = 1,
     }
 

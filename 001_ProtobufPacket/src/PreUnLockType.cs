@@ -1,5 +1,4 @@
 public enum PreUnLockType
 {
     Not_PreUnLock = 0,
-    PreUnLock = 1,
 }

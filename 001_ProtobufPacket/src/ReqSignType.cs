@@ -1,5 +1,4 @@
 public enum ReqSignType
 {
-    ReqSignSetSign = 0,
     ReqSignDelSign = 1,
 }
