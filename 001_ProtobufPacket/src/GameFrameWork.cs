@@ -1,10 +1,10 @@
 public class GameFrameWork
 {
-    // Price types as CurrencyShowItem.CurrencyType counts them (Yuanbao 0, Gold 1).
+    // Price types as CurrencyShowItem.CurrencyType counts them.
     public enum ePriceType
     {
-        PriceType_GoldTicket = 0,
-        PriceType_GoldCoin = 1,
+        PriceType_GoldTicket = (int)CurrencyShowItem.CurrencyType.Yuanbao,
+        PriceType_GoldCoin = (int)CurrencyShowItem.CurrencyType.Gold,
     }
 
     public enum SystemFunctionID
