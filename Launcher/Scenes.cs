@@ -32,7 +32,7 @@ public static class Scenes
         // scene 0 of the build: its root object carries LaunchSceneLogic, which does the rest
         if (name == "Launch")
         {
-            Program.BuildRoot(name, logic);
+            Prefab.BuildRoot(name, logic);
             return;
         }
         GameObject uiRoot = new GameObject("UI Root");
@@ -47,7 +47,7 @@ public static class Scenes
             Debug.LogError("scene " + name + ": its Scene class is not in the build");
             return;
         }
-        GameObject root = Program.BuildRoot(name, logic);
+        GameObject root = Prefab.BuildRoot(name, logic);
         // nobody clicks the login windows here (they can't open): the stand-in does
         if (name == "Login")
             root.AddComponent<LoginStandIn>();

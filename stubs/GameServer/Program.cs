@@ -56,7 +56,8 @@ namespace GameServer
         }
     }
 
-    class Player
+    // the player's state; a job's own file (Jobs/*.cs) adds what its answers keep
+    partial class Player
     {
         public _User User;
         public long Gold;
@@ -68,7 +69,7 @@ namespace GameServer
         public _Mail Mail;
     }
 
-    public class Server
+    public partial class Server
     {
         // message numbers of the login exchange, as PacketDispatcher and the request wrappers have them
         public const int GC_SESSION_ID = 1, CG_LOGIN_ID = 2, GC_LOGIN_RET_ID = 3;
@@ -175,7 +176,11 @@ namespace GameServer
             }
         }
 
-        class Connection
+        // a job's own file (Jobs/*.cs) adds to a connection, found by name:
+        //   void On_CG_X(CG_X request, GC_X reply)  changes the generic reply before it goes, and may send more;
+        //   void On_CG_X(CG_X request)              answers a request that has no paired reply;
+        //   void SyncX()                            sends what the player's entry into the main scene needs
+        partial class Connection
         {
             readonly Server m_server;
             readonly TcpClient m_client;
@@ -401,6 +406,12 @@ namespace GameServer
                 mail.isNew = true;
                 mail.mails.Add(m_player.Mail);
                 Send(GC_MAIL_ID, Serialize(mail));
+
+                foreach (MethodInfo sync in typeof(Connection).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).OrderBy(m => m.Name))
+                {
+                    if (sync.Name.StartsWith("Sync") && sync.GetParameters().Length == 0)
+                        sync.Invoke(this, null);
+                }
             }
 
             // Any other request: the reply its handler expects, with the request's fields of the same
@@ -408,12 +419,21 @@ namespace GameServer
             void Reply(int id, MemoryStream body)
             {
                 Type requestType, replyType;
-                if (!m_server.m_requestTypes.TryGetValue(id, out requestType) || !m_server.m_replyTypes.TryGetValue(requestType, out replyType))
+                if (!m_server.m_requestTypes.TryGetValue(id, out requestType))
                 {
-                    Console.WriteLine("no reply for message " + id + (requestType != null ? " (" + requestType.Name + ")" : ""));
+                    Console.WriteLine("no reply for message " + id);
                     return;
                 }
                 object request = requestType.GetMethod("Deserialize", new[] { typeof(Stream) }).Invoke(null, new object[] { body });
+                MethodInfo answer = typeof(Connection).GetMethod("On_" + requestType.Name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (!m_server.m_replyTypes.TryGetValue(requestType, out replyType))
+                {
+                    if (answer != null)
+                        answer.Invoke(this, new object[] { request });
+                    else
+                        Console.WriteLine("no reply for message " + id + " (" + requestType.Name + ")");
+                    return;
+                }
                 object reply = Activator.CreateInstance(replyType);
                 foreach (PropertyInfo p in replyType.GetProperties(BindingFlags.Public | BindingFlags.Instance))
                 {
@@ -429,12 +449,14 @@ namespace GameServer
                 }
                 try
                 {
+                    if (answer != null)
+                        answer.Invoke(this, new[] { request, reply });
                     Send(id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);
                 }
                 catch (TargetInvocationException e)
                 {
-                    Console.WriteLine("could not build " + replyType.Name + ": " + e.InnerException.Message);
+                    Console.WriteLine("could not answer " + requestType.Name + ": " + e.InnerException.Message);
                 }
             }
 

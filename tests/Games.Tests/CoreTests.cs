@@ -9,52 +9,30 @@ using Xunit;
 [Collection("EngineLoop")]
 public class CoreTests
 {
-    static bool RunFrames(Func<bool> done, double seconds)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (watch.Elapsed.TotalSeconds < seconds)
-        {
-            EngineLoop.Tick();
-            if (done())
-                return true;
-            System.Threading.Thread.Sleep(5);
-        }
-        return false;
-    }
-
     // The program's start: the launch scene, the login scene, the server of the list, the login
-    // (with a new role) and the main scene, against the server stand-in.
+    // (with a new role) and the main scene with its main window, against the server stand-in.
     [Fact]
     public void StartChainGoesFromLaunchThroughLoginIntoTheMainScene()
     {
-        GameServer.Server server = new GameServer.Server(GameServer.Settings.Load(GameServer.Settings.Find()));
-        server.Start();
-        try
+        using (LobbyFixture lobby = new LobbyFixture())
         {
-            EngineLoop.Reset();
-            Scenes.Register();
-            SceneManager.LoadScene(0);
-
-            Assert.True(RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene, 30), "the login scene");
-            Assert.Equal((int)SCENE_DEFINE.SCENE_LOGIN, GameManager.RunningScene);
-
-            Assert.True(RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 30), "the main scene");
             Assert.Equal((int)SCENE_DEFINE.SCENE_GAMESCENE, GameManager.RunningScene);
             Assert.Equal((int)SCENE_DEFINE.SCENE_LOGIN, GameManager.LastSceneId);
             Assert.NotNull(LoginData.user);
             Assert.Equal(LoginStandIn.DefaultRoleName, LoginData.user.name);
 
+            // the main window and the player frame, filled from the player's data
+            Assert.True(MainUI.Ins.gameObject.activeInHierarchy);
+            Assert.Equal("1000", MainUI.Ins.GetComponentInChildren<CurrencyShowItem>().Num.text);
+            Assert.Equal(LoginStandIn.DefaultRoleName, PlayerFrameController.Instance().m_NameLabel.text);
+            Assert.Equal("1", PlayerFrameController.Instance().m_LevelLabel.text);
+
             // the card, hero and mail that the server syncs to a new player
-            Assert.True(RunFrames(() => GameManager.PlayerDataPool.Mails.Mails.Count > 0, 10), "the mail");
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.Mails.Mails.Count > 0, 10), "the mail");
             Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);
             Assert.Equal(1, GameManager.PlayerDataPool.PlayerCardBag.CardList[0].CardId);
             Assert.Equal(1, GameManager.PlayerDataPool.PlayerHeroData.GetCurHero().HeroId);
             Assert.Equal("Welcome", GameManager.PlayerDataPool.Mails.Mails[0].publicData.title);
-        }
-        finally
-        {
-            Network.NetworkLogic.Disconnect();
-            server.Stop();
         }
     }
 

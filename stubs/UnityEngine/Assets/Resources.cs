@@ -1,4 +1,4 @@
-// Stand-in for the engine's asset loading (Resources, TextAsset, ScriptableObject, Caching): assets are read from files under Assets/Resources; missing art is a blank placeholder.
+// Stand-in for the engine's asset loading (Resources, TextAsset, ScriptableObject, Caching): assets are read from files under Assets/Resources (prefabs from their view files, Prefab.cs); missing art is a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -67,6 +67,8 @@ namespace UnityEngine
                     t.m_Bytes = File.ReadAllBytes(file);
                     asset = t;
                 }
+                else if (type.IsAssignableFrom(typeof(GameObject)) && Path.GetExtension(file) == ".prefab")
+                    asset = Prefab.Load(file);
                 else if (type.IsAssignableFrom(typeof(Texture2D)) && Is(file, s_ImageExt))
                     asset = Texture2D.FromImage(File.ReadAllBytes(file));
             }

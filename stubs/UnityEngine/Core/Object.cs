@@ -201,7 +201,7 @@ namespace UnityEngine
             }
         }
 
-        static bool IsSerialized(FieldInfo f)
+        internal static bool IsSerialized(FieldInfo f)
         {
             if (f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
             if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) return false;

@@ -15,7 +15,8 @@ using UnityEngine.SceneManagement;
 /// InitGame makes one host object that outlives the scene loads and carries the managers that are
 /// components. A scene change leaves the running Scene (OnLeaveScene), loads the Unity scene that
 /// Tab_SceneClass.SceneResource names, takes the Scene class on the scene's root object of that
-/// name and drives it: Init, CustomLoading, OnEnterScene, then OnEnterSceneDone.
+/// name and drives it: Init, CustomLoading, OnEnterScene, OnLoadGameUI (its windows), then
+/// OnEnterSceneDone.
 /// </summary>
 public static partial class GameManager
 {
@@ -397,6 +398,7 @@ public static partial class GameManager
         OnInputEnterScene();
         CallScene(delegate() { OnSceneInited(CurScene); }, "main player");
         CallScene(delegate() { CurScene.OnEnterScene(bSameResource); }, "OnEnterScene");
+        CallScene(CurScene.OnLoadGameUI, "OnLoadGameUI");
         LoadingScene = false;
         ShowLoading(false, sceneId);
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);

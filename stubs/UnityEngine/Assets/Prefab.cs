@@ -1,0 +1,208 @@
+// Stand-in for the engine's prefabs and its serializer: a prefab is a small view file (Assets/Resources/**/*.prefab)
+// that names the scripts of its root and of some fields' objects; the object is built as the serializer leaves it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    // A view file, one entry a line ('#' starts a comment):
+    //   MainUI                  a script that the root carries
+    //   m_ItemTemplate: CardItem  the object made for the field m_ItemTemplate (of any script in the tree) carries CardItem
+    //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
+    //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
+    // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
+    // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty, strings
+    // empty. Art (textures, materials, sounds, animations, atlases) stays null.
+    public static class Prefab
+    {
+        const int MaxDepth = 4;
+        static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+
+        // a script of the view file and the field values that the file gives it
+        class Script
+        {
+            public Type Type;
+            public readonly List<KeyValuePair<string, string>> Values = new List<KeyValuePair<string, string>>();
+        }
+
+        // the object of a view file, not in any scene (an asset, as Resources.Load gives it)
+        internal static GameObject Load(string file)
+        {
+            List<Script> scripts = new List<Script>();
+            Dictionary<string, List<Script>> fields = new Dictionary<string, List<Script>>();
+            Dictionary<string, List<Script>> paths = new Dictionary<string, List<Script>>();
+            foreach (string raw in File.ReadAllLines(file))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                int colon = line.IndexOf(':');
+                if (colon < 0)
+                {
+                    AddTypes(scripts, line, file);
+                    continue;
+                }
+                string key = line.Substring(0, colon).Trim();
+                Dictionary<string, List<Script>> into = key.StartsWith("/") ? paths : fields;
+                List<Script> types;
+                if (!into.TryGetValue(key, out types)) into[key] = types = new List<Script>();
+                AddTypes(types, line.Substring(colon + 1), file);
+            }
+            return Build(Path.GetFileNameWithoutExtension(file), scripts, fields, paths);
+        }
+
+        // a scene's root object with its script, as the scene holds it: in the scene, Awake run
+        public static GameObject BuildRoot(string name, Type script)
+        {
+            GameObject root = Build(name, new List<Script> { new Script { Type = script } }, null, null);
+            EngineLoop.RegisterTree(root);
+            return root;
+        }
+
+        static void AddTypes(List<Script> into, string names, string file)
+        {
+            foreach (string name in names.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = name.IndexOf('=');
+                if (eq > 0 && into.Count > 0)
+                {
+                    into[into.Count - 1].Values.Add(new KeyValuePair<string, string>(name.Substring(0, eq), name.Substring(eq + 1)));
+                    continue;
+                }
+                Type t = FindType(name);
+                if (t == null || !typeof(Component).IsAssignableFrom(t))
+                    Debug.LogError("prefab " + Path.GetFileName(file) + ": no script " + name);
+                else
+                    into.Add(new Script { Type = t });
+            }
+        }
+
+        // a script on an object of the prefab, with the values that the view file gives its fields
+        static Component Add(GameObject go, Script script)
+        {
+            Component c = go.AddComponentNoAwake(script.Type);
+            foreach (KeyValuePair<string, string> v in script.Values)
+            {
+                FieldInfo f = script.Type.GetField(v.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f == null)
+                    Debug.LogError("prefab: " + script.Type.Name + " has no field " + v.Key);
+                else
+                    f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+            }
+            return c;
+        }
+
+        static Type FindType(string name)
+        {
+            Type t;
+            if (s_Types.TryGetValue(name, out t)) return t;
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                t = a.GetType(name, false);
+                if (t != null) break;
+            }
+            s_Types[name] = t;
+            return t;
+        }
+
+        static GameObject Build(string name, List<Script> scripts, Dictionary<string, List<Script>> fields, Dictionary<string, List<Script>> paths)
+        {
+            GameObject root = new GameObject(name, false);
+            List<Component> made = new List<Component>();
+            foreach (Script t in scripts) made.Add(Add(root, t));
+            if (paths != null)
+                foreach (KeyValuePair<string, List<Script>> p in paths)
+                {
+                    Transform at = root.transform;
+                    foreach (string part in p.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        Transform next = at.Find(part);
+                        if (next == null) next = Child(at, part).transform;
+                        at = next;
+                    }
+                    foreach (Script t in p.Value) made.Add(Add(at.gameObject, t));
+                }
+            Stack<Type> building = new Stack<Type>();
+            foreach (Component c in made) Fill(c, c.transform, fields, building, 0);
+            return root;
+        }
+
+        static GameObject Child(Transform parent, string name)
+        {
+            GameObject child = new GameObject(name, false);
+            child.transform.m_Parent = parent;
+            parent.m_Children.Add(child.transform);
+            return child;
+        }
+
+        static bool IsEngineType(Type t)
+        {
+            string assembly = t.Assembly.GetName().Name;
+            return assembly == "UnityEngine" || assembly == "Plugins";
+        }
+
+        static bool IsArt(Type t)
+        {
+            return !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) || t.Name == "UIAtlas" || t.Name == "UIFont";
+        }
+
+        // the serialized fields of a game script (or serializable class) that nothing set: blank objects under owner
+        static void Fill(object target, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
+        {
+            Type type = target.GetType();
+            if (IsEngineType(type) || depth > MaxDepth) return;
+            building.Push(type);
+            for (Type t = type; t != null && !IsEngineType(t); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!ObjectCloner.IsSerialized(f) || f.GetValue(target) != null) continue;
+                    object value = Blank(f, owner, fields, building, depth);
+                    if (value != null) f.SetValue(target, value);
+                }
+            building.Pop();
+        }
+
+        static object Blank(FieldInfo f, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
+        {
+            Type ft = f.FieldType;
+            if (ft == typeof(string)) return string.Empty;
+            if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+            if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
+            if (!typeof(Object).IsAssignableFrom(ft))
+            {
+                // a serializable class of the game's: made and filled, as the serializer makes it
+                if (ft.IsValueType || ft.IsAbstract || ft.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null)
+                    return null;
+                if (building.Contains(ft)) return null;
+                object plain = Activator.CreateInstance(ft, true);
+                Fill(plain, owner, fields, building, depth + 1);
+                return plain;
+            }
+            List<Script> named;
+            if (fields == null || !fields.TryGetValue(f.Name, out named)) named = new List<Script>();
+            if (IsArt(ft) || ft.IsAbstract && named.Count == 0 || building.Contains(ft)) return null;
+            GameObject child = Child(owner, f.Name);
+            List<Component> made = new List<Component>();
+            Object value = child;
+            if (ft == typeof(Transform))
+                value = child.transform;
+            else if (ft != typeof(GameObject))
+            {
+                foreach (Script t in named) made.Add(Add(child, t));
+                value = child.GetComponent(ft);
+                if (value == null)
+                {
+                    if (ft.IsAbstract) return null;
+                    value = child.AddComponentNoAwake(ft);
+                    made.Add((Component)value);
+                }
+            }
+            else
+                foreach (Script t in named) made.Add(Add(child, t));
+            foreach (Component c in made) Fill(c, child.transform, fields, building, depth + 1);
+            return value;
+        }
+    }
+}
