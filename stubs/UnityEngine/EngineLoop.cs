@@ -327,6 +327,19 @@ namespace UnityEngine
             foreach (Transform child in go.transform.m_Children.ToArray()) RefreshTree(child.gameObject);
         }
 
+        // the behaviours just added to an object wake, and no other (one in its own Awake is not enabled early)
+        internal static void RefreshAdded(GameObject go, int from)
+        {
+            if (!s_Objects.Contains(go)) return;
+            for (int i = from; i < go.m_Components.Count; i++)
+            {
+                MonoBehaviour mb = go.m_Components[i] as MonoBehaviour;
+                if (mb == null || mb.m_Destroyed) continue;
+                if (s_BehaviourSet.Add(mb)) s_Behaviours.Add(mb);
+                Refresh(mb);
+            }
+        }
+
         internal static void Refresh(MonoBehaviour mb)
         {
             GameObject go = mb.gameObject;

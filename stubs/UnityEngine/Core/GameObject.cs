@@ -87,8 +87,9 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType)
         {
+            int before = m_Components.Count;
             Component c = AddComponentNoAwake(componentType);
-            EngineLoop.RefreshTree(this);
+            EngineLoop.RefreshAdded(this, before);
             return c;
         }
 
