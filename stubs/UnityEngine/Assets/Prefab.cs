@@ -193,7 +193,10 @@ namespace UnityEngine
             List<Component> made = new List<Component>();
             Object value = child;
             if (ft == typeof(Transform))
+            {
+                foreach (Script t in named) made.Add(Add(child, t));
                 value = child.transform;
+            }
             else if (ft != typeof(GameObject))
             {
                 foreach (Script t in named) made.Add(Add(child, t));
