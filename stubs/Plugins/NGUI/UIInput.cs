@@ -175,7 +175,9 @@ public class UIInput : MonoBehaviour
     private string mValue = string.Empty;
     private bool mSelected;
 
-    public UILabel label;
+    private UILabel mLabel;
+    // the label that shows the text: the one set, else the one on the input's object or under it
+    public UILabel label { get { return mLabel != null ? mLabel : mLabel = GetComponentInChildren<UILabel>(true); } set { mLabel = value; } }
     public string defaultText = string.Empty;
     public bool selectAllTextOnFocus = true;
     public OnValidate onValidate;

@@ -14,8 +14,9 @@ namespace UnityEngine
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
-    // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty, strings
-    // empty. Art (textures, materials, sounds, animations, atlases) stays null.
+    // a widget, an item script, whose own fields are filled the same way); a field of the type of a script that encloses
+    // it refers to that script; arrays and lists are empty, strings empty. Art (textures, materials, sounds, animations,
+    // atlases) stays null.
     public static class Prefab
     {
         const int MaxDepth = 4;
@@ -164,6 +165,14 @@ namespace UnityEngine
             building.Pop();
         }
 
+        // a field of the type of a script that encloses its object: the serializer keeps the reference to that script
+        static Component Enclosing(Transform owner, Type type)
+        {
+            for (Transform t = owner.m_Parent; t != null; t = t.m_Parent)
+                if (t.gameObject.GetComponent(type) != null) return t.gameObject.GetComponent(type);
+            return null;
+        }
+
         static object Blank(FieldInfo f, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             Type ft = f.FieldType;
@@ -182,7 +191,8 @@ namespace UnityEngine
             }
             List<Script> named;
             if (fields == null || !fields.TryGetValue(f.Name, out named)) named = new List<Script>();
-            if (IsArt(ft) || ft.IsAbstract && named.Count == 0 || building.Contains(ft)) return null;
+            if (building.Contains(ft)) return Enclosing(owner, ft);
+            if (IsArt(ft) || ft.IsAbstract && named.Count == 0) return null;
             GameObject child = Child(owner, f.Name);
             List<Component> made = new List<Component>();
             Object value = child;

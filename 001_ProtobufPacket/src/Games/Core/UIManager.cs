@@ -99,7 +99,7 @@ public class UIManager : MonoBehaviour
         UILayer layer;
         if (!m_Layers.TryGetValue(type, out layer))
         {
-            GameObject root = new GameObject(type.ToString());
+            GameObject root = new GameObject(type.ToString(), typeof(RectTransform));
             root.transform.SetParent(transform, false);
             layer = new UILayer { root = root.transform };
             m_Layers[type] = layer;
