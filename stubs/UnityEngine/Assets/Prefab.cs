@@ -13,14 +13,18 @@ namespace UnityEngine
     //   m_ItemTemplate: CardItem  the object made for the field m_ItemTemplate (of any script in the tree) carries CardItem
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
+    //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
-    // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty (a pre-sized
-    // array keeps its size, each slot a blank object), strings empty. Art (textures, materials, sounds, animations,
-    // atlases) stays null.
+    // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
+    // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
+    // lists are empty (a pre-sized array keeps its size, each slot a blank object), strings empty. Art (textures,
+    // materials, sounds, animations, atlases) stays null.
     public static class Prefab
     {
         const int MaxDepth = 4;
         static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+        // the objects of the prefab being built that its path lines made
+        static readonly HashSet<Transform> s_FromPaths = new HashSet<Transform>();
 
         // a script of the view file and the field values that the file gives it
         class Script
@@ -112,6 +116,7 @@ namespace UnityEngine
         {
             GameObject root = new GameObject(name, false);
             List<Component> made = new List<Component>();
+            s_FromPaths.Clear();
             foreach (Script t in scripts) made.Add(Add(root, t));
             if (paths != null)
                 foreach (KeyValuePair<string, List<Script>> p in paths)
@@ -120,7 +125,7 @@ namespace UnityEngine
                     foreach (string part in p.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         Transform next = at.Find(part);
-                        if (next == null) next = Child(at, part).transform;
+                        if (next == null) s_FromPaths.Add(next = Child(at, part).transform);
                         at = next;
                     }
                     foreach (Script t in p.Value) made.Add(Add(at.gameObject, t));
@@ -171,6 +176,14 @@ namespace UnityEngine
             building.Pop();
         }
 
+        // a field of the type of a script that encloses its object: the serializer keeps the reference to that script
+        static Component Enclosing(Transform owner, Type type)
+        {
+            for (Transform t = owner.m_Parent; t != null; t = t.m_Parent)
+                if (t.gameObject.GetComponent(type) != null) return t.gameObject.GetComponent(type);
+            return null;
+        }
+
         static object Blank(Type ft, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             if (ft == typeof(string)) return string.Empty;
@@ -188,8 +201,10 @@ namespace UnityEngine
             }
             List<Script> named;
             if (fields == null || !fields.TryGetValue(name, out named)) named = new List<Script>();
-            if (IsArt(ft) || ft.IsAbstract && named.Count == 0 || building.Contains(ft)) return null;
-            GameObject child = Child(owner, name);
+            if (building.Contains(ft)) return Enclosing(owner, ft);
+            if (IsArt(ft) || ft.IsAbstract && named.Count == 0) return null;
+            Transform at = owner.Find(name);
+            GameObject child = null != at && s_FromPaths.Contains(at) ? at.gameObject : Child(owner, name);
             List<Component> made = new List<Component>();
             Object value = child;
             if (ft == typeof(Transform))
