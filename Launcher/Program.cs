@@ -9,7 +9,11 @@ static class Program
     {
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; EngineLoop.QuitRequested = true; };
         Scenes.Register();
-        SceneManager.LoadScene(0);
+        // the scene named on the command line first (as the editor plays the scene that is open), else scene 0
+        if (args.Length > 0)
+            SceneManager.LoadScene(args[0]);
+        else
+            SceneManager.LoadScene(0);
         EngineLoop.Run(1f / 30f);
         return 0;
     }

@@ -13,6 +13,8 @@ public static class Scenes
         new string[] { "Lobby", "LobbyScene" },
         new string[] { "BeforeLogin", "LobbyScene" },
         new string[] { "Battle", "BattleScene" },
+        new string[] { "DorlaTec", "DorlaTec.API.MapController" },
+        new string[] { "AR", "ARScene" },
     };
 
     public static void Register()
@@ -35,6 +37,12 @@ public static class Scenes
             Prefab.BuildRoot(name, logic);
             return;
         }
+        // the map's scene (SCENE_DORLATEC) has no Scene class: its root carries the map's controller
+        if (name == "DorlaTec")
+        {
+            MapScene.Build(name, logic);
+            return;
+        }
         GameObject uiRoot = new GameObject("UI Root");
         GameObject uiCamera = new GameObject("Camera-UI", typeof(Camera));
         uiCamera.transform.SetParent(uiRoot.transform, false);
@@ -51,5 +59,8 @@ public static class Scenes
         // nobody clicks the login windows here (they can't open): the stand-in does
         if (name == "Login")
             root.AddComponent<LoginStandIn>();
+        // the AR session and its portal are an object of the AR scene
+        if (name == "AR")
+            Prefab.BuildRoot("ARLogic", typeof(ARLogic));
     }
 }

@@ -1,9 +1,9 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using DorlaTec.API;
 using DorlaTec.Geometry;
 using DorlaTec.MapLogic;
@@ -11,15 +11,12 @@ using System.Text.Json;
 using Xunit;
 
 /// <summary>
-/// The player's location as the program finds it (LBSManager.OnceLocation: DorlaTecController over the
-/// location service stand-in, Assets/StreamingAssets/TencentLocation.json), and the map scene's objects
-/// around it in the player loop, with the tiles from the tile server stand-in (stubs/TileServer).
+/// The map's scene (SCENE_DORLATEC) as the Launcher starts it ("dotnet run --project Launcher -- DorlaTec"): the player's
+/// location as the program finds it (LBSManager.OnceLocation: DorlaTecController over the location service stand-in,
+/// Assets/StreamingAssets/TencentLocation.json), and the tiles around it from the tile server stand-in (stubs/TileServer).
 /// </summary>
 public class MapRunTests : IDisposable
 {
-    GameObject m_pivot;
-    GameObject m_map;
-
     public MapRunTests()
     {
         DropLoom();
@@ -34,8 +31,8 @@ public class MapRunTests : IDisposable
 
     public void Dispose()
     {
-        GameObject.Destroy(m_map);
-        GameObject.Destroy(m_pivot);
+        GameObject.Destroy(GameObject.Find("DorlaTec"));
+        GameObject.Destroy(GameObject.Find("map_camera_pivot"));
         DropLoom();
         EngineLoop.Tick();
     }
@@ -64,63 +61,28 @@ public class MapRunTests : IDisposable
         return false;
     }
 
-    // The map scene's objects as the engine would load them: the camera under its pivot, the MapController
-    // with its settings and the CameraMovement that drives it.
-    MapController MakeMapScene(Coordinate location)
-    {
-        MapTests.MeshPrefabs();
-        m_pivot = new GameObject("map_camera_pivot");
-        GameObject camera = new GameObject("map_camera", typeof(Camera));
-        camera.transform.parent = m_pivot.transform;
-        m_map = new GameObject("map");
-        m_map.SetActive(false);
-        MapController map = m_map.AddComponent<MapController>();
-        MapTests.SetField(map, "m_cameraPivot", m_pivot.transform);
-        MapTests.SetField(map, "m_initZoomLevel", 18.0);
-        MapTests.SetField(map, "m_initCoordinate", location);
-        MapTests.SetField(m_map.AddComponent<CameraMovement>(), "map", map);
-        m_map.SetActive(true);
-        return map;
-    }
-
-    static IEnumerator Locate(Action<LocationOper> done)
-    {
-        LocationOper oper = LBSManager.OnceLocation();
-        yield return oper;
-        done(oper);
-    }
-
     [Fact]
-    public void TheMapAroundThePlayersLocationLoadsItsTilesInThePlayerLoop()
+    public void TheMapSceneLoadsTheTilesAroundThePlayersLocationIntoMeshes()
     {
         JsonElement setting = JsonDocument.Parse(File.ReadAllText(Application.streamingAssetsPath + "/TencentLocation.json")).RootElement;
-        // the location service on its host, as GameManager.InitServices adds it (the rest of GameManager's start
-        // is the start chain's)
-        if (GameManager.m_LocationService == null)
-            typeof(GameManager).GetProperty("m_LocationService").SetValue(null, new GameObject("GameManager").AddComponent<TencentLocationService>());
+        Coordinate location = new Coordinate(setting.GetProperty("latitude").GetDouble(), setting.GetProperty("longitude").GetDouble());
 
-        // A location request in the player loop, as LBSManager's location sync makes it: DorlaTecController starts
-        // the location service and the coroutine waits until the fix has come.
-        LocationOper found = null;
-        AssetLoader.Instance.StartCoroutine(Locate(op => found = op));
-        Assert.True(RunFrames(() => found != null, 5), "no location");
-        Assert.IsType<DorlaTecController>(found);
-        Assert.Equal(0, found.error);
-        Assert.Equal(setting.GetProperty("latitude").GetDouble(), found.ret.lat);
-        Assert.Equal(setting.GetProperty("longitude").GetDouble(), found.ret.lng);
-
-        Coordinate location = new Coordinate(found.ret.lat, found.ret.lng);
-        MapController map = MakeMapScene(location);
-        TileID here = location.ToMapPoint().ToTildID(18);
+        Scenes.Register();
+        SceneManager.LoadScene("DorlaTec");
+        MapController map;
+        // the root wakes once the location has come
+        Assert.True(RunFrames(() => GameObject.Find("DorlaTec") != null, 5), "the map did not wake");
+        map = GameObject.Find("DorlaTec").GetComponent<MapController>();
         Func<TileController[]> tiles = () => map.GetComponentsInChildren<TileController>(true);
         Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => MapTests.StatusOf(t) == TileStatus.SUCCESS || MapTests.StatusOf(t) == TileStatus.FAILED), 20),
             "tiles still loading");
 
-        // The tiles around the location, the one under it built into its meshes.
+        // The map at the location, the tiles around it, the one under it built into its meshes.
+        Assert.Equal(location.latitude, map.GetCoordinate().latitude, 6);
+        Assert.Equal(location.lontitude, map.GetCoordinate().lontitude, 6);
         TileController[] around = tiles();
         Assert.True(around.Length > 1);
-        TileController tile = Array.Find(around, t => t.tileID == here);
-        Assert.NotNull(tile);
+        TileController tile = Array.Find(around, t => t.tileID == location.ToMapPoint().ToTildID(18));
         Assert.Equal(TileStatus.SUCCESS, MapTests.StatusOf(tile));
         foreach (string part in new string[] { "Region", "Line", "Building" })
             Assert.NotEmpty(tile.transform.Find(part).GetComponent<MeshFilter>().mesh.triangles);

@@ -50,7 +50,6 @@ public class MapTests : IDisposable
     // What the map's scene holds: a camera under a pivot, and the MapController with its settings.
     MapController MakeMap(Coordinate location, double zoom)
     {
-        MeshPrefabs();
         GameObject pivot = new GameObject("map_camera_pivot");
         GameObject camera = new GameObject("map_camera");
         camera.AddComponent<Camera>();
@@ -65,20 +64,6 @@ public class MapTests : IDisposable
         m_objects.Add(pivot);
         m_objects.Add(root);
         return map;
-    }
-
-    // The map's prefabs are not in the first commit: their blank stand-ins get the mesh components that the map fills.
-    internal static void MeshPrefabs()
-    {
-        foreach (string name in new string[] { "map_tile_prefab", "map_line_prefab", "map_region_prefab", "map_building_prefab" })
-        {
-            GameObject prefab = (GameObject)Resources.Load(name, typeof(GameObject));
-            if (prefab.GetComponent<MeshFilter>() == null)
-            {
-                prefab.AddComponent<MeshFilter>();
-                prefab.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-            }
-        }
     }
 
     internal static void SetField(object target, string name, object value)

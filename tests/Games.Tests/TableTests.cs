@@ -1,7 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Games.Table;
+using UnityEngine;
 using Xunit;
 
 public class TableTests
@@ -15,53 +19,63 @@ public class TableTests
         return path;
     }
 
+    // Every table that a Tab_ class reads loads from Assets through the class's own loader, its header names
+    // the class's columns (MAX_RECORD), and a row is looked up by its id.
     [Fact]
-    public void LaunchTablesLoadFromAssets()
+    public void EveryTableLoadsWithItsClassColumnsAndRowsAreFoundById()
     {
-        Tab_SceneClass login = TableManager.GetSceneClassByID(1, 0);
-        Assert.NotNull(login);
-        Assert.Equal("Login", login.SceneResource);
-        Assert.Equal(1.0f, TableManager.GetSoundsByID(9001, 0).FadeInTime);
+        string root = Path.Combine(Path.GetDirectoryName(Application.dataPath), "Assets/Game/Editor/Resources/Bundle");
+        Type[] tabs = typeof(TableManager).Assembly.GetTypes().Where(t => t.Name.StartsWith("Tab_") && t.GetMethod("LoadTable") != null).ToArray();
+        Assert.True(tabs.Length > 400);
+        foreach (Type tab in tabs)
+        {
+            MethodInfo load = tab.GetMethod("LoadTable");
+            IDictionary rows = (IDictionary)Activator.CreateInstance(load.GetParameters()[0].ParameterType);
+            Assert.True((bool)load.Invoke(null, new object[] { rows }), tab.Name);
+            int columns = (int)Enum.Parse(tab.GetNestedType("_ID", BindingFlags.NonPublic), "MAX_RECORD");
+            string file = (string)tab.GetMethod("GetInstanceFile").Invoke(null, null);
+            Assert.True(columns == File.ReadLines(Path.Combine(root, file)).First().Split('\t').Length, file);
+        }
+
+        Assert.Equal("Login", TableManager.GetSceneClassByID(1, 0).SceneResource);
+        Assert.Null(TableManager.GetSceneClassByID(1, 1));
+        Assert.Null(TableManager.GetSceneClassByID(987654, 0));
     }
 
+    // A missing file fails the Tab_ class's load, a row of the wrong width throws
+    // naming the table, a cell that is no number reads as 0, and rows of one key keep their file order.
     [Fact]
-    public void ReaderSkipsHeaderAndEmptyLinesAndGroupsRowsByKey()
+    public void MissingFileShortRowAndBadCellTakeTheReadersErrorPaths()
     {
-        string path = WriteTable("#ID\tDESC\tFADEINTIME\tFADEOUTTIME\r\n5\ta\t1\t2\r\n\r\n7\tb\t3\t4\r\n5\tc\t5\t6\r\n");
-        var hash = new Dictionary<int, List<Tab_Sounds>>();
+        FieldInfo dataPath = typeof(Application).GetField("s_DataPath", BindingFlags.Static | BindingFlags.NonPublic);
+        string assets = Application.dataPath;
+        dataPath.SetValue(null, Path.Combine(Path.GetTempPath(), "TableTests_none", "Assets"));
         try
         {
-            Assert.True(TableManager.ReaderPList<Tab_Sounds>(path, Tab_Sounds.SerializableTable, hash));
+            var missing = Assert.Throws<TableException>(() => Tab_Sounds.LoadTable(new Dictionary<int, List<Tab_Sounds>>()));
+            Assert.Contains("Table/Sounds.txt", missing.Message);
         }
         finally
         {
-            File.Delete(path);
+            dataPath.SetValue(null, assets);
         }
-        Assert.Equal(new[] { 5, 7 }, hash.Keys);
-        Assert.Equal(2, hash[5].Count);
-        Assert.Equal(2.0f, hash[5][0].FadeOutTime);
-        Assert.Equal(6.0f, hash[5][1].FadeOutTime);
-    }
 
-    [Fact]
-    public void RowWithWrongColumnCountRaisesTableException()
-    {
         string path = WriteTable("#ID\tDESC\tFADEINTIME\tFADEOUTTIME\n9\tshort\t1\n");
         try
         {
             var ex = Assert.Throws<TableException>(() => TableManager.ReaderPList<Tab_Sounds>(path, Tab_Sounds.SerializableTable, new Dictionary<int, List<Tab_Sounds>>()));
             Assert.Contains("Table/Sounds.txt", ex.Message);
+
+            File.WriteAllText(path, "#ID\tDESC\tFADEINTIME\tFADEOUTTIME\r\n5\ta\tslow\t2\r\n\r\n7\tb\t3\t4\r\n5\tc\t5\t6\r\n");
+            var hash = new Dictionary<int, List<Tab_Sounds>>();
+            Assert.True(TableManager.ReaderPList<Tab_Sounds>(path, Tab_Sounds.SerializableTable, hash));
+            Assert.Equal(new[] { 5, 7 }, hash.Keys);
+            Assert.Equal(0f, hash[5][0].FadeInTime);
+            Assert.Equal(6.0f, hash[5][1].FadeOutTime);
         }
         finally
         {
             File.Delete(path);
         }
-    }
-
-    [Fact]
-    public void MissingTableFileFailsTheLoad()
-    {
-        string path = Path.Combine(Path.GetTempPath(), "TableTests_missing.txt");
-        Assert.False(TableManager.ReaderPList<Tab_Sounds>(path, Tab_Sounds.SerializableTable, new Dictionary<int, List<Tab_Sounds>>()));
     }
 }

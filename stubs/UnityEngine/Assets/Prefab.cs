@@ -83,6 +83,10 @@ namespace UnityEngine
         static Component Add(GameObject go, Script script)
         {
             Component c = go.AddComponentNoAwake(script.Type);
+            // a renderer's material is art: a blank placeholder
+            Renderer renderer = c as Renderer;
+            if (renderer != null)
+                renderer.sharedMaterial = new Material(Shader.Find("Standard"));
             foreach (KeyValuePair<string, string> v in script.Values)
             {
                 FieldInfo f = script.Type.GetField(v.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

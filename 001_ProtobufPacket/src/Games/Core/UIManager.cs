@@ -140,6 +140,7 @@ public class UIManager : MonoBehaviour
         {
             PushStack(pathData, stackType);
             ui.SetActive(true);
+            ui.SendMessage("OnUIOpen", SendMessageOptions.DontRequireReceiver);
             if (null != delOpenUI)
             {
                 delOpenUI(true, param);
@@ -175,6 +176,8 @@ public class UIManager : MonoBehaviour
         layer.AddUI(pathData.path, ui);
         m_PathDatas[pathData.path] = pathData;
         ui.SetActive(true);
+        // the window learns that it is open (it may close itself again)
+        ui.SendMessage("OnUIOpen", SendMessageOptions.DontRequireReceiver);
         if (null != delOpenUI)
         {
             delOpenUI(true, param);

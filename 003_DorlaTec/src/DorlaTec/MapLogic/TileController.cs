@@ -393,6 +393,16 @@ namespace DorlaTec.MapLogic
 		#region Success
 		void Action_Success()
 		{
+			Debug.Log(string.Format("{0}: {1} region, {2} line, {3} building meshes", gameObject.name, CountChildren("Region"), CountChildren("Line"), CountChildren("Building")));
+		}
+
+		int CountChildren(string name)
+		{
+			int count = 0;
+			for (int i = 0; i < transform.childCount; i++)
+				if (transform.GetChild(i).name == name)
+					count++;
+			return count;
 		}
 
 		void Entry_Success()
