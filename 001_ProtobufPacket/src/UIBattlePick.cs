@@ -21,9 +21,6 @@ public class UIBattlePick : MonoBehaviour
         Init();
     }
 
-    /// <summary>
-    /// No code shown here calls this method.
-    /// </summary>
     void OnUIOpen()
     {
         BattlePickData data = GameManager.PlayerDataPool.BattlePick;

@@ -69,10 +69,9 @@ public class MapRunTests : IDisposable
 
         Scenes.Register();
         SceneManager.LoadScene("DorlaTec");
-        MapController map;
         // the root wakes once the location has come
         Assert.True(RunFrames(() => GameObject.Find("DorlaTec") != null, 5), "the map did not wake");
-        map = GameObject.Find("DorlaTec").GetComponent<MapController>();
+        MapController map = GameObject.Find("DorlaTec").GetComponent<MapController>();
         Func<TileController[]> tiles = () => map.GetComponentsInChildren<TileController>(true);
         Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => MapTests.StatusOf(t) == TileStatus.SUCCESS || MapTests.StatusOf(t) == TileStatus.FAILED), 20),
             "tiles still loading");
