@@ -15,7 +15,8 @@ namespace UnityEngine
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty, strings
-    // empty. Art (textures, materials, sounds, animations, atlases) stays null.
+    // empty (an array that the script sizes itself keeps its size, a blank object each entry). Art (textures,
+    // materials, sounds, animations, atlases) stays null.
     public static class Prefab
     {
         const int MaxDepth = 4;
@@ -157,11 +158,28 @@ namespace UnityEngine
             for (Type t = type; t != null && !IsEngineType(t); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!ObjectCloner.IsSerialized(f) || f.GetValue(target) != null) continue;
+                    if (!ObjectCloner.IsSerialized(f)) continue;
+                    if (f.GetValue(target) is Array sized) FillEntries(sized, f.Name, owner, fields, building, depth);
+                    if (f.GetValue(target) != null) continue;
                     object value = Blank(f, owner, fields, building, depth);
                     if (value != null) f.SetValue(target, value);
                 }
             building.Pop();
+        }
+
+        // an array that the script sizes itself keeps its size, as the serialized one has it: a blank object each entry
+        static void FillEntries(Array array, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
+        {
+            Type et = array.GetType().GetElementType();
+            if (!typeof(Component).IsAssignableFrom(et) && et != typeof(GameObject) || IsArt(et) || et.IsAbstract || building.Contains(et)) return;
+            for (int i = 0; i < array.Length; i++)
+            {
+                if (array.GetValue(i) != null) continue;
+                GameObject child = Child(owner, name + i);
+                Component c = et == typeof(GameObject) ? null : child.GetComponent(et) ?? child.AddComponentNoAwake(et);
+                if (c != null) Fill(c, child.transform, fields, building, depth + 1);
+                array.SetValue(c != null ? (Object)c : child, i);
+            }
         }
 
         static object Blank(FieldInfo f, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)

@@ -463,9 +463,16 @@ namespace Games
             {
                 if (bSuccess && null != CenterNoticeController.Instance)
                 {
-                    CenterNoticeController.Instance.HandleNewNotice(text, bFilter);
+                    CenterNoticeController.Instance.StartCoroutine(CenterNoticeAfterStart(text, bFilter));
                 }
             });
+        }
+
+        // the window's Start empties its lines, so the notice that opened it goes in a frame later
+        private static System.Collections.IEnumerator CenterNoticeAfterStart(string text, bool bFilter)
+        {
+            yield return null;
+            CenterNoticeController.Instance.HandleNewNotice(text, bFilter);
         }
 
         public static void CenterNotice(int dicId, bool bFilter = true)
