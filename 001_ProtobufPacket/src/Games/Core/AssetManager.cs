@@ -267,7 +267,8 @@ namespace Games
             {
                 return;
             }
-            texture.mainTexture = LoadAsset(path) as Texture;
+            // a null path clears the texture, as the callers that let a texture go pass it
+            texture.mainTexture = null == path ? null : LoadAsset(path) as Texture;
         }
 
         public static void SetTextureDirect(UITexture texture, Texture tex)
