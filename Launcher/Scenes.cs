@@ -13,6 +13,23 @@ public static class Scenes
         new string[] { "Lobby", "LobbyScene" },
         new string[] { "BeforeLogin", "LobbyScene" },
         new string[] { "Battle", "BattleScene" },
+        new string[] { "JiSi", "JiSiScene" },
+        new string[] { "Map", "MapScene" },
+        new string[] { "House", "HouseScene" },
+        new string[] { "Guild", "GuildScene" },
+        new string[] { "Augur", "FunctionScene" },
+        new string[] { "LuoYang", "RealTimeScene" },
+        new string[] { "StoryLevel", "StoryCopyScene" },
+        new string[] { "GuildRoom", "GuildRoomScene" },
+        new string[] { "AsyncPVP", "AsyncPVPScene" },
+        new string[] { "AsyncPVPRobot", "AsyncPVPSceneRobot" },
+        new string[] { "TutorialTV", "TutorialTVScene" },
+        new string[] { "Defender", "DefenderScene" },
+        new string[] { "Arena", "ArenaScene" },
+        new string[] { "AR", "ARScene" },
+        new string[] { "Melee", "MeleeFormationScene" },
+        new string[] { "Bomb", "BombScene" },
+        new string[] { "CraftCard", "CraftCardScene" },
     };
 
     public static void Register()
@@ -48,6 +65,9 @@ public static class Scenes
             return;
         }
         GameObject root = Prefab.BuildRoot(name, logic);
+        // the AR scene's session and portal
+        if (name == "AR")
+            Prefab.BuildRoot("ARLogic", typeof(ARLogic));
         // nobody clicks the login windows here (they can't open): the stand-in does
         if (name == "Login")
             root.AddComponent<LoginStandIn>();

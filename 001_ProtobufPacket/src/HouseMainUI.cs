@@ -32,6 +32,12 @@ public class HouseMainUI : UIControllerBase<HouseMainUI>
         }
     }
 
+    // the yard's back button: the player goes back to the lobby
+    public void OnClickClose()
+    {
+        GameManager.EnterMainLobby();
+    }
+
     // Hidden while the relax-anim panel is open, shown again when it closes.
     public void ShowBottomRight(bool bShow)
     {

@@ -501,6 +501,7 @@ namespace UnityEngine
         static void Step(Coroutine c)
         {
             c.m_Waiting = null;
+            IEnumerator pushed = null;
             while (!c.m_Done)
             {
                 if (c.m_Stack.Count == 0) { Finish(c); return; }
@@ -514,10 +515,16 @@ namespace UnityEngine
                     return;
                 }
                 if (c.m_Done) return;
-                if (!more) { c.m_Stack.Pop(); continue; }
+                if (!more)
+                {
+                    c.m_Stack.Pop();
+                    // a nested routine that ends without yielding still takes its frame
+                    if (ReferenceEquals(e, pushed) && c.m_Stack.Count > 0) { c.m_StepFrame = FrameCount; return; }
+                    continue;
+                }
                 object y = e.Current;
                 IEnumerator nested = y as IEnumerator;
-                if (nested != null) { c.m_Stack.Push(nested); continue; }
+                if (nested != null) { c.m_Stack.Push(nested); pushed = nested; continue; }
                 c.m_Waiting = y;
                 c.m_StepFrame = FrameCount;
                 WaitForSeconds ws = y as WaitForSeconds;

@@ -21,7 +21,8 @@ public static partial class GameManager
         }
         if (null == CurScene || !CurScene.IsBattle())
         {
-            m_SceneBeforeBattle = RunningScene;
+            // the fight of a tutorial film goes back to where the film was started from, not to the film
+            m_SceneBeforeBattle = null != CurScene && CurScene.GetSceneType() == SCENETYPE.TutorialTV ? LastSceneId : RunningScene;
         }
         CurBattlePacket = packet;
         EventsMsgCached.Clear();

@@ -76,6 +76,8 @@ public static partial class GameManager
     private static string m_CurSceneResource = null;
     private static int m_SceneBeforeBattle = -1;
     private static int m_SceneBeforeSpecial = -1;
+    // the last lobby (the main scene or the city) entered: where EnterMainLobby goes back to
+    private static int m_LobbyScene = -1;
     private static Dictionary<string, SymbolAtlasInfo> m_EmojiInfos = null;
     #endregion
 
@@ -156,14 +158,19 @@ public static partial class GameManager
         CurBattlePacket = null;
         replayingRecord = null;
         ResetPlayerData();
+        m_LobbyScene = -1;
         ChangeScene((int)SCENE_DEFINE.SCENE_LOGIN);
     }
 
-    // the scene the user is in, as the server said at login or at the last scene change
+    // the lobby last entered; at login the scene the user is in, as the server said
     public static void EnterMainLobby()
     {
         int scene = (int)SCENE_DEFINE.SCENE_GAMESCENE;
-        if (null != LoginData.user && LoginData.user.scene > (int)SCENE_DEFINE.SCENE_LOGIN)
+        if (m_LobbyScene > (int)SCENE_DEFINE.SCENE_LOGIN)
+        {
+            scene = m_LobbyScene;
+        }
+        else if (null != LoginData.user && LoginData.user.scene > (int)SCENE_DEFINE.SCENE_LOGIN)
         {
             scene = LoginData.user.scene;
         }
@@ -318,7 +325,8 @@ public static partial class GameManager
     {
         if (sceneId != RunningScene)
         {
-            m_SceneBeforeSpecial = RunningScene;
+            // a story level or a battle is not gone back to: leaving goes to the lobby
+            m_SceneBeforeSpecial = null != CurScene && (CurScene.IsStoryCsScene() || CurScene.IsBattle()) ? -1 : RunningScene;
         }
         EnterGameScene(sceneId, false, false, bShowLoading);
     }
@@ -401,6 +409,10 @@ public static partial class GameManager
         CallScene(CurScene.OnLoadGameUI, "OnLoadGameUI");
         LoadingScene = false;
         ShowLoading(false, sceneId);
+        if (IsInGameScene() && (CurScene.IsLobby() || CurScene.IsRealTimeScene()))
+        {
+            m_LobbyScene = sceneId;
+        }
         LogModule.DebugLog("GameManager: entered scene " + sceneId + " " + CurScene.GetType().Name, true);
         CallScene(CurScene.OnEnterSceneDone, "OnEnterSceneDone");
     }

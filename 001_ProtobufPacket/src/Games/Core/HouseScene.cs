@@ -218,6 +218,19 @@ public class HouseScene : Scene
         }
     }
 
+    // the yard's own main window
+    public override void OnLoadGameUI()
+    {
+        base.OnLoadGameUI();
+        UIManager.ShowUI(UIInfo.HouseMainUI);
+    }
+
+    public override void OnCloseGameUI()
+    {
+        base.OnCloseGameUI();
+        UIManager.CloseUI(UIInfo.HouseMainUI, false);
+    }
+
     public override void OnLeaveScene()
     {
         base.OnLeaveScene();
