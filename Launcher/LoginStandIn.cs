@@ -1,60 +1,73 @@
-// Stand-in for the player at the login windows, which can't open here (their prefabs are not written): picks the server and enters as ServerChooseWindow would.
-using System.Collections.Generic;
-using Games.GlobeDefine;
+// Stand-in for the player at the login windows: presses, as each window comes up, the button that a player presses there.
+using Games.LogicObj;
 using UnityEngine;
 
 public class LoginStandIn : MonoBehaviour
 {
     public const string DefaultAccount = "local_player";
     public const string DefaultRoleName = "Player";
-    bool m_Started;
+
+    // the windows already pressed, so that each button is pressed once while its window stays up
+    Object m_Entered;
+    Object m_Created;
 
     void Update()
     {
-        if (m_Started || GameManager.LoadingScene || !(GameManager.CurScene is LoginSceneLogic))
+        if (GameManager.LoadingScene)
             return;
-        m_Started = true;
-        // the server last entered, else the first of the list (ServerChooseWindow's choice)
-        LoginData.ServerListData server = null;
-        if (!LoginData.dicServerList.TryGetValue(PlayerPreferenceData.LastServer, out server))
+        // the opening story of a new account, in its scene: its skip (the story's own button is in the game's scripts)
+        if (BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.storyManager != null && GameManager.storyManager.StoryMode)
         {
-            foreach (KeyValuePair<int, LoginData.ServerListData> pair in LoginData.dicServerList)
-            {
-                server = pair.Value;
-                PlayerPreferenceData.LastServer = pair.Key;
-                break;
-            }
-        }
-        if (server == null)
-        {
-            Debug.LogError("login: the server list is empty");
+            StoryHandler.ReqSkipTo(GameManager.PlayerDataPool.m_nStoryLine, -1, true);
             return;
         }
+        if (!(GameManager.CurScene is LoginSceneLogic))
+            return;
+        // the account that the platform's sign-in (not in this code base) gives the game
         if (string.IsNullOrEmpty(PlayerPreferenceData.LastAccount))
             PlayerPreferenceData.LastAccount = DefaultAccount;
-        Debug.Log("login: " + PlayerPreferenceData.LastAccount + " to " + server.ip + ":" + server.port);
-        NetManager.Instance().ConnectToServer(server.ip, server.port, true, OnConnect);
-    }
 
-    // as ServerChooseWindow.OnConnectServerOK: the login goes once the server's session is in
-    void OnConnect(bool bSuccess)
-    {
-        if (!bSuccess)
+        LoginController login = LoginController.Instance();
+        ServerChooseWindow server = ServerChooseWindow.Instance();
+        if (login == null || server == null)
+            return;
+
+        // the server window: agree to the service terms, then enter the game on the server it shows
+        if (server.isActiveAndEnabled)
         {
-            Debug.LogError("login: can not connect");
+            if (server.ServiceAgreementGameObject.activeSelf)
+                server.OnAgreeServiceAgreementClick();
+            else if (m_Entered != server && server.btnEnterGame.isEnabled && !UIManager.IsLoadingUI())
+            {
+                m_Entered = server;
+                Debug.Log("login: " + PlayerPreferenceData.LastAccount + " enters the game");
+                server.OnConnectServer();
+            }
             return;
         }
-        GC_SESSION_Handler.DelSendLoginPacketFuc = delegate ()
-        {
-            LoginData.SendLogin(OnLoginResult, true);
-        };
-    }
 
-    // a new account makes its role (RoleCreateWindow); the server then moves it into its scene
-    void OnLoginResult(bool bSuccess, ProtobufPacket.RESULT serverErrorCode, int sdkErrorCode, int validateErrorCode, string sdkErrorMsg, string serverErrorMsg, string noPlayMsg)
-    {
-        Debug.Log("login: " + (bSuccess ? "ok" : "failed " + serverErrorCode));
-        if (bSuccess && LoginData.user == null)
-            LoginData.sendCreateUser(DefaultRoleName, 0, null, -1, OnLoginResult);
+        // the role creation, once the camera stands at the role: the name, then the button that creates the role
+        LoginSceneLogic scene = LoginSceneLogic.loginScene;
+        RoleCreateWindow create = login.RoleCreateWindowRoot.GetComponentInChildren<RoleCreateWindow>(true);
+        if (create != null && create.isActiveAndEnabled && create.CurSelectRole != null)
+        {
+            if (m_Created != create && scene != null && scene.m_CameraState == LoginSceneLogic.CameraState.Create)
+            {
+                m_Created = create;
+                if (string.IsNullOrEmpty(create.inputName.value))
+                    create.inputName.value = DefaultRoleName;
+                create.OnClickCreatePlayer();
+            }
+            return;
+        }
+
+        // the role choice: the first role, as its item on the window or its model in the scene is clicked
+        GameObject select = UIManager.Instance().GetUILayer(UIInfo.RoleSelectWindow.uiType).GetUI(UIInfo.RoleSelectWindow.path);
+        SelectRoleItemUIData role;
+        if (select != null && select.activeSelf && scene != null && scene.roleItemUIDataDic.TryGetValue(0, out role)
+            && role.Index < scene.objFakes.Count && scene.objFakes[role.Index] != null)
+        {
+            role.OnSelectRole();
+        }
     }
 }

@@ -48,8 +48,17 @@ public static class Scenes
             return;
         }
         GameObject root = Prefab.BuildRoot(name, logic);
-        // nobody clicks the login windows here (they can't open): the stand-in does
+        // the login scene: the stands of the four roles to choose, and the player at its windows
         if (name == "Login")
+        {
+            LoginSceneLogic login = root.GetComponent<LoginSceneLogic>();
+            login.rolePositions = new Transform[4];
+            for (int i = 0; i < login.rolePositions.Length; i++)
+                login.rolePositions[i] = new GameObject("RolePos" + i).transform;
+            root.AddComponent<LoginStandIn>();
+        }
+        // the opening story of a new account: the player at its skip
+        if (name == "BeforeLogin")
             root.AddComponent<LoginStandIn>();
     }
 }

@@ -165,7 +165,7 @@ public class SelectRoleItemUIData
     public int m_curSkinId = -1;
 
     /// <summary>
-    /// Opens role creation only while the camera is in the Create or None state and the model has
+    /// Opens role creation only while the camera is in the Select or None state and the model has
     /// finished loading.
     /// </summary>
     public void OnSelectRole()
@@ -176,7 +176,7 @@ public class SelectRoleItemUIData
         }
         //已经点击的不再执行
         //可适当修改（因为3d旋转有问题时，某些界面可能无法关闭就不能在起点击）
-        if (LoginSceneLogic.loginScene.m_CameraState != LoginSceneLogic.CameraState.Create && LoginSceneLogic.loginScene.m_CameraState != LoginSceneLogic.CameraState.None)
+        if (LoginSceneLogic.loginScene.m_CameraState != LoginSceneLogic.CameraState.Select && LoginSceneLogic.loginScene.m_CameraState != LoginSceneLogic.CameraState.None)
         {
             return;
 

@@ -106,12 +106,9 @@ namespace Games.LogicObj
             }
         }
 
+        // the running story's events are all done (Story.Finish tells it)
         public void OnStoryFinish()
         {
-            if (null != CurStory)
-            {
-                CurStory.Finish();
-            }
             Precondition.LastFinishedStoryLine = null == GameManager.PlayerDataPool ? -1 : GameManager.PlayerDataPool.m_nStoryLine;
         }
 
