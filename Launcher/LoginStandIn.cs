@@ -6,6 +6,8 @@ public class LoginStandIn : MonoBehaviour
 {
     public const string DefaultAccount = "local_player";
     public const string DefaultRoleName = "Player";
+    // off while a test presses the buttons itself
+    public static bool Plays = true;
 
     // the windows already pressed, so that each button is pressed once while its window stays up
     Object m_Entered;
@@ -13,7 +15,7 @@ public class LoginStandIn : MonoBehaviour
 
     void Update()
     {
-        if (GameManager.LoadingScene)
+        if (!Plays || GameManager.LoadingScene)
             return;
         // the opening story of a new account, in its scene: its skip (the story's own button is in the game's scripts)
         if (BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.storyManager != null && GameManager.storyManager.StoryMode)

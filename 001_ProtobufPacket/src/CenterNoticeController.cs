@@ -27,13 +27,10 @@ public class CenterNoticeController : MonoBehaviour
         }
     }
 
+    // the lines are cleared as the window is made, before the notice that opens it comes in
     void Awake()
     {
         m_Instance = this;
-    }
-
-    void Start()
-    {
         for (int i = 0; i < m_NoticeLabel.Length; ++i)
         {
             m_NoticeLabel[i].text = string.Empty;

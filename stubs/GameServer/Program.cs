@@ -282,8 +282,11 @@ namespace GameServer
                 }
             }
 
+            partial void QueueLogin();
+
             void OnLogin(CG_LOGIN login)
             {
+                QueueLogin();
                 m_account = string.IsNullOrEmpty(login.accountname) ? "guest" : login.accountname;
                 Console.WriteLine("login: " + m_account);
                 lock (m_server.m_lock)
@@ -344,6 +347,7 @@ namespace GameServer
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
                 player.Mail.publicData.content = s.Get("mailContent", string.Empty);
                 player.Mail.publicData.tableId = -1;
+                player.Mail.publicData.overdueTime = s.GetInt("mailOverdue", 0);
                 player.Mail.privateData = new _MailPrivateData();
                 lock (m_server.m_lock)
                 {

@@ -115,6 +115,11 @@ public class NetManager : MonoBehaviour
                 m_connectDone = null;
                 m_connectFinished = false;
             }
+            else if (m_connectDone != null)
+            {
+                // the packets of a new connection (its session first) wait until its connect is reported
+                return;
+            }
         }
         if (onConnect != null)
         {

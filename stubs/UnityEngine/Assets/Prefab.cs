@@ -14,8 +14,9 @@ namespace UnityEngine
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
-    // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty, strings
-    // empty. Art (textures, materials, sounds, animations, atlases) stays null.
+    // a widget, an item script, whose own fields are filled the same way); arrays and lists are empty (an array that
+    // the script sizes itself gets a blank object in each element), strings empty. Art (textures, materials, sounds,
+    // animations, atlases) stays null.
     public static class Prefab
     {
         const int MaxDepth = 4;
@@ -157,16 +158,21 @@ namespace UnityEngine
             for (Type t = type; t != null && !IsEngineType(t); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!ObjectCloner.IsSerialized(f) || f.GetValue(target) != null) continue;
-                    object value = Blank(f, owner, fields, building, depth);
+                    if (!ObjectCloner.IsSerialized(f)) continue;
+                    // an array that the script sizes itself: each empty element gets a blank object
+                    Array sized = f.GetValue(target) as Array;
+                    if (sized != null && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
+                        for (int i = 0; i < sized.Length; i++)
+                            if (sized.GetValue(i) == null) sized.SetValue(Blank(f.FieldType.GetElementType(), f.Name + i, owner, fields, building, depth), i);
+                    if (f.GetValue(target) != null) continue;
+                    object value = Blank(f.FieldType, f.Name, owner, fields, building, depth);
                     if (value != null) f.SetValue(target, value);
                 }
             building.Pop();
         }
 
-        static object Blank(FieldInfo f, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
+        static object Blank(Type ft, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
-            Type ft = f.FieldType;
             if (ft == typeof(string)) return string.Empty;
             if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
             if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
@@ -181,9 +187,9 @@ namespace UnityEngine
                 return plain;
             }
             List<Script> named;
-            if (fields == null || !fields.TryGetValue(f.Name, out named)) named = new List<Script>();
+            if (fields == null || !fields.TryGetValue(name, out named)) named = new List<Script>();
             if (IsArt(ft) || ft.IsAbstract && named.Count == 0 || building.Contains(ft)) return null;
-            GameObject child = Child(owner, f.Name);
+            GameObject child = Child(owner, name);
             List<Component> made = new List<Component>();
             Object value = child;
             if (ft == typeof(Transform))

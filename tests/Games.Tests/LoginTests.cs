@@ -1,0 +1,172 @@
+using System;
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Jobs 1-4 through their windows: the launch's server list and the login, a new player, a reconnect, the main
+// scene's red points, notices and marquee. The program starts once for the class; each test ends in the main scene.
+[Collection("EngineLoop")]
+public class LoginTests : IClassFixture<LobbyFixture>
+{
+    readonly LobbyFixture m_Lobby;
+
+    public LoginTests(LobbyFixture lobby)
+    {
+        m_Lobby = lobby;
+    }
+
+    static bool InLobby()
+    {
+        return GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null;
+    }
+
+    // the player's logout (the system settings' button) back to the login windows, where the test presses the buttons
+    static ServerChooseWindow BackToLogin()
+    {
+        LoginStandIn.Plays = false;
+        Network.NetworkLogic.Disconnect();
+        GameManager.EnterLoginScene();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene
+            && ServerChooseWindow.Instance() != null && ServerChooseWindow.Instance().labelSelServerName.text.Length > 0, 10), "the login windows");
+        return ServerChooseWindow.Instance();
+    }
+
+    // the newest line of the center notice, once it shows text
+    static bool Notice(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == text, 3);
+    }
+
+    static void EnterTheGame(ServerChooseWindow server)
+    {
+        if (server.ServiceAgreementGameObject.activeSelf)
+            server.OnAgreeServiceAgreementClick();
+        server.OnConnectServer();
+    }
+
+    [Fact]
+    public void LoginChoosesAServerOfTheListWaitsInTheQueueAndEntersTheMainScene()
+    {
+        ServerChooseWindow server = BackToLogin();
+        try
+        {
+            // the launch read the server list; the window shows the server chosen last, and the list offers the other
+            Assert.Equal(2, LoginData.dicServerList.Count);
+            Assert.Equal(LoginData.selectedServer.serverName, server.labelSelServerName.text);
+            LoginData.ServerListData other = LoginData.dicServerList[LoginData.selectedServer.worldID == 1 ? 2 : 1];
+            server.OnClickOpenServerList();
+            Assert.True(server.serverListWindow.activeSelf);
+            server.OnListItemClick(other);
+            Assert.True(server.firstWindow.activeSelf);
+            Assert.Equal(other.serverName, server.labelSelServerName.text);
+
+            // without the service terms agreed, entering gives the notice and connects nowhere
+            if (MsdkController.IsAgreeServiceAgreement)
+                server.OnAgreeServiceAgreement();
+            server.OnConnectServer();
+            Assert.True(Notice("请先同意服务协议"));
+            Assert.False(Network.NetworkLogic.IsConnected);
+
+            // agreed: the server queues the login two places, then answers it; heartbeats come each second
+            server.OnAgreeServiceAgreement();
+            m_Lobby.Server.Settings.Values["loginQueue"] = "2";
+            m_Lobby.Server.Settings.Values["heartbeat"] = "1";
+            GameManager.ServerAnsiTime = 0;
+            server.OnConnectServer();
+            Assert.True(LobbyFixture.RunFrames(InLobby, 20), "the main scene");
+            Assert.Equal("排队中，您前面还有1人", server.labelQueueStatus.text);
+            Assert.Equal(other.worldID, PlayerPreferenceData.LastServer);
+            Assert.Equal(LoginStandIn.DefaultRoleName, LoginData.user.name);
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.ServerAnsiTime >= now - 5, 5), "the heartbeat's server time");
+        }
+        finally
+        {
+            m_Lobby.Server.Settings.Values["loginQueue"] = "0";
+            m_Lobby.Server.Settings.Values["heartbeat"] = "10";
+            LoginStandIn.Plays = true;
+        }
+    }
+
+    [Fact]
+    public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesARoleWithARandomName()
+    {
+        string account = PlayerPreferenceData.LastAccount;
+        PlayerPreferenceData.LastAccount = "new_player_" + Guid.NewGuid().ToString("N");
+        try
+        {
+            ServerChooseWindow server = BackToLogin();
+            // (a story entered within a second of another waits for its cooldown)
+            LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.STORY), 2);
+            EnterTheGame(server);
+
+            // no role yet: the opening story takes the player into its scene, offline; its skip ends it
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == 1281 && !GameManager.LoadingScene, 10), "the opening story");
+            Assert.True(BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.m_bOffLineMode && GameManager.storyManager.StoryMode);
+            StoryHandler.ReqSkipTo(42, -1, true);
+            Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());
+
+            // back at the login, entering again opens the role choice; the first role opens the creation
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene && ServerChooseWindow.Instance() != null
+                && ServerChooseWindow.Instance().labelSelServerName.text.Length > 0, 10), "the login windows");
+            EnterTheGame(ServerChooseWindow.Instance());
+            SelectRoleItemUIData role = null;
+            Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.RoleSelectWindow.uiType).GetUI(UIInfo.RoleSelectWindow.path) != null
+                && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(0, out role) && LoginSceneLogic.loginScene.objFakes[0] != null, 10), "the role choice");
+            role.OnSelectRole();
+            RoleCreateWindow create = LoginController.Instance().roleCreateWindow;
+            Assert.True(LobbyFixture.RunFrames(() => LoginSceneLogic.loginScene.m_CameraState == LoginSceneLogic.CameraState.Create, 5));
+            Assert.True(create.isActiveAndEnabled);
+            Assert.Same(role, create.CurSelectRole);
+
+            // an empty name gives its notice and creates nothing
+            create.inputName.value = string.Empty;
+            create.OnClickCreatePlayer();
+            Assert.True(Notice("请输入角色名"));
+            Assert.False(LobbyFixture.RunFrames(() => LoginData.user != null, 1));
+
+            // a random name of the name table's parts, and the role with it
+            create.OnClickRandonName();
+            string name = create.inputName.value;
+            Assert.Matches("^(林|苏)(清风|明月)$", name);
+            create.OnClickCreatePlayer();
+            Assert.True(LobbyFixture.RunFrames(InLobby, 20), "the main scene");
+            Assert.Equal(name, LoginData.user.name);
+        }
+        finally
+        {
+            PlayerPreferenceData.LastAccount = account;
+            LoginStandIn.Plays = true;
+        }
+    }
+
+    [Fact]
+    public void ReconnectAfterTheServerClosesTheLinkLogsInAgain()
+    {
+        Assert.True(LobbyFixture.RunFrames(InLobby, 30));
+        ProtobufPacket._User before = LoginData.user;
+
+        m_Lobby.Server.CloseLinks();
+        Assert.True(LobbyFixture.RunFrames(() => ReconnectTipController.Instance() != null, 5), "the reconnect tip");
+        Assert.True(LobbyFixture.RunFrames(() => ReconnectTipController.Instance() == null && LoginData.user != before, 10), "the login again");
+        Assert.Equal(before.guid, LoginData.user.guid);
+        Assert.True(Network.NetworkLogic.IsConnected);
+        Assert.True(LobbyFixture.RunFrames(InLobby, 10));
+    }
+
+    [Fact]
+    public void MainSceneShowsTheRedPointsAndTheServersNoticeAndMarquee()
+    {
+        Assert.True(LobbyFixture.RunFrames(InLobby, 30));
+        // the unread mail of the sync lights the mail's red point
+        Assert.True(MainUI.Ins.m_MailRed.activeSelf);
+
+        m_Lobby.Server.Announce("维护公告", "跑马灯消息");
+        Assert.True(Notice("维护公告"), "the notice");
+        RollNoticeController roll = RollNoticeController.GetInstance();
+        Assert.True(LobbyFixture.RunFrames(() => roll.m_RollContent.text == "跑马灯消息", 5), "the marquee");
+        Assert.True(roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf);
+        // it rolls through and the bar empties
+        Assert.True(LobbyFixture.RunFrames(() => !roll.m_NormalObj.activeSelf, 10));
+    }
+}
