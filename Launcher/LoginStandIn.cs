@@ -1,5 +1,4 @@
-// Stand-in for the player at the login windows: presses, as each window comes up, the button that a player presses there.
-using Games.LogicObj;
+// Stand-in for the player at the login windows (and the account that the platform's sign-in gives): presses, as each window comes up, the button that a player presses there.
 using UnityEngine;
 
 public class LoginStandIn : MonoBehaviour
