@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using Games.GlobeDefine;
 using ProtobufPacket;
 using Xunit;
 
@@ -11,6 +13,12 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     {
         return LobbyFixture.RunFrames(() => MessageBoxController.Instance != null
             && MessageBoxController.Instance.gameObject.activeInHierarchy && MessageBoxController.Instance.m_ContentLabel.text == text, 5);
+    }
+
+    static bool Noticed(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text), 5);
     }
 
     [Fact]
@@ -85,5 +93,73 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(MessageBoxShows("幸运天子0秒后开奖"));
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.False(QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf);
+    }
+
+    // The treasure map of the story level: the server's start question, whose answer starts the hunt for its clues.
+    [Fact]
+    public void WildTreasureShowsItsQuestionWhoseAnswerStartsTheHuntForTheClues()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null, 15));
+
+        StoryLevelNewUI.Ins.OnDesertTreasureMapClick();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapRootController.TreasureMapInstance != null, 5));
+        TreasureMapRootController map = TreasureMapRootController.TreasureMapInstance;
+        Assert.Equal("沙丘下埋着一只宝箱，守箱的旅人拦住了你。", map.context.text);
+        Assert.Equal("0", map.count.text);
+        Assert.Equal("精力", map.itemName.text);
+
+        map.OnGoon();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapStartController.Instance != null, 5));
+        TreasureMapStartController start = TreasureMapStartController.Instance;
+        Assert.Equal("绕开旅人", start.option2.text);
+        // the first answer wants the caravan's token (card 2) or a helper: without them it stays shut
+        Assert.True(start.option1Deactive.activeSelf);
+        start.OnSelectOption1();
+        Assert.Same(start, TreasureMapStartController.Instance);
+
+        start.OnSelectOption2();
+        TreasureMapData data = null;
+        Assert.True(LobbyFixture.RunFrames(() => (data = GameManager.PlayerDataPool.TreasureMap.GetMapData()) != null && data.info.Count == 2, 10));
+        Assert.Equal(0, data.stepIndex);
+        StoryLevelNewUI.Ins.OnDesertTreasureMapClick();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapRootController.TreasureMapInstance != null
+            && TreasureMapRootController.TreasureMapInstance.context.text == "线索一：绿洲旁的石碑", 5));
+        TreasureMapRootController.TreasureMapInstance.OnClose();
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+    }
+
+    // The roguelike's window, as the map's roguelike NPC opens it: the player's cards of SR and up, a rarity
+    // the player lacks refused, and the run started with the chosen card.
+    [Fact]
+    public void RoguelikeStartsARunWithTheChosenCard()
+    {
+        new MapNPC_Roguelike().ShowUI(false);
+        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 5));
+        RoguelikeReadyWindow ready = RoguelikeReadyWindow.Instance;
+        Assert.Equal(1, ready.m_CardListWrap.ItemCount);
+        RoguelikeChooseCardItem card = ready.m_CardListWrap.GetComponentInChildren<RoguelikeChooseCardItem>();
+        Assert.Equal(GameManager.PlayerDataPool.PlayerCardBag.CardList[0].Guid, card.GetGuid());
+        Assert.True(card.m_ChooseIcon.activeSelf);
+
+        ready.m_RareOptionList.ChooseOption("SSR");
+        Assert.True(Noticed("没有这种稀有度的符灵"));
+        Assert.Equal("All", ready.m_RareOptionList.GetCurOptionName());
+
+        ready.OnRoguelikeStartClick();
+        Assert.True(MessageBoxShows("确定带这位符灵出发冒险吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        RoguelikeController window = RoguelikeController.Instance;
+        Assert.True(LobbyFixture.RunFrames(() => window.m_PlayingWindow.activeSelf, 10));
+        Assert.True(GameManager.PlayerDataPool.RoguelikeData.IsPlaying());
+        Assert.False(window.m_ReadyWindow.activeSelf);
+        Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
+        window.OnCloseClick();
     }
 }

@@ -1,4 +1,5 @@
-// The server stand-in's answers for the timed modes of job 13 (second share): the world boss and the luck emperor.
+// The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
+// wild treasure and the roguelike.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -10,11 +11,14 @@ namespace GameServer
     {
         public List<_WorldBoss> WorldBosses;
         public bool LuckEmperorFinished;
+        public _WildTreasure WildTreasure;
     }
 
     public partial class Server
     {
-        public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
+        public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424;
+        // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
+        const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
         partial class Connection
         {
@@ -110,6 +114,49 @@ namespace GameServer
                 reply.awardType = 1;
                 reply.itemID = m_server.m_settings.GetInt("luckEmperorAwardItem", -1);
                 reply.itemCount = m_server.m_settings.GetInt("luckEmperorAwardCount", 0);
+            }
+        
+            // the player's treasure map: its start question (GameServer.txt) until it is answered
+            void SyncWildTreasure()
+            {
+                if (m_player.WildTreasure == null)
+                {
+                    m_player.WildTreasure = new _WildTreasure();
+                    m_player.WildTreasure.WildTreasureStatus = WildTreasureStatusType.WildTreasureStatus_Begin;
+                    m_player.WildTreasure.StartQuestionId = new _WildTreasureQuestion();
+                    m_player.WildTreasure.StartQuestionId.QuestionId = m_server.m_settings.GetInt("wildTreasureQuestion", 0);
+                    m_player.WildTreasure.StartQuestionId.TreasureLevel = m_server.m_settings.GetInt("wildTreasureLevel", 0);
+                }
+                GC_WILDTREASURE_INFO info = new GC_WILDTREASURE_INFO();
+                info.WildTreasureInfo = m_player.WildTreasure;
+                Send(GC_WILDTREASURE_INFO_ID, Serialize(info));
+            }
+
+            // the question answered: the hunt for the clues of the settings begins
+            void On_CG_WILDTREASURE_STARTQUESTION_OPTION(CG_WILDTREASURE_STARTQUESTION_OPTION request, GC_WILDTREASURE_STARTQUESTION_OPTION reply)
+            {
+                _WildTreasure hunt = m_player.WildTreasure;
+                hunt.WildTreasureStatus = WildTreasureHunting;
+                hunt.StartQuestionId.Option = request.Option;
+                foreach (string clue in m_server.m_settings.Get("wildTreasureClues", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    hunt.WildTreasureClueId.Add(int.Parse(clue));
+                hunt.LastClueId = 0;
+                hunt.EndQuestionId = new _WildTreasureQuestion();
+                hunt.EndQuestionId.QuestionId = m_server.m_settings.GetInt("wildTreasureEnd", 0);
+                SyncWildTreasure();
+            }
+
+            // the run begins on the first floor of the settings, with its coins
+            void On_CG_ROGUELIKE_START(CG_ROGUELIKE_START request, GC_ROGUELIKE_START reply)
+            {
+                _RoguelikeFloor floor = new _RoguelikeFloor();
+                _RoguelikePoint point = new _RoguelikePoint();
+                point.EventId = m_server.m_settings.GetInt("roguelikeEvent", 0);
+                floor.PointList.Add(point);
+                reply.RoguelikeData = new _RoguelikeData();
+                reply.RoguelikeData.FloorList = new List<_RoguelikeFloor> { floor };
+                reply.RoguelikeData.CurFloor = 0;
+                reply.RoguelikeData.Coin = m_server.m_settings.GetInt("roguelikeCoin", 0);
             }
         }
     }
