@@ -2,7 +2,7 @@ public enum MainUIFunctionEntType
 {
     ENT_ARENA = 1,
     ENT_GUILD_LIVELY = 1,
-    ENT_SPOT_THE_DIFFERENCE = 2,
+    ENT_SPOT_THE_DIFFERENCE = (int)Games.GlobeDefine.FunctionEntryId.SpotDiff,
     ENT_BARGIN_COUPONS = 3,
     ENT_BOMB_BATTLE = 4,
     ENT_CARNIVAL = 5,

@@ -162,4 +162,29 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
         window.OnCloseClick();
     }
+
+    // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
+    // dialog opens the entry window; with the rewarded plays used the match asks first, and the rank answers.
+    [Fact]
+    public void SpotTheDifferenceOpensFromItsHostShowsThePlaysAndTheRank()
+    {
+        Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
+
+        DialogCore.ProcessDialog(new DialogOption(Games.Table.TableManager.GetNpcDialogByID(2801, 0), 0));
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffEnterController.Ins != null, 5));
+        SpotDiffEnterController enter = SpotDiffEnterController.Ins;
+        Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);
+
+        enter.OnMatchClick();
+        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        Assert.Null(TeamUniteEntryController.Ins);
+
+        enter.OnRankClick();
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffRankController.Instance != null && SpotDiffRankController.Instance.m_RankWrap.ItemCount == 2, 10));
+        Assert.Equal("1", SpotDiffRankController.Instance.m_MyPosLabel.text);
+        Assert.Equal("30/30", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
+        SpotDiffRankController.Instance.OnCloseClick();
+        enter.OnCloseClick();
+    }
 }

@@ -1,5 +1,5 @@
 // The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
-// wild treasure and the roguelike.
+// wild treasure, the roguelike and spot the difference.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -16,7 +16,7 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424;
+        public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -157,6 +157,28 @@ namespace GameServer
                 reply.RoguelikeData.FloorList = new List<_RoguelikeFloor> { floor };
                 reply.RoguelikeData.CurFloor = 0;
                 reply.RoguelikeData.Coin = m_server.m_settings.GetInt("roguelikeCoin", 0);
+            }
+        
+            // the day's rewarded plays of spot the difference
+            void SyncSpotDiff()
+            {
+                GC_SPOTDIFF_SYNC sync = new GC_SPOTDIFF_SYNC();
+                sync.SpotDiffData = new _SpotDiffData();
+                sync.SpotDiffData.AwardPlayCount = m_server.m_settings.GetInt("spotDiffAwardPlays", 0);
+                sync.SpotDiffData.IsWeekPlay = true;
+                Send(GC_SPOTDIFF_SYNC_ID, Serialize(sync));
+            }
+
+            // the week's rank: a team of the settings' scores each, the player's first
+            void On_CG_SPOTDIFF_RANK(CG_SPOTDIFF_RANK request, GC_SPOTDIFF_RANK reply)
+            {
+                foreach (string score in m_server.m_settings.Get("spotDiffRankScores", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    _SpotDiffRankItem item = new _SpotDiffRankItem();
+                    item.Score = int.Parse(score);
+                    reply.RankList.Add(item);
+                }
+                reply.PlayerPos = 1;
             }
         }
     }
