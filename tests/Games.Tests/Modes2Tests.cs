@@ -187,4 +187,40 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         SpotDiffRankController.Instance.OnCloseClick();
         enter.OnCloseClick();
     }
+
+    // The treasure hunt of the story levels: on the server's word that a hunt is on, the level opens with the
+    // assistant's dialog; leaving asks first, taking it up brings the hunt's guide with its time, giving up ends it.
+    [Fact]
+    public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        using (MemoryStream body = new MemoryStream(GC_TREASUREHUNT_HUNT.SerializeToBytes(new GC_TREASUREHUNT_HUNT())))
+            PacketDispatcher.ReceivePacket(326, body);
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
+            && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
+
+        StoryLevelNewUI level = StoryLevelNewUI.Ins;
+        level.OnClickClose();
+        Assert.True(MessageBoxShows("确定放弃这次寻宝吗？"));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        Assert.True(GameManager.PlayerDataPool.IsOpenTreasure);
+
+        Games.Table.Tab_NpcDialog dialog = Games.Table.TableManager.GetNpcDialogByID((int)NPCDialogID.StoryLevel_Assistant, 0);
+        DialogCore.ProcessDialog(new DialogOption(dialog, 0));
+        Assert.True(LobbyFixture.RunFrames(() => level.QiYuGameObject.activeSelf && level.m_CountDownLabel.text == "10:00", 5));
+        Assert.False(level.FubenGameObject.activeSelf);
+
+        level.OnClickClose();
+        Assert.True(MessageBoxShows("确定放弃这次寻宝吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => level.FubenGameObject.activeSelf && !level.QiYuGameObject.activeSelf, 5));
+        Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+    }
 }

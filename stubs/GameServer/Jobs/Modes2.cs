@@ -1,5 +1,5 @@
 // The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
-// wild treasure, the roguelike and spot the difference.
+// wild treasure, the roguelike, spot the difference and the treasure hunt.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -17,6 +17,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
+        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -179,6 +180,19 @@ namespace GameServer
                     reply.RankList.Add(item);
                 }
                 reply.PlayerPos = 1;
+            }
+        
+            // the treasure hunt taken up: its guide counts down the settings' time
+            void On_CG_TREASUREHUNT_CONFIRM(CG_TREASUREHUNT_CONFIRM request)
+            {
+                GC_TREASUREHUNT_OPENGUIDE guide = new GC_TREASUREHUNT_OPENGUIDE();
+                guide.countDownTime = m_server.m_settings.GetInt("treasureHuntTime", 0);
+                Send(GC_TREASUREHUNT_OPENGUIDE_ID, Serialize(guide));
+            }
+
+            void On_CG_TREASUREHUNT_CANCEL(CG_TREASUREHUNT_CANCEL request)
+            {
+                Send(GC_TREASUREHUNT_CLOSE_ID, Serialize(new GC_TREASUREHUNT_CLOSE()));
             }
         }
     }
