@@ -223,4 +223,34 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         ((MapScene)GameManager.CurScene).Quit();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
+
+    // The richman board, from its page of the events window: the player's score and dice; no dice gives the
+    // notice, and of the score awards the one reached is taken while the other asks for more score.
+    [Fact]
+    public void RichmanOpensFromItsEventPageAndGivesTheScoreAwardReached()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        RichmanActivityWindow page = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (page = ActivityRootController.Instance.m_TargetParent.GetComponentInChildren<RichmanActivityWindow>()) != null, 5));
+        Assert.Equal("0", page.m_DiceCountLabel.text);
+
+        page.OnRichmanClick();
+        Assert.True(LobbyFixture.RunFrames(() => RichmanController.Instance != null && RichmanController.Instance.m_ScoreLabel.text == "120", 5));
+        RichmanController board = RichmanController.Instance;
+        board.OnDicePress();
+        Assert.True(Noticed("没有司南了"));
+
+        board.OnScoreAwardClick();
+        RichmanAwardItem[] awards = RichmanAwardWindow.Instance.m_AwardListWrap.GetComponentsInChildren<RichmanAwardItem>();
+        Assert.Equal(new[] { "100积分", "500积分" }, awards.Select(a => a.m_ScoreLabel.text));
+        awards[1].OnAwardClick();
+        awards[0].OnAwardClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(1) != null, 5));
+        // the award taken goes last
+        Assert.True(LobbyFixture.RunFrames(() => awards[1].m_AwardBtnLabel.text == "1/1" && awards[1].m_ScoreLabel.text == "100积分", 5));
+        Assert.Null(GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(2));
+        board.OnCloseClick();
+        ActivityRootController.Instance.Close();
+    }
 }

@@ -1,5 +1,5 @@
 // The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
-// wild treasure, the roguelike, spot the difference and the treasure hunt.
+// wild treasure, the roguelike, spot the difference, the treasure hunt and the richman board.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -12,12 +12,13 @@ namespace GameServer
         public List<_WorldBoss> WorldBosses;
         public bool LuckEmperorFinished;
         public _WildTreasure WildTreasure;
+        public _RichmanData Richman;
     }
 
     public partial class Server
     {
         public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
-        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335;
+        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339, GC_RICHMAN_SYNC_ID = 945;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -190,9 +191,47 @@ namespace GameServer
                 Send(GC_TREASUREHUNT_OPENGUIDE_ID, Serialize(guide));
             }
 
+            // the time the offered hunt waits (the assistant's dialog counts it down)
+            void On_CG_TREASUREHUNT_REMAINTIME(CG_TREASUREHUNT_REMAINTIME request)
+            {
+                GC_TREASUREHUNT_GIVEREMAINTIME time = new GC_TREASUREHUNT_GIVEREMAINTIME();
+                time.time = (ulong)m_server.m_settings.GetInt("treasureHuntTime", 0);
+                Send(GC_TREASUREHUNT_GIVEREMAINTIME_ID, Serialize(time));
+            }
+
             void On_CG_TREASUREHUNT_CANCEL(CG_TREASUREHUNT_CANCEL request)
             {
                 Send(GC_TREASUREHUNT_CLOSE_ID, Serialize(new GC_TREASUREHUNT_CLOSE()));
+            }
+        
+            // the richman board: the player's map and score
+            void SyncRichman()
+            {
+                if (m_player.Richman == null)
+                {
+                    m_player.Richman = new _RichmanData();
+                    m_player.Richman.MapId = m_server.m_settings.GetInt("richmanMap", 0);
+                    m_player.Richman.CellId = 1;
+                    m_player.Richman.Score = m_server.m_settings.GetInt("richmanScore", 0);
+                }
+                GC_RICHMAN_SYNC sync = new GC_RICHMAN_SYNC();
+                sync.RichmanData = m_player.Richman;
+                Send(GC_RICHMAN_SYNC_ID, Serialize(sync));
+            }
+
+            // a score award taken once more
+            void On_CG_RICHMAN_SCOREAWARD(CG_RICHMAN_SCOREAWARD request, GC_RICHMAN_SCOREAWARD reply)
+            {
+                _RichmanScoreAwardRecord record = m_player.Richman.ScoreAwardRecord.Find(r => r.AwardId == request.AwardId);
+                if (record == null)
+                {
+                    record = new _RichmanScoreAwardRecord();
+                    record.AwardId = request.AwardId;
+                    m_player.Richman.ScoreAwardRecord.Add(record);
+                }
+                record.Count++;
+                reply.AwardRecord = record;
+                reply.Score = m_player.Richman.Score;
             }
         }
     }
