@@ -6,7 +6,8 @@ using ProtobufPacket;
 
 namespace GameServer
 {
-    // the world bosses that the player sees (another player's, and the player's own once made)
+    // what these modes keep of the player: the world bosses seen (another player's, and the player's own once made),
+    // the luck emperor's answer, the treasure map, the richman board
     partial class Player
     {
         public List<_WorldBoss> WorldBosses;
@@ -17,8 +18,10 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_SYNC_GAMECONFIG_ID = 153, GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847, GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
-        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339, GC_RICHMAN_SYNC_ID = 945;
+        public const int GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
+        public const int GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
+        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
+        public const int GC_RICHMAN_SYNC_ID = 945;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -27,6 +30,7 @@ namespace GameServer
             // the world boss's open time (the game config), and the player's energy and score
             void SyncWorldBoss()
             {
+                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.WorldBossBeginTime = long.Parse(s.Get("worldBossBegin", "0"));
