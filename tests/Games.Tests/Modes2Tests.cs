@@ -1,0 +1,256 @@
+using System.IO;
+using System.Linq;
+using Games.GlobeDefine;
+using ProtobufPacket;
+using Xunit;
+
+// Job 13, the timed modes (second share), each from its entry through its window's own handlers, against the
+// server stand-in (stubs/GameServer/Jobs/Modes2.cs, the settings of GameServer.txt) and the tables' rows.
+[Collection("EngineLoop")]
+public class Modes2Tests : IClassFixture<LobbyFixture>
+{
+    static bool MessageBoxShows(string text)
+    {
+        return LobbyFixture.RunFrames(() => MessageBoxController.Instance != null
+            && MessageBoxController.Instance.gameObject.activeInHierarchy && MessageBoxController.Instance.m_ContentLabel.text == text, 5);
+    }
+
+    static bool Noticed(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text), 5);
+    }
+
+    [Fact]
+    public void WorldBossListsTheBossesMakesThePlayersOwnAndAsksToBuyEnergyWhenShort()
+    {
+        MainUI.Ins.OnWorldBossClick();
+        WorldBossItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => WorldBossController.Instance != null
+            && (items = WorldBossController.Instance.m_WorldBossWrap.GetComponentsInChildren<WorldBossItem>()).Length == 2, 10));
+        WorldBossController window = WorldBossController.Instance;
+        // the player's score (30) against the levels' table
+        Assert.Equal("青铜", window.m_LevelNameLabel.text);
+        Assert.Equal("30/100", window.m_ScoreLabel.text);
+        // no boss of the player's own yet: the offer to make one; then another player's boss
+        Assert.True(items[0].m_CreateBossObject.activeSelf);
+        Assert.Equal("Aria的BOSS", items[1].m_CreatorLabel.text);
+        Assert.Equal("赤焰龙", items[1].m_BossNameLabel.text);
+
+        // the player makes one: the server's boss takes the offer's place
+        items[0].OnCreateClick();
+        Assert.True(MessageBoxShows("是否消耗10张悬赏令召唤自己的BOSS？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => items[0].m_CreatorLabel.text == "我的BOSS", 10));
+        Assert.True(GameManager.PlayerDataPool.WorldBossData.IsHaveMyWorldBoss);
+        Assert.False(items[0].m_CreateBossObject.activeSelf);
+
+        // another player's boss chosen: the fight costs 10 energy; with 5 the window offers to buy energy
+        items[1].OnItemClick();
+        Assert.True(window.m_BattleBtn.activeSelf);
+        Assert.Equal("10", window.m_BattleCostLabel.text);
+        window.OnBattleClick();
+        Assert.True(MessageBoxShows("精力不足，是否花费100元宝购买100点精力？"));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        window.OnCloseClick();
+    }
+
+    [Fact]
+    public void LuckEmperorOpensTheWorldChatWithThePasswordWhoseAnswerGivesTheRedBag()
+    {
+        // the server's sync: the draw is on, and the main window shows its button
+        LuckEmperorBtnOnMainUILogic button = MainUI.Ins.GetComponent<LuckEmperorBtnOnMainUILogic>();
+        Assert.True(LobbyFixture.RunFrames(() => button.m_LuckEmperorBtn.activeSelf, 5));
+        _LUCKEMPERORDATA data = GameManager.PlayerDataPool.LuckEmperorData.GetLuckEmperorData;
+
+        MainUI.Ins.OnLuckEmperorBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => LuckEmperor_QuickChat.mIns != null && LuckEmperor_QuickChat.mIns.m_luckEmperorRedTips.activeSelf, 10));
+        Assert.Equal(CHANNELTYPE.CHANNEL_WORLD, SocialController.Instance().CurChatHistory.m_type);
+        Assert.Equal("在世界频道发送口令8888即可领取红包", LuckEmperor_QuickChat.mIns.m_descLabel.text);
+
+        // the password said in the world chat: answered, and the red bag's window opens
+        LuckEmperor_QuickChat.mIns.Check("8888");
+        Assert.True(LobbyFixture.RunFrames(() => UILuckEmperorAward.m_Ins != null, 10));
+        Assert.True(data.bFinish);
+        Assert.False(LuckEmperor_QuickChat.mIns.m_luckEmperorRedTips.activeSelf);
+        Assert.True(UILuckEmperorAward.m_Ins.m_OpenBtnObj.activeSelf);
+        UILuckEmperorAward.m_Ins.OnAwardBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => UILuckEmperorAward.m_Ins.m_itemObj.activeSelf, 10));
+        Assert.Equal("Item_5601", UILuckEmperorAward.m_Ins.m_item.m_Icon.spriteName);
+        Assert.Equal("10", UILuckEmperorAward.m_Ins.m_item.m_Number.text);
+        Assert.True(LobbyFixture.RunFrames(() => !button.m_LuckEmperorBtn.activeSelf, 3));
+        UILuckEmperorAward.m_Ins.OnCloseBtnClick();
+        QuickChatController.Active(false);
+        Assert.True(LobbyFixture.RunFrames(() => !QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf, 5));
+
+        // the server's update before the next draw: a click tells when the draw starts and opens nothing
+        GC_LUCKEMPEROR_DATA_UPDATE update = new GC_LUCKEMPEROR_DATA_UPDATE();
+        update.data = new _LUCKEMPERORDATA();
+        update.data.state = luckmperopState.WAITING;
+        using (MemoryStream body = new MemoryStream(GC_LUCKEMPEROR_DATA_UPDATE.SerializeToBytes(update)))
+            PacketDispatcher.ReceivePacket(848, body);
+        MainUI.Ins.OnLuckEmperorBtnClick();
+        Assert.True(MessageBoxShows("幸运天子0秒后开奖"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.False(QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf);
+    }
+
+    // The treasure map of the story level: the server's start question, whose answer starts the hunt for its clues.
+    [Fact]
+    public void WildTreasureShowsItsQuestionWhoseAnswerStartsTheHuntForTheClues()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null, 15));
+
+        StoryLevelNewUI.Ins.OnDesertTreasureMapClick();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapRootController.TreasureMapInstance != null, 5));
+        TreasureMapRootController map = TreasureMapRootController.TreasureMapInstance;
+        Assert.Equal("沙丘下埋着一只宝箱，守箱的旅人拦住了你。", map.context.text);
+        Assert.Equal("0", map.count.text);
+        Assert.Equal("精力", map.itemName.text);
+
+        map.OnGoon();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapStartController.Instance != null, 5));
+        TreasureMapStartController start = TreasureMapStartController.Instance;
+        Assert.Equal("绕开旅人", start.option2.text);
+        // the first answer wants the caravan's token (card 2) or a helper: without them it stays shut
+        Assert.True(start.option1Deactive.activeSelf);
+        start.OnSelectOption1();
+        Assert.Same(start, TreasureMapStartController.Instance);
+
+        start.OnSelectOption2();
+        TreasureMapData data = null;
+        Assert.True(LobbyFixture.RunFrames(() => (data = GameManager.PlayerDataPool.TreasureMap.GetMapData()) != null && data.info.Count == 2, 10));
+        Assert.Equal(0, data.stepIndex);
+        StoryLevelNewUI.Ins.OnDesertTreasureMapClick();
+        Assert.True(LobbyFixture.RunFrames(() => TreasureMapRootController.TreasureMapInstance != null
+            && TreasureMapRootController.TreasureMapInstance.context.text == "线索一：绿洲旁的石碑", 5));
+        TreasureMapRootController.TreasureMapInstance.OnClose();
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+    }
+
+    // The roguelike's window, as the map's roguelike NPC opens it: the player's cards of SR and up, a rarity
+    // the player lacks refused, and the run started with the chosen card.
+    [Fact]
+    public void RoguelikeStartsARunWithTheChosenCard()
+    {
+        new MapNPC_Roguelike().ShowUI(false);
+        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 5));
+        RoguelikeReadyWindow ready = RoguelikeReadyWindow.Instance;
+        Assert.Equal(1, ready.m_CardListWrap.ItemCount);
+        RoguelikeChooseCardItem card = ready.m_CardListWrap.GetComponentInChildren<RoguelikeChooseCardItem>();
+        Assert.Equal(GameManager.PlayerDataPool.PlayerCardBag.CardList[0].Guid, card.GetGuid());
+        Assert.True(card.m_ChooseIcon.activeSelf);
+
+        ready.m_RareOptionList.ChooseOption("SSR");
+        Assert.True(Noticed("没有这种稀有度的符灵"));
+        Assert.Equal("All", ready.m_RareOptionList.GetCurOptionName());
+
+        ready.OnRoguelikeStartClick();
+        Assert.True(MessageBoxShows("确定带这位符灵出发冒险吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        RoguelikeController window = RoguelikeController.Instance;
+        Assert.True(LobbyFixture.RunFrames(() => window.m_PlayingWindow.activeSelf, 10));
+        Assert.True(GameManager.PlayerDataPool.RoguelikeData.IsPlaying());
+        Assert.False(window.m_ReadyWindow.activeSelf);
+        Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
+        window.OnCloseClick();
+    }
+
+    // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
+    // dialog opens the entry window; with the rewarded plays used the match asks first, and the rank answers.
+    [Fact]
+    public void SpotTheDifferenceOpensFromItsHostShowsThePlaysAndTheRank()
+    {
+        Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
+
+        DialogCore.ProcessDialog(new DialogOption(Games.Table.TableManager.GetNpcDialogByID(2801, 0), 0));
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffEnterController.Ins != null, 5));
+        SpotDiffEnterController enter = SpotDiffEnterController.Ins;
+        Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);
+
+        enter.OnMatchClick();
+        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        Assert.Null(TeamUniteEntryController.Ins);
+
+        enter.OnRankClick();
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffRankController.Instance != null && SpotDiffRankController.Instance.m_RankWrap.ItemCount == 2, 10));
+        Assert.Equal("1", SpotDiffRankController.Instance.m_MyPosLabel.text);
+        Assert.Equal("30/30", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
+        SpotDiffRankController.Instance.OnCloseClick();
+        enter.OnCloseClick();
+    }
+
+    // The treasure hunt of the story levels: on the server's word that a hunt is on, the level opens with the
+    // assistant's dialog; leaving asks first, taking it up brings the hunt's guide with its time, giving up ends it.
+    [Fact]
+    public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        using (MemoryStream body = new MemoryStream(GC_TREASUREHUNT_HUNT.SerializeToBytes(new GC_TREASUREHUNT_HUNT())))
+            PacketDispatcher.ReceivePacket(326, body);
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
+            && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
+
+        StoryLevelNewUI level = StoryLevelNewUI.Ins;
+        level.OnClickClose();
+        Assert.True(MessageBoxShows("确定放弃这次寻宝吗？"));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        Assert.True(GameManager.PlayerDataPool.IsOpenTreasure);
+
+        Games.Table.Tab_NpcDialog dialog = Games.Table.TableManager.GetNpcDialogByID((int)NPCDialogID.StoryLevel_Assistant, 0);
+        DialogCore.ProcessDialog(new DialogOption(dialog, 0));
+        Assert.True(LobbyFixture.RunFrames(() => level.QiYuGameObject.activeSelf && level.m_CountDownLabel.text == "10:00", 5));
+        Assert.False(level.FubenGameObject.activeSelf);
+
+        level.OnClickClose();
+        Assert.True(MessageBoxShows("确定放弃这次寻宝吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => level.FubenGameObject.activeSelf && !level.QiYuGameObject.activeSelf, 5));
+        Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+    }
+
+    // The richman board, from its page of the events window: the player's score and dice; no dice gives the
+    // notice, and of the score awards the one reached is taken while the other asks for more score.
+    [Fact]
+    public void RichmanOpensFromItsEventPageAndGivesTheScoreAwardReached()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        RichmanActivityWindow page = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (page = ActivityRootController.Instance.m_TargetParent.GetComponentInChildren<RichmanActivityWindow>()) != null, 5));
+        Assert.Equal("0", page.m_DiceCountLabel.text);
+
+        page.OnRichmanClick();
+        Assert.True(LobbyFixture.RunFrames(() => RichmanController.Instance != null && RichmanController.Instance.m_ScoreLabel.text == "120", 5));
+        RichmanController board = RichmanController.Instance;
+        board.OnDicePress();
+        Assert.True(Noticed("没有司南了"));
+
+        board.OnScoreAwardClick();
+        RichmanAwardItem[] awards = RichmanAwardWindow.Instance.m_AwardListWrap.GetComponentsInChildren<RichmanAwardItem>();
+        Assert.Equal(new[] { "100积分", "500积分" }, awards.Select(a => a.m_ScoreLabel.text));
+        awards[1].OnAwardClick();
+        awards[0].OnAwardClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(1) != null, 5));
+        // the award taken goes last
+        Assert.True(LobbyFixture.RunFrames(() => awards[1].m_AwardBtnLabel.text == "1/1" && awards[1].m_ScoreLabel.text == "100积分", 5));
+        Assert.Null(GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(2));
+        board.OnCloseClick();
+        ActivityRootController.Instance.Close();
+    }
+}
