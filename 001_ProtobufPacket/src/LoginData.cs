@@ -897,6 +897,7 @@ public class LoginData
             }
 
             ServerChooseWindow.ResetLoginFailCount();
+            LBSManager.StartAutoSyncLoc();
         }
 
         // The callback is cleared before it is invoked, so each request calls back at most once. A

@@ -155,6 +155,7 @@ public static partial class GameManager
     public static void EnterLoginScene()
     {
         IsLogin = false;
+        LBSManager.StopAutoSyncLoc();
         CurBattlePacket = null;
         replayingRecord = null;
         ResetPlayerData();

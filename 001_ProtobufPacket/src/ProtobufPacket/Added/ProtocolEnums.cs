@@ -112,9 +112,9 @@ namespace ProtobufPacket {
 	public enum GuildPrivilege
 	{
 		GP_NONE = 0,
-		GP_REGULAR = 1,
+		GP_OWNER = 1,
 		GP_ADMIN = 2,
-		GP_OWNER = 3,
+		GP_REGULAR = 3,
 		GP_MAX = 4,
 	}
 

@@ -1,0 +1,235 @@
+// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public _LOC_INFO Loc;
+        // the player's guild (null: none), its members and the players who applied to it (job 0)
+        public _Guild Guild;
+        public List<_GuildMember> GuildMembers = new List<_GuildMember>();
+        // the guilds the player applied to, and when
+        public Dictionary<ulong, long> GuildApplied = new Dictionary<ulong, long>();
+    }
+
+    public partial class Server
+    {
+        public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
+        // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
+        const int JOB_OWNER = 1, JOB_MEMBER = 3;
+
+        partial class Connection
+        {
+            // the guilds of the list: guildN=guid,name,province,owner,quick join (1: an application joins at once)
+            IEnumerable<string[]> OtherGuilds()
+            {
+                for (int i = 1; m_server.m_settings.Values.ContainsKey("guild" + i); i++)
+                    yield return m_server.m_settings.Get("guild" + i, string.Empty).Split(',');
+            }
+
+            static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+
+            _GuildMember Member(ulong guildId, ulong guid, string name, int level, int job)
+            {
+                _GuildMember m = new _GuildMember();
+                m.GuildId = guildId;
+                m.Guid = guid;
+                m.Name = name;
+                m.Level = (uint)level;
+                m.Job = job;
+                m.sex = 1;
+                m.JoinTime = m.LastLoginTime = Now();
+                return m;
+            }
+
+            _GuildBrief Brief(_Guild g, string owner, int members)
+            {
+                _GuildBrief b = new _GuildBrief();
+                b.Guid = g.Guid;
+                b.Name = g.Name;
+                b.Icon = g.Icon;
+                b.Slogen = g.Slogen;
+                b.Location = g.Location;
+                b.OwnerName = owner;
+                b.MemberCount = members;
+                b.MaxMemberCount = m_server.m_settings.GetInt("guildMaxMembers", 30);
+                return b;
+            }
+
+            _Guild OtherGuild(string[] row)
+            {
+                _Guild g = new _Guild();
+                g.Guid = ulong.Parse(row[0]);
+                g.Name = row[1];
+                g.Location = new _GuildLoc();
+                g.Location.Province = row[2];
+                g.Icon = 2;
+                g.Slogen = string.Empty;
+                g.Announcement = string.Empty;
+                g.QuickJoin = row[4] == "1";
+                return g;
+            }
+
+            void SendGuild(GuildInfoSyncType type, _Guild guild)
+            {
+                GC_GUILD_INFO info = new GC_GUILD_INFO();
+                info.SyncType = type;
+                info.Guild = guild;
+                Send(GC_GUILD_INFO_ID, Serialize(info));
+            }
+
+            void SendMembers(GuildOperation op, IEnumerable<_GuildMember> members)
+            {
+                GC_GUILD_MEMBER_OPERATION pak = new GC_GUILD_MEMBER_OPERATION();
+                pak.Operation = op;
+                pak.Members.AddRange(members);
+                Send(GC_GUILD_MEMBER_OPERATION_ID, Serialize(pak));
+            }
+
+            void SendApplied()
+            {
+                GC_GUILD_APPLY_LIST pak = new GC_GUILD_APPLY_LIST();
+                foreach (KeyValuePair<ulong, long> a in m_player.GuildApplied)
+                {
+                    pak.guildIds.Add(a.Key);
+                    pak.applytime.Add(a.Value);
+                }
+                Send(GC_GUILD_APPLY_LIST_ID, Serialize(pak));
+            }
+
+            // the location that the client syncs is kept with the player
+            void On_CG_SYNC_LOC(CG_SYNC_LOC request)
+            {
+                if (m_player != null)
+                    m_player.Loc = request.loc;
+                Console.WriteLine("location of " + m_account + ": " + request.loc.lat + ", " + request.loc.lng);
+            }
+
+            // the guilds of the settings and the player's own, by name when asked; one page
+            void On_CG_LBS_GUILD_LIST(CG_LBS_GUILD_LIST request)
+            {
+                GC_GUILD_BRIEF_LIST list = new GC_GUILD_BRIEF_LIST();
+                list.Usage = request.Usage;
+                list.Manual = request.Manual;
+                list.Page = Math.Max(request.Page, 0);
+                if (request.Page <= 0)
+                {
+                    if (m_player != null && m_player.Guild != null)
+                        list.List.Add(Brief(m_player.Guild, m_player.User.name, m_player.GuildMembers.Count(m => m.Job != 0)));
+                    foreach (string[] row in OtherGuilds())
+                        list.List.Add(Brief(OtherGuild(row), row[3], 1));
+                    if (!string.IsNullOrEmpty(request.NameFilter))
+                        list.List.RemoveAll(b => !b.Name.Contains(request.NameFilter));
+                }
+                Send(GC_GUILD_BRIEF_LIST_ID, Serialize(list));
+            }
+
+            // the player founds a guild and owns it; the players of the settings apply to it
+            void On_CG_CREATE_GUILD(CG_CREATE_GUILD request, GC_CREATE_GUILD reply)
+            {
+                _Guild g = new _Guild();
+                lock (m_server.m_lock)
+                {
+                    g.Guid = m_server.m_nextGuid++;
+                }
+                g.Name = request.Name;
+                g.Announcement = request.Announcement;
+                g.Slogen = request.Slogen;
+                g.Icon = request.Icon;
+                g.Location = request.Location;
+                g.CreateTime = Now();
+                g.QuickJoin = false;
+                m_player.Guild = g;
+                m_player.GuildApplied.Clear();
+                m_player.GuildMembers.Clear();
+                m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, JOB_OWNER));
+                for (int i = 1; m_server.m_settings.Values.ContainsKey("guildApplicant" + i); i++)
+                {
+                    string[] row = m_server.m_settings.Get("guildApplicant" + i, string.Empty).Split(',');
+                    m_player.GuildMembers.Add(Member(g.Guid, ulong.Parse(row[0]), row[1], int.Parse(row[2]), 0));
+                }
+                SendGuild(GuildInfoSyncType.GIST_CREATE, g);
+            }
+
+            void On_CG_REFRESH_GUILD_MEMBERS(CG_REFRESH_GUILD_MEMBERS request)
+            {
+                SendMembers((GuildOperation)request.GuildOperation, m_player.GuildMembers);
+            }
+
+            void On_CG_GUILD_OPERATION(CG_GUILD_OPERATION request)
+            {
+                switch (request.OpType)
+                {
+                case GuildOperation.GO_APPLICATION:
+                    string[] row = OtherGuilds().FirstOrDefault(r => r[0] == request.ParamUint64_1.ToString());
+                    if (row == null || m_player.Guild != null)
+                        return;
+                    if (row[4] != "1")
+                    {
+                        m_player.GuildApplied[request.ParamUint64_1] = Now();
+                        SendApplied();
+                        return;
+                    }
+                    // a guild of quick join takes the player at once
+                    _Guild g = OtherGuild(row);
+                    m_player.Guild = g;
+                    m_player.GuildApplied.Clear();
+                    m_player.GuildMembers.Clear();
+                    m_player.GuildMembers.Add(Member(g.Guid, g.Guid + 1, row[3], 10, JOB_OWNER));
+                    m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, JOB_MEMBER));
+                    SendApplied();
+                    SendGuild(GuildInfoSyncType.GIST_JOIN, g);
+                    return;
+                case GuildOperation.GO_LEAVE:
+                    m_player.Guild = null;
+                    m_player.GuildMembers.Clear();
+                    SendGuild(GuildInfoSyncType.GIST_LEAVE, new _Guild());
+                    return;
+                case GuildOperation.GO_DEL_MEM:
+                    _GuildMember kicked = m_player.GuildMembers.FirstOrDefault(m => m.Guid == request.ParamUint64_2 && m.Job != JOB_OWNER);
+                    if (kicked == null)
+                        return;
+                    m_player.GuildMembers.Remove(kicked);
+                    SendMembers(GuildOperation.GO_DEL_MEM, new[] { kicked });
+                    return;
+                case GuildOperation.GO_MOD_ANNOUNCEMENT:
+                    if (m_player.Guild == null)
+                        return;
+                    m_player.Guild.Announcement = request.ParamStr;
+                    _Guild alter = new _Guild();
+                    alter.Announcement = request.ParamStr;
+                    SendGuild(GuildInfoSyncType.GIST_SYNC_ALTER, alter);
+                    return;
+                }
+                Console.WriteLine("guild operation " + request.OpType + " not kept");
+            }
+
+            void On_CG_GUILD_APPLY_CANCLE(CG_GUILD_APPLY_CANCLE request)
+            {
+                m_player.GuildApplied.Remove(request.guildId);
+                SendApplied();
+            }
+
+            // the owner takes an applicant in as a member, or turns the application down
+            void On_CG_GUILD_APPLICATION_REPLY(CG_GUILD_APPLICATION_REPLY request)
+            {
+                _GuildMember m = m_player.GuildMembers.FirstOrDefault(x => x.Guid == request.ApplicantId && x.Job == 0);
+                if (m == null)
+                    return;
+                if (!request.Agree)
+                {
+                    m_player.GuildMembers.Remove(m);
+                    SendMembers(GuildOperation.GO_DEL_MEM, new[] { m });
+                    return;
+                }
+                m.Job = JOB_MEMBER;
+                m.JoinTime = Now();
+                SendMembers(GuildOperation.GO_ADD_MEM, new[] { m });
+            }
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System.Linq;
+using System.Reflection;
+using Games.GlobeDefine;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+// The guild (job 17) from the main window's guild entry, against the server stand-in's guild record (Jobs/Guild.cs,
+// the guilds and applicants of GameServer.txt).
+[Collection("EngineLoop")]
+public class GuildTests : IClassFixture<LobbyFixture>
+{
+    static Guild MyGuild { get { return GameManager.PlayerDataPool.GuildData; } }
+
+    static T Win<T>(UIPathData w) where T : Component
+    {
+        GameObject go = UIManager.Instance().GetUILayer(w.uiType).GetUI(w.path);
+        return go == null ? null : go.GetComponent<T>();
+    }
+
+    static T Open<T>(UIPathData w) where T : Component
+    {
+        T win = null;
+        Assert.True(LobbyFixture.RunFrames(() => (win = Win<T>(w)) != null, 5), w.path + " opens");
+        return win;
+    }
+
+    // a serialized field of a window
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    // the newest line of the center notice
+    static bool Noticed(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == text, 2);
+    }
+
+    static void OKMessageBox()
+    {
+        Open<MessageBoxController>(UIInfo.MessageBox).OnOKBtnClick();
+    }
+
+    // each test starts outside a guild, with the guild windows closed
+    public GuildTests()
+    {
+        if (MyGuild.Valid)
+        {
+            Guild.SendLeave(MyGuild.Guid);
+            Assert.True(LobbyFixture.RunFrames(() => !MyGuild.Valid, 5), "left the guild");
+        }
+        foreach (UIPathData w in new[] { UIInfo.GuildWindowRoot, UIInfo.GuildBriefRoot, UIInfo.GuildCreatRoot, UIInfo.MessageBox })
+            UIManager.CloseUI(w);
+        LobbyFixture.RunFrames(() => false, 0.2);
+    }
+
+    // Create: the form shows the player's city; an empty name is refused; the new guild is the player's, with the
+    // server's applicants, who join when the owner agrees and leave when the owner kicks them out.
+    [Fact]
+    public void CreateAGuildThenTakeInAndKickOutAnApplicant()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        GuildBriefRoot brief = Open<GuildBriefRoot>(UIInfo.GuildBriefRoot);
+        brief.OnCreateGuildClick();
+        UIGuildCreate create = Open<UIGuildCreate>(UIInfo.GuildCreatRoot);
+        Assert.Equal("北京市", create.m_Province.text);
+
+        create.m_iptName.value = string.Empty;
+        create.OnClickCreate();
+        Assert.True(Noticed("请输入公会名称"));
+        Assert.Null(Win<MessageBoxController>(UIInfo.MessageBox));
+
+        create.m_iptName.value = "晨星";
+        create.OnClickCreate();
+        OKMessageBox();
+        UIGuildDetail detail = Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.ApplyMembers.Count == 2, 5), "the applicants");
+        Assert.Equal("晨星", MyGuild.Name);
+        Assert.Equal("北京市", MyGuild.Province);
+        Assert.Equal(GuildPrivilege.GP_OWNER, MyGuild.MyPriv);
+        Assert.Equal("晨星", Field<UILabel>(detail, "m_lblGuildName").text);
+        Assert.Equal(LoginStandIn.DefaultRoleName, Field<UILabel>(detail, "m_lblOwner").text);
+        Assert.Equal("北京市", Field<UILabel>(detail, "m_lblLoc").text);
+
+        // the owner agrees to Carol's application
+        detail.OnClickApplyInfo();
+        UIGuildApplyListItem carol = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().First(i => i.MemberRef.Name == "Carol");
+        carol.OnClickAgree();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "Carol joins");
+        Assert.Single(MyGuild.ApplyMembers);
+        Assert.Equal("在线2/2", Field<UILabel>(detail, "m_lblMemberCount").text);
+
+        // a member's menu gives the owner the kick, and the kick takes Carol out
+        UIGuildMember row = detail.GetComponentsInChildren<UIGuildMember>().First(m => !(m is UIGuildApplyListItem) && m.MemberRef != null && m.MemberRef.Name == "Carol");
+        row.OnShowMemMenu();
+        UIGuildMemOp menu = Field<UIGuildMemOp>(row, "m_btnPanel");
+        Assert.True(Field<GameObject>(menu, "m_btnKick").activeSelf);
+        menu.OnKick();
+        OKMessageBox();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 1, 5), "Carol is out");
+    }
+}
