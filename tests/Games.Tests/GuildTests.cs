@@ -100,4 +100,36 @@ public class GuildTests : IClassFixture<LobbyFixture>
         OKMessageBox();
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 1, 5), "Carol is out");
     }
+
+    // Join: an application to a guild of the list is kept (its button turns to cancel); a search needs a name; a guild
+    // that takes members at once makes the player a member under its owner; the member leaves.
+    [Fact]
+    public void ApplyToGuildsOfTheListJoinOneAndLeave()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        GuildBriefRoot brief = Open<GuildBriefRoot>(UIInfo.GuildBriefRoot);
+        GuildBriefItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => (items = brief.GetComponentsInChildren<GuildBriefItem>()).Length == 2 && items[1].m_GuildName.text != string.Empty, 5), "the list");
+        Assert.Equal(new[] { "枫林", "松涛" }, items.Select(i => i.m_GuildName.text));
+        Assert.Equal("上海市", items[1].m_GuildProvince.text);
+
+        items[1].OnApplyClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.IsApply(3002), 5), "the application");
+        Assert.Equal("取消申请", items[1].m_ButtonLabel.text);
+
+        brief.m_NameInput.value = string.Empty;
+        brief.OnSearchAllBriefListClick();
+        Assert.True(Noticed("请输入要搜索的公会名称"));
+
+        items[0].OnApplyClick();
+        UIGuildDetail detail = Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "the members");
+        Assert.Equal("枫林", MyGuild.Name);
+        Assert.Equal(GuildPrivilege.GP_REGULAR, MyGuild.MyPriv);
+        Assert.Equal("Alice", Field<UILabel>(detail, "m_lblOwner").text);
+
+        detail.OnClickLeave();
+        OKMessageBox();
+        Assert.True(LobbyFixture.RunFrames(() => !MyGuild.Valid && Win<UIGuildDetail>(UIInfo.GuildWindowRoot) == null, 5), "left");
+    }
 }

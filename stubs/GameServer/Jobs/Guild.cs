@@ -128,7 +128,7 @@ namespace GameServer
                 Send(GC_GUILD_BRIEF_LIST_ID, Serialize(list));
             }
 
-            // the player founds a guild and owns it; the players of the settings apply to it
+            // the player founds a guild and owns it; the players of the settings apply to it; the members go with the guild
             void On_CG_CREATE_GUILD(CG_CREATE_GUILD request, GC_CREATE_GUILD reply)
             {
                 _Guild g = new _Guild();
@@ -153,6 +153,7 @@ namespace GameServer
                     m_player.GuildMembers.Add(Member(g.Guid, ulong.Parse(row[0]), row[1], int.Parse(row[2]), 0));
                 }
                 SendGuild(GuildInfoSyncType.GIST_CREATE, g);
+                SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
             }
 
             void On_CG_REFRESH_GUILD_MEMBERS(CG_REFRESH_GUILD_MEMBERS request)
@@ -183,6 +184,7 @@ namespace GameServer
                     m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, JOB_MEMBER));
                     SendApplied();
                     SendGuild(GuildInfoSyncType.GIST_JOIN, g);
+                    SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
                     return;
                 case GuildOperation.GO_LEAVE:
                     m_player.Guild = null;
