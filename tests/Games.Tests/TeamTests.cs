@@ -1,0 +1,36 @@
+using System.Linq;
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Teaming up (job 18) from the main window's team entry, against the server stand-in's teams (Jobs/Team.cs, the teams
+// of GameServer.txt; the activity's rows in TeamUniteEntryGroup, TeamUniteEntry, CopyScene and CopySceneRule).
+[Collection("EngineLoop")]
+public class TeamTests : IClassFixture<LobbyFixture>
+{
+    // The entry lists the teams of the first activity; a team whose activity needs level 10 is refused with the
+    // level notice; joining the other makes the player its second member, and the team goes to the city.
+    [Fact]
+    public void JoinATeamOfTheTeamList()
+    {
+        MainUI.Ins.OnOpenTeamUniteEntry();
+        TeamUniteEntryDetailItem[] teams = null;
+        Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryController.Ins != null
+            && (teams = TeamUniteEntryController.Ins.GetComponentsInChildren<TeamUniteEntryDetailItem>()).Length == 2, 5), "the team list");
+        Assert.Equal(new[] { "寻宝·初探", "寻宝·深入" }, teams.Select(t => t.CopyScenceName.text));
+        Assert.False(TeamUniteEntryController.Ins.m_NoTeamObject.activeSelf);
+
+        teams[1].OnClickJoin();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "等级不符合要求", 2));
+        Assert.False(TeamHandler.IsHaveTeam());
+
+        teams[0].OnClickJoin();
+        Assert.True(LobbyFixture.RunFrames(() => TeamHandler.IsHaveTeam(), 5), "joined");
+        Assert.Equal(5001ul, GameManager.PlayerDataPool.TeamData.TeamData.id);
+        Assert.Equal(new[] { "Erin", LoginStandIn.DefaultRoleName }, GameManager.PlayerDataPool.TeamData.TeamData.member.Select(m => m.name));
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && !GameManager.LoadingScene, 10), "the city");
+
+        TeamHandler.ReqLeaveTeam();
+        Assert.False(TeamHandler.IsHaveTeam());
+    }
+}
