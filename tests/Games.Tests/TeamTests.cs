@@ -33,4 +33,26 @@ public class TeamTests : IClassFixture<LobbyFixture>
         TeamHandler.ReqLeaveTeam();
         Assert.False(TeamHandler.IsHaveTeam());
     }
+
+    // The social space (circle): the circle window of the social window asks for the player's own space; the server's
+    // answer fills its numbers and gives the owner the gift button; sending flowers while the server keeps the social
+    // function closed gives the function notice.
+    [Fact]
+    public void VisitTheOwnSocialSpace()
+    {
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() != null, 5), "the social window");
+        SocialCircleWindow circle = SocialController.Instance().SocialCircleWindow;
+
+        circle.SocialSpaceVisitAskMyself();
+        Assert.True(LobbyFixture.RunFrames(() => circle.m_popNumLabel.text == "12", 5), "the space");
+        Assert.Equal("3", circle.m_flowerNumLabel.text);
+        Assert.Equal("2", circle.m_giftNumLabel.text);
+        Assert.True(circle.m_giftAddBtn.activeSelf);
+        Assert.False(circle.m_flowerAddBtn.activeSelf);
+
+        circle.OnZengSongFlowerBtnBuy();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "该功能尚未开放", 2));
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+    }
 }

@@ -1,4 +1,4 @@
-// The server stand-in's answers for teaming up: the teams of the settings, and the player joining and leaving one.
+// The server stand-in's answers for teaming up (the teams of the settings, the player joining and leaving one) and for the social space (the player's own space).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,6 +57,23 @@ namespace GameServer
             void On_CG_TEAM_LEAVE(CG_TEAM_LEAVE request)
             {
                 m_player.Team = null;
+            }
+
+            // a visit to the player's own space: its popularity, flowers and gifts from the settings
+            void On_CG_SOCIALSPACE_VISIT(CG_SOCIALSPACE_VISIT request, GC_SOCIALSPACE_VISIT reply)
+            {
+                if (request.SpaceOwnerGuid != m_player.User.guid)
+                {
+                    reply.SpaceOwnerGuid = ulong.MaxValue;
+                    return;
+                }
+                reply.UserInfo = new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = (ulong)m_player.User.icon };
+                reply.SpaceInfo = new _DBSocialSpace();
+                reply.SpaceInfo.RenQi = m_server.m_settings.GetInt("spacePopularity", 0);
+                reply.SpaceInfo.MeiLiNum = m_server.m_settings.GetInt("spaceFlowers", 0);
+                reply.SpaceInfo.GiftNum = m_server.m_settings.GetInt("spaceGifts", 0);
+                reply.GiftDropPreviewID = -1;
+                reply.RefreshRecentVisit = 1;
             }
         }
     }
