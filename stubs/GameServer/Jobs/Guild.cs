@@ -1,4 +1,4 @@
-// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving.
+// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,11 +14,15 @@ namespace GameServer
         public List<_GuildMember> GuildMembers = new List<_GuildMember>();
         // the guilds the player applied to, and when
         public Dictionary<ulong, long> GuildApplied = new Dictionary<ulong, long>();
+        // the guild shop: the goods the guild activated, what the player bought
+        public _GuildShop GuildShop = new _GuildShop();
+        public _GuildShopBuyInfo GuildShopBought = new _GuildShopBuyInfo();
     }
 
     public partial class Server
     {
         public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
+        public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
         // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
         const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
@@ -231,6 +235,28 @@ namespace GameServer
                 m.Job = JOB_MEMBER;
                 m.JoinTime = Now();
                 SendMembers(GuildOperation.GO_ADD_MEM, new[] { m });
+            }
+        
+            // the guild shop: an activated good is kept for the guild, a bought one counts for the player
+            void On_CG_ACTIVATE_GUILD_SHOP_ITEM(CG_ACTIVATE_GUILD_SHOP_ITEM request, GC_ACTIVATE_GUILD_SHOP_ITEM reply)
+            {
+                m_player.GuildShop.ActivatedItems.Add(new _GuildShopItem { ShopItemID = request.ShopItemID, ActiveTime = Now() });
+                reply.Succeed = true;
+                GC_SYNC_GUILD_SHOP sync = new GC_SYNC_GUILD_SHOP();
+                sync.GuildShop = m_player.GuildShop;
+                Send(GC_SYNC_GUILD_SHOP_ID, Serialize(sync));
+            }
+
+            void On_CG_BUY_GUILD_SHOP_ITEM(CG_BUY_GUILD_SHOP_ITEM request, GC_BUY_GUILD_SHOP_ITEM reply)
+            {
+                _GuildShopBuyItem bought = m_player.GuildShopBought.BoughtItems.FirstOrDefault(b => b.ShopItemID == request.ShopItemID);
+                if (bought == null)
+                    m_player.GuildShopBought.BoughtItems.Add(bought = new _GuildShopBuyItem { ShopItemID = request.ShopItemID });
+                bought.BuyCount += request.Count;
+                reply.Succeed = true;
+                GC_SYNC_USER_GUILD_SHOP sync = new GC_SYNC_USER_GUILD_SHOP();
+                sync.UserGuildShop = m_player.GuildShopBought;
+                Send(GC_SYNC_USER_GUILD_SHOP_ID, Serialize(sync));
             }
         }
     }
