@@ -60,7 +60,7 @@ public static class Scenes
             return;
         }
         GameObject uiRoot = new GameObject("UI Root");
-        GameObject uiCamera = new GameObject("Camera-UI", typeof(Camera));
+        GameObject uiCamera = new GameObject("Camera-UI", typeof(Camera), typeof(UICamera));
         uiCamera.transform.SetParent(uiRoot.transform, false);
         new GameObject("CharRoot");
         GameObject mainCamera = new GameObject("Main Camera", typeof(Camera));

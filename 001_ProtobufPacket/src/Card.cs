@@ -364,13 +364,7 @@ public class Card
 
     public string GetHeadIcon()
     {
-        Tab_CardSkinData skin = GetTable_CardSkinData();
-        if (skin != null)
-        {
-            return skin.Icon;
-        }
-        Tab_Card tabCard = GetTable_Card();
-        return tabCard == null ? string.Empty : tabCard.GetHeadIconbyIndex(m_Awakening);
+        return CardLoveLogic.GetHeadIcon(m_CardId, m_CurSkinId, m_Awakening);
     }
 
     public void SetLittleHeadIcon(UISprite sprite)

@@ -66,6 +66,9 @@ namespace GameServer
         public int Vigour;
         public _CARD Card;
         public _HERO Hero;
+        // every card and hero, Card and Hero first
+        public List<_CARD> Cards = new List<_CARD>();
+        public List<_HERO> Heroes = new List<_HERO>();
         public _Mail Mail;
     }
 
@@ -330,15 +333,28 @@ namespace GameServer
                 player.YuanBao = s.GetInt("yuanbao", 0);
                 player.Stamina = s.GetInt("stamina", 0);
                 player.Vigour = s.GetInt("vigour", 0);
-                // the card, hero and mail that a new player starts with
-                player.Card = new _CARD();
-                player.Card.CardId = s.GetInt("card", 1);
-                player.Card.Level = 1;
-                player.Card.Star = 1;
-                player.Hero = new _HERO();
-                player.Hero.HeroId = s.GetInt("hero", 1);
-                player.Hero.Unlocked = true;
-                player.Hero.Activated = true;
+                // the cards, heroes and mail that a new player starts with: the first hero is the one in use, the
+                // others are unlocked and wait for their activation
+                foreach (string id in s.Get("card", "1").Split(','))
+                {
+                    _CARD card = new _CARD();
+                    card.CardId = int.Parse(id);
+                    card.Level = 1;
+                    card.Star = 1;
+                    lock (m_server.m_lock)
+                        card.Guid = m_server.m_nextGuid++;
+                    player.Cards.Add(card);
+                }
+                foreach (string id in s.Get("hero", "1").Split(','))
+                {
+                    _HERO hero = new _HERO();
+                    hero.HeroId = int.Parse(id);
+                    hero.Unlocked = true;
+                    hero.Activated = player.Heroes.Count == 0;
+                    player.Heroes.Add(hero);
+                }
+                player.Card = player.Cards[0];
+                player.Hero = player.Heroes[0];
                 player.Mail = new _Mail();
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
@@ -347,7 +363,6 @@ namespace GameServer
                 player.Mail.privateData = new _MailPrivateData();
                 lock (m_server.m_lock)
                 {
-                    player.Card.Guid = m_server.m_nextGuid++;
                     player.Mail.publicData.guid = m_server.m_nextGuid++;
                 }
                 player.Mail.privateData.guid = player.Mail.publicData.guid;
@@ -393,11 +408,11 @@ namespace GameServer
                 Send(GC_STAMINA_ID, Serialize(stamina));
 
                 GC_CARD_SYNC cards = new GC_CARD_SYNC();
-                cards.CardList.Add(m_player.Card);
+                cards.CardList.AddRange(m_player.Cards);
                 Send(GC_CARD_SYNC_ID, Serialize(cards));
 
                 GC_HERO_SYNC heroes = new GC_HERO_SYNC();
-                heroes.HeroList.Add(m_player.Hero);
+                heroes.HeroList.AddRange(m_player.Heroes);
                 heroes.Level = user.level;
                 heroes.CurHeroId = m_player.Hero.HeroId;
                 Send(GC_HERO_SYNC_ID, Serialize(heroes));

@@ -27,11 +27,12 @@ public class CoreTests
             Assert.Equal(LoginStandIn.DefaultRoleName, PlayerFrameController.Instance().m_NameLabel.text);
             Assert.Equal("1", PlayerFrameController.Instance().m_LevelLabel.text);
 
-            // the card, hero and mail that the server syncs to a new player
+            // the cards, heroes and mail that the server syncs to a new player
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.Mails.Mails.Count > 0, 10), "the mail");
-            Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);
-            Assert.Equal(1, GameManager.PlayerDataPool.PlayerCardBag.CardList[0].CardId);
+            Assert.Equal(2, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+            Assert.Equal(7, GameManager.PlayerDataPool.PlayerCardBag.CardList[1].CardId);
             Assert.Equal(1, GameManager.PlayerDataPool.PlayerHeroData.GetCurHero().HeroId);
+            Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.HeroList.Count);
             Assert.Equal("Welcome", GameManager.PlayerDataPool.Mails.Mails[0].publicData.title);
         }
     }

@@ -14,6 +14,7 @@ namespace UnityEngine
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
+    //   m_Items: HeroItem HeroItem  an array of scripts: one entry for each script named, each on its own object
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -188,10 +189,26 @@ namespace UnityEngine
             return null;
         }
 
+        // the entries that the view file names for an array of scripts (objects <field>0, <field>1, ...); else none
+        static Array Entries(Type et, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
+        {
+            List<Script> named;
+            if (fields == null || !fields.TryGetValue(name, out named) || !typeof(Component).IsAssignableFrom(et)) return Array.CreateInstance(et, 0);
+            Array entries = Array.CreateInstance(et, named.Count);
+            for (int i = 0; i < named.Count; i++)
+            {
+                GameObject child = Child(owner, name + i);
+                Component c = Add(child, named[i]);
+                Fill(c, child.transform, fields, building, depth + 1);
+                entries.SetValue(c, i);
+            }
+            return entries;
+        }
+
         static object Blank(Type ft, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             if (ft == typeof(string)) return string.Empty;
-            if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+            if (ft.IsArray) return Entries(ft.GetElementType(), name, owner, fields, building, depth);
             if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
             if (!typeof(Object).IsAssignableFrom(ft))
             {
