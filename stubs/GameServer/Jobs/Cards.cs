@@ -1,4 +1,5 @@
-// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials, a hero activated or switched, a normal draw.
+// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw.
+using System;
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -7,35 +8,88 @@ namespace GameServer
     // the draw tickets that the player holds
     partial class Player
     {
-        public _ITEM DrawTicket;
+        public List<_ITEM> DrawTickets = new List<_ITEM>();
+        public List<_CARDPIECE> CardPieces;
     }
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30, GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
-        // the normal draw's ticket, and the common pack's slot where the stand-in keeps it
-        const int DRAW_TICKET_ITEM = 194, DRAW_TICKET_SLOT = 0;
+        public const int GC_ITEM_UPDATE_ID = 30, GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
 
         partial class Connection
         {
-            // the card takes its materials and rises one level (the server keeps no level table); the materials go
+            // the card takes its materials and rises one level, or one star (the server keeps no level or star table); the
+            // materials go
             void On_CG_CARD_EXP(CG_CARD_EXP request)
             {
-                _CARD card = m_player.Cards.Find(c => c.Guid == request.Guid);
+                Feed(request.Guid, request.MaterialGuid, GC_CARD_UPDATE.UPDATETYPE.EXP);
+            }
+
+            void On_CG_CARD_STAR(CG_CARD_STAR request)
+            {
+                Feed(request.Guid, request.MaterialGuid, GC_CARD_UPDATE.UPDATETYPE.STAR);
+            }
+
+            void Feed(ulong guid, List<ulong> materials, GC_CARD_UPDATE.UPDATETYPE type)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == guid);
                 if (card == null)
                     return;
                 GC_CARD_DELETE deleted = new GC_CARD_DELETE();
-                foreach (ulong guid in request.MaterialGuid)
+                foreach (ulong material in materials)
                 {
-                    if (guid != card.Guid && m_player.Cards.RemoveAll(c => c.Guid == guid) > 0)
-                        deleted.Guid.Add(guid);
+                    if (material != card.Guid && m_player.Cards.RemoveAll(c => c.Guid == material) > 0)
+                        deleted.Guid.Add(material);
                 }
-                card.Level++;
+                if (type == GC_CARD_UPDATE.UPDATETYPE.STAR)
+                    card.Star++;
+                else
+                    card.Level++;
                 Send(GC_CARD_DELETE_ID, Serialize(deleted));
                 GC_CARD_UPDATE update = new GC_CARD_UPDATE();
                 update.CardInfo.Add(card);
-                update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.EXP;
+                update.UpdateType = (int)type;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
+            }
+
+            // the card pieces of GameServer.txt (cardPieces=card:count,...) that a new player starts with
+            void SyncCardPieces()
+            {
+                if (m_player.CardPieces == null)
+                {
+                    m_player.CardPieces = new List<_CARDPIECE>();
+                    foreach (string piece in m_server.m_settings.Get("cardPieces", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                        m_player.CardPieces.Add(new _CARDPIECE { CardId = int.Parse(piece.Split(':')[0]), Count = int.Parse(piece.Split(':')[1]) });
+                }
+                foreach (_CARDPIECE piece in m_player.CardPieces)
+                    Send(GC_CARD_PIECE_ID, Serialize(new GC_CARD_PIECE { PieceInfo = piece }));
+            }
+
+            // a card made of its pieces (the server keeps no piece table: the pieces of that card are used up)
+            void On_CG_CARD_MAKE(CG_CARD_MAKE request, GC_CARD_MAKE reply)
+            {
+                _CARDPIECE piece = m_player.CardPieces.Find(p => p.CardId == request.CardId);
+                if (piece == null || piece.Count <= 0)
+                    return;
+                piece.Count = 0;
+                m_player.CardPieces.Remove(piece);
+                _CARD card = NewCard(request.CardId);
+                Send(GC_CARD_ADD_ID, Serialize(new GC_CARD_ADD { CardInfo = new List<_CARD> { card } }));
+                reply.PieceInfo = piece;
+                reply.MakeCardGuid.Add(card.Guid);
+            }
+
+            // a new card of level 1 and star 1 in the player's bag
+            _CARD NewCard(int cardId)
+            {
+                _CARD card = new _CARD();
+                card.CardId = cardId;
+                card.Level = 1;
+                card.Star = 1;
+                lock (m_server.m_lock)
+                    card.Guid = m_server.m_nextGuid++;
+                m_player.Cards.Add(card);
+                return card;
             }
 
             void On_CG_HERO_ACTIVATE(CG_HERO_ACTIVATE request, GC_HERO_ACTIVATE reply)
@@ -52,53 +106,64 @@ namespace GameServer
                     m_player.Hero = hero;
             }
 
-            // the draw tickets of GameServer.txt (drawTickets) that a new player starts with
+            // the draw tickets of GameServer.txt (drawTickets=item:count,...) that a new player starts with, in the common
+            // pack's first slots
             void SyncDrawTickets()
             {
-                if (m_player.DrawTicket == null)
+                if (m_player.DrawTickets.Count == 0)
                 {
-                    m_player.DrawTicket = new _ITEM();
-                    m_player.DrawTicket.dataid = DRAW_TICKET_ITEM;
-                    m_player.DrawTicket.stackcount = m_server.m_settings.GetInt("drawTickets", 0);
-                    lock (m_server.m_lock)
-                        m_player.DrawTicket.guid = m_player.DrawTicket.stackcount > 0 ? m_server.m_nextGuid++ : ulong.MaxValue;
+                    foreach (string ticket in m_server.m_settings.Get("drawTickets", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        _ITEM item = new _ITEM();
+                        item.dataid = int.Parse(ticket.Split(':')[0]);
+                        item.stackcount = int.Parse(ticket.Split(':')[1]);
+                        lock (m_server.m_lock)
+                            item.guid = m_server.m_nextGuid++;
+                        m_player.DrawTickets.Add(item);
+                    }
                 }
-                SendTicket(true);
+                SendTickets(true);
             }
 
-            void SendTicket(bool fullsync)
+            void SendTickets(bool fullsync)
             {
                 GC_ITEM_UPDATE items = new GC_ITEM_UPDATE();
-                items.packindex.Add(DRAW_TICKET_SLOT);
-                items.item.Add(m_player.DrawTicket);
+                for (int slot = 0; slot < m_player.DrawTickets.Count; slot++)
+                {
+                    items.packindex.Add(slot);
+                    items.item.Add(m_player.DrawTickets[slot]);
+                }
                 items.fullsync = fullsync;
                 Send(GC_ITEM_UPDATE_ID, Serialize(items));
             }
 
-            // a normal draw takes a ticket and gives the card of GameServer.txt (drawCard); the other draws are not answered
+            // a draw takes its tickets (the normal draw one of item 194; the advanced draws one or ten of item 195) and
+            // gives as many cards of GameServer.txt (drawCard); the draws of rooms and teams are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {
-                if (request.DrawCardType != 0 || m_player.DrawTicket.stackcount <= 0)
+                int type = request.DrawCardType;
+                int count = type == 4 || type == 6 ? 10 : 1;
+                _ITEM ticket = m_player.DrawTickets.Find(t => t.dataid == (type == 0 ? 194 : 195));
+                if (type == 2 || type == 3 || ticket == null || ticket.stackcount < count)
                     return;
-                if (--m_player.DrawTicket.stackcount == 0)
-                    m_player.DrawTicket.guid = ulong.MaxValue;
-                SendTicket(false);
+                ticket.stackcount -= count;
+                if (ticket.stackcount == 0)
+                    ticket.guid = ulong.MaxValue;
+                SendTickets(false);
 
-                _CARD card = new _CARD();
-                card.CardId = m_server.m_settings.GetInt("drawCard", 1);
-                card.Level = 1;
-                card.Star = 1;
-                lock (m_server.m_lock)
-                    card.Guid = m_server.m_nextGuid++;
-                m_player.Cards.Add(card);
                 GC_CARD_ADD add = new GC_CARD_ADD();
-                add.CardInfo.Add(card);
-                Send(GC_CARD_ADD_ID, Serialize(add));
-
                 GC_DRAWCARD_FINISH finish = new GC_DRAWCARD_FINISH();
-                finish.DrawCardType = request.DrawCardType;
+                // the result's kind, as the client reads it: a ten-pull's is Advance_10 (8), an UP draw's the second kind
+                // (Advance_2 7, Advance_10_2 9)
+                finish.DrawCardType = type == 4 ? 8 : type == 5 ? 7 : type == 6 ? 9 : type;
                 finish.DrawCardInfo = new _DrawCard();
-                finish.NormalCard.Add(card);
+                for (int i = 0; i < count; i++)
+                {
+                    _CARD card = NewCard(m_server.m_settings.GetInt("drawCard", 1));
+                    add.CardInfo.Add(card);
+                    (type == 0 ? finish.NormalCard : finish.AdvanceCard).Add(card);
+                }
+                Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
             }
         }
