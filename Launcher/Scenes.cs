@@ -31,6 +31,7 @@ public static class Scenes
         new string[] { "Bomb", "BombScene" },
         new string[] { "CraftCard", "CraftCardScene" },
         new string[] { "DorlaTec", "DorlaTec.API.MapController" },
+        new string[] { "ModelBGScene", "ModelBGPointLogic" },
     };
 
     public static void Register()
@@ -47,8 +48,9 @@ public static class Scenes
     // Scene class (named as the scene, where GameManager finds it)
     static void Build(string name, Type logic)
     {
-        // scene 0 of the build: its root object carries LaunchSceneLogic, which does the rest
-        if (name == "Launch")
+        // scene 0 of the build: its root object carries LaunchSceneLogic, which does the rest; the model scene that the
+        // card bag and the hero window load over the running scene: its root carries ModelBGPointLogic
+        if (name == "Launch" || name == "ModelBGScene")
         {
             Prefab.BuildRoot(name, logic);
             return;

@@ -1,4 +1,5 @@
 using System.Linq;
+using ProtobufPacket;
 using Xunit;
 
 // Job 5, cards: the card bag from the main window, and a card's level raised with the player's other card as material.
@@ -34,5 +35,16 @@ public class CardsTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => card.Level == 2, 5));
         Assert.Equal("2级", level.m_LevelLabel.text);
         Assert.Same(card, GameManager.PlayerDataPool.PlayerCardBag.CardList.Single());
+    }
+
+    // the head icon: a chosen skin's from awakening 2 up, below it the awakening stage's own (Card table row 8, CardSkinData row 1)
+    [Fact]
+    public void HeadIconTakesTheSkinOnlyFromAwakeningTwoUp()
+    {
+        Card card = new Card();
+        card.BuildFromProtoCard(new _CARD { Guid = 1, CardId = 8, Level = 1, Star = 1, Awakening = 1, CurSkinId = 1 });
+        Assert.Equal("head_2", card.GetHeadIcon());
+        card.Awakening = 2;
+        Assert.Equal("skin_1", card.GetHeadIcon());
     }
 }
