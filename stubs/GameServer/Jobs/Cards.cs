@@ -5,7 +5,7 @@ using ProtobufPacket;
 
 namespace GameServer
 {
-    // the draw tickets that the player holds
+    // the draw tickets and card pieces that the player holds
     partial class Player
     {
         public List<_ITEM> DrawTickets = new List<_ITEM>();
