@@ -161,11 +161,12 @@ public class LoginTests : IClassFixture<LobbyFixture>
         // the unread mail of the sync lights the mail's red point
         Assert.True(MainUI.Ins.m_MailRed.activeSelf);
 
-        m_Lobby.Server.Announce("维护公告", "跑马灯消息");
-        Assert.True(Notice("维护公告"), "the notice");
+        // the notice and the marquee come together: the marquee may roll while the notice is awaited
         RollNoticeController roll = RollNoticeController.GetInstance();
-        Assert.True(LobbyFixture.RunFrames(() => roll.m_RollContent.text == "跑马灯消息", 5), "the marquee");
-        Assert.True(roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf);
+        bool rolling = false;
+        m_Lobby.Server.Announce("维护公告", "跑马灯消息");
+        Assert.True(LobbyFixture.RunFrames(() => (rolling |= roll.m_RollContent.text == "跑马灯消息" && roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf)
+            && CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "维护公告", 5), "the notice and the marquee");
         // it rolls through and the bar empties
         Assert.True(LobbyFixture.RunFrames(() => !roll.m_NormalObj.activeSelf, 10));
     }
