@@ -1,5 +1,7 @@
 // The engine host's part for the game's scenes: the root objects that each scene of the build holds.
 using System;
+using System.Reflection;
+using Games.GlobeDefine;
 using UnityEngine;
 
 public static class Scenes
@@ -71,12 +73,28 @@ public static class Scenes
             Debug.LogError("scene " + name + ": its Scene class is not in the build");
             return;
         }
+        // the map's points (scene art), which its scene's Awake looks for: the point of the story chapter 1
+        if (name == "Map")
+            MapPoint(GlobeVar.MapNPCHandlerType.StoryLevel, 1);
         GameObject root = Prefab.BuildRoot(name, logic);
+        // the battle scene's root of the battle's places
+        if (name == "Battle")
+            new GameObject("BattleRoot");
         // the AR scene's session and portal
         if (name == "AR")
             Prefab.BuildRoot("ARLogic", typeof(ARLogic));
         // nobody clicks the login windows here (they can't open): the stand-in does
         if (name == "Login")
             root.AddComponent<LoginStandIn>();
+    }
+
+    // a point of the map under its "Scene" object, with the handler that its serialized parameters name
+    static void MapPoint(GlobeVar.MapNPCHandlerType type, int param)
+    {
+        GameObject point = new GameObject("MapPoint_" + type + "_" + param);
+        point.transform.SetParent(GameObject.Find("Scene").transform, false);
+        MapNPC npc = point.AddComponent<MapNPC>();
+        MapNPC.HandlerParams handler = new MapNPC.HandlerParams { type = type, previewTex = string.Empty, intParams = new int[] { param } };
+        typeof(MapNPC).GetField("mInitParams", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(npc, new MapNPC.HandlerParams[] { handler });
     }
 }

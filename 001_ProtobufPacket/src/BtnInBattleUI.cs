@@ -1,5 +1,8 @@
+using Games.GlobeDefine;
+
+// the battle window's buttons, as the ids of their functions in the FunctionUnlock table
 public enum BtnInBattleUI
 {
-    AutoBtn = 0,
-    SpeedBtn,
+    AutoBtn = (int)FunctionUnlockId.BattleAuto,
+    SpeedBtn = (int)FunctionUnlockId.BattleSpeed,
 }

@@ -1,16 +1,19 @@
+using Games.GlobeDefine;
+
+// the main window's buttons, as the ids of their functions in the FunctionUnlock table
 public enum FunctionBtnMainUI
 {
-    CardBagBtn = 0,
-    HeroBtn,
-    Collection,
-    AchievementBtn,
-    GuildBtn,
-    SocialBtn,
-    StoreBtn,
-    Mission,
-    Chat,
-    House,
-    NavigationBtn,
-    SevenDayActivity,
-    StaminaExpStore,
+    CardBagBtn = (int)FunctionUnlockId.Card,
+    HeroBtn = (int)FunctionUnlockId.Hero,
+    Collection = (int)FunctionUnlockId.Collection,
+    AchievementBtn = (int)FunctionUnlockId.Achievement,
+    GuildBtn = (int)FunctionUnlockId.Guild,
+    SocialBtn = (int)FunctionUnlockId.Social,
+    StoreBtn = (int)FunctionUnlockId.Shop,
+    Mission = (int)FunctionUnlockId.TrainingQuest,
+    Chat = (int)FunctionUnlockId.WorldChat,
+    House = (int)FunctionUnlockId.House,
+    NavigationBtn = (int)FunctionUnlockId.Map,
+    SevenDayActivity = (int)FunctionUnlockId.SevenDayActivity,
+    StaminaExpStore = (int)FunctionUnlockId.StaminaExpStore,
 }

@@ -1,4 +1,5 @@
+// the story level mode that a player starts with: the normal levels (STORY_LEVEL_MODE.NOMAL)
 public enum StoryLevelModeType
 {
-    Recommend,
+    Recommend = (int)Games.GlobeDefine.STORY_LEVEL_MODE.NOMAL,
 }

@@ -153,9 +153,11 @@ namespace UnityEngine
 
             Action[] later = s_NextFrame.ToArray();
             s_NextFrame.Clear();
+            // the objects of a scene loaded in this frame start in the next one, after the routine that waited on the load
+            MonoBehaviour[] starting = s_Behaviours.ToArray();
             DoSceneLoads();
             MonoBehaviour[] behaviours = s_Behaviours.ToArray();
-            foreach (MonoBehaviour mb in behaviours)
+            foreach (MonoBehaviour mb in starting)
                 if (mb.m_StartPending && mb.m_OnEnableCalled && !mb.m_Destroyed)
                 {
                     mb.m_StartPending = false;

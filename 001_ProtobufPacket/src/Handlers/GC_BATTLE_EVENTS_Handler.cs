@@ -6,8 +6,9 @@ using ProtobufPacket;
 public class GC_BATTLE_EVENTS_Handler
 {
     /// <summary>
-    /// Events that arrive before the battle is ready are kept in GameManager's queue; the battle
-    /// plays that queue first when it starts, so the order stays that of arrival.
+    /// Events that arrive before the battle's controller is made (its scene still loading) are kept
+    /// in GameManager's queue; the battle plays that queue first when it starts, so the order stays
+    /// that of arrival. The controller queues later ones itself until it runs.
     /// </summary>
     public static void ReceivePacket(GC_BATTLE_EVENTS packet)
     {
@@ -16,7 +17,7 @@ public class GC_BATTLE_EVENTS_Handler
             return;
         }
         BattleController controller = BattleController.CurBattleController;
-        if (controller == null || !controller.Ready)
+        if (controller == null)
         {
             GameManager.EventsMsgCached.Enqueue(packet.msg);
             return;

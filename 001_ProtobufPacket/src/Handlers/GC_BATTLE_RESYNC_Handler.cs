@@ -6,8 +6,8 @@ using ProtobufPacket;
 public class GC_BATTLE_RESYNC_Handler
 {
     /// <summary>
-    /// A sync can come before the battle is ready; it is then kept in cachedSync, which the
-    /// battle applies after the cached events when it starts.
+    /// A sync can come before the battle's controller is made; it is then kept in cachedSync, which
+    /// the battle applies after the cached events when it starts.
     /// </summary>
     public static void ReceivePacket(GC_BATTLE_RESYNC packet)
     {
@@ -16,7 +16,7 @@ public class GC_BATTLE_RESYNC_Handler
             return;
         }
         BattleController controller = BattleController.CurBattleController;
-        if (controller == null || !controller.Ready)
+        if (controller == null)
         {
             BattleController.cachedSync = packet.sync;
             return;

@@ -13,6 +13,7 @@ namespace UnityEngine
     //   m_ItemTemplate: CardItem  the object made for the field m_ItemTemplate (of any script in the tree) carries CardItem
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
+    //   /P: ScenePosList points=/P/a|/P/b       an array field: the objects at those paths (made by earlier lines), or the values
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
@@ -97,10 +98,25 @@ namespace UnityEngine
                 FieldInfo f = script.Type.GetField(v.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (f == null)
                     Debug.LogError("prefab: " + script.Type.Name + " has no field " + v.Key);
+                else if (f.FieldType.IsArray)
+                    f.SetValue(c, Refs(go.transform, f.FieldType.GetElementType(), v.Value.Split('|')));
                 else
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
             return c;
+        }
+
+        // an array: of the objects at those paths from the prefab's root, or of the values given
+        static Array Refs(Transform at, Type type, string[] values)
+        {
+            Array refs = Array.CreateInstance(type, values.Length);
+            for (int i = 0; i < values.Length; i++)
+            {
+                Transform t = typeof(Object).IsAssignableFrom(type) ? at.root.Find(values[i]) : null;
+                refs.SetValue(!typeof(Object).IsAssignableFrom(type) ? Convert.ChangeType(values[i], type, System.Globalization.CultureInfo.InvariantCulture)
+                    : t == null ? null : type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? (object)t : t.GetComponent(type), i);
+            }
+            return refs;
         }
 
         static Type FindType(string name)

@@ -60,8 +60,7 @@ namespace Games.LogicObj
             m_bShowNameBoard = bShow;
             if (HeadInfo == null)
             {
-                HeadInfo = new GameObject("NpcHeadInfo");
-                HeadInfo.transform.SetParent(ObjTransform, false);
+                AssetManager.LoadHeadInfoPrefab(UIInfo.NPCHeadInfo, gameObject, UIInfo.NPCHeadInfo.bundleName, (GameObject headInfo) => HeadInfo = headInfo);
             }
             m_NpcHeadInfoLogic = HeadInfo.TryAddComponent<NpcHeadInfoLogic>();
             m_NpcHeadInfoLogic.Init(this, bShow);

@@ -324,13 +324,14 @@ namespace ProtobufPacket {
 		UNLOCK_RELEASE_MDU_MIGHT = 0,
 	}
 
+	// functions that the map's copies ask for, as their ids in the FunctionUnlock table
 	public enum FunID
 	{
-		Tower = 1,
-		Awakening = 2,
-		ActivityCopyScene = 3,
-		GuildOpen = 4,
-		Roguelike = 5,
+		Tower = (int)Games.GlobeDefine.FunctionUnlockId.TowerCopyScene,
+		Awakening = (int)Games.GlobeDefine.FunctionUnlockId.AwakenCopyScene,
+		ActivityCopyScene = (int)Games.GlobeDefine.FunctionUnlockId.ActivityCoyScene,
+		GuildOpen = (int)Games.GlobeDefine.FunctionUnlockId.Guild,
+		Roguelike = (int)Games.GlobeDefine.FunctionUnlockId.Roguelike,
 	}
 
 	public enum GROUP_CHAT_TYPE

@@ -1,0 +1,168 @@
+// The server stand-in's answers of the story levels and of a server-run battle: the story line of a new player, a
+// story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
+using System.Collections.Generic;
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public int LastBattle;                                              // the id of the player's last battle
+        public bool InBattle;                                               // that battle runs
+        public int StoryLevel = -1;                                         // the story level that the player is in
+        public int FightMonster = -1;                                       // the monster of a story level's fight
+        public List<_StoryLevelMonster> Monsters = new List<_StoryLevelMonster>();
+        public Dictionary<int, int> Stars = new Dictionary<int, int>();     // story level -> stars
+    }
+
+    public partial class Server
+    {
+        public const int GC_SYNC_STORY_DATA_ID = 28, GC_HERO_ADDEXP_ID = 171, GC_UPDATE_STORY_LEVEL_ID = 198, GC_UPDATE_STORY_LEVEL_FIN_ID = 202;
+        public const int GC_FUNCTION_UNLOCK_EFFECT_ID = 280;
+        public const int GC_ENTER_BATTLE_ID = 1802, GC_BATTLE_EVENTS_ID = 1810, GC_COMMON_BATTLE_FINISH_ID = 1812;
+        // the battle's user object, and the role ids of the player's card and of the enemy
+        const int USER_OBJ = 1, OUR_ROLE = 1, ENEMY_ROLE = 2;
+
+        partial class Connection
+        {
+            // a new player has finished the story line of the first chapter
+            void SyncStory()
+            {
+                GC_SYNC_STORY_DATA story = new GC_SYNC_STORY_DATA();
+                story.idx.Add(m_server.m_settings.GetInt("storyLine", 1));
+                story.id.Add(-1);
+                story.fin.Add(1);
+                story.award.Add(true);
+                Send(GC_SYNC_STORY_DATA_ID, Serialize(story));
+                SendStars(true);
+            }
+
+            void SendStars(bool full)
+            {
+                GC_UPDATE_STORY_LEVEL_FIN fin = new GC_UPDATE_STORY_LEVEL_FIN();
+                fin.Full = full;
+                foreach (KeyValuePair<int, int> star in m_player.Stars)
+                {
+                    fin.Finished_Levels.Add(star.Key);
+                    fin.Stars.Add(star.Value);
+                }
+                Send(GC_UPDATE_STORY_LEVEL_FIN_ID, Serialize(fin));
+            }
+
+            // the level's monsters (the waves that the settings name, one monster each), sent before the reply enters the level
+            void On_CG_REQ_NEW_STORY_LEVEL(CG_REQ_NEW_STORY_LEVEL request, GC_RET_NEW_STORY_LEVEL reply)
+            {
+                m_player.Monsters.Clear();
+                foreach (string wave in m_server.m_settings.Get("storyWaves", "1").Split(','))
+                    m_player.Monsters.Add(new _StoryLevelMonster { Id = m_player.Monsters.Count + 1, WaveId = int.Parse(wave), IsBoss = false });
+                m_player.StoryLevel = request.LevelId;
+                SendMonsters();
+            }
+
+            void SendMonsters()
+            {
+                GC_UPDATE_STORY_LEVEL level = new GC_UPDATE_STORY_LEVEL();
+                level.State = 1;
+                level.Spirit = 0;
+                level.impactId = -1;
+                level.FullMonsters.AddRange(m_player.Monsters);
+                Send(GC_UPDATE_STORY_LEVEL_ID, Serialize(level));
+            }
+
+            // the fight with a monster of the level: a server-run battle of the player's card against one enemy
+            void On_CG_REQ_STORY_LEVEL_FIGHT(CG_REQ_STORY_LEVEL_FIGHT request)
+            {
+                m_player.FightMonster = request.Id;
+                m_player.InBattle = true;
+                GC_ENTER_BATTLE battle = new GC_ENTER_BATTLE();
+                battle.battleType = GC_ENTER_BATTLE.BattleType.ServerSingle;
+                battle.battleId = m_server.m_settings.GetInt("storyBattle", 1);
+                battle.id = ++m_player.LastBattle;
+                battle.battleSeed = 0;
+                battle.battleRetType = (int)Games.GlobeDefine.BattleRetType.StoryLevel;
+                battle.userObjId = USER_OBJ;
+                battle.side = (int)Games.GlobeDefine.BattleSide.bs_Blue;
+                battle.cardGuids.Add(m_player.Card.Guid);
+                battle.heroId = -1;
+                Send(GC_ENTER_BATTLE_ID, Serialize(battle));
+            }
+
+            // the client is in the battle's scene: the roles are made ready, the player's card against the enemy
+            void On_CG_ENTER_BATTLE_SCENE(CG_ENTER_BATTLE_SCENE request)
+            {
+                PrepareEvent prepare = new PrepareEvent();
+                prepare.blues.Add(Role(OUR_ROLE, 0, m_player.Card.CardId, USER_OBJ));
+                prepare.reds.Add(Role(ENEMY_ROLE, 1, m_server.m_settings.GetInt("storyEnemyRole", 2), 0));
+                BattleMsg msg = new BattleMsg();
+                msg.events.Add(new BattleEvent { type = 17, prepareEvent = prepare });
+                SendEvents(msg);
+            }
+
+            // the client is ready: the start, and the first round, the player's card's
+            void On_CG_BATTLE_READY(CG_BATTLE_READY request, GC_BATTLE_READY reply)
+            {
+                reply.playerGuid = m_player.User.guid;
+                BattleMsg msg = new BattleMsg();
+                msg.events.Add(new BattleEvent { type = 30, battleStartEvent = new BattleStartEvent { hasDefaultEnv = true, envID = -1 } });
+                msg.events.Add(new BattleEvent { type = 12, roundBeginEvent = new RoundBeginEvent { roundRoleID = OUR_ROLE, isNeedPlayerInput = true, roundCount = 1, userObjId = USER_OBJ } });
+                SendEvents(msg);
+            }
+
+            RoleSync Role(int role, int side, int baseId, int userObj)
+            {
+                return new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
+            }
+
+            void SendEvents(BattleMsg msg)
+            {
+                GC_BATTLE_EVENTS events = new GC_BATTLE_EVENTS();
+                events.msg = msg;
+                Send(GC_BATTLE_EVENTS_ID, Serialize(events));
+            }
+
+            // the player's input of the round (a skill, or a skip of auto): the card strikes the enemy down, and the player wins
+            void On_CG_SEND_BATTLE_INPUT(CG_SEND_BATTLE_INPUT request)
+            {
+                if (request.cmd == null || request.cmd.type == (int)BattleCmdType.SetAuto || request.id != m_player.LastBattle || !m_player.InBattle)
+                    return;
+                BattleMsg msg = new BattleMsg();
+                msg.events.Add(new BattleEvent { type = 13, roundEvent = new RoundEvent { roundRoleID = OUR_ROLE, roundCount = 1, totalRoundCount = 1 } });
+                msg.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = ENEMY_ROLE, hitType = 0, val = 100 } });
+                msg.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = ENEMY_ROLE } });
+                SendEvents(msg);
+                Finish((int)Games.GlobeDefine.BattleSide.bs_Blue);
+            }
+
+            // leaving a running battle loses it
+            void On_CG_ASK_QUIT_BATTLE(CG_ASK_QUIT_BATTLE request)
+            {
+                if (request.id == m_player.LastBattle && m_player.InBattle)
+                    Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
+            }
+
+            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a level
+            void Finish(int winSide)
+            {
+                GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
+                finish.id = m_player.LastBattle;
+                finish.winSide = winSide;
+                int monster = m_player.FightMonster;
+                m_player.FightMonster = -1;
+                m_player.InBattle = false;
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && monster >= 0)
+                {
+                    m_player.Monsters.RemoveAll(m => m.Id == monster);
+                    m_player.Stars[m_player.StoryLevel] = m_server.m_settings.GetInt("storyWinStars", 3);
+                    m_player.User.level++;
+                    SendMonsters();
+                    SendStars(false);
+                    GC_HERO_ADDEXP exp = new GC_HERO_ADDEXP();
+                    exp.Exp = 0;
+                    exp.Level = m_player.User.level;
+                    Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                }
+                Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
+            }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Linq;
+using Games.GlobeDefine;
+using Xunit;
+
+// Job 9: a story level's fight, played from the server stand-in's battle messages (Jobs/Battle.cs): the start,
+// the rounds, the finish and the results window, through the battle window's own buttons.
+[Collection("EngineLoop")]
+public class BattleTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
+    }
+
+    // the story level 1 with its two monsters, entered from the lobby
+    public static StoryCopyScene EnterStoryLevel()
+    {
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
+        return (StoryCopyScene)GameManager.CurScene;
+    }
+
+    // the fight with a monster of the level, up to the player's first round
+    public static BattleController Fight(StoryCopyScene level, int monster)
+    {
+        PlayerPreferenceData.IsAuto = false;
+        level.FightNpc(monster);
+        Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController != null && UIBattle.Ins != null
+            && BattleController.CurBattleController.State == BattleController.ClientBattleState.RoundBegin, 15), "the battle's first round");
+        return BattleController.CurBattleController;
+    }
+
+    // the auto button plays the round; the results window is clicked through back into the level
+    public static void WinByAuto(BattleController battle)
+    {
+        UIBattle.Ins.ToogleAuto();
+        Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
+        Assert.Equal(0, UIBattleEnd.Ins.winLoseToggle.Index);
+        // the background's click, and the end of the closing tween (whose call the view file can't wire)
+        Assert.True(LobbyFixture.RunFrames(() =>
+        {
+            if (UIBattleEnd.Ins != null) { UIBattleEnd.Ins.ClickBg(); UIBattleEnd.Ins.OnBattleEndComplete(); }
+            return GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene;
+        }, 20), "back in the level");
+        PlayerPreferenceData.IsAuto = false;
+    }
+
+    // The fight with a monster enters the battle with the player's card against the enemy; the locked speed
+    // button gives its notice; auto plays the round, the enemy falls, the results window shows the win, and
+    // back in the level the monster is gone and the level has its stars.
+    [Fact]
+    public void StoryFightIsPlayedFromTheServersRoundsToTheResults()
+    {
+        StoryCopyScene level = EnterStoryLevel();
+        BattleController battle = Fight(level, 1);
+        Assert.IsType<SinglePlayerCtrl>(battle);
+        Assert.Equal(2, battle.GetAllObjs().Count);
+        Assert.Equal(GameManager.PlayerDataPool.PlayerCardBag.CardList[0].Guid, battle.GetInBattleCards().Single(c => !c.IsHero()).Guid);
+
+        UIBattle.Ins.ToogleSpeed();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("2级开放战斗加速"), 5), "the locked speed's notice");
+        Assert.Equal(0, battle.SpeedLv);
+
+        WinByAuto(battle);
+        Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
+        Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
+        Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+}

@@ -1,0 +1,48 @@
+using System.Linq;
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Job 10: the map, its story chapters and levels, and the copies, from the main window's entry, against the
+// server stand-in's answers (Jobs/Battle.cs) and the story tables' rows.
+[Collection("EngineLoop")]
+public class StoryTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
+    }
+
+    // The map lists the chapter of the finished story line; its point opens the chapter's two levels; the second,
+    // not passed, gives its notice; the first enters the story level with the server's two monsters.
+    [Fact]
+    public void MapChapterOpensItsLevelsAndTheFirstLevelIsEntered()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        ZhangJieListItem chapter = MapUI.Ins.storyLevelList.GetComponentsInChildren<ZhangJieListItem>().Single();
+        Assert.Equal("第一章", chapter.numLb.text);
+
+        chapter.SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelUI.Ins != null, 5), "the chapter's levels");
+        UIStoryLevelItem[] sections = StoryLevelUI.Ins.sectionRoot.GetComponentsInChildren<UIStoryLevelItem>();
+        Assert.Equal(new[] { "第一节", "第二节" }, sections.Select(s => s.m_NameLab.text));
+
+        sections[1].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关第一章第一节"), 5), "the notice of the level not passed");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.IsType<MapScene>(GameManager.CurScene);
+
+        sections[0].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
+        StoryLevelData level = GameManager.PlayerDataPool.m_StoryLevelData;
+        Assert.Equal(1, level.LevelId);
+        Assert.Equal(2, level.currMonsters.Count);
+
+        level.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "back on the map");
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+}
