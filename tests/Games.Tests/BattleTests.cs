@@ -24,6 +24,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
     public static BattleController Fight(StoryCopyScene level, int monster)
     {
         PlayerPreferenceData.IsAuto = false;
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.SOTRY_LEVEL_FIGHT), 5);
         level.FightNpc(monster);
         Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController != null && UIBattle.Ins != null
             && BattleController.CurBattleController.State == BattleController.ClientBattleState.RoundBegin, 15), "the battle's first round");

@@ -1,0 +1,47 @@
+using System.Linq;
+using Games.GlobeDefine;
+using Xunit;
+
+// Job 11: the functions that the player's level opens (the FunctionUnlock and PreLock rows), from the main
+// window's pre-unlock button; the level comes with a won story fight (Jobs/Battle.cs).
+[Collection("EngineLoop")]
+public class TutorialTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
+    }
+
+    // The pre-unlock window names the battle speed, a level away; in a fight the speed button is locked; the
+    // won fight gives level 2, which opens it: in the next fight the button speeds the battle up.
+    [Fact]
+    public void BattleSpeedOpensWithTheLevelThatAWonFightGives()
+    {
+        MainUI.Ins.OnPreUnlockBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => UIPreOpenDesc.Instance() != null && UIPreOpenDesc.Instance().m_ConditionDesc.text == "还差1级开放战斗加速", 5), "the pre-unlock window");
+        Assert.Equal("2级开放", UIPreOpenDesc.Instance()._unlockLevel.text);
+        UIPreOpen.Close();
+
+        StoryCopyScene level = BattleTests.EnterStoryLevel();
+        BattleController battle = BattleTests.Fight(level, 1);
+        UIBattle.Ins.ToogleSpeed();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("2级开放战斗加速"), 5), "the locked speed's notice");
+        Assert.Equal(0, battle.SpeedLv);
+        BattleTests.WinByAuto(battle);
+        Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.Level);
+        Assert.True(TutorialManager.IsFunctionUnlock((int)FunctionUnlockId.BattleSpeed));
+        Assert.Equal(-1, GameManager.PlayerDataPool.CurPreId);
+
+        battle = BattleTests.Fight(level, 2);
+        UIBattle.Ins.ToogleSpeed();
+        Assert.Equal(1, battle.SpeedLv);
+        Assert.Equal(1, GameManager.GameSpeedLv);
+        BattleTests.WinByAuto(battle);
+        PlayerPreferenceData.BattleSpeed = 0;
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+}
