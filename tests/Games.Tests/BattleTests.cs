@@ -62,6 +62,13 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Noticed("2级开放战斗加速"), 5), "the locked speed's notice");
         Assert.Equal(0, battle.SpeedLv);
 
+        UIBattleWidget.Ins.OnShowBattleHelpClick();
+        UIPathData help = UIInfo.BattleHelpRoot;
+        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(help.uiType).GetUI(help.path) != null
+            && UIManager.Instance().GetUILayer(help.uiType).GetUI(help.path).GetComponentsInChildren<BattleHelpBuffItem>().Select(b => b.m_Des.text)
+            .SequenceEqual(new[] { "受到的伤害减少", "每回合失去生命" }), 5), "the battle help's buffs");
+        BattleHelpController.Close();
+
         WinByAuto(battle);
         Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
@@ -71,5 +78,21 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and
+    // the server is told that the player leaves it.
+    [Fact]
+    public void ClientRunBattleWithoutItsLuaScriptsIsLeftAtOnce()
+    {
+        ProtobufPacket.GC_ENTER_BATTLE packet = new ProtobufPacket.GC_ENTER_BATTLE();
+        packet.battleType = ProtobufPacket.GC_ENTER_BATTLE.BattleType.Client;
+        packet.battleId = 1;
+        packet.id = 100;
+        GC_ENTER_BATTLE_Handler.ReceivePacket(packet);
+        LobbyFixture.RunFrames(() => false, 1);
+        Assert.IsType<LobbyScene>(GameManager.CurScene);
+        Assert.Null(BattleController.CurBattleController);
+        Assert.Null(GameManager.CurBattlePacket);
     }
 }

@@ -90,6 +90,8 @@ namespace GameServer
             // the client is in the battle's scene: the roles are made ready, the player's card against the enemy
             void On_CG_ENTER_BATTLE_SCENE(CG_ENTER_BATTLE_SCENE request)
             {
+                if (!m_player.InBattle)
+                    return;
                 PrepareEvent prepare = new PrepareEvent();
                 prepare.blues.Add(Role(OUR_ROLE, 0, m_player.Card.CardId, USER_OBJ));
                 prepare.reds.Add(Role(ENEMY_ROLE, 1, m_server.m_settings.GetInt("storyEnemyRole", 2), 0));
@@ -102,6 +104,8 @@ namespace GameServer
             void On_CG_BATTLE_READY(CG_BATTLE_READY request, GC_BATTLE_READY reply)
             {
                 reply.playerGuid = m_player.User.guid;
+                if (!m_player.InBattle)
+                    return;
                 BattleMsg msg = new BattleMsg();
                 msg.events.Add(new BattleEvent { type = 30, battleStartEvent = new BattleStartEvent { hasDefaultEnv = true, envID = -1 } });
                 msg.events.Add(new BattleEvent { type = 12, roundBeginEvent = new RoundBeginEvent { roundRoleID = OUR_ROLE, isNeedPlayerInput = true, roundCount = 1, userObjId = USER_OBJ } });

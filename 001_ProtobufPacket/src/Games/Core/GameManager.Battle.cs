@@ -19,6 +19,16 @@ public static partial class GameManager
         {
             return;
         }
+        // a client-run battle runs in the Lua battle scripts (LuaBattleCore): without them it is not
+        // entered, and the server is told that the player leaves it
+        if (packet.battleType == GC_ENTER_BATTLE.BattleType.Client && null == L.Global.Get<BattleCore.LuaBattleCore.NewBattleDel>("NewBattle"))
+        {
+            LogModule.WarningLog("GameManager: battle " + packet.id + " is client-run, and the Lua battle scripts are not loaded", true);
+            CG_ASK_QUIT_BATTLE_PAK quit = new CG_ASK_QUIT_BATTLE_PAK();
+            quit.data.id = packet.id;
+            quit.SendPacket();
+            return;
+        }
         if (null == CurScene || !CurScene.IsBattle())
         {
             // the fight of a tutorial film goes back to where the film was started from, not to the film
