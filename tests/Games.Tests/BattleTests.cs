@@ -23,15 +23,20 @@ public class BattleTests : IClassFixture<LobbyFixture>
     // the fight with a monster of the level, up to the player's first round
     public static BattleController Fight(StoryCopyScene level, int monster)
     {
-        PlayerPreferenceData.IsAuto = false;
         LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.SOTRY_LEVEL_FIGHT), 5);
-        level.FightNpc(monster);
+        return Fight(() => level.FightNpc(monster));
+    }
+
+    public static BattleController Fight(System.Action fight)
+    {
+        PlayerPreferenceData.IsAuto = false;
+        fight();
         Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController != null && UIBattle.Ins != null
             && BattleController.CurBattleController.State == BattleController.ClientBattleState.RoundBegin, 15), "the battle's first round");
         return BattleController.CurBattleController;
     }
 
-    // the auto button plays the round; the results window is clicked through back into the level
+    // the auto button plays the round; the results window is clicked through back to where the fight began
     public static void WinByAuto(BattleController battle)
     {
         UIBattle.Ins.ToogleAuto();
@@ -41,8 +46,8 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() =>
         {
             if (UIBattleEnd.Ins != null) { UIBattleEnd.Ins.ClickBg(); UIBattleEnd.Ins.OnBattleEndComplete(); }
-            return GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene;
-        }, 20), "back in the level");
+            return !(GameManager.CurScene is BattleScene) && !GameManager.LoadingScene;
+        }, 20), "out of the battle");
         PlayerPreferenceData.IsAuto = false;
     }
 
@@ -77,7 +82,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
         GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
         Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 15), "back in the lobby");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
     // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and

@@ -43,6 +43,33 @@ public class StoryTests : IClassFixture<LobbyFixture>
         level.ReqLeave();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "back on the map");
         ((MapScene)GameManager.CurScene).Quit();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 15), "back in the lobby");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The tower copy's point on the map opens the month's two floors, the first open; its fight is won, and the
+    // map brings the window back with the first floor passed and the second open.
+    [Fact]
+    public void TowerCopyFloorIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickTowerCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
+        UITowerItem[] floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
+        Assert.Equal(new[] { "第一层", "第二层" }, floors.Select(f => f.levelNameLab.text));
+        Assert.True(floors[0].newOpenObj.activeSelf);
+
+        BattleController battle = BattleTests.Fight(() => UITowerCopyScene.Instance.OnClickFight());
+        Assert.Equal((int)BattleRetType.TowerCopyType, battle.BattleRetType);
+        BattleTests.WinByAuto(battle);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && UITowerCopyScene.Instance != null, 15), "the tower copy again");
+        floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
+        Assert.True(floors[0].passObj.activeSelf);
+        Assert.True(floors[1].newOpenObj.activeSelf);
+
+        UITowerCopyScene.Instance.Close();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 }

@@ -1,4 +1,4 @@
-// The server stand-in's answers of the story levels and of a server-run battle: the story line of a new player, a
+// The server stand-in's answers of the story levels, the tower copy and a server-run battle: the story line of a new player, a
 // story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -11,6 +11,7 @@ namespace GameServer
         public bool InBattle;                                               // that battle runs
         public int StoryLevel = -1;                                         // the story level that the player is in
         public int FightMonster = -1;                                       // the monster of a story level's fight
+        public CG_REQ_TOWER_COPY_SCENE_FIGHT TowerFight;                    // the tower floor of a fight
         public List<_StoryLevelMonster> Monsters = new List<_StoryLevelMonster>();
         public Dictionary<int, int> Stars = new Dictionary<int, int>();     // story level -> stars
     }
@@ -18,16 +19,18 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYNC_STORY_DATA_ID = 28, GC_HERO_ADDEXP_ID = 171, GC_UPDATE_STORY_LEVEL_ID = 198, GC_UPDATE_STORY_LEVEL_FIN_ID = 202;
-        public const int GC_FUNCTION_UNLOCK_EFFECT_ID = 280;
+        public const int GC_UPDATE_TOWER_COPY_SCENE_ID = 368;
         public const int GC_ENTER_BATTLE_ID = 1802, GC_BATTLE_EVENTS_ID = 1810, GC_COMMON_BATTLE_FINISH_ID = 1812;
         // the battle's user object, and the role ids of the player's card and of the enemy
         const int USER_OBJ = 1, OUR_ROLE = 1, ENEMY_ROLE = 2;
 
         partial class Connection
         {
-            // a new player has finished the story line of the first chapter
+            // a new player has finished the story line of the first chapter; the tower copy's issue is the server's
+            // month, so its clock goes first
             void SyncStory()
             {
+                SendHeartbeat();
                 GC_SYNC_STORY_DATA story = new GC_SYNC_STORY_DATA();
                 story.idx.Add(m_server.m_settings.GetInt("storyLine", 1));
                 story.id.Add(-1);
@@ -73,13 +76,25 @@ namespace GameServer
             void On_CG_REQ_STORY_LEVEL_FIGHT(CG_REQ_STORY_LEVEL_FIGHT request)
             {
                 m_player.FightMonster = request.Id;
+                StartBattle((int)Games.GlobeDefine.BattleRetType.StoryLevel);
+            }
+
+            // a floor of the tower copy: the same battle
+            void On_CG_REQ_TOWER_COPY_SCENE_FIGHT(CG_REQ_TOWER_COPY_SCENE_FIGHT request)
+            {
+                m_player.TowerFight = request;
+                StartBattle((int)Games.GlobeDefine.BattleRetType.TowerCopyType);
+            }
+
+            void StartBattle(int retType)
+            {
                 m_player.InBattle = true;
                 GC_ENTER_BATTLE battle = new GC_ENTER_BATTLE();
                 battle.battleType = GC_ENTER_BATTLE.BattleType.ServerSingle;
                 battle.battleId = m_server.m_settings.GetInt("storyBattle", 1);
                 battle.id = ++m_player.LastBattle;
                 battle.battleSeed = 0;
-                battle.battleRetType = (int)Games.GlobeDefine.BattleRetType.StoryLevel;
+                battle.battleRetType = retType;
                 battle.userObjId = USER_OBJ;
                 battle.side = (int)Games.GlobeDefine.BattleSide.bs_Blue;
                 battle.cardGuids.Add(m_player.Card.Guid);
@@ -144,14 +159,17 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
-            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a level
+            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a
+            // level; a won tower floor is passed
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
                 finish.id = m_player.LastBattle;
                 finish.winSide = winSide;
                 int monster = m_player.FightMonster;
+                CG_REQ_TOWER_COPY_SCENE_FIGHT tower = m_player.TowerFight;
                 m_player.FightMonster = -1;
+                m_player.TowerFight = null;
                 m_player.InBattle = false;
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && monster >= 0)
                 {
@@ -164,6 +182,12 @@ namespace GameServer
                     exp.Exp = 0;
                     exp.Level = m_player.User.level;
                     Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                }
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
+                {
+                    GC_UPDATE_TOWER_COPY_SCENE pass = new GC_UPDATE_TOWER_COPY_SCENE();
+                    pass.towerLastPass = new _DBTowerCopySceneInfo { lastIssue = tower.issue, lastPassLevelNomal = tower.level + 1, lastPassLevelHard = 0 };
+                    Send(GC_UPDATE_TOWER_COPY_SCENE_ID, Serialize(pass));
                 }
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }

@@ -137,7 +137,6 @@ namespace UnityEngine
             GameObject root = new GameObject(name, false);
             List<Component> made = new List<Component>();
             s_FromPaths.Clear();
-            foreach (Script t in scripts) made.Add(Add(root, t));
             if (paths != null)
                 foreach (KeyValuePair<string, List<Script>> p in paths)
                 {
@@ -150,6 +149,8 @@ namespace UnityEngine
                     }
                     foreach (Script t in p.Value) made.Add(Add(at.gameObject, t));
                 }
+            // the root's scripts after the path lines' objects, which their values may name
+            made.InsertRange(0, scripts.ConvertAll(t => Add(root, t)));
             Stack<Type> building = new Stack<Type>();
             foreach (Component c in made) Fill(c, c.transform, fields, building, 0);
             return root;
