@@ -44,4 +44,37 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
+
+    // The tower copy's tutorial, from the quest ball's entry on the main window: its first step points at the
+    // map button, whose click completes it; the map points at the tower button, whose click completes that;
+    // the tower window points at its time, and the tutorial's own mask and bottom text end the group.
+    [Fact]
+    public void TowerTutorialLeadsStepByStepIntoTheTowerCopy()
+    {
+        TutorialRoot tutorial = null;
+        MainUI.Ins.HandleQuestBallContentClick((int)TutorialGroup.TowerCopyScene);
+        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 1), 5), "step 1");
+        tutorial = UIControllerBase<TutorialRoot>.Instance();
+        Assert.Equal("点击云游", tutorial.m_SmallTextLabel.text);
+
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 2) && MapUI.Ins != null, 15), "step 2");
+        Assert.True(TutorialManager.IsTutorialComplete(TutorialGroup.TowerCopyScene, 1));
+        LobbyFixture.RunFrames(() => false, 0.2);
+
+        MapUI.Ins.OnClickTowerCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
+        UITowerCopyScene.Instance.OnTweenOver();
+        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 3), 5), "step 3");
+        Assert.True(TutorialManager.IsTutorialComplete(TutorialGroup.TowerCopyScene, 2));
+
+        UIControllerBase<TutorialRoot>.Instance().OnMaskClick();
+        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 4), 5), "step 4");
+        UIControllerBase<TutorialRoot>.Instance().OnBottomDescClick();
+        Assert.True(LobbyFixture.RunFrames(() => TutorialManager.IsTutorialComplete(TutorialGroup.TowerCopyScene, 4), 5), "the last step done");
+
+        UITowerCopyScene.Instance.Close();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
 }
