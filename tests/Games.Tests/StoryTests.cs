@@ -72,4 +72,26 @@ public class StoryTests : IClassFixture<LobbyFixture>
         ((MapScene)GameManager.CurScene).Quit();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
+
+    // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
+    // through the lines and end the story's events. A second request within the cooldown gives its notice.
+    [Fact]
+    public void StoryDialogPlaysItsLinesAndEndsTheStory()
+    {
+        Assert.True(StoryHandler.ReqEnterStory(1));
+        Assert.False(StoryHandler.ReqEnterStory(1));
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("操作过于频繁，请稍后再试"), 5), "the cooldown's notice");
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() != null && StoryPlayerController.Instance().m_ContentLabel.text == "来者何人？", 5), "the dialog");
+        Assert.Equal(201, GameManager.PlayerDataPool.m_nStroyID);
+        Assert.Equal("说书人", StoryPlayerController.Instance().m_SpeakerNameLeft.text);
+
+        StoryPlayerController.Instance().OnClickContent();
+        Assert.Equal("在下初入江湖。", StoryPlayerController.Instance().m_ContentLabel.text);
+        StoryPlayerController.Instance().OnClickContent();
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && GameManager.storyManager.CurStory == null, 5), "the story's end");
+
+        StoryHandler.ReqLeaveStory();
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.storyManager.StoryMode, 5), "out of the story");
+        Assert.IsType<LobbyScene>(GameManager.CurScene);
+    }
 }

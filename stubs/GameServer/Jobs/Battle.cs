@@ -52,6 +52,19 @@ namespace GameServer
                 Send(GC_UPDATE_STORY_LEVEL_FIN_ID, Serialize(fin));
             }
 
+            // a story of a line: from its step asked for, or from the first story of the settings
+            void On_CG_ENTER_STORY(CG_ENTER_STORY request, GC_ENTER_STORY reply)
+            {
+                reply.id = request.id >= 0 ? request.id : m_server.m_settings.GetInt("storyBegin", 1);
+                reply.ret = 0;
+            }
+
+            // the player leaves the story where he is
+            void On_CG_LEAVE_STORY(CG_LEAVE_STORY request, GC_LEAVE_STORY reply)
+            {
+                reply.sceneId = m_player.User.scene;
+            }
+
             // the level's monsters (the waves that the settings name, one monster each), sent before the reply enters the level
             void On_CG_REQ_NEW_STORY_LEVEL(CG_REQ_NEW_STORY_LEVEL request, GC_RET_NEW_STORY_LEVEL reply)
             {

@@ -106,21 +106,22 @@ namespace Games.LogicObj
             }
         }
 
+        // the story tells its end once its events are done: it is dropped, so that it does not run (and end) again
         public void OnStoryFinish()
         {
-            if (null != CurStory)
-            {
-                CurStory.Finish();
-            }
+            CurStory = null;
             Precondition.LastFinishedStoryLine = null == GameManager.PlayerDataPool ? -1 : GameManager.PlayerDataPool.m_nStoryLine;
         }
 
         // a failed story goes on at the given step, or ends (-1)
         public void OnStoryFailed(int nextStoryId)
         {
-            if (null != CurStory)
+            // dropped before it is told, as its Failed tells this again
+            Story failed = CurStory;
+            CurStory = null;
+            if (null != failed)
             {
-                CurStory.Failed();
+                failed.Failed();
             }
             if (nextStoryId >= 0 && null != GameManager.PlayerDataPool)
             {
