@@ -37,7 +37,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the auto button plays the round; the results window is clicked through back to where the fight began
-    public static void WinByAuto(BattleController battle)
+    public static void WinByAuto()
     {
         UIBattle.Ins.ToogleAuto();
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
@@ -74,7 +74,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
             .SequenceEqual(new[] { "受到的伤害减少", "每回合失去生命" }), 5), "the battle help's buffs");
         BattleHelpController.Close();
 
-        WinByAuto(battle);
+        WinByAuto();
         Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
         Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));

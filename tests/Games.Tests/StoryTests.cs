@@ -62,7 +62,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
 
         BattleController battle = BattleTests.Fight(() => UITowerCopyScene.Instance.OnClickFight());
         Assert.Equal((int)BattleRetType.TowerCopyType, battle.BattleRetType);
-        BattleTests.WinByAuto(battle);
+        BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && UITowerCopyScene.Instance != null, 15), "the tower copy again");
         floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
         Assert.True(floors[0].passObj.activeSelf);

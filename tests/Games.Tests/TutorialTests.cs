@@ -27,7 +27,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         UIBattle.Ins.ToogleSpeed();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("2级开放战斗加速"), 5), "the locked speed's notice");
         Assert.Equal(0, battle.SpeedLv);
-        BattleTests.WinByAuto(battle);
+        BattleTests.WinByAuto();
         Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.Level);
         Assert.True(TutorialManager.IsFunctionUnlock((int)FunctionUnlockId.BattleSpeed));
         Assert.Equal(-1, GameManager.PlayerDataPool.CurPreId);
@@ -36,7 +36,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         UIBattle.Ins.ToogleSpeed();
         Assert.Equal(1, battle.SpeedLv);
         Assert.Equal(1, GameManager.GameSpeedLv);
-        BattleTests.WinByAuto(battle);
+        BattleTests.WinByAuto();
         PlayerPreferenceData.BattleSpeed = 0;
 
         GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
