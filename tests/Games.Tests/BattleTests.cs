@@ -1,0 +1,103 @@
+using System.Linq;
+using Games.GlobeDefine;
+using Xunit;
+
+// Job 9: a story level's fight, played from the server stand-in's battle messages (Jobs/Battle.cs): the start,
+// the rounds, the finish and the results window, through the battle window's own buttons.
+[Collection("EngineLoop")]
+public class BattleTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
+    }
+
+    // the story level 1 with its two monsters, entered from the lobby
+    public static StoryCopyScene EnterStoryLevel()
+    {
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
+        return (StoryCopyScene)GameManager.CurScene;
+    }
+
+    // the fight with a monster of the level, up to the player's first round
+    public static BattleController Fight(StoryCopyScene level, int monster)
+    {
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.SOTRY_LEVEL_FIGHT), 5);
+        return Fight(() => level.FightNpc(monster));
+    }
+
+    public static BattleController Fight(System.Action fight)
+    {
+        PlayerPreferenceData.IsAuto = false;
+        fight();
+        Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController != null && UIBattle.Ins != null
+            && BattleController.CurBattleController.State == BattleController.ClientBattleState.RoundBegin, 15), "the battle's first round");
+        return BattleController.CurBattleController;
+    }
+
+    // the auto button plays the round; the results window is clicked through back to where the fight began
+    public static void WinByAuto()
+    {
+        UIBattle.Ins.ToogleAuto();
+        Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
+        Assert.Equal(0, UIBattleEnd.Ins.winLoseToggle.Index);
+        // the background's click, and the end of the closing tween (whose call the view file can't wire)
+        Assert.True(LobbyFixture.RunFrames(() =>
+        {
+            if (UIBattleEnd.Ins != null) { UIBattleEnd.Ins.ClickBg(); UIBattleEnd.Ins.OnBattleEndComplete(); }
+            return !(GameManager.CurScene is BattleScene) && !GameManager.LoadingScene;
+        }, 20), "out of the battle");
+        PlayerPreferenceData.IsAuto = false;
+    }
+
+    // The fight with a monster enters the battle with the player's card against the enemy; the locked speed
+    // button gives its notice; auto plays the round, the enemy falls, the results window shows the win, and
+    // back in the level the monster is gone and the level has its stars.
+    [Fact]
+    public void StoryFightIsPlayedFromTheServersRoundsToTheResults()
+    {
+        StoryCopyScene level = EnterStoryLevel();
+        BattleController battle = Fight(level, 1);
+        Assert.IsType<SinglePlayerCtrl>(battle);
+        Assert.Equal(2, battle.GetAllObjs().Count);
+        Assert.Equal(GameManager.PlayerDataPool.PlayerCardBag.CardList[0].Guid, battle.GetInBattleCards().Single(c => !c.IsHero()).Guid);
+
+        UIBattle.Ins.ToogleSpeed();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("2级开放战斗加速"), 5), "the locked speed's notice");
+        Assert.Equal(0, battle.SpeedLv);
+
+        UIBattleWidget.Ins.OnShowBattleHelpClick();
+        UIPathData help = UIInfo.BattleHelpRoot;
+        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(help.uiType).GetUI(help.path) != null
+            && UIManager.Instance().GetUILayer(help.uiType).GetUI(help.path).GetComponentsInChildren<BattleHelpBuffItem>().Select(b => b.m_Des.text)
+            .SequenceEqual(new[] { "受到的伤害减少", "每回合失去生命" }), 5), "the battle help's buffs");
+        BattleHelpController.Close();
+
+        WinByAuto();
+        Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
+        Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
+        Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and
+    // the server is told that the player leaves it.
+    [Fact]
+    public void ClientRunBattleWithoutItsLuaScriptsIsLeftAtOnce()
+    {
+        ProtobufPacket.GC_ENTER_BATTLE packet = new ProtobufPacket.GC_ENTER_BATTLE();
+        packet.battleType = ProtobufPacket.GC_ENTER_BATTLE.BattleType.Client;
+        packet.battleId = 1;
+        packet.id = 100;
+        GC_ENTER_BATTLE_Handler.ReceivePacket(packet);
+        LobbyFixture.RunFrames(() => false, 1);
+        Assert.IsType<LobbyScene>(GameManager.CurScene);
+        Assert.Null(BattleController.CurBattleController);
+        Assert.Null(GameManager.CurBattlePacket);
+    }
+}

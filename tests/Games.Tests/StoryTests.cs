@@ -1,0 +1,97 @@
+using System.Linq;
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Job 10: the map, its story chapters and levels, and the copies, from the main window's entry, against the
+// server stand-in's answers (Jobs/Battle.cs) and the story tables' rows.
+[Collection("EngineLoop")]
+public class StoryTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
+    }
+
+    // The map lists the chapter of the finished story line; its point opens the chapter's two levels; the second,
+    // not passed, gives its notice; the first enters the story level with the server's two monsters.
+    [Fact]
+    public void MapChapterOpensItsLevelsAndTheFirstLevelIsEntered()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        ZhangJieListItem chapter = MapUI.Ins.storyLevelList.GetComponentsInChildren<ZhangJieListItem>().Single();
+        Assert.Equal("第一章", chapter.numLb.text);
+
+        chapter.SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelUI.Ins != null, 5), "the chapter's levels");
+        UIStoryLevelItem[] sections = StoryLevelUI.Ins.sectionRoot.GetComponentsInChildren<UIStoryLevelItem>();
+        Assert.Equal(new[] { "第一节", "第二节" }, sections.Select(s => s.m_NameLab.text));
+
+        sections[1].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关第一章第一节"), 5), "the notice of the level not passed");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.IsType<MapScene>(GameManager.CurScene);
+
+        sections[0].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
+        StoryLevelData level = GameManager.PlayerDataPool.m_StoryLevelData;
+        Assert.Equal(1, level.LevelId);
+        Assert.Equal(2, level.currMonsters.Count);
+
+        level.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "back on the map");
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The tower copy's point on the map opens the month's two floors, the first open; its fight is won, and the
+    // map brings the window back with the first floor passed and the second open.
+    [Fact]
+    public void TowerCopyFloorIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickTowerCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
+        UITowerItem[] floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
+        Assert.Equal(new[] { "第一层", "第二层" }, floors.Select(f => f.levelNameLab.text));
+        Assert.True(floors[0].newOpenObj.activeSelf);
+
+        BattleController battle = BattleTests.Fight(() => UITowerCopyScene.Instance.OnClickFight());
+        Assert.Equal((int)BattleRetType.TowerCopyType, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && UITowerCopyScene.Instance != null, 15), "the tower copy again");
+        floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
+        Assert.True(floors[0].passObj.activeSelf);
+        Assert.True(floors[1].newOpenObj.activeSelf);
+
+        UITowerCopyScene.Instance.Close();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
+    // through the lines and end the story's events. A second request within the cooldown gives its notice.
+    [Fact]
+    public void StoryDialogPlaysItsLinesAndEndsTheStory()
+    {
+        Assert.True(StoryHandler.ReqEnterStory(1));
+        Assert.False(StoryHandler.ReqEnterStory(1));
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("操作过于频繁，请稍后再试"), 5), "the cooldown's notice");
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() != null && StoryPlayerController.Instance().m_ContentLabel.text == "来者何人？", 5), "the dialog");
+        Assert.Equal(201, GameManager.PlayerDataPool.m_nStroyID);
+        Assert.Equal("说书人", StoryPlayerController.Instance().m_SpeakerNameLeft.text);
+
+        StoryPlayerController.Instance().OnClickContent();
+        Assert.Equal("在下初入江湖。", StoryPlayerController.Instance().m_ContentLabel.text);
+        StoryPlayerController.Instance().OnClickContent();
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && GameManager.storyManager.CurStory == null, 5), "the story's end");
+
+        StoryHandler.ReqLeaveStory();
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.storyManager.StoryMode, 5), "out of the story");
+        Assert.IsType<LobbyScene>(GameManager.CurScene);
+    }
+}
