@@ -157,15 +157,17 @@ public class LoginTests : IClassFixture<LobbyFixture>
     [Fact]
     public void MainSceneShowsTheRedPointsAndTheServersNoticeAndMarquee()
     {
-        Assert.True(LobbyFixture.RunFrames(InLobby, 30));
+        // out of any story: the roll bar drops notices while a story plays
+        Assert.True(LobbyFixture.RunFrames(() => InLobby() && !GameManager.storyManager.StoryMode, 30));
         // the unread mail of the sync lights the mail's red point
         Assert.True(MainUI.Ins.m_MailRed.activeSelf);
 
         // the notice and the marquee come together: the marquee may roll while the notice is awaited
-        RollNoticeController roll = RollNoticeController.GetInstance();
+        // (the roll bar of this entry into the main scene, which opens a frame after the scene is in)
+        RollNoticeController roll = null;
         bool rolling = false;
         m_Lobby.Server.Announce("维护公告", "跑马灯消息");
-        Assert.True(LobbyFixture.RunFrames(() => (rolling |= roll.m_RollContent.text == "跑马灯消息" && roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf)
+        Assert.True(LobbyFixture.RunFrames(() => (rolling |= null != (roll = RollNoticeController.GetInstance()) && roll.m_RollContent.text == "跑马灯消息" && roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf)
             && CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "维护公告", 5), "the notice and the marquee");
         // it rolls through and the bar empties
         Assert.True(LobbyFixture.RunFrames(() => !roll.m_NormalObj.activeSelf, 10));

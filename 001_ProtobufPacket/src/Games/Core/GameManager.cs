@@ -159,6 +159,11 @@ public static partial class GameManager
         CurBattlePacket = null;
         replayingRecord = null;
         ResetPlayerData();
+        // the story of the session left (the opening story, played offline) ends with it
+        if (null != storyManager && storyManager.StoryMode)
+        {
+            storyManager.LeaveStoryMode(-1);
+        }
         m_LobbyScene = -1;
         ChangeScene((int)SCENE_DEFINE.SCENE_LOGIN);
     }
