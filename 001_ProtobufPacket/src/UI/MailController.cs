@@ -3,6 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The mail box: a list of the player's mails, newest first, and the open mail's title and text.
+/// Opening a mail marks it read; its items are taken, and the mails read and emptied deleted, through
+/// CG_MAIL_OPERATION, whose reply GC_MAIL_OPERATION_Handler applies.
 /// </summary>
 public class MailController : MonoBehaviour
 {
@@ -12,6 +14,7 @@ public class MailController : MonoBehaviour
     public UILabel m_TitleLabel;
     public UILabel m_ContentLabel;
     public GameObject m_EmptyObj;
+    public GameObject m_GetItemBtn;
 
     private ulong m_CurMailGuid = ulong.MaxValue;
 
@@ -95,7 +98,46 @@ public class MailController : MonoBehaviour
                 m_CurMailGuid = mail.publicData.guid;
             }
             ShowMail(mail);
+            if (mail.publicData != null && mail.privateData != null && mail.privateData.readTime <= 0)
+            {
+                SendOperation(ProtobufPacket.CG_MAIL_OPERATION.OPTYPE.OP_SETREAD, mail.publicData.guid);
+            }
         };
+    }
+
+    // items that are not yet taken
+    static bool HasItem(ProtobufPacket._Mail mail)
+    {
+        return mail.publicData.attachment.Count > 0 && (mail.privateData == null || mail.privateData.receivedTime <= 0);
+    }
+
+    void SendOperation(ProtobufPacket.CG_MAIL_OPERATION.OPTYPE type, ulong guid)
+    {
+        CG_MAIL_OPERATION_PAK pak = new CG_MAIL_OPERATION_PAK();
+        pak.data.OperationType = type;
+        pak.data.MailGuid = guid;
+        pak.SendPacket();
+    }
+
+    /// <summary>
+    /// Takes the open mail's items; a mail without items to take sends nothing.
+    /// </summary>
+    public void OnClickGetItem()
+    {
+        ProtobufPacket._Mail mail = GameManager.PlayerDataPool.Mails.Get(m_CurMailGuid);
+        if (mail == null || mail.publicData == null || !HasItem(mail))
+        {
+            return;
+        }
+        SendOperation(ProtobufPacket.CG_MAIL_OPERATION.OPTYPE.OP_GETITEM, m_CurMailGuid);
+    }
+
+    /// <summary>
+    /// Deletes the mails that are read and have no items left to take.
+    /// </summary>
+    public void OnClickDelete()
+    {
+        SendOperation(ProtobufPacket.CG_MAIL_OPERATION.OPTYPE.OP_DELALL, ulong.MaxValue);
     }
 
     void ShowMail(ProtobufPacket._Mail mail)
@@ -108,6 +150,10 @@ public class MailController : MonoBehaviour
         if (m_ContentLabel != null)
         {
             m_ContentLabel.text = bShow ? mail.publicData.content : string.Empty;
+        }
+        if (m_GetItemBtn != null)
+        {
+            m_GetItemBtn.SetActive(bShow && HasItem(mail));
         }
     }
 
