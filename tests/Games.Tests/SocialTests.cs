@@ -11,6 +11,8 @@ public class SocialTests : IClassFixture<LobbyFixture>
     // what the server stand-in answered while the action and a few frames ran
     static string Answered(Action action)
     {
+        // the answers to what went before are printed first
+        LobbyFixture.RunFrames(() => false, 0.3);
         StringWriter log = new StringWriter();
         TextWriter console = Console.Out;
         Console.SetOut(TextWriter.Synchronized(log));
@@ -47,17 +49,18 @@ public class SocialTests : IClassFixture<LobbyFixture>
 
         Click(rows.GetChild(0));
         Assert.Equal("A first mail from the local server.", box.m_ContentLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[0].privateData.readTime > 0, 5), "read");
         Assert.False(box.m_GetItemBtn.activeSelf);
         Assert.DoesNotContain("CG_MAIL_OPERATION", Answered(box.OnClickGetItem));
 
         Click(rows.GetChild(1));
         Assert.Equal("Gift", box.m_TitleLabel.text);
-        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[1].privateData.readTime > 0, 5), "read");
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[1].privateData.readTime > 0, 5), "the gift read");
         Assert.True(box.m_GetItemBtn.activeSelf);
 
         box.OnClickGetItem();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1) == 5, 5), "the item");
-        Assert.True(mails.Mails[1].privateData.receivedTime > 0);
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[1].privateData.receivedTime > 0, 5), "taken");
+        Assert.Equal(5, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1));
         Assert.False(box.m_GetItemBtn.activeSelf);
 
         box.OnClickDelete();
@@ -65,5 +68,61 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(box.m_EmptyObj.activeSelf);
         Assert.Equal(string.Empty, box.m_TitleLabel.text);
         box.OnClickClose();
+    }
+
+    static string Names(ListWrapController list)
+    {
+        System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        foreach (Transform row in list.m_WrapContent.transform)
+            if (row.gameObject.activeSelf)
+                names.Add(row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text);
+        names.Sort();
+        return string.Join(",", names);
+    }
+
+    // Friends: the two friends that the server syncs, the player recommended, one found by name and added through
+    // the friend request, then deleted from the head menu and another blocked. A search without a name gives its
+    // notice and sends nothing.
+    [Fact]
+    public void FriendsAreListedAddedByNameDeletedAndBlocked()
+    {
+        RelationList friends = GameManager.PlayerDataPool.Friends;
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => SocialAddFriendWindow.Ins != null && SocialAddFriendWindow.Ins.FindFriendCur.guid.Count > 0, 5), "recommended");
+        SocialIntercourseFriendsNode node = SocialIntercourseFriendsNode.Ins;
+        SocialAddFriendWindow add = SocialAddFriendWindow.Ins;
+        Assert.Equal("Alice,Bob", Names(node.MyFriend_RecentlyPeopleItemWrap));
+        AddFriendItem found = add.AddFriendGridItemWrap.m_WrapContent.transform.GetChild(0).GetComponent<AddFriendItem>();
+        Assert.Equal("Carol", found.Name.text);
+
+        add.InputName.value = string.Empty;
+        Assert.DoesNotContain("CG_FIND_PLAYER", Answered(add.OnClickFindPlayer));
+        Assert.Equal("请先输入玩家名字再搜索", CenterNoticeController.Instance.m_NoticeLabel[0].text);
+
+        add.InputName.value = "Carol";
+        add.OnClickFindPlayer();
+        Assert.True(LobbyFixture.RunFrames(() => add.FindFriendCur.findType == ProtobufPacket.FINDPLAYERTYPE.FINDPLAYER_BY_NAME, 5), "found");
+        found.OnClickAddFriend();
+        Assert.True(LobbyFixture.RunFrames(() => SI_ValidateFriendItem.Instance() != null && SI_ValidateFriendItem.Instance().Guid == found.guid, 5), "the request");
+        SI_ValidateFriendItem.Instance().OnClickAddFriend();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetRelationNum() == 3, 5), "added");
+        Assert.Equal("Alice,Bob,Carol", Names(node.MyFriend_RecentlyPeopleItemWrap));
+
+        Relation carol = friends.SortedList.Find(r => r.Name == "Carol");
+        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu");
+        Assert.True(HeadMenuController.Inst.DelFriedBtn.activeSelf);
+        HeadMenuController.Inst.OnClickDelete_Friend();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5), "asked");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetRelationNum() == 2, 5), "deleted");
+        Assert.Equal("Alice,Bob", Names(node.MyFriend_RecentlyPeopleItemWrap));
+
+        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu again");
+        HeadMenuController.Inst.OnClickAddBlack();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BlackList.IsExist(carol.Guid), 5), "blocked");
+        Assert.Equal("Carol", node.blackListGrid.GetComponentInChildren<BlackListItem>().m_Name.text);
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
     }
 }

@@ -10,11 +10,37 @@ namespace GameServer
         // the mails that the player holds, and the bag's items by slot
         public List<_Mail> MailBox;
         public readonly List<_ITEM> Bag = new List<_ITEM>();
+        // the other players that are the player's friends, and those that the player blocked
+        public List<_DBRelation> Friends;
+        public readonly List<_DBRelation> BlackList = new List<_DBRelation>();
     }
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30;
+        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58;
+
+        // the other players: "name level" records of the setting players, each with a guid of its own
+        List<_DBRelation> m_others;
+
+        List<_DBRelation> Others()
+        {
+            lock (m_lock)
+            {
+                if (m_others == null)
+                {
+                    m_others = new List<_DBRelation>();
+                    foreach (string record in m_settings.Get("players", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] parts = record.Trim().Split(' ');
+                        int level;
+                        _DBRelation other = new _DBRelation { guid = m_nextGuid++, name = parts[0], icon = 1, headframe = -1, guild = ulong.MaxValue };
+                        other.level = parts.Length > 1 && int.TryParse(parts[1], out level) ? level : 1;
+                        m_others.Add(other);
+                    }
+                }
+                return m_others;
+            }
+        }
 
         partial class Connection
         {
@@ -76,6 +102,70 @@ namespace GameServer
                     }
                     reply.MailGuids.Add(mail.publicData.guid);
                 }
+            }
+
+            // a new player's friends are the first friendCount of the other players
+            void SyncFriends()
+            {
+                if (m_player.Friends == null)
+                {
+                    List<_DBRelation> others = m_server.Others();
+                    m_player.Friends = others.GetRange(0, Math.Min(others.Count, m_server.m_settings.GetInt("friendCount", 0)));
+                }
+                GC_SYC_FULL_FRIEND_LIST friends = new GC_SYC_FULL_FRIEND_LIST();
+                foreach (_DBRelation friend in m_player.Friends)
+                {
+                    friends.infos.Add(friend);
+                    friends.State.Add(true);
+                }
+                Send(GC_SYC_FULL_FRIEND_LIST_ID, Serialize(friends));
+                GC_SYC_FULL_BLACK_LIST black = new GC_SYC_FULL_BLACK_LIST();
+                black.infos.AddRange(m_player.BlackList);
+                Send(GC_SYC_FULL_BLACK_LIST_ID, Serialize(black));
+            }
+
+            // by name (or guid): the player of that name; else the others that are not yet friends
+            void On_CG_FIND_PLAYER(CG_FIND_PLAYER request, GC_FIND_PLAYER reply)
+            {
+                foreach (_DBRelation other in m_server.Others())
+                {
+                    if (request.findType == FINDPLAYERTYPE.FINDPLAYER_BY_NAME ? other.name != request.Name && other.guid.ToString() != request.Name : m_player.Friends.Contains(other))
+                        continue;
+                    reply.guid.Add(other.guid);
+                    reply.Name.Add(other.name);
+                    reply.Level.Add(other.level);
+                    reply.Icon.Add(other.icon);
+                    reply.HeadFrame.Add(other.headframe);
+                    reply.distance.Add(request.findType == FINDPLAYERTYPE.FINDPLAYER_BY_NAME ? -1 : 0);
+                    reply.Guild.Add(other.guild);
+                    reply.GuildName.Add(string.Empty);
+                }
+            }
+
+            // the other player agrees at once: the friends added
+            void On_CG_ADD_FRIEND(CG_ADD_FRIEND request, GC_ADD_FRIEND reply)
+            {
+                reply.optType = GC_ADD_FRIEND.AddFrienOptType.FRIEND_LIST;
+                List<ulong> guids = request.guids.Count > 0 ? request.guids : new List<ulong> { request.guid };
+                foreach (_DBRelation other in m_server.Others())
+                {
+                    if (!guids.Contains(other.guid) || m_player.Friends.Contains(other) || request.realAddFrienType == (int)CG_ADD_FRIEND.AddFrienType.RETTYPE_REFUSETOADD)
+                        continue;
+                    m_player.Friends.Add(other);
+                    m_player.BlackList.RemoveAll(b => b.guid == other.guid);
+                    reply.infos.Add(other);
+                }
+            }
+
+            void On_CG_DEL_FRIEND(CG_DEL_FRIEND request, GC_DEL_FRIEND reply)
+            {
+                m_player.Friends.RemoveAll(f => f.guid == request.guid);
+            }
+
+            void On_CG_ADDBLACKLIST(CG_ADDBLACKLIST request, GC_ADDBLACKLIST reply)
+            {
+                m_player.BlackList.RemoveAll(b => b.guid == request.info.guid);
+                m_player.BlackList.Add(request.info);
             }
 
             // an item into the bag: onto the slot that holds it, else a new slot
