@@ -218,7 +218,8 @@ public class Talk_ListWindow : CardlinkSenderBase
         }
         else
         {
-            szTemp = ReplaceBigEmojName(szTemp);
+            // filtered words become the input's replacement emoji
+            szTemp = ChatFilter.StrFilter_Chat(ReplaceBigEmojName(szTemp));
         }
         // Ban check comes before channel unlock checks. The true argument is passed through to the
         // handler.

@@ -124,5 +124,66 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BlackList.IsExist(carol.Guid), 5), "blocked");
         Assert.Equal("Carol", node.blackListGrid.GetComponentInChildren<BlackListItem>().m_Name.text);
         UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
+    }
+
+    // Chat: the quick chat button opens the world channel; a line with a filtered word and an emoji goes out with the
+    // word replaced, comes back as the player's own and another player answers; a second world line within the limit
+    // gives its notice and sends nothing; a private line goes to a friend.
+    [Fact]
+    public void WorldChatIsFilteredAndLimitedAndAFriendTalkedTo()
+    {
+        MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
+            && Talk_ListWindow.Ins != null && SocialController.Instance().CurChatHistory != null && GameManager.ServerAnsiTime > 0, 5), "the quick chat");
+        SocialController chat = SocialController.Instance();
+        Talk_ListWindow input = Talk_ListWindow.Ins;
+        Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
+
+        input.input.value = "hi 笨蛋";
+        UISprite emoji = new GameObject("emoji").AddComponent<UISprite>();
+        emoji.spriteName = "cg2";
+        input.OnClickLittleEmoj(emoji);
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.GetLastChatItem() != null && chat.CurChatHistory.GetLastChatItem().IsSelfMessage(), 5), "sent");
+        Assert.Equal("hi &cg1&cg2", chat.CurChatHistory.GetLastChatItem().m_Content);
+        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentInChildren<SI_My_Talk>().word.text);
+        Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentInChildren<SI_World_Talk>().word.text);
+
+        input.input.value = "again";
+        Assert.DoesNotContain("CG_CHAT", Answered(input.OnClickSend));
+        Assert.StartsWith("发言太快", CenterNoticeController.Instance.m_NoticeLabel[0].text);
+
+        Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
+        chat.OnMyFriendItemClick(alice);
+        int lines = chat.CurChatHistory.History.Count;
+        input.input.value = "hello Alice";
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "talked");
+        Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
+        Assert.Equal("hello Alice", chat.CurChatHistory.GetLastChatItem().m_Content);
+        QuickChatController.Ins.CloseQuickRoot();
+    }
+
+    // Guild chat, as the chat window asks it before each guild line: a second line within the guild's cooldown is
+    // refused with its notice, and allowed once the cooldown has passed.
+    [Fact]
+    public void GuildChatWaitsItsCooldownBetweenLines()
+    {
+        int now = GameManager.ServerAnsiTime;
+        try
+        {
+            ChatUtils.Clear();
+            Assert.False(ChatUtils.CannotGuildChat(true));
+            Assert.True(ChatUtils.CannotGuildChat(true));
+            Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null
+                && CenterNoticeController.Instance.m_NoticeLabel[0].text.StartsWith("发言太快"), 5), "the notice");
+            GameManager.ServerAnsiTime += Games.GlobeDefine.GlobeVar._GameConfig.m_nGuildChatCD + 1;
+            Assert.False(ChatUtils.CannotGuildChat(true));
+        }
+        finally
+        {
+            GameManager.ServerAnsiTime = now;
+        }
     }
 }

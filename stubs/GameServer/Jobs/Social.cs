@@ -17,7 +17,7 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58;
+        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58, GC_CHAT_ID = 65;
 
         // the other players: "name level" records of the setting players, each with a guid of its own
         List<_DBRelation> m_others;
@@ -166,6 +166,40 @@ namespace GameServer
             {
                 m_player.BlackList.RemoveAll(b => b.guid == request.info.guid);
                 m_player.BlackList.Add(request.info);
+            }
+
+            // the server's time, which the chat limits count from
+            void SyncChat()
+            {
+                SendHeartbeat();
+            }
+
+            // a line to a channel comes back to its sender as the channel's line; in the world channel the first other
+            // player answers with the worldChat line
+            void On_CG_CHAT(CG_CHAT request, GC_CHAT reply)
+            {
+                reply.chat.SenderGuid = m_player.User.guid;
+                reply.chat.SenderName = m_player.User.name;
+                reply.chat.SenderIcon = m_player.User.icon;
+                reply.chat.SenderLevel = m_player.User.level;
+                reply.chat.SendTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                List<_DBRelation> others = m_server.Others();
+                string line = m_server.m_settings.Get("worldChat", string.Empty);
+                if (request.chat.Channel != (ulong)CHANNELTYPE.CHANNEL_WORLD || others.Count == 0 || line.Length == 0)
+                    return;
+                GC_CHAT answer = new GC_CHAT();
+                answer.chat = new _Chat { Content = line, Channel = request.chat.Channel, SenderGuid = others[0].guid, SenderName = others[0].name,
+                    SenderIcon = others[0].icon, SenderLevel = others[0].level, SendTime = reply.chat.SendTime, BigEmoj = -1, guild = ulong.MaxValue };
+                Send(GC_CHAT_ID, Serialize(answer));
+            }
+
+            void On_CG_CHAT_PERSONAL(CG_CHAT_PERSONAL request, GC_CHAT_PERSONAL reply)
+            {
+                reply.SenderGuid = m_player.User.guid;
+                reply.SenderName = m_player.User.name;
+                reply.SenderIcon = m_player.User.icon;
+                reply.SenderLevel = m_player.User.level;
+                reply.SendTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             }
 
             // an item into the bag: onto the slot that holds it, else a new slot
