@@ -70,6 +70,15 @@ public class SocialTests : IClassFixture<LobbyFixture>
         box.OnClickClose();
     }
 
+    // the main window's quick chat button
+    static SocialController OpenQuickChat()
+    {
+        MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
+            && Talk_ListWindow.Ins != null && SocialController.Instance().CurChatHistory != null && GameManager.ServerAnsiTime > 0, 5), "the quick chat");
+        return SocialController.Instance();
+    }
+
     static string Names(ListWrapController list)
     {
         System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
@@ -133,10 +142,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     [Fact]
     public void WorldChatIsFilteredAndLimitedAndAFriendTalkedTo()
     {
-        MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
-        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
-            && Talk_ListWindow.Ins != null && SocialController.Instance().CurChatHistory != null && GameManager.ServerAnsiTime > 0, 5), "the quick chat");
-        SocialController chat = SocialController.Instance();
+        SocialController chat = OpenQuickChat();
         Talk_ListWindow input = Talk_ListWindow.Ins;
         Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
 
