@@ -79,6 +79,13 @@ public class SocialTests : IClassFixture<LobbyFixture>
         return SocialController.Instance();
     }
 
+    // closed by the end of the frame
+    static void CloseQuickChat()
+    {
+        QuickChatController.Ins.CloseQuickRoot();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
     static string Names(ListWrapController list)
     {
         System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
@@ -168,7 +175,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
         Assert.Equal("hello Alice", chat.CurChatHistory.GetLastChatItem().m_Content);
-        QuickChatController.Ins.CloseQuickRoot();
+        CloseQuickChat();
     }
 
     // Guild chat, as the chat window asks it before each guild line: a second line within the guild's cooldown is
@@ -191,5 +198,30 @@ public class SocialTests : IClassFixture<LobbyFixture>
         {
             GameManager.ServerAnsiTime = now;
         }
+    }
+
+    // Favourites: from the chat with a friend, the friendship window shows the points against the rewards; the reward
+    // reached is claimed and the friend's info comes again with it; a reward not reached sends nothing.
+    [Fact]
+    public void FriendshipRewardReachedIsClaimedFromTheChat()
+    {
+        SocialController chat = OpenQuickChat();
+        RelationList friends = GameManager.PlayerDataPool.Friends;
+        Relation bob = friends.SortedList.Find(r => r.Name == "Bob");
+        chat.OnMyFriendItemClick(bob);
+        SocialFriendFavoriteRoot.Ins.OnClickFavorite();
+        Assert.True(LobbyFixture.RunFrames(() => FriendFavoriteRoot.Ins != null, 5), "the friendship window");
+        FriendFavoriteRoot love = FriendFavoriteRoot.Ins;
+        Assert.Equal("20/50", love.FriendFavoriteNum.text);
+        FriendFavoriteItem[] rewards = love.FriendFavoriteItemRoot.GetComponentsInChildren<FriendFavoriteItem>(true);
+        Assert.True(rewards[0].Effect.activeSelf);
+        Assert.False(rewards[1].Effect.activeSelf);
+
+        Assert.DoesNotContain("CG_FAVORITECAN", Answered(rewards[1].Click));
+        rewards[0].Click();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetTargetFriendInfo(bob.Guid).favoriteAward.Contains(0), 5), "claimed");
+        Assert.False(SocialFriendFavoriteRoot.Ins.Effect.activeSelf);
+        love.OnClose();
+        CloseQuickChat();
     }
 }

@@ -17,7 +17,7 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58, GC_CHAT_ID = 65;
+        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58, GC_CHAT_ID = 65, GC_SYC_FRIEND_INFO_ID = 40;
 
         // the other players: "name level" records of the setting players, each with a guid of its own
         List<_DBRelation> m_others;
@@ -35,6 +35,7 @@ namespace GameServer
                         int level;
                         _DBRelation other = new _DBRelation { guid = m_nextGuid++, name = parts[0], icon = 1, headframe = -1, guild = ulong.MaxValue };
                         other.level = parts.Length > 1 && int.TryParse(parts[1], out level) ? level : 1;
+                        other.favoriteNum = m_settings.GetInt("favoritePoints", 0);
                         m_others.Add(other);
                     }
                 }
@@ -166,6 +167,19 @@ namespace GameServer
             {
                 m_player.BlackList.RemoveAll(b => b.guid == request.info.guid);
                 m_player.BlackList.Add(request.info);
+            }
+
+            // a friendship reward claimed: the friend's info comes again with it
+            void On_CG_FAVORITECAN(CG_FAVORITECAN request, GC_FAVORITECAN reply)
+            {
+                _DBRelation friend = m_player.Friends.Find(f => f.guid == request.guid);
+                if (friend == null || friend.favoriteAward.Contains(request.value))
+                    return;
+                friend.favoriteAward.Add(request.value);
+                GC_SYC_FRIEND_INFO info = new GC_SYC_FRIEND_INFO();
+                info.info = friend;
+                info.State = true;
+                Send(GC_SYC_FRIEND_INFO_ID, Serialize(info));
             }
 
             // the server's time, which the chat limits count from
