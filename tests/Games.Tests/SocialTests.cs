@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -145,9 +146,9 @@ public class SocialTests : IClassFixture<LobbyFixture>
 
     // Chat: the quick chat button opens the world channel; a line with a filtered word and an emoji goes out with the
     // word replaced, comes back as the player's own and another player answers; a second world line within the limit
-    // gives its notice and sends nothing; a private line goes to a friend.
+    // gives its notice and sends nothing; a private line goes to a friend and a group line to the friends' group.
     [Fact]
-    public void WorldChatIsFilteredAndLimitedAndAFriendTalkedTo()
+    public void WorldChatIsFilteredAndLimitedAndFriendsTalkedTo()
     {
         SocialController chat = OpenQuickChat();
         Talk_ListWindow input = Talk_ListWindow.Ins;
@@ -175,6 +176,16 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
         Assert.Equal("hello Alice", chat.CurChatHistory.GetLastChatItem().m_Content);
+
+        GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();
+        Assert.Equal(3, group.members.Count);
+        chat.OnGroupItemClick(group);
+        Assert.Equal("Friends", chat.m_TargetNameLabel.text);
+        lines = chat.CurChatHistory.History.Count;
+        input.input.value = "hello all";
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "the group");
+        Assert.Equal("hello all", chat.CurChatHistory.GetLastChatItem().m_Content);
         CloseQuickChat();
     }
 

@@ -13,11 +13,13 @@ namespace GameServer
         // the other players that are the player's friends, and those that the player blocked
         public List<_DBRelation> Friends;
         public readonly List<_DBRelation> BlackList = new List<_DBRelation>();
+        // the group chat of the player and the first friends
+        public _GROUP_CHAT Group;
     }
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58, GC_CHAT_ID = 65, GC_SYC_FRIEND_INFO_ID = 40;
+        public const int GC_ITEM_UPDATE_ID = 30, GC_SYC_FULL_FRIEND_LIST_ID = 41, GC_SYC_FULL_BLACK_LIST_ID = 58, GC_CHAT_ID = 65, GC_SYC_FRIEND_INFO_ID = 40, GC_SYC_FULL_GROUP_CHAT_LIST_ID = 45;
 
         // the other players: "name level" records of the setting players, each with a guid of its own
         List<_DBRelation> m_others;
@@ -125,6 +127,29 @@ namespace GameServer
                 Send(GC_SYC_FULL_BLACK_LIST_ID, Serialize(black));
             }
 
+            // a new player's group chat with the friends, named groupName of GameServer.txt
+            void SyncGroups()
+            {
+                string name = m_server.m_settings.Get("groupName", string.Empty);
+                if (name.Length == 0)
+                    return;
+                if (m_player.Group == null)
+                {
+                    _User user = m_player.User;
+                    m_player.Group = new _GROUP_CHAT { GroupName = name, CreateTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                    lock (m_server.m_lock)
+                    {
+                        m_player.Group.GroupGuid = m_server.m_nextGuid++;
+                    }
+                    m_player.Group.Members.Add(new _GROUP_CHAT_MEMBER { MemberGuid = user.guid, MemberName = user.name, MemberLevel = user.level, MemberIcon = user.icon, MemberState = 1 });
+                    foreach (_DBRelation friend in m_player.Friends)
+                        m_player.Group.Members.Add(new _GROUP_CHAT_MEMBER { MemberGuid = friend.guid, MemberName = friend.name, MemberLevel = friend.level, MemberIcon = friend.icon, MemberState = 1 });
+                }
+                GC_SYC_FULL_GROUP_CHAT_LIST groups = new GC_SYC_FULL_GROUP_CHAT_LIST();
+                groups.Groups.Add(m_player.Group);
+                Send(GC_SYC_FULL_GROUP_CHAT_LIST_ID, Serialize(groups));
+            }
+
             // by name (or guid): the player of that name; else the others that are not yet friends
             void On_CG_FIND_PLAYER(CG_FIND_PLAYER request, GC_FIND_PLAYER reply)
             {
@@ -214,6 +239,14 @@ namespace GameServer
                 reply.SenderIcon = m_player.User.icon;
                 reply.SenderLevel = m_player.User.level;
                 reply.SendTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            }
+
+            void On_CG_GROUP_CHAT_CHAT(CG_GROUP_CHAT_CHAT request, GC_GROUP_CHAT_CHAT reply)
+            {
+                reply.chat.senderguid = m_player.User.guid;
+                reply.chat.sendername = m_player.User.name;
+                reply.chat.sendericon = m_player.User.icon;
+                reply.chat.time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             }
 
             // an item into the bag: onto the slot that holds it, else a new slot
