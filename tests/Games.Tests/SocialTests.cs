@@ -80,6 +80,13 @@ public class SocialTests : IClassFixture<LobbyFixture>
         return SocialController.Instance();
     }
 
+    // the player's own line, sent since then, is the conversation's last (it may keep the lines of earlier runs)
+    static bool Said(ChatHistory history, string text, long since)
+    {
+        ChatItem last = history.GetLastChatItem();
+        return last != null && last.IsSelfMessage() && last.m_time >= since && last.m_Content == text;
+    }
+
     // closed by the end of the frame
     static void CloseQuickChat()
     {
@@ -158,11 +165,11 @@ public class SocialTests : IClassFixture<LobbyFixture>
         UISprite emoji = new GameObject("emoji").AddComponent<UISprite>();
         emoji.spriteName = "cg2";
         input.OnClickLittleEmoj(emoji);
+        long since = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.GetLastChatItem() != null && chat.CurChatHistory.GetLastChatItem().IsSelfMessage(), 5), "sent");
-        Assert.Equal("hi &cg1&cg2", chat.CurChatHistory.GetLastChatItem().m_Content);
-        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentInChildren<SI_My_Talk>().word.text);
-        Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentInChildren<SI_World_Talk>().word.text);
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&cg2", since), 5), "sent");
+        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
+        Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
 
         input.input.value = "again";
         Assert.DoesNotContain("CG_CHAT", Answered(input.OnClickSend));
@@ -170,22 +177,18 @@ public class SocialTests : IClassFixture<LobbyFixture>
 
         Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
         chat.OnMyFriendItemClick(alice);
-        int lines = chat.CurChatHistory.History.Count;
         input.input.value = "hello Alice";
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "talked");
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello Alice", since), 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
-        Assert.Equal("hello Alice", chat.CurChatHistory.GetLastChatItem().m_Content);
 
         GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();
         Assert.Equal(3, group.members.Count);
         chat.OnGroupItemClick(group);
         Assert.Equal("Friends", chat.m_TargetNameLabel.text);
-        lines = chat.CurChatHistory.History.Count;
         input.input.value = "hello all";
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => chat.CurChatHistory.History.Count == lines + 1, 5), "the group");
-        Assert.Equal("hello all", chat.CurChatHistory.GetLastChatItem().m_Content);
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello all", since), 5), "the group");
         CloseQuickChat();
     }
 

@@ -28,7 +28,7 @@ namespace UnityEngine
         public static T FromJson<T>(string json)
         {
             if (string.IsNullOrEmpty(json)) return default(T);
-            object target = Activator.CreateInstance(typeof(T), true);
+            object target = Create(typeof(T));
             using (JsonDocument doc = JsonDocument.Parse(json))
                 target = ReadObject(doc.RootElement, target, typeof(T));
             return (T)target;
@@ -130,8 +130,16 @@ namespace UnityEngine
                 list.CopyTo(arr, 0);
                 return arr;
             }
-            object obj = current ?? Activator.CreateInstance(t, true);
+            object obj = current ?? Create(t);
             return ReadObject(e, obj, t);
+        }
+
+        // as the engine's serializer makes an object: through its constructor without parameters, else without a constructor
+        static object Create(Type t)
+        {
+            if (t.IsValueType || t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                return Activator.CreateInstance(t, true);
+            return System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
         }
     }
 }
