@@ -153,7 +153,8 @@ public class SocialTests : IClassFixture<LobbyFixture>
 
     // Chat: the quick chat button opens the world channel; a line with a filtered word and an emoji goes out with the
     // word replaced, comes back as the player's own and another player answers; a second world line within the limit
-    // gives its notice and sends nothing; a private line goes to a friend and a group line to the friends' group.
+    // gives its notice and sends nothing; a private line and a big emoji go to a friend, a group line to the friends'
+    // group.
     [Fact]
     public void WorldChatIsFilteredAndLimitedAndFriendsTalkedTo()
     {
@@ -181,6 +182,11 @@ public class SocialTests : IClassFixture<LobbyFixture>
         input.OnClickSend();
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello Alice", since), 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
+        UISprite wave = new GameObject("big emoji").AddComponent<UISprite>();
+        wave.spriteName = "wave1";
+        UICamera.currentTouch = new UICamera.MouseOrTouch { current = wave.gameObject };
+        input.ChooseEmoj();
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "&wave1", since), 5), "the big emoji");
 
         GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();
         Assert.Equal(3, group.members.Count);
