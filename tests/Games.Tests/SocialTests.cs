@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -96,7 +97,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
 
     static string Names(ListWrapController list)
     {
-        System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        List<string> names = new List<string>();
         foreach (Transform row in list.m_WrapContent.transform)
             if (row.gameObject.activeSelf)
                 names.Add(row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text);
@@ -105,7 +106,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // Friends: the two friends that the server syncs, the player recommended, one found by name and added through
-    // the friend request, then deleted from the head menu and another blocked. A search without a name gives its
+    // the friend request, then deleted from the head menu and blocked there. A search without a name gives its
     // notice and sends nothing.
     [Fact]
     public void FriendsAreListedAddedByNameDeletedAndBlocked()
