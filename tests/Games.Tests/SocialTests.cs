@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Jobs 14 to 16 (mail, friends, chat) from the program's start, through their entries and the windows' handlers,
+// against the server stand-in (its records of other players and the mails of GameServer.txt).
+[Collection("EngineLoop")]
+public class SocialTests : IClassFixture<LobbyFixture>
+{
+    // what the server stand-in answered while the action and a few frames ran
+    static string Answered(Action action)
+    {
+        // the answers to what went before are printed first
+        LobbyFixture.RunFrames(() => false, 0.3);
+        StringWriter log = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(TextWriter.Synchronized(log));
+        try
+        {
+            action();
+            LobbyFixture.RunFrames(() => false, 0.5);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return log.ToString();
+    }
+
+    static void Click(Transform row)
+    {
+        UIEventListener.Get(row.gameObject).onClick(row.gameObject);
+    }
+
+    // Mail: the two mails that the server sends a new player; opening one reads it, the gift's item goes to the
+    // bag, and the mails read and emptied are deleted. A mail without items sends nothing when taken from.
+    [Fact]
+    public void MailIsReadItsItemTakenAndDeleted()
+    {
+        MailList mails = GameManager.PlayerDataPool.Mails;
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails.Count == 2, 10), "two mails");
+        MainUI.Ins.OpenMailRoot();
+        Assert.True(LobbyFixture.RunFrames(() => MailController.Instance() != null, 5), "the mail box");
+        MailController box = MailController.Instance();
+        Transform rows = box.m_MailListWrap.m_WrapContent.transform;
+        Assert.Equal("Welcome", rows.GetChild(0).GetComponent<UILabel>().text);
+        Assert.Equal("Gift", rows.GetChild(1).GetComponent<UILabel>().text);
+
+        Click(rows.GetChild(0));
+        Assert.Equal("A first mail from the local server.", box.m_ContentLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[0].privateData.readTime > 0, 5), "read");
+        Assert.False(box.m_GetItemBtn.activeSelf);
+        Assert.DoesNotContain("CG_MAIL_OPERATION", Answered(box.OnClickGetItem));
+
+        Click(rows.GetChild(1));
+        Assert.Equal("Gift", box.m_TitleLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[1].privateData.readTime > 0, 5), "the gift read");
+        Assert.True(box.m_GetItemBtn.activeSelf);
+
+        box.OnClickGetItem();
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails[1].privateData.receivedTime > 0, 5), "taken");
+        Assert.Equal(5, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1));
+        Assert.False(box.m_GetItemBtn.activeSelf);
+
+        box.OnClickDelete();
+        Assert.True(LobbyFixture.RunFrames(() => mails.Mails.Count == 0, 5), "deleted");
+        Assert.True(box.m_EmptyObj.activeSelf);
+        Assert.Equal(string.Empty, box.m_TitleLabel.text);
+        box.OnClickClose();
+    }
+
+    // the main window's quick chat button
+    static SocialController OpenQuickChat()
+    {
+        MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
+            && Talk_ListWindow.Ins != null && SocialController.Instance().CurChatHistory != null && GameManager.ServerAnsiTime > 0, 5), "the quick chat");
+        return SocialController.Instance();
+    }
+
+    // the player's own line, sent since then, is the conversation's last (it may keep the lines of earlier runs)
+    static bool Said(ChatHistory history, string text, long since)
+    {
+        ChatItem last = history.GetLastChatItem();
+        return last != null && last.IsSelfMessage() && last.m_time >= since && last.m_Content == text;
+    }
+
+    // closed by the end of the frame
+    static void CloseQuickChat()
+    {
+        QuickChatController.Ins.CloseQuickRoot();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
+    static string Names(ListWrapController list)
+    {
+        List<string> names = new List<string>();
+        foreach (Transform row in list.m_WrapContent.transform)
+            if (row.gameObject.activeSelf)
+                names.Add(row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text);
+        names.Sort();
+        return string.Join(",", names);
+    }
+
+    // Friends: the two friends that the server syncs, the player recommended, one found by name and added through
+    // the friend request, then deleted from the head menu and blocked there. A search without a name gives its
+    // notice and sends nothing.
+    [Fact]
+    public void FriendsAreListedAddedByNameDeletedAndBlocked()
+    {
+        RelationList friends = GameManager.PlayerDataPool.Friends;
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        // (the window asks for them once in 30 seconds across its openings: another test's opening may have asked)
+        Assert.True(LobbyFixture.RunFrames(() => SocialAddFriendWindow.Ins != null, 5));
+        SocialAddFriendWindow.Ins.SendFindRecommendPlayer();
+        Assert.True(LobbyFixture.RunFrames(() => SocialAddFriendWindow.Ins.FindFriendCur != null && SocialAddFriendWindow.Ins.FindFriendCur.guid.Count > 0, 5), "recommended");
+        SocialIntercourseFriendsNode node = SocialIntercourseFriendsNode.Ins;
+        SocialAddFriendWindow add = SocialAddFriendWindow.Ins;
+        Assert.Equal("Alice,Bob", Names(node.MyFriend_RecentlyPeopleItemWrap));
+        AddFriendItem found = add.AddFriendGridItemWrap.m_WrapContent.transform.GetChild(0).GetComponent<AddFriendItem>();
+        Assert.Equal("Carol", found.Name.text);
+
+        add.InputName.value = string.Empty;
+        Assert.DoesNotContain("CG_FIND_PLAYER", Answered(add.OnClickFindPlayer));
+        Assert.Equal("请先输入玩家名字再搜索", CenterNoticeController.Instance.m_NoticeLabel[0].text);
+
+        add.InputName.value = "Carol";
+        add.OnClickFindPlayer();
+        Assert.True(LobbyFixture.RunFrames(() => add.FindFriendCur.findType == ProtobufPacket.FINDPLAYERTYPE.FINDPLAYER_BY_NAME, 5), "found");
+        found.OnClickAddFriend();
+        Assert.True(LobbyFixture.RunFrames(() => SI_ValidateFriendItem.Instance() != null && SI_ValidateFriendItem.Instance().Guid == found.guid, 5), "the request");
+        SI_ValidateFriendItem.Instance().OnClickAddFriend();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetRelationNum() == 3, 5), "added");
+        Assert.Equal("Alice,Bob,Carol", Names(node.MyFriend_RecentlyPeopleItemWrap));
+
+        Relation carol = friends.SortedList.Find(r => r.Name == "Carol");
+        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu");
+        Assert.True(HeadMenuController.Inst.DelFriedBtn.activeSelf);
+        HeadMenuController.Inst.OnClickDelete_Friend();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5), "asked");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetRelationNum() == 2, 5), "deleted");
+        Assert.Equal("Alice,Bob", Names(node.MyFriend_RecentlyPeopleItemWrap));
+
+        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu again");
+        HeadMenuController.Inst.OnClickAddBlack();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BlackList.IsExist(carol.Guid), 5), "blocked");
+        Assert.Equal("Carol", node.blackListGrid.GetComponentInChildren<BlackListItem>().m_Name.text);
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
+    }
+
+    // Chat: the quick chat button opens the world channel; a line with a filtered word and an emoji goes out with the
+    // word replaced, comes back as the player's own and another player answers; a second world line within the limit
+    // gives its notice and sends nothing; a private line and a big emoji go to a friend, a group line to the friends'
+    // group.
+    [Fact]
+    public void WorldChatIsFilteredAndLimitedAndFriendsTalkedTo()
+    {
+        SocialController chat = OpenQuickChat();
+        Talk_ListWindow input = Talk_ListWindow.Ins;
+        Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
+
+        input.input.value = "hi 笨蛋";
+        UISprite emoji = new GameObject("emoji").AddComponent<UISprite>();
+        emoji.spriteName = "cg2";
+        input.OnClickLittleEmoj(emoji);
+        long since = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&cg2", since), 5), "sent");
+        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
+        Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
+
+        input.input.value = "again";
+        Assert.DoesNotContain("CG_CHAT", Answered(input.OnClickSend));
+        Assert.StartsWith("发言太快", CenterNoticeController.Instance.m_NoticeLabel[0].text);
+
+        Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
+        chat.OnMyFriendItemClick(alice);
+        input.input.value = "hello Alice";
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello Alice", since), 5), "talked");
+        Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
+        UISprite wave = new GameObject("big emoji").AddComponent<UISprite>();
+        wave.spriteName = "wave1";
+        UICamera.currentTouch = new UICamera.MouseOrTouch { current = wave.gameObject };
+        input.ChooseEmoj();
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "&wave1", since), 5), "the big emoji");
+
+        GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();
+        Assert.Equal(3, group.members.Count);
+        chat.OnGroupItemClick(group);
+        Assert.Equal("Friends", chat.m_TargetNameLabel.text);
+        input.input.value = "hello all";
+        input.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello all", since), 5), "the group");
+        CloseQuickChat();
+    }
+
+    // Guild chat, as the chat window asks it before each guild line: a second line within the guild's cooldown is
+    // refused with its notice, and allowed once the cooldown has passed.
+    [Fact]
+    public void GuildChatWaitsItsCooldownBetweenLines()
+    {
+        int now = GameManager.ServerAnsiTime;
+        try
+        {
+            ChatUtils.Clear();
+            Assert.False(ChatUtils.CannotGuildChat(true));
+            Assert.True(ChatUtils.CannotGuildChat(true));
+            Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null
+                && CenterNoticeController.Instance.m_NoticeLabel[0].text.StartsWith("发言太快"), 5), "the notice");
+            GameManager.ServerAnsiTime += Games.GlobeDefine.GlobeVar._GameConfig.m_nGuildChatCD + 1;
+            Assert.False(ChatUtils.CannotGuildChat(true));
+        }
+        finally
+        {
+            GameManager.ServerAnsiTime = now;
+        }
+    }
+
+    // Favourites: from the chat with a friend, the friendship window shows the points against the rewards; the reward
+    // reached is claimed and the friend's info comes again with it; a reward not reached sends nothing.
+    [Fact]
+    public void FriendshipRewardReachedIsClaimedFromTheChat()
+    {
+        SocialController chat = OpenQuickChat();
+        RelationList friends = GameManager.PlayerDataPool.Friends;
+        Relation bob = friends.SortedList.Find(r => r.Name == "Bob");
+        chat.OnMyFriendItemClick(bob);
+        SocialFriendFavoriteRoot.Ins.OnClickFavorite();
+        Assert.True(LobbyFixture.RunFrames(() => FriendFavoriteRoot.Ins != null, 5), "the friendship window");
+        FriendFavoriteRoot love = FriendFavoriteRoot.Ins;
+        Assert.Equal("20/50", love.FriendFavoriteNum.text);
+        FriendFavoriteItem[] rewards = love.FriendFavoriteItemRoot.GetComponentsInChildren<FriendFavoriteItem>(true);
+        Assert.True(rewards[0].Effect.activeSelf);
+        Assert.False(rewards[1].Effect.activeSelf);
+
+        Assert.DoesNotContain("CG_FAVORITECAN", Answered(rewards[1].Click));
+        rewards[0].Click();
+        Assert.True(LobbyFixture.RunFrames(() => friends.GetTargetFriendInfo(bob.Guid).favoriteAward.Contains(0), 5), "claimed");
+        Assert.False(SocialFriendFavoriteRoot.Ins.Effect.activeSelf);
+        love.OnClose();
+        CloseQuickChat();
+    }
+}
