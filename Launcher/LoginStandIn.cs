@@ -30,6 +30,7 @@ public class LoginStandIn : MonoBehaviour
             Debug.LogError("login: the server list is empty");
             return;
         }
+        LoginData.selectedServer = server;
         if (string.IsNullOrEmpty(PlayerPreferenceData.LastAccount))
             PlayerPreferenceData.LastAccount = DefaultAccount;
         Debug.Log("login: " + PlayerPreferenceData.LastAccount + " to " + server.ip + ":" + server.port);

@@ -111,6 +111,7 @@ public class TWSDKListener : MonoBehaviour
         }
         else if (eventName.Equals("doPay"))
         {
+            OnPayCallback(jsonEventData);
         }
         else if (eventName.Equals("example"))
         {

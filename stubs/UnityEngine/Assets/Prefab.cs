@@ -14,6 +14,7 @@ namespace UnityEngine
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
+    //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -25,6 +26,8 @@ namespace UnityEngine
         static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
         // the objects of the prefab being built that its path lines made
         static readonly HashSet<Transform> s_FromPaths = new HashSet<Transform>();
+        // the fields of the prefab being built that refer to its objects, set once they are all made
+        static readonly List<KeyValuePair<KeyValuePair<Component, FieldInfo>, string>> s_Refs = new List<KeyValuePair<KeyValuePair<Component, FieldInfo>, string>>();
 
         // a script of the view file and the field values that the file gives it
         class Script
@@ -97,6 +100,8 @@ namespace UnityEngine
                 FieldInfo f = script.Type.GetField(v.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (f == null)
                     Debug.LogError("prefab: " + script.Type.Name + " has no field " + v.Key);
+                else if (v.Value.StartsWith("/"))
+                    s_Refs.Add(new KeyValuePair<KeyValuePair<Component, FieldInfo>, string>(new KeyValuePair<Component, FieldInfo>(c, f), v.Value));
                 else
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
@@ -121,6 +126,7 @@ namespace UnityEngine
             GameObject root = new GameObject(name, false);
             List<Component> made = new List<Component>();
             s_FromPaths.Clear();
+            s_Refs.Clear();
             foreach (Script t in scripts) made.Add(Add(root, t));
             if (paths != null)
                 foreach (KeyValuePair<string, List<Script>> p in paths)
@@ -136,6 +142,20 @@ namespace UnityEngine
                 }
             Stack<Type> building = new Stack<Type>();
             foreach (Component c in made) Fill(c, c.transform, fields, building, 0);
+            foreach (KeyValuePair<KeyValuePair<Component, FieldInfo>, string> r in s_Refs)
+            {
+                FieldInfo f = r.Key.Value;
+                Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+                string[] at = r.Value.Split('|');
+                Array refs = Array.CreateInstance(element, at.Length);
+                for (int i = 0; i < at.Length; i++)
+                {
+                    Transform t = root.transform.Find(at[i]);
+                    if (t == null) Debug.LogError("prefab " + name + ": no object at " + at[i]);
+                    else refs.SetValue(element == typeof(GameObject) ? t.gameObject : element == typeof(Transform) ? (object)t : t.gameObject.GetComponent(element), i);
+                }
+                f.SetValue(r.Key.Key, f.FieldType.IsArray ? refs : refs.GetValue(0));
+            }
             return root;
         }
 
@@ -205,7 +225,8 @@ namespace UnityEngine
             }
             List<Script> named;
             if (fields == null || !fields.TryGetValue(name, out named)) named = new List<Script>();
-            if (building.Contains(ft)) return Enclosing(owner, ft);
+            Component enclosing = typeof(MonoBehaviour).IsAssignableFrom(ft) && !IsEngineType(ft) ? Enclosing(owner, ft) : null;
+            if (enclosing != null || building.Contains(ft)) return enclosing;
             if (IsArt(ft) || ft.IsAbstract && named.Count == 0) return null;
             Transform at = owner.Find(name);
             GameObject child = null != at && s_FromPaths.Contains(at) ? at.gameObject : Child(owner, name);

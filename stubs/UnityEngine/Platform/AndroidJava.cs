@@ -1,5 +1,5 @@
 // Stand-in for the engine's Java bridge: there is no Java VM on this machine, so calls do nothing; a call answers what the
-// device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string or the type's default.
+// device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string or the type's default; the SDK proxy's class is SdkProxyJava.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +14,11 @@ namespace UnityEngine
 
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
-        public void CallStatic(string methodName, params object[] args) { }
+        public void CallStatic(string methodName, params object[] args)
+        {
+            if (m_ClassName == SdkProxyJava.ClassName)
+                SdkProxyJava.CallStatic(methodName, args);
+        }
         public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
         public T GetStatic<T>(string fieldName) { return default(T); }
 

@@ -1,0 +1,66 @@
+using Games.Item;
+using UnityEngine;
+using Xunit;
+
+// Job 19, items and bag: MainUI's bag button, the items that the server gives a new player, use and sell.
+[Collection("EngineLoop")]
+public class BagTests : IClassFixture<LobbyFixture>
+{
+    static T Window<T>(UIPathData path) where T : Component
+    {
+        GameObject ui = UIManager.Instance().GetUILayer(path.uiType).GetUI(path.path);
+        return ui != null && ui.activeInHierarchy ? ui.GetComponent<T>() : null;
+    }
+
+    static BagRootItem Cell(BagRoot bag, int dataId)
+    {
+        foreach (BagRootItem cell in bag.m_ItemListWrap.GetComponentsInChildren<BagRootItem>())
+            if (cell.GetItem != null && cell.GetItem.IsValid() && cell.GetItem.DataID == dataId)
+                return cell;
+        return null;
+    }
+
+    [Fact]
+    public void BagShowsTheItemsUsesOneAndSellsAnotherButNotAnExpiredOne()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        MainUI.Ins.OnBagBtnClick();
+        BagRoot bag = null;
+        Assert.True(LobbyFixture.RunFrames(() => (bag = Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
+        LobbyFixture.RunFrames(() => false, 0.2);
+
+        // the three items, the usable one first and chosen
+        Assert.Equal(3, pack.GetItemCount());
+        Assert.NotNull(Cell(bag, 10002));
+        Assert.NotNull(Cell(bag, 10003));
+        Assert.Equal("体力药水", bag.currPitchOnItemName.text);
+        Assert.Equal("5", bag.currPitchOnItemCount.text);
+        Assert.True(bag.useBtn.activeSelf);
+
+        // use one: the server takes it, the count shown follows
+        bag.OnUseBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10001) == 4, 10), "the use");
+        Assert.Equal("4", bag.currPitchOnItemCount.text);
+
+        // sell one spirit stone for its price in gold
+        long gold = GameManager.PlayerDataPool.BaseAttr.CurGoldCoin;
+        Cell(bag, 10002).itemSlot.SendMessage("OnClick");
+        Assert.Equal("灵石", bag.currPitchOnItemName.text);
+        bag.OnSellBtnClick();
+        Assert.Equal("5", bag.sellWindow.m_CoinLabel.text);
+        bag.sellWindow.OnSellClick();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10002) == 2, 10), "the sale");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BaseAttr.CurGoldCoin == gold + 5, 10), "the gold");
+        Assert.Equal("2", bag.currPitchOnItemCount.text);
+
+        // the ticket's time is up: shown as expired, and its sale sends nothing
+        Cell(bag, 10003).itemSlot.SendMessage("OnClick");
+        Assert.Equal("已过期", bag.limitTimeLabel.text);
+        bag.OnSellBtnClick();
+        bag.sellWindow.OnSellClick();
+        LobbyFixture.RunFrames(() => false, 0.5);
+        Assert.Equal(1, pack.GetItemCountByDataId(10003));
+        Assert.Equal(gold + 5, GameManager.PlayerDataPool.BaseAttr.CurGoldCoin);
+        bag.CloseBtnClick();
+    }
+}

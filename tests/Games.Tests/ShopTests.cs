@@ -1,0 +1,53 @@
+using UnityEngine;
+using Xunit;
+
+// Job 20, shops: MainUI's shop button, a good bought in the common shop, a good that costs more diamonds than the
+// player has, and a recharge that the billing stand-in answers unpaid.
+[Collection("EngineLoop")]
+public class ShopTests : IClassFixture<LobbyFixture>
+{
+    static CommonShopItem Good(int index)
+    {
+        return ShopController.Instance.ListWrap.GetComponentInChildren<GoodWrapItem>(true).Items[index].GetComponent<CommonShopItem>();
+    }
+
+    static string Notice()
+    {
+        return CenterNoticeController.Instance != null ? CenterNoticeController.Instance.m_NoticeLabel[0].text : string.Empty;
+    }
+
+    [Fact]
+    public void CommonShopSellsAGoodForGoldAndRechargeIsNotPaid()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnStoreBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text != string.Empty, 10), "the shop opens");
+        Assert.Equal("商店", ShopController.Instance.m_TitleLabel.text);
+        Assert.Equal("灵石", Good(0).Name.text);
+        Assert.Equal("限购5次", Good(0).LimitLabel.text);
+        Assert.Equal("体力药水", Good(1).Name.text);
+
+        // a spirit stone for 100 gold: the purse, the bag and the goods left change
+        Good(0).SendMessage("OnClick");
+        Assert.True(ShopController.Instance.ShopItemWindowN.gameObject.activeSelf);
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.CurGoldCoin == 900 && data.CommonPack.GetItemCountByDataId(10002) == 4, 10), "the good");
+        Assert.True(LobbyFixture.RunFrames(() => Good(0).LimitLabel.text == "限购4次", 10), "the goods left");
+
+        // a potion for 500 diamonds, with 100: the notice, the recharge page, and nothing bought
+        Good(1).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "钻石不足，请充值", 10), "the notice");
+        Assert.Equal(2, ShopController.CurPage);
+        Assert.Equal(5, data.CommonPack.GetItemCountByDataId(10001));
+
+        // 60 diamonds for money: the purchase goes to the billing stand-in, which answers unpaid
+        Assert.True(LobbyFixture.RunFrames(() => Good(0).Name.text == "60钻石", 10), "the recharge page");
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.Equal(100, data.BaseAttr.CurYuanBao);
+        ShopController.Instance.OnClose();
+    }
+}
