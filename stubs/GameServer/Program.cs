@@ -339,6 +339,7 @@ namespace GameServer
                 player.Hero.HeroId = s.GetInt("hero", 1);
                 player.Hero.Unlocked = true;
                 player.Hero.Activated = true;
+                player.Hero.CurTalismanSkin = new List<int> { -1, -1, -1 };  // no talisman skin chosen in each of the three elements
                 player.Mail = new _Mail();
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
