@@ -1,7 +1,7 @@
 using Games.LogicObj;
 using Xunit;
 
-// Job 8, equipment: the hero window's talisman page: a talisman unlocked, put on and taken off, and a level with no cost row.
+// Job 8, equipment: the hero window's talisman page: a talisman unlocked, put on, levelled up and taken off, and a level with no cost row.
 [Collection("EngineLoop")]
 public class EquipmentTests : IClassFixture<LobbyFixture>
 {
@@ -11,7 +11,7 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     }
 
     [Fact]
-    public void TalismanIsUnlockedPutOnAndTakenOff()
+    public void TalismanIsUnlockedPutOnLevelledUpAndTakenOff()
     {
         Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
         HeroController.OpenHero();
@@ -38,12 +38,17 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.True(info.m_TalismanItem[0].m_EquipedIcon.activeSelf);
         Assert.Equal("青龙符", HeroTalismanWindow.Instance.m_NameLabel.text);
 
-        // level 2 has no cost row: nothing is offered
-        Assert.True(info.m_AttrItem[1].m_UnlockBtn.activeSelf);
+        // up to level 2 at its cost; level 3 has no cost row: nothing is offered
         info.m_AttrItem[1].OnUnlockClick();
+        Assert.True(LobbyFixture.RunFrames(MessageBoxShown, 5), "the level's cost");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.PlayerHeroData.GetTalisman(101).Level == 2, 10), "the level");
+        Assert.Equal("+2", info.m_LevelLabel.text);
+        Assert.True(info.m_AttrItem[2].m_UnlockBtn.activeSelf);
+        info.m_AttrItem[2].OnUnlockClick();
         LobbyFixture.RunFrames(() => false, 0.3);
         Assert.False(MessageBoxShown());
-        Assert.Equal(1, GameManager.PlayerDataPool.PlayerHeroData.GetTalisman(101).Level);
+        Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.GetTalisman(101).Level);
 
         // taken off
         info.OnUnEquipClick();

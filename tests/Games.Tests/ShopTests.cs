@@ -50,4 +50,27 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.Equal(100, data.BaseAttr.CurYuanBao);
         ShopController.Instance.OnClose();
     }
+
+    // The stamina store from MainUI: its stamina goes to the player; with none chosen, the notice and nothing sent.
+    [Fact]
+    public void StaminaStoreGivesBackItsStamina()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnClicStaminaExpStore();
+        Assert.True(LobbyFixture.RunFrames(() => StaminaExpStoreStaminaWindow.Ins != null, 10), "the stamina store opens");
+        StaminaExpStoreStaminaWindow store = StaminaExpStoreStaminaWindow.Ins;
+        Assert.Equal("30/100", store.StoreNum.text);
+        Assert.Equal("30", store.ExchangeNum.text);
+
+        long stamina = data.BaseAttr.Stamina;
+        store.OnClickExchange();
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 30, 10), "the stamina");
+        Assert.Equal("0/100", store.StoreNum.text);
+
+        store.OnValueChange();
+        store.OnClickExchange();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "请选择要取出的体力", 5), "the notice");
+        Assert.Equal(0, data.StaminaExpStore.Stamina);
+        StaminaExpStoreController.Ins.OnClose();
+    }
 }

@@ -1,4 +1,5 @@
-// The server stand-in's answers for the shops: a good bought from the common shop, paid from the purse, goes into the bag.
+// The server stand-in's answers for the shops: a good bought from the common shop, paid from the purse, goes into the bag;
+// the stamina store gives back what it holds (GameServer.txt "storeStamina").
 using ProtobufPacket;
 
 namespace GameServer
@@ -7,11 +8,12 @@ namespace GameServer
     {
         // what the player bought of each good
         public _DBCommonShop CommonShop = new _DBCommonShop();
+        public _DBStaminaExpStore StaminaExpStore;
     }
 
     public partial class Server
     {
-        public const int GC_SYN_COMMONSHOP_INOF_ID = 83;
+        public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
         const int GOLD_ITEM_ID = 28;
 
         partial class Connection
@@ -48,6 +50,38 @@ namespace GameServer
                 info.isCommonShop = true;
                 info.shop = shop;
                 Send(GC_SYN_COMMONSHOP_INOF_ID, Serialize(info));
+            }
+        
+            // the stamina and experience the store holds, at its first level
+            void SyncStaminaExpStore()
+            {
+                if (m_player.StaminaExpStore == null)
+                {
+                    m_player.StaminaExpStore = new _DBStaminaExpStore();
+                    m_player.StaminaExpStore.lv = 1;
+                    m_player.StaminaExpStore.Stamina = m_server.m_settings.GetInt("storeStamina", 0);
+                    m_player.StaminaExpStore.Exp = 0;
+                    m_player.StaminaExpStore.UseStamina = 0;
+                    m_player.StaminaExpStore.UseExp = 0;
+                }
+                GC_STAMINAEXPSTORE store = new GC_STAMINAEXPSTORE();
+                store.info = m_player.StaminaExpStore;
+                Send(GC_STAMINAEXPSTORE_ID, Serialize(store));
+            }
+
+            // stamina taken out of the store goes to the player
+            void On_CG_STAMINAEXPSTORE_OPT(CG_STAMINAEXPSTORE_OPT request)
+            {
+                _DBStaminaExpStore store = m_player.StaminaExpStore;
+                if (request.opt != CG_STAMINAEXPSTORE_OPT.STAMINAEXPSTORE_OPT.STAMINAEXPSTORE_OPT_STAMINA || request.num <= 0 || request.num > store.Stamina)
+                    return;
+                store.Stamina -= request.num;
+                store.UseStamina += request.num;
+                m_player.Stamina += request.num;
+                SyncStaminaExpStore();
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.Stamina = m_player.Stamina;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
             }
         }
     }
