@@ -2,7 +2,7 @@ using Games.Item;
 using UnityEngine;
 using Xunit;
 
-// Job 19, items and bag: MainUI's bag button, the items that the server gives a new player, use and sell.
+// Job 19, items and bag: MainUI's bag button, the items that the server gives a new player, use, sell, the list by type.
 [Collection("EngineLoop")]
 public class BagTests : IClassFixture<LobbyFixture>
 {
@@ -61,6 +61,12 @@ public class BagTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.5);
         Assert.Equal(1, pack.GetItemCountByDataId(10003));
         Assert.Equal(gold + 5, GameManager.PlayerDataPool.BaseAttr.CurGoldCoin);
+
+        // the key items' tab lists the ticket alone
+        bag.tabCtrl.GetTabButton((int)Games.GlobeDefine.ITEMPACK_UI_TYPE.KEY).OnTabClick();
+        Assert.NotNull(Cell(bag, 10003));
+        Assert.Null(Cell(bag, 10001));
+        Assert.Null(Cell(bag, 10002));
         bag.CloseBtnClick();
     }
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// Job 20, shops: MainUI's shop button, a good bought in the common shop, a good that costs more diamonds than the
-// player has, and a recharge that the billing stand-in answers unpaid.
+// Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
+// that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -33,6 +33,16 @@ public class ShopTests : IClassFixture<LobbyFixture>
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
         Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.CurGoldCoin == 900 && data.CommonPack.GetItemCountByDataId(10002) == 4, 10), "the good");
         Assert.True(LobbyFixture.RunFrames(() => Good(0).LimitLabel.text == "限购4次", 10), "the goods left");
+        Assert.True(LobbyFixture.RunFrames(() => DropListWindow.Instance != null && DropListWindow.Instance.m_DropItem[0].numlb.text == "1", 10), "the drop list");
+        Assert.True(DropListWindow.Instance.m_DropItem[0].gameObject.activeSelf);
+        Assert.False(DropListWindow.Instance.m_DropItem[1].gameObject.activeSelf);
+
+        // the gift bag's preview: what it holds
+        Good(2).SendMessage("OnClick");
+        Assert.True(ShopController.Instance.ShopItemWindowPre1.gameObject.activeSelf);
+        DropPreviewItem[] held = ShopController.Instance.ShopItemWindowPre1.WrapController.GetComponentsInChildren<DropPreviewItem>();
+        Assert.Equal(new[] { "体力药水", "灵石" }, new[] { held[0].nameLab.text, held[1].nameLab.text });
+        Assert.Equal("3", held[1].itemNumLable.text);
 
         // a potion for 500 diamonds, with 100: the notice, the recharge page, and nothing bought
         Good(1).SendMessage("OnClick");

@@ -1,4 +1,5 @@
-// The server stand-in's answers for the shops: a good bought from the common shop, paid from the purse, goes into the bag;
+// The server stand-in's answers for the shops: a good bought from the common shop, paid from the purse, goes into the bag
+// and on the drop list;
 // the stamina store gives back what it holds (GameServer.txt "storeStamina").
 using ProtobufPacket;
 
@@ -14,7 +15,8 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
-        const int GOLD_ITEM_ID = 28;
+        public const int GC_DROP_LIST_ID = 63;
+        const int GOLD_ITEM_ID = 28, DROP_CHANNEL_COMMON = 10;
 
         partial class Connection
         {
@@ -46,6 +48,16 @@ namespace GameServer
 
                 SendItemSlot(slot);
                 SendPurse();
+                // what the good gave, on the common drop list
+                GC_DROP_LIST drop = new GC_DROP_LIST();
+                drop.dropchannel = DROP_CHANNEL_COMMON;
+                drop.drop = new _DROP_LIST();
+                _DROP_ITEM item = new _DROP_ITEM();
+                item.droptype = (int)DROPITEMTYPE.DROP_ITEM_ITEM;
+                item.dropid = int.Parse(row[2]);
+                item.dropcount = int.Parse(row[3]) * request.buyCount;
+                drop.drop.drops.Add(item);
+                Send(GC_DROP_LIST_ID, Serialize(drop));
                 GC_SYN_COMMONSHOP_INOF info = new GC_SYN_COMMONSHOP_INOF();
                 info.isCommonShop = true;
                 info.shop = shop;
