@@ -1,7 +1,8 @@
 using Games.LogicObj;
 using Xunit;
 
-// Job 8, equipment: the hero window's talisman page: a talisman unlocked, put on, levelled up and taken off, and a level with no cost row.
+// Job 8, equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
+// with no cost row), and a card's quartz strengthened in the orbment window.
 [Collection("EngineLoop")]
 public class EquipmentTests : IClassFixture<LobbyFixture>
 {
@@ -55,5 +56,29 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => hero.CurTalismanId == -1, 10), "taken off");
         Assert.True(info.m_EquipBtn.activeSelf);
         HeroController.Instance.OnCloseClick();
+    }
+
+    // The quartz on the card, in the orbment window as the card window's button opens it: strengthened one level.
+    [Fact]
+    public void QuartzOnTheCardIsStrengthened()
+    {
+        CardBag cards = GameManager.PlayerDataPool.PlayerCardBag;
+        Assert.True(LobbyFixture.RunFrames(() => cards.CardList.Count > 0 && cards.CardList[0].Orbment.QuartzSlot[0].IsValid(), 10), "the quartz");
+        Card card = cards.CardList[0];
+        OrbmentController.ShowOrbment(card, cards.CardList, 0);
+        Assert.True(LobbyFixture.RunFrames(() => OrbmentController.Instance != null && OrbmentController.Instance.m_SlotLabels[0].text != string.Empty, 10), "the orbment window");
+        OrbmentController orbment = OrbmentController.Instance;
+        Assert.Equal("烈焰之星", orbment.m_SlotLabels[0].text);
+        Assert.False(orbment.m_SlotIcons[1].gameObject.activeSelf);
+
+        orbment.OnStrengthenClick();
+        Assert.True(LobbyFixture.RunFrames(() => QuartzStrengthenWindow.Instance != null && QuartzStrengthenWindow.Instance.m_QuartzNameLabel.text == "烈焰之星", 10), "the strengthen window");
+        QuartzStrengthenWindow.Instance.OnStrengthenClick();
+        Assert.True(LobbyFixture.RunFrames(() => card.Orbment.QuartzSlot[0].Strengthen == 1, 10), "strengthened");
+        Assert.Equal("烈焰之星+1", QuartzStrengthenWindow.Instance.m_QuartzNameLabel.text);
+        Assert.Equal("烈焰之星+1", orbment.m_SlotLabels[0].text);
+        Assert.False(QuartzStrengthenWindow.Instance.m_bIsStrengthen);
+        UIManager.CloseUI(UIInfo.QuartzStrengthen);
+        UIManager.CloseUI(UIInfo.OrbmentRoot);
     }
 }
