@@ -2,10 +2,17 @@ using Games.LogicObj;
 using Xunit;
 
 // Job 8, equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
-// with no cost row), and a card's quartz strengthened in the orbment window.
+// with no cost row) and ornament page, and a card's quartz strengthened in the orbment window.
 [Collection("EngineLoop")]
 public class EquipmentTests : IClassFixture<LobbyFixture>
 {
+    // the hero window as MainUI's hero button opens it, once the previous opening's cooldown is over
+    static void OpenHeroWindow()
+    {
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.MODELBGSCENE), 2);
+        HeroController.OpenHero();
+    }
+
     static bool MessageBoxShown()
     {
         return MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy;
@@ -15,7 +22,7 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     public void TalismanIsUnlockedPutOnLevelledUpAndTakenOff()
     {
         Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
-        HeroController.OpenHero();
+        OpenHeroWindow();
         Assert.True(LobbyFixture.RunFrames(() => HeroTalismanWindow.Instance != null && HeroController.Instance != null, 10), "the hero window");
 
         // the day element's talismans, none owned
@@ -80,5 +87,35 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.False(QuartzStrengthenWindow.Instance.m_bIsStrengthen);
         UIManager.CloseUI(UIInfo.QuartzStrengthen);
         UIManager.CloseUI(UIInfo.OrbmentRoot);
+    }
+
+    // The hero window's ornament page: the effect the player has is put on and taken off; one not had shows where it drops.
+    [Fact]
+    public void OrnamentIsPutOnAndTakenOff()
+    {
+        Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
+        OpenHeroWindow();
+        Assert.True(LobbyFixture.RunFrames(() => HeroOrnamentWindows.mInstance != null, 10), "the ornament page");
+        HeroOrnamentWindows page = HeroOrnamentWindows.mInstance;
+        HeroOrnamentItem[] cells = page.listwrapController.GetComponentsInChildren<HeroOrnamentItem>();
+        Assert.Equal("光环", cells[0].nameLabel_UnLock.text);
+        Assert.Equal("星尘", cells[1].nameLabel_Lock.text);
+        Assert.True(cells[1].lockObj.activeSelf);
+
+        cells[1].SendMessage("OnClick");
+        Assert.Equal("活动获得", page.dropDescLable.text);
+        Assert.False(page.equipBtn.activeSelf);
+
+        cells[0].SendMessage("OnClick");
+        Assert.True(page.equipBtn.activeSelf);
+        page.OnEauipBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => hero.OrnamentEffectId == 201, 10), "put on");
+        Assert.True(page.removeBtn.activeSelf);
+        Assert.True(page.listwrapController.GetComponentsInChildren<HeroOrnamentItem>()[0].useSprite.gameObject.activeSelf);
+
+        page.OnRemoveBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => hero.OrnamentEffectId == -1, 10), "taken off");
+        Assert.False(page.listwrapController.GetComponentsInChildren<HeroOrnamentItem>()[0].useSprite.gameObject.activeSelf);
+        HeroController.Instance.OnCloseClick();
     }
 }
