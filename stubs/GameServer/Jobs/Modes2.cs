@@ -1,0 +1,242 @@
+// The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
+// wild treasure, the roguelike, spot the difference, the treasure hunt and the richman board.
+using System;
+using System.Collections.Generic;
+using ProtobufPacket;
+
+namespace GameServer
+{
+    // what these modes keep of the player: the world bosses seen (another player's, and the player's own once made),
+    // the luck emperor's answer, the treasure map, the richman board
+    partial class Player
+    {
+        public List<_WorldBoss> WorldBosses;
+        public bool LuckEmperorFinished;
+        public _WildTreasure WildTreasure;
+        public _RichmanData Richman;
+    }
+
+    public partial class Server
+    {
+        public const int GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
+        public const int GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
+        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
+        public const int GC_RICHMAN_SYNC_ID = 945;
+        // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
+        const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
+
+        partial class Connection
+        {
+            // the world boss's open time (the game config), and the player's energy and score
+            void SyncWorldBoss()
+            {
+                const int GC_SYNC_GAMECONFIG_ID = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.WorldBossBeginTime = long.Parse(s.Get("worldBossBegin", "0"));
+                config.WorldBossBattleEndTime = long.Parse(s.Get("worldBossBattleEnd", "0"));
+                config.WorldBossAllEndTime = long.Parse(s.Get("worldBossEnd", "0"));
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                SendWorldBossData();
+            }
+
+            void SendWorldBossData()
+            {
+                GC_WORLDBOSS_SYNC sync = new GC_WORLDBOSS_SYNC();
+                sync.WorldBossData = new _WorldBossData();
+                sync.WorldBossData.Version = 1;
+                sync.WorldBossData.Energy = m_server.m_settings.GetInt("worldBossEnergy", 0);
+                sync.WorldBossData.Score = m_server.m_settings.GetInt("worldBossScore", 0);
+                sync.IsHaveMyWorldBoss = WorldBosses().Exists(b => b.CreatorGuid == m_player.User.guid);
+                Send(GC_WORLDBOSS_SYNC_ID, Serialize(sync));
+            }
+
+            // the bosses alive: at first another player's, made from the settings
+            List<_WorldBoss> WorldBosses()
+            {
+                if (m_player.WorldBosses == null)
+                {
+                    m_player.WorldBosses = new List<_WorldBoss>();
+                    lock (m_server.m_lock)
+                    {
+                        m_player.WorldBosses.Add(NewWorldBoss(m_server.m_nextGuid++, m_server.m_settings.Get("worldBossOther", string.Empty)));
+                    }
+                }
+                return m_player.WorldBosses;
+            }
+
+            _WorldBoss NewWorldBoss(ulong creator, string creatorName)
+            {
+                Settings s = m_server.m_settings;
+                _WorldBoss boss = new _WorldBoss();
+                lock (m_server.m_lock)
+                {
+                    boss.BossGuid = m_server.m_nextGuid++;
+                }
+                boss.BossId = s.GetInt("worldBoss", 1);
+                boss.CreatorGuid = creator;
+                boss.CreatorName = creatorName;
+                boss.CurHP = s.GetInt("worldBossHP", 1);
+                boss.Deadline = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + s.GetInt("worldBossLife", 3600);
+                return boss;
+            }
+
+            void On_CG_WORLDBOSS_REQ(CG_WORLDBOSS_REQ request, GC_WORLDBOSS_RET reply)
+            {
+                reply.WorldBossList.AddRange(WorldBosses());
+            }
+
+            // the player's own boss joins the list
+            void On_CG_WORLDBOSS_CREATE(CG_WORLDBOSS_CREATE request, GC_WORLDBOSS_CREATE reply)
+            {
+                reply.WorldBoss = NewWorldBoss(m_player.User.guid, m_player.User.name);
+                WorldBosses().Insert(0, reply.WorldBoss);
+                SendWorldBossData();
+            }
+
+            // the luck emperor's draw is on: its password, and whether the player has answered it
+            void SyncLuckEmperor()
+            {
+                GC_LUCKEMPEROR_DATA_SYNC sync = new GC_LUCKEMPEROR_DATA_SYNC();
+                sync.data = new _LUCKEMPERORDATA();
+                sync.data.state = luckmperopState.AWARD;
+                sync.data.PasswordID = m_server.m_settings.GetInt("luckEmperorPassword", 1);
+                sync.data.bFinish = m_player.LuckEmperorFinished;
+                sync.data.lastLuckmperor = new _LuckEmperorRankItem();
+                sync.data.lastLuckmperor.PlayerGuid = ulong.MaxValue;
+                Send(GC_LUCKEMPEROR_DATA_SYNC_ID, Serialize(sync));
+            }
+
+            // the request carries no password: the client sends it only for the right one
+            void On_CG_LUCKEMPEROR_ANSWER(CG_LUCKEMPEROR_ANSWER request, GC_LUCKEMPEROR_ANSWER reply)
+            {
+                m_player.LuckEmperorFinished = true;
+                reply.bFinish = true;
+            }
+
+            // the red bag of the settings
+            void On_CG_LUCKEMPEROR_AWARD(CG_LUCKEMPEROR_AWARD request, GC_LUCKEMPEROR_AWARD reply)
+            {
+                reply.awardType = 1;
+                reply.itemID = m_server.m_settings.GetInt("luckEmperorAwardItem", -1);
+                reply.itemCount = m_server.m_settings.GetInt("luckEmperorAwardCount", 0);
+            }
+        
+            // the player's treasure map: its start question (GameServer.txt) until it is answered
+            void SyncWildTreasure()
+            {
+                if (m_player.WildTreasure == null)
+                {
+                    m_player.WildTreasure = new _WildTreasure();
+                    m_player.WildTreasure.WildTreasureStatus = WildTreasureStatusType.WildTreasureStatus_Begin;
+                    m_player.WildTreasure.StartQuestionId = new _WildTreasureQuestion();
+                    m_player.WildTreasure.StartQuestionId.QuestionId = m_server.m_settings.GetInt("wildTreasureQuestion", 0);
+                    m_player.WildTreasure.StartQuestionId.TreasureLevel = m_server.m_settings.GetInt("wildTreasureLevel", 0);
+                }
+                GC_WILDTREASURE_INFO info = new GC_WILDTREASURE_INFO();
+                info.WildTreasureInfo = m_player.WildTreasure;
+                Send(GC_WILDTREASURE_INFO_ID, Serialize(info));
+            }
+
+            // the question answered: the hunt for the clues of the settings begins
+            void On_CG_WILDTREASURE_STARTQUESTION_OPTION(CG_WILDTREASURE_STARTQUESTION_OPTION request, GC_WILDTREASURE_STARTQUESTION_OPTION reply)
+            {
+                _WildTreasure hunt = m_player.WildTreasure;
+                hunt.WildTreasureStatus = WildTreasureHunting;
+                hunt.StartQuestionId.Option = request.Option;
+                foreach (string clue in m_server.m_settings.Get("wildTreasureClues", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    hunt.WildTreasureClueId.Add(int.Parse(clue));
+                hunt.LastClueId = 0;
+                hunt.EndQuestionId = new _WildTreasureQuestion();
+                hunt.EndQuestionId.QuestionId = m_server.m_settings.GetInt("wildTreasureEnd", 0);
+                SyncWildTreasure();
+            }
+
+            // the run begins on the first floor of the settings, with its coins
+            void On_CG_ROGUELIKE_START(CG_ROGUELIKE_START request, GC_ROGUELIKE_START reply)
+            {
+                _RoguelikeFloor floor = new _RoguelikeFloor();
+                _RoguelikePoint point = new _RoguelikePoint();
+                point.EventId = m_server.m_settings.GetInt("roguelikeEvent", 0);
+                floor.PointList.Add(point);
+                reply.RoguelikeData = new _RoguelikeData();
+                reply.RoguelikeData.FloorList = new List<_RoguelikeFloor> { floor };
+                reply.RoguelikeData.CurFloor = 0;
+                reply.RoguelikeData.Coin = m_server.m_settings.GetInt("roguelikeCoin", 0);
+            }
+        
+            // the day's rewarded plays of spot the difference
+            void SyncSpotDiff()
+            {
+                GC_SPOTDIFF_SYNC sync = new GC_SPOTDIFF_SYNC();
+                sync.SpotDiffData = new _SpotDiffData();
+                sync.SpotDiffData.AwardPlayCount = m_server.m_settings.GetInt("spotDiffAwardPlays", 0);
+                sync.SpotDiffData.IsWeekPlay = true;
+                Send(GC_SPOTDIFF_SYNC_ID, Serialize(sync));
+            }
+
+            // the week's rank: a team of the settings' scores each, the player's first
+            void On_CG_SPOTDIFF_RANK(CG_SPOTDIFF_RANK request, GC_SPOTDIFF_RANK reply)
+            {
+                foreach (string score in m_server.m_settings.Get("spotDiffRankScores", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    _SpotDiffRankItem item = new _SpotDiffRankItem();
+                    item.Score = int.Parse(score);
+                    reply.RankList.Add(item);
+                }
+                reply.PlayerPos = 1;
+            }
+        
+            // the treasure hunt taken up: its guide counts down the settings' time
+            void On_CG_TREASUREHUNT_CONFIRM(CG_TREASUREHUNT_CONFIRM request)
+            {
+                GC_TREASUREHUNT_OPENGUIDE guide = new GC_TREASUREHUNT_OPENGUIDE();
+                guide.countDownTime = m_server.m_settings.GetInt("treasureHuntTime", 0);
+                Send(GC_TREASUREHUNT_OPENGUIDE_ID, Serialize(guide));
+            }
+
+            // the time the offered hunt waits (the assistant's dialog counts it down)
+            void On_CG_TREASUREHUNT_REMAINTIME(CG_TREASUREHUNT_REMAINTIME request)
+            {
+                GC_TREASUREHUNT_GIVEREMAINTIME time = new GC_TREASUREHUNT_GIVEREMAINTIME();
+                time.time = (ulong)m_server.m_settings.GetInt("treasureHuntTime", 0);
+                Send(GC_TREASUREHUNT_GIVEREMAINTIME_ID, Serialize(time));
+            }
+
+            void On_CG_TREASUREHUNT_CANCEL(CG_TREASUREHUNT_CANCEL request)
+            {
+                Send(GC_TREASUREHUNT_CLOSE_ID, Serialize(new GC_TREASUREHUNT_CLOSE()));
+            }
+        
+            // the richman board: the player's map and score
+            void SyncRichman()
+            {
+                if (m_player.Richman == null)
+                {
+                    m_player.Richman = new _RichmanData();
+                    m_player.Richman.MapId = m_server.m_settings.GetInt("richmanMap", 0);
+                    m_player.Richman.CellId = 1;
+                    m_player.Richman.Score = m_server.m_settings.GetInt("richmanScore", 0);
+                }
+                GC_RICHMAN_SYNC sync = new GC_RICHMAN_SYNC();
+                sync.RichmanData = m_player.Richman;
+                Send(GC_RICHMAN_SYNC_ID, Serialize(sync));
+            }
+
+            // a score award taken once more
+            void On_CG_RICHMAN_SCOREAWARD(CG_RICHMAN_SCOREAWARD request, GC_RICHMAN_SCOREAWARD reply)
+            {
+                _RichmanScoreAwardRecord record = m_player.Richman.ScoreAwardRecord.Find(r => r.AwardId == request.AwardId);
+                if (record == null)
+                {
+                    record = new _RichmanScoreAwardRecord();
+                    record.AwardId = request.AwardId;
+                    m_player.Richman.ScoreAwardRecord.Add(record);
+                }
+                record.Count++;
+                reply.AwardRecord = record;
+                reply.Score = m_player.Richman.Score;
+            }
+        }
+    }
+}
