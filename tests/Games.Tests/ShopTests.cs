@@ -11,6 +11,13 @@ public class ShopTests : IClassFixture<LobbyFixture>
         return ShopController.Instance.ListWrap.GetComponentInChildren<GoodWrapItem>(true).Items[index].GetComponent<CommonShopItem>();
     }
 
+    // the shop's close button; the window is gone at the frame's end
+    static void CloseShop()
+    {
+        ShopController.Instance.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null, 2), "the shop closes");
+    }
+
     static string Notice()
     {
         return CenterNoticeController.Instance != null ? CenterNoticeController.Instance.m_NoticeLabel[0].text : string.Empty;
@@ -28,10 +35,11 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.Equal("体力药水", Good(1).Name.text);
 
         // a spirit stone for 100 gold: the purse, the bag and the goods left change
+        int stones = data.CommonPack.GetItemCountByDataId(10002);
         Good(0).SendMessage("OnClick");
         Assert.True(ShopController.Instance.ShopItemWindowN.gameObject.activeSelf);
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
-        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.CurGoldCoin == 900 && data.CommonPack.GetItemCountByDataId(10002) == 4, 10), "the good");
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.CurGoldCoin == 900 && data.CommonPack.GetItemCountByDataId(10002) == stones + 1, 10), "the good");
         Assert.True(LobbyFixture.RunFrames(() => Good(0).LimitLabel.text == "限购4次", 10), "the goods left");
         Assert.True(LobbyFixture.RunFrames(() => DropListWindow.Instance != null && DropListWindow.Instance.m_DropItem[0].numlb.text == "1", 10), "the drop list");
         Assert.True(DropListWindow.Instance.m_DropItem[0].gameObject.activeSelf);
@@ -58,7 +66,26 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
         LobbyFixture.RunFrames(() => false, 0.3);
         Assert.Equal(100, data.BaseAttr.CurYuanBao);
-        ShopController.Instance.OnClose();
+        CloseShop();
+    }
+
+    // The arena tokens' add button: the arena page of the common shops exchanges tokens from the bag for a good.
+    [Fact]
+    public void ArenaPageExchangesTokensForAGood()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int stones = pack.GetItemCountByDataId(10002);
+        MainUI.Ins.GetComponentInChildren<CurrencyShowItem>().OnClickOpenCommonShopArenaPage();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && CommonShopWindows.CurPage == 4 && Good(0).Name.text == "灵石", 10), "the arena page");
+        CurrencyShowItem tokens = ShopController.Instance.CurrencyShowGrid.GetComponentInChildren<CurrencyShowItem>();
+        Assert.Equal("50", tokens.Num.text);
+
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10002) == stones + 1, 10), "the exchange");
+        Assert.Equal(30, pack.GetItemCountByDataId(610));
+        Assert.Equal("30", tokens.Num.text);
+        CloseShop();
     }
 
     // The stamina store from MainUI: its stamina goes to the player; with none chosen, the notice and nothing sent.

@@ -16,24 +16,34 @@ namespace GameServer
     {
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
         public const int GC_DROP_LIST_ID = 63;
-        const int GOLD_ITEM_ID = 28, DROP_CHANNEL_COMMON = 10;
+        const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10;
 
         partial class Connection
         {
-            // the good's row of the CommonShop table: its item and count, and its price in gold (item 28) or else in diamonds
+            // the good's row of the CommonShop table: its item and count, and its price in gold (item 28), diamonds (item 29) or other items
             void On_CG_SHOP_BUY(CG_SHOP_BUY request)
             {
                 string[] row = request.shopType == SHOP_TYPE.SHOP_TYPE_COMMON ? TableRow("CommonShop", request.commodityId) : null;
                 if (row == null || request.buyCount <= 0)
                     return;
-                long cost = long.Parse(row[14]) * request.buyCount;
-                bool gold = int.Parse(row[13]) == GOLD_ITEM_ID;
-                if ((gold ? m_player.Gold : m_player.YuanBao) < cost)
-                    return;
-                if (gold)
-                    m_player.Gold -= cost;
+                int cost = int.Parse(row[14]) * request.buyCount, priceType = int.Parse(row[13]);
+                int paidSlot = -1;
+                if (priceType == GOLD_ITEM_ID || priceType == DIAMOND_ITEM_ID)
+                {
+                    if ((priceType == GOLD_ITEM_ID ? m_player.Gold : m_player.YuanBao) < cost)
+                        return;
+                    if (priceType == GOLD_ITEM_ID)
+                        m_player.Gold -= cost;
+                    else
+                        m_player.YuanBao -= cost;
+                }
                 else
-                    m_player.YuanBao -= cost;
+                {
+                    // an exchange: the price is paid in the items of that data id (tokens) from the bag
+                    _ITEM tokens = m_player.Items.Find(it => it.dataid == priceType && it.guid != ulong.MaxValue);
+                    if (tokens == null || (paidSlot = TakeItem(tokens.guid, cost)) < 0)
+                        return;
+                }
                 int slot = AddItem(int.Parse(row[2]), int.Parse(row[3]) * request.buyCount);
 
                 _DBCommonShop shop = m_player.CommonShop;
@@ -47,6 +57,8 @@ namespace GameServer
                 shop.times[index] += request.buyCount;
 
                 SendItemSlot(slot);
+                if (paidSlot >= 0)
+                    SendItemSlot(paidSlot);
                 SendPurse();
                 // what the good gave, on the common drop list
                 GC_DROP_LIST drop = new GC_DROP_LIST();
