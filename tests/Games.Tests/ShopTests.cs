@@ -74,15 +74,16 @@ public class ShopTests : IClassFixture<LobbyFixture>
     public void ArenaPageExchangesTokensForAGood()
     {
         ItemPack pack = GameManager.PlayerDataPool.CommonPack;
-        int stones = pack.GetItemCountByDataId(10002);
+        int tickets = pack.GetItemCountByDataId(10003);
         MainUI.Ins.GetComponentInChildren<CurrencyShowItem>().OnClickOpenCommonShopArenaPage();
-        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && CommonShopWindows.CurPage == 4 && Good(0).Name.text == "灵石", 10), "the arena page");
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text == "体验券", 10), "the arena page");
+        Assert.Equal(4, CommonShopWindows.CurPage);
         CurrencyShowItem tokens = ShopController.Instance.CurrencyShowGrid.GetComponentInChildren<CurrencyShowItem>();
         Assert.Equal("50", tokens.Num.text);
 
         Good(0).SendMessage("OnClick");
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
-        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10002) == stones + 1, 10), "the exchange");
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1, 10), "the exchange");
         Assert.Equal(30, pack.GetItemCountByDataId(610));
         Assert.Equal("30", tokens.Num.text);
         CloseShop();
