@@ -1,6 +1,5 @@
-// The server stand-in's answers for the shops: a good bought from the common shop, paid from the purse, goes into the bag
-// and on the drop list;
-// the stamina store gives back what it holds (GameServer.txt "storeStamina").
+// The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
+// the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina").
 using ProtobufPacket;
 
 namespace GameServer
