@@ -29,8 +29,8 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => (bag = Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
         LobbyFixture.RunFrames(() => false, 0.2);
 
-        // the three items, the usable one first and chosen; the arena tokens are a currency, not listed
-        Assert.Equal(4, pack.GetItemCount());
+        // the three items, the usable one first and chosen; the arena and guild tokens are currencies, not listed
+        Assert.Equal(5, pack.GetItemCount());
         Assert.NotNull(Cell(bag, 10002));
         Assert.NotNull(Cell(bag, 10003));
         Assert.Null(Cell(bag, 610));

@@ -2,7 +2,8 @@ using UnityEngine;
 using Xunit;
 
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
-// that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid.
+// that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
+// (arena) and guild pages paid in tokens; the stamina store.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -86,6 +87,24 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1, 10), "the exchange");
         Assert.Equal(30, pack.GetItemCountByDataId(610));
         Assert.Equal("30", tokens.Num.text);
+        CloseShop();
+    }
+
+    // The guild window's shop button: the guild shop shows its tokens' page, whose good is paid in guild tokens.
+    [Fact]
+    public void GuildShopSellsForGuildTokens()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int bags = pack.GetItemCountByDataId(10004);
+        ShopController.OpenGuildShop();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text == "新手礼包", 10), "the guild shop");
+        Assert.Equal("公会商店", ShopController.Instance.m_TitleLabel.text);
+        Assert.False(ShopController.Instance.PageController.gameObject.activeSelf);
+
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10004) == bags + 1, 10), "the good");
+        Assert.Equal(20, pack.GetItemCountByDataId(639));
         CloseShop();
     }
 
