@@ -354,6 +354,7 @@ namespace GameServer
                     hero.HeroId = int.Parse(id);
                     hero.Unlocked = true;
                     hero.Activated = player.Heroes.Count == 0;
+                    hero.CurTalismanSkin = new List<int> { -1, -1, -1 };  // no talisman skin chosen in each of the three elements
                     player.Heroes.Add(hero);
                 }
                 player.Card = player.Cards[0];

@@ -5,16 +5,15 @@ using ProtobufPacket;
 
 namespace GameServer
 {
-    // the draw tickets and card pieces that the player holds
+    // the card pieces that the player holds
     partial class Player
     {
-        public List<_ITEM> DrawTickets = new List<_ITEM>();
         public List<_CARDPIECE> CardPieces;
     }
 
     public partial class Server
     {
-        public const int GC_ITEM_UPDATE_ID = 30, GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
+        public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
 
         partial class Connection
         {
@@ -106,50 +105,17 @@ namespace GameServer
                     m_player.Hero = hero;
             }
 
-            // the draw tickets of GameServer.txt (drawTickets=item:count,...) that a new player starts with, in the common
-            // pack's first slots
-            void SyncDrawTickets()
-            {
-                if (m_player.DrawTickets.Count == 0)
-                {
-                    foreach (string ticket in m_server.m_settings.Get("drawTickets", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        _ITEM item = new _ITEM();
-                        item.dataid = int.Parse(ticket.Split(':')[0]);
-                        item.stackcount = int.Parse(ticket.Split(':')[1]);
-                        lock (m_server.m_lock)
-                            item.guid = m_server.m_nextGuid++;
-                        m_player.DrawTickets.Add(item);
-                    }
-                }
-                SendTickets(true);
-            }
-
-            void SendTickets(bool fullsync)
-            {
-                GC_ITEM_UPDATE items = new GC_ITEM_UPDATE();
-                for (int slot = 0; slot < m_player.DrawTickets.Count; slot++)
-                {
-                    items.packindex.Add(slot);
-                    items.item.Add(m_player.DrawTickets[slot]);
-                }
-                items.fullsync = fullsync;
-                Send(GC_ITEM_UPDATE_ID, Serialize(items));
-            }
-
             // a draw takes its tickets (the normal draw one of item 194; the advanced draws one or ten of item 195) and
             // gives as many cards of GameServer.txt (drawCard); the draws of rooms and teams are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {
                 int type = request.DrawCardType;
                 int count = type == 4 || type == 6 ? 10 : 1;
-                _ITEM ticket = m_player.DrawTickets.Find(t => t.dataid == (type == 0 ? 194 : 195));
-                if (type == 2 || type == 3 || ticket == null || ticket.stackcount < count)
+                _ITEM ticket = m_player.Items.Find(t => t.dataid == (type == 0 ? 194 : 195));
+                int slot = type == 2 || type == 3 || ticket == null ? -1 : TakeItem(ticket.guid, count);
+                if (slot < 0)
                     return;
-                ticket.stackcount -= count;
-                if (ticket.stackcount == 0)
-                    ticket.guid = ulong.MaxValue;
-                SendTickets(false);
+                SendItemSlot(slot);
 
                 GC_CARD_ADD add = new GC_CARD_ADD();
                 GC_DRAWCARD_FINISH finish = new GC_DRAWCARD_FINISH();

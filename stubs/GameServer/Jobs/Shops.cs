@@ -1,0 +1,111 @@
+// The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
+// the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina").
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        // what the player bought of each good
+        public _DBCommonShop CommonShop = new _DBCommonShop();
+        public _DBStaminaExpStore StaminaExpStore;
+    }
+
+    public partial class Server
+    {
+        public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
+        public const int GC_DROP_LIST_ID = 63;
+        const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10;
+
+        partial class Connection
+        {
+            // the good's row of the CommonShop table: its item and count, and its price in gold (item 28), diamonds (item 29) or other items
+            void On_CG_SHOP_BUY(CG_SHOP_BUY request)
+            {
+                string[] row = request.shopType == SHOP_TYPE.SHOP_TYPE_COMMON ? TableRow("CommonShop", request.commodityId) : null;
+                if (row == null || request.buyCount <= 0)
+                    return;
+                int cost = int.Parse(row[14]) * request.buyCount, priceType = int.Parse(row[13]);
+                int paidSlot = -1;
+                if (priceType == GOLD_ITEM_ID || priceType == DIAMOND_ITEM_ID)
+                {
+                    if ((priceType == GOLD_ITEM_ID ? m_player.Gold : m_player.YuanBao) < cost)
+                        return;
+                    if (priceType == GOLD_ITEM_ID)
+                        m_player.Gold -= cost;
+                    else
+                        m_player.YuanBao -= cost;
+                }
+                else
+                {
+                    // an exchange: the price is paid in the items of that data id (tokens) from the bag
+                    _ITEM tokens = m_player.Items.Find(it => it.dataid == priceType && it.guid != ulong.MaxValue);
+                    if (tokens == null || (paidSlot = TakeItem(tokens.guid, cost)) < 0)
+                        return;
+                }
+                int slot = AddItem(int.Parse(row[2]), int.Parse(row[3]) * request.buyCount);
+
+                _DBCommonShop shop = m_player.CommonShop;
+                int index = shop.commodityId.IndexOf(request.commodityId);
+                if (index < 0)
+                {
+                    shop.commodityId.Add(request.commodityId);
+                    shop.times.Add(0);
+                    index = shop.times.Count - 1;
+                }
+                shop.times[index] += request.buyCount;
+
+                SendItemSlot(slot);
+                if (paidSlot >= 0)
+                    SendItemSlot(paidSlot);
+                SendPurse();
+                // what the good gave, on the common drop list
+                GC_DROP_LIST drop = new GC_DROP_LIST();
+                drop.dropchannel = DROP_CHANNEL_COMMON;
+                drop.drop = new _DROP_LIST();
+                _DROP_ITEM item = new _DROP_ITEM();
+                item.droptype = (int)DROPITEMTYPE.DROP_ITEM_ITEM;
+                item.dropid = int.Parse(row[2]);
+                item.dropcount = int.Parse(row[3]) * request.buyCount;
+                drop.drop.drops.Add(item);
+                Send(GC_DROP_LIST_ID, Serialize(drop));
+                GC_SYN_COMMONSHOP_INOF info = new GC_SYN_COMMONSHOP_INOF();
+                info.isCommonShop = true;
+                info.shop = shop;
+                Send(GC_SYN_COMMONSHOP_INOF_ID, Serialize(info));
+            }
+        
+            // the stamina and experience the store holds, at its first level
+            void SyncStaminaExpStore()
+            {
+                if (m_player.StaminaExpStore == null)
+                {
+                    m_player.StaminaExpStore = new _DBStaminaExpStore();
+                    m_player.StaminaExpStore.lv = 1;
+                    m_player.StaminaExpStore.Stamina = m_server.m_settings.GetInt("storeStamina", 0);
+                    m_player.StaminaExpStore.Exp = 0;
+                    m_player.StaminaExpStore.UseStamina = 0;
+                    m_player.StaminaExpStore.UseExp = 0;
+                }
+                GC_STAMINAEXPSTORE store = new GC_STAMINAEXPSTORE();
+                store.info = m_player.StaminaExpStore;
+                Send(GC_STAMINAEXPSTORE_ID, Serialize(store));
+            }
+
+            // stamina taken out of the store goes to the player
+            void On_CG_STAMINAEXPSTORE_OPT(CG_STAMINAEXPSTORE_OPT request)
+            {
+                _DBStaminaExpStore store = m_player.StaminaExpStore;
+                if (request.opt != CG_STAMINAEXPSTORE_OPT.STAMINAEXPSTORE_OPT.STAMINAEXPSTORE_OPT_STAMINA || request.num <= 0 || request.num > store.Stamina)
+                    return;
+                store.Stamina -= request.num;
+                store.UseStamina += request.num;
+                m_player.Stamina += request.num;
+                SyncStaminaExpStore();
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.Stamina = m_player.Stamina;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+            }
+        }
+    }
+}

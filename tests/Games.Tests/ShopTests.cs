@@ -1,0 +1,133 @@
+using UnityEngine;
+using Xunit;
+
+// Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
+// that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
+// (arena) and guild pages paid in tokens; the stamina store.
+[Collection("EngineLoop")]
+public class ShopTests : IClassFixture<LobbyFixture>
+{
+    static CommonShopItem Good(int index)
+    {
+        return ShopController.Instance.ListWrap.GetComponentInChildren<GoodWrapItem>(true).Items[index].GetComponent<CommonShopItem>();
+    }
+
+    // the shop's close button; the window is gone at the frame's end
+    static void CloseShop()
+    {
+        ShopController.Instance.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null, 2), "the shop closes");
+    }
+
+    static string Notice()
+    {
+        return CenterNoticeController.Instance != null ? CenterNoticeController.Instance.m_NoticeLabel[0].text : string.Empty;
+    }
+
+    [Fact]
+    public void CommonShopSellsAGoodForGoldAndRechargeIsNotPaid()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnStoreBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text != string.Empty, 10), "the shop opens");
+        Assert.Equal("商店", ShopController.Instance.m_TitleLabel.text);
+        Assert.Equal("灵石", Good(0).Name.text);
+        Assert.Equal("限购5次", Good(0).LimitLabel.text);
+        Assert.Equal("体力药水", Good(1).Name.text);
+
+        // a spirit stone for 100 gold: the purse, the bag and the goods left change
+        int stones = data.CommonPack.GetItemCountByDataId(10002);
+        Good(0).SendMessage("OnClick");
+        Assert.True(ShopController.Instance.ShopItemWindowN.gameObject.activeSelf);
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.CurGoldCoin == 900 && data.CommonPack.GetItemCountByDataId(10002) == stones + 1, 10), "the good");
+        Assert.True(LobbyFixture.RunFrames(() => Good(0).LimitLabel.text == "限购4次", 10), "the goods left");
+        Assert.True(LobbyFixture.RunFrames(() => DropListWindow.Instance != null && DropListWindow.Instance.m_DropItem[0].numlb.text == "1", 10), "the drop list");
+        Assert.True(DropListWindow.Instance.m_DropItem[0].gameObject.activeSelf);
+        Assert.False(DropListWindow.Instance.m_DropItem[1].gameObject.activeSelf);
+
+        // the gift bag's preview: what it holds
+        Good(2).SendMessage("OnClick");
+        Assert.True(ShopController.Instance.ShopItemWindowPre1.gameObject.activeSelf);
+        DropPreviewItem[] held = ShopController.Instance.ShopItemWindowPre1.WrapController.GetComponentsInChildren<DropPreviewItem>();
+        Assert.Equal(new[] { "体力药水", "灵石" }, new[] { held[0].nameLab.text, held[1].nameLab.text });
+        Assert.Equal("3", held[1].itemNumLable.text);
+
+        // a potion for 500 diamonds, with 100: the notice, the recharge page, and nothing bought
+        Good(1).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "钻石不足，请充值", 10), "the notice");
+        Assert.Equal(2, ShopController.CurPage);
+        Assert.Equal(5, data.CommonPack.GetItemCountByDataId(10001));
+
+        // 60 diamonds for money: the purchase goes to the billing stand-in, which answers unpaid
+        Assert.True(LobbyFixture.RunFrames(() => Good(0).Name.text == "60钻石", 10), "the recharge page");
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.Equal(100, data.BaseAttr.CurYuanBao);
+        CloseShop();
+    }
+
+    // The arena tokens' add button: the arena page of the common shops exchanges tokens from the bag for a good.
+    [Fact]
+    public void ArenaPageExchangesTokensForAGood()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int tickets = pack.GetItemCountByDataId(10003);
+        MainUI.Ins.GetComponentInChildren<CurrencyShowItem>().OnClickOpenCommonShopArenaPage();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text == "体验券", 10), "the arena page");
+        Assert.Equal(4, CommonShopWindows.CurPage);
+        CurrencyShowItem tokens = ShopController.Instance.CurrencyShowGrid.GetComponentInChildren<CurrencyShowItem>();
+        Assert.Equal("50", tokens.Num.text);
+
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1, 10), "the exchange");
+        Assert.Equal(30, pack.GetItemCountByDataId(610));
+        Assert.Equal("30", tokens.Num.text);
+        CloseShop();
+    }
+
+    // The guild window's shop button: the guild shop shows its tokens' page, whose good is paid in guild tokens.
+    [Fact]
+    public void GuildShopSellsForGuildTokens()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int bags = pack.GetItemCountByDataId(10004);
+        ShopController.OpenGuildShop();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text == "新手礼包", 10), "the guild shop");
+        Assert.Equal("公会商店", ShopController.Instance.m_TitleLabel.text);
+        Assert.False(ShopController.Instance.PageController.gameObject.activeSelf);
+
+        Good(0).SendMessage("OnClick");
+        ShopController.Instance.ShopItemWindowN.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10004) == bags + 1, 10), "the good");
+        Assert.Equal(20, pack.GetItemCountByDataId(639));
+        CloseShop();
+    }
+
+    // The stamina store from MainUI: its stamina goes to the player; with none chosen, the notice and nothing sent.
+    [Fact]
+    public void StaminaStoreGivesBackItsStamina()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnClicStaminaExpStore();
+        Assert.True(LobbyFixture.RunFrames(() => StaminaExpStoreStaminaWindow.Ins != null, 10), "the stamina store opens");
+        StaminaExpStoreStaminaWindow store = StaminaExpStoreStaminaWindow.Ins;
+        Assert.Equal("30/100", store.StoreNum.text);
+        Assert.Equal("30", store.ExchangeNum.text);
+
+        long stamina = data.BaseAttr.Stamina;
+        store.OnClickExchange();
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 30, 10), "the stamina");
+        Assert.Equal("0/100", store.StoreNum.text);
+
+        store.OnValueChange();
+        store.OnClickExchange();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "请选择要取出的体力", 5), "the notice");
+        Assert.Equal(0, data.StaminaExpStore.Stamina);
+        StaminaExpStoreController.Ins.OnClose();
+    }
+}
