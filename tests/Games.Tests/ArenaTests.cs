@@ -1,0 +1,97 @@
+using System.Linq;
+using Games;
+using Games.Table;
+using Games.GlobeDefine;
+using Xunit;
+
+// Job 12: the rank lists, the arena, async PVP and its robots, from the main window's entries, against the
+// server stand-in's answers (Jobs/Arena.cs) and the rows of the tables.
+[Collection("EngineLoop")]
+public class ArenaTests : IClassFixture<LobbyFixture>
+{
+    static bool Noticed(int dicId)
+    {
+        return CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == StrDictionary.GetDicByID(dicId));
+    }
+
+    // The rank lists open on the first group (the arena): its rows come from the server, the player's place
+    // under them; another group within the cooldown only gives its notice; after it, the master rank.
+    [Fact]
+    public void RankListsShowTheArenaAndTheMasterRank()
+    {
+        MainUI.Ins.OpenRankRoot();
+        Assert.True(LobbyFixture.RunFrames(() => RankController.Instance() != null, 5), "the rank lists");
+        RankController rank = RankController.Instance();
+        RankListItem first = rank.m_RankListWrap.m_WrapContent.transform.GetChild(0).GetComponent<RankListItem>();
+        Assert.True(LobbyFixture.RunFrames(() => first.m_NameUpLabel.text == LoginData.user.name, 10), "the arena rank");
+        Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("积分 1200", first.m_LabelFloor.text);
+        Assert.Equal("我的排名：1", rank.m_SelfRank.text);
+
+        RankUniteEntryGroupItem master = rank.m_RankEntry.m_GroupItemRoot.GetComponentsInChildren<RankUniteEntryGroupItem>()
+            .First(g => g.GetGroupTab[0].TypeID == (int)RANK_TYPE.MASTER);
+        master.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed(5650), 5), "the cooldown's notice");
+        Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
+
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.RANK_LIST), 5);
+        master.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => rank.CurRankType == RANK_TYPE.MASTER && first.m_ItemLabel2.text == "80", 10), "the master rank");
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("1", first.m_RankLabel.text);
+        Assert.Equal(LoginData.user.name, first.m_PlayerRightNameNode.m_PlayerName.text);
+        Assert.Equal("80", first.m_ItemLabel2.text);
+        Assert.Equal("我的排名：1", rank.m_SelfRank.text);
+        rank.OnClose();
+    }
+
+    // the entry of a timed mode in the function entries window (the timed tab)
+    public static FunctionEntItem Entry(int entryId)
+    {
+        MainUI.Ins.OnFunctionEntClick();
+        LobbyFixture.RunFrames(() => FunctionEntController.instance != null && FunctionEntController.instance.tc.GetHighlightTab() != null, 5);
+        FunctionEntController.instance.tc.GetTabButton(1).OnTabClick();
+        return FunctionEntController.instance.controller.GetComponentsInChildren<FunctionEntItem>()
+            .FirstOrDefault(i => i.m_entInfo != null && i.m_entInfo.m_tabEnt.Id == entryId);
+    }
+
+    // The option of a mode's NPC dialog, in the dialog window as the NPC opens it once the player stands by it.
+    public static void TalkTo(int dialogId)
+    {
+        UIManager.ShowUI(UIInfo.StoryTalk);
+        LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null, 5);
+        CommonDialogController.Instance().Init(TableManager.GetNpcDialogByID(dialogId, 0));
+        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
+    }
+
+    // The arena's entry shows whether it is open; its keeper's dialog takes the player into the arena, whose
+    // window shows the player's tier, score and place; the match button starts and cancels the matching.
+    [Fact]
+    public void ArenaShowsTheRecordAndMatches()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.Arena);
+        Assert.Equal("竞技场", entry.m_name.text);
+        Assert.Equal(ArenaTool.IsInOpenTime() ? "进行中" : "每日12:00-13:00、20:00-21:00开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.True(entry.m_goBtn.activeSelf);
+        FunctionEntController.instance.Close();
+
+        TalkTo(2101);
+        Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena");
+        ArenaController arena = ArenaController.Instance;
+        Assert.Equal("白银", arena.m_LevelLabel.text);
+        Assert.Equal("积分：1200", arena.m_ScoreLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_RankLabel.text == "排名：第1名", 5), "the place");
+
+        arena.OnMatchClick();
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_MatchTimeObejct.activeSelf, 5), "matching");
+        Assert.Equal("ArenaPvP_02", arena.m_MatchBtnIcon.spriteName);
+        arena.OnMatchClick();
+        Assert.True(LobbyFixture.RunFrames(() => !arena.m_MatchTimeObejct.activeSelf, 5), "the matching cancelled");
+        Assert.Equal("ArenaPvP_01", arena.m_MatchBtnIcon.spriteName);
+
+        arena.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+}
