@@ -15,10 +15,15 @@ public class ArenaTests : IClassFixture<LobbyFixture>
             && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == StrDictionary.GetDicByID(dicId));
     }
 
+    static RankUniteEntryGroupItem Group(RankController rank, RANK_TYPE type)
+    {
+        return rank.m_RankEntry.m_GroupItemRoot.GetComponentsInChildren<RankUniteEntryGroupItem>().First(g => g.GetGroupTab[0].TypeID == (int)type);
+    }
+
     // The rank lists open on the first group (the arena): its rows come from the server, the player's place
-    // under them; another group within the cooldown only gives its notice; after it, the master rank.
+    // under them; another group within the cooldown only gives its notice; after it, the master rank, and a copy scene's.
     [Fact]
-    public void RankListsShowTheArenaAndTheMasterRank()
+    public void RankListsShowTheArenaMasterAndCopySceneRanks()
     {
         MainUI.Ins.OpenRankRoot();
         Assert.True(LobbyFixture.RunFrames(() => RankController.Instance() != null, 5), "the rank lists");
@@ -30,8 +35,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal("积分 1200", first.m_LabelFloor.text);
         Assert.Equal("我的排名：1", rank.m_SelfRank.text);
 
-        RankUniteEntryGroupItem master = rank.m_RankEntry.m_GroupItemRoot.GetComponentsInChildren<RankUniteEntryGroupItem>()
-            .First(g => g.GetGroupTab[0].TypeID == (int)RANK_TYPE.MASTER);
+        RankUniteEntryGroupItem master = Group(rank, RANK_TYPE.MASTER);
         master.OnClick();
         Assert.True(LobbyFixture.RunFrames(() => Noticed(5650), 5), "the cooldown's notice");
         Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
@@ -44,6 +48,14 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal(LoginData.user.name, first.m_PlayerRightNameNode.m_PlayerName.text);
         Assert.Equal("80", first.m_ItemLabel2.text);
         Assert.Equal("我的排名：1", rank.m_SelfRank.text);
+
+        // a copy scene's rank: the player second, on its floor
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.RANK_LIST), 5);
+        Group(rank, RANK_TYPE.AWAKENREN).OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => rank.m_SelfRank.text == "我的排名：2", 10), "the copy scene rank");
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("第2层", first.m_LabelFloor.text);
+        Assert.Equal("Rival", first.m_PlayerNode[0].m_PlayerName.text);
         rank.OnClose();
     }
 

@@ -1,5 +1,5 @@
 // The server stand-in's answers of the arena and the rank lists: the player's arena record, its rank among the
-// player and one rival of GameServer.txt, and the master rank of the same two.
+// player and one rival of GameServer.txt, a copy scene's rank and the master rank of the same two.
 using ProtobufPacket;
 
 namespace GameServer
@@ -55,6 +55,27 @@ namespace GameServer
                 reply.ArenaRank.Add(PlayerFirst() ? self : rival);
                 reply.ArenaRank.Add(PlayerFirst() ? rival : self);
                 reply.MyRankPos = PlayerFirst() ? 1 : 2;
+            }
+
+            // a copy scene's rank: the rival ahead of the player, each with the floor and the rounds it took
+            void On_CG_CSRANK_REQ(CG_CSRANK_REQ request, GC_CSRANK_REQ reply)
+            {
+                reply.CSRank = new _CSRank();
+                reply.CSRank.RankId = request.RankId;
+                _CSRankItem rival = new _CSRankItem();
+                rival.PlayerGuid = 1;
+                rival.PlayerName = m_server.m_settings.Get("rivalName", string.Empty);
+                rival.PlayerLevel = 1;
+                rival.CSLevel = 1;
+                rival.PlayRound = 3;
+                _CSRankItem self = new _CSRankItem();
+                self.PlayerGuid = m_player.User.guid;
+                self.PlayerName = m_player.User.name;
+                self.PlayerLevel = m_player.User.level;
+                self.CSLevel = 0;
+                self.PlayRound = 5;
+                reply.CSRank.RankInfo.Add(rival);
+                reply.CSRank.RankInfo.Add(self);
             }
 
             void On_CG_MASTER_RANK(CG_MASTER_RANK request, GC_MASTER_RANK reply)

@@ -39,7 +39,6 @@ namespace Games.GlobeDefine
 		FAIR,       // 嘉年华
 		GUILDCORE, // 商会核心值
         MASTER,     //悟性大师
-        COPYSCENE, // copy scene (_CSRankItem) ranks
         /// <summary>
         /// Implicitly one past the last type, so it equals the number of rank types; new types go above
         /// it.
@@ -48,5 +47,6 @@ namespace Games.GlobeDefine
         RANK_NUM = MAX,
         FAIR_RANK = FAIR,
         MASTER_RANK = MASTER,
+        COPYSCENE = TOWER_NOR, // the copy scene (_CSRankItem) boards show as the first of them
 	}
 }
