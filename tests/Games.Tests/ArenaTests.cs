@@ -1,6 +1,7 @@
 using System.Linq;
 using Games;
 using Games.Table;
+using Games.LogicObj;
 using Games.GlobeDefine;
 using Xunit;
 
@@ -59,12 +60,12 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         rank.OnClose();
     }
 
-    // the entry of a timed mode in the function entries window (the timed tab)
-    public static FunctionEntItem Entry(int entryId)
+    // the entry of a mode in the function entries window (tab 0 the daily, 1 the timed)
+    public static FunctionEntItem Entry(int entryId, int tab = 1)
     {
         MainUI.Ins.OnFunctionEntClick();
         LobbyFixture.RunFrames(() => FunctionEntController.instance != null && FunctionEntController.instance.tc.GetHighlightTab() != null, 5);
-        FunctionEntController.instance.tc.GetTabButton(1).OnTabClick();
+        FunctionEntController.instance.tc.GetTabButton(tab).OnTabClick();
         return FunctionEntController.instance.controller.GetComponentsInChildren<FunctionEntItem>()
             .FirstOrDefault(i => i.m_entInfo != null && i.m_entInfo.m_tabEnt.Id == entryId);
     }
@@ -104,6 +105,77 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal("ArenaPvP_01", arena.m_MatchBtnIcon.spriteName);
 
         arena.OnCloseClick();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE && !GameManager.LoadingScene, 15), "back in the lobby");
+        Assert.True(BackInLobby(), "back in the lobby");
+    }
+
+    public static bool BackInLobby()
+    {
+        return LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE
+            && !GameManager.LoadingScene && MainUI.Ins != null, 15);
+    }
+
+    static bool Stands(string npcName)
+    {
+        return ObjManager.ObjPools.Values.OfType<Obj_NPC>().Any(n => n.RoleName == npcName);
+    }
+
+    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose
+    // window shows the tokens and the week's tier, the two opponents standing in the scene; a confirmed refresh
+    // brings two new ones.
+    [Fact]
+    public void AsyncPVPShowsTheOpponentsAndRefreshesThem()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPvP, 0);
+        Assert.Equal("冠军试炼", entry.m_name.text);
+        Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        TalkTo(1500);
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPController.Ins != null && AsyncPVPController.Ins.Tockens.text != "" && Stands("Rival 2"), 15), "the trial");
+        AsyncPVPController pvp = AsyncPVPController.Ins;
+        Assert.Equal("试炼币：120", pvp.Tockens.text);
+        Assert.Equal("本周段位：白银段", pvp.Rank.text);
+        Assert.True(Stands("Rival 1"));
+
+        pvp.OnClickRefreshData();
+        LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Stands("Rival 4"), 10), "the new opponents");
+        Assert.True(Stands("Rival 3"));
+        Assert.False(Stands("Rival 1"));
+
+        pvp.OnClickClose();
+        Assert.True(BackInLobby(), "back in the lobby");
+    }
+
+    // The robots' entry tells that one is ready; the robot keeper's dialog takes the player to them: the robots
+    // of the player's level stand there, the window tells which is ready; a cooling robot, or one above the
+    // player's level, gives its notice and the player stays; the ready one is walked to.
+    [Fact]
+    public void AsyncPVPRobotsShowWhichIsReady()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPVPRobotState, 0);
+        Assert.Equal("试炼演武", entry.m_name.text);
+        Assert.Equal("可挑战", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        TalkTo(1501);
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && Stands("演武机器人乙"), 15), "the robots");
+        Assert.True(Stands("演武机器人甲"));
+        Assert.False(Stands("演武机器人丙"));
+        AsyncPVPRobotController robots = AsyncPVPRobotController.Ins;
+
+        robots.OnItemClick(new UnityEngine.GameObject("1"));
+        Assert.True(LobbyFixture.RunFrames(() => Noticed(8698), 5), "the cooling notice");
+        robots.OnItemClick(new UnityEngine.GameObject("2"));
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "10级开放"), 5), "the level notice");
+        Assert.False(ObjManager.MainPlayer.IsMoving);
+
+        robots.OnItemClick(new UnityEngine.GameObject("0"));
+        Assert.True(ObjManager.MainPlayer.IsMoving);
+        Assert.Equal(0, GameManager.PlayerDataPool.m_AsyncPVPRobot.CurIndex);
+
+        GameManager.EnterMainLobby();
+        Assert.True(BackInLobby(), "back in the lobby");
     }
 }

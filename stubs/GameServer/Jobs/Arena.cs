@@ -1,5 +1,7 @@
 // The server stand-in's answers of the arena and the rank lists: the player's arena record, its rank among the
-// player and one rival of GameServer.txt, a copy scene's rank and the master rank of the same two.
+// player and one rival of GameServer.txt, a copy scene's rank and the master rank of the same two; the champion
+// trial's (async PVP) opponents and robots.
+using System;
 using ProtobufPacket;
 
 namespace GameServer
@@ -7,11 +9,12 @@ namespace GameServer
     partial class Player
     {
         public _ArenaData Arena;
+        public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
     }
 
     public partial class Server
     {
-        public const int GC_ARENA_SYNC_ID = 358;
+        public const int GC_ARENA_SYNC_ID = 358, GC_ASYNC_PVP_SYNC_ID = 1817, GC_ASYNC_PVP_ROBOT_ID = 708;
 
         partial class Connection
         {
@@ -27,6 +30,68 @@ namespace GameServer
                 GC_ARENA_SYNC sync = new GC_ARENA_SYNC();
                 sync.ArenaData = m_player.Arena;
                 Send(GC_ARENA_SYNC_ID, Serialize(sync));
+            }
+
+            // the champion trial's opponents and tokens (GameServer.txt: asyncPVPTokens); a refresh brings two new ones
+            void SyncAsyncPVP()
+            {
+                if (m_player.AsyncPVP == null)
+                {
+                    m_player.AsyncPVP = new _ASYNC_PVP_DATA_FOR_CLIENT();
+                    m_player.AsyncPVP.otherInfo = new _DB_ASYNC_PVP_OTHER_INFO();
+                    m_player.AsyncPVP.otherInfo.tokens = m_server.m_settings.GetInt("asyncPVPTokens", 0);
+                    AsyncPVPOpponents();
+                }
+                SendAsyncPVP(false);
+            }
+
+            void AsyncPVPOpponents()
+            {
+                m_player.AsyncPVP.players.Clear();
+                for (int i = 1; i <= 2; i++)
+                {
+                    _ASYNC_PVP_PLAYER_FOR_CLIENT opponent = new _ASYNC_PVP_PLAYER_FOR_CLIENT();
+                    opponent.guid = (ulong)i;
+                    opponent.name = m_server.m_settings.Get("rivalName", string.Empty) + " " + (m_player.AsyncPVP.otherInfo.refreshTimes * 2 + i);
+                    opponent.lv = 1;
+                    opponent.modelId = -1;
+                    opponent.heroid = -1;
+                    opponent.isWin = false;
+                    m_player.AsyncPVP.players.Add(opponent);
+                }
+            }
+
+            void SendAsyncPVP(bool showEffect)
+            {
+                GC_ASYNC_PVP_SYNC sync = new GC_ASYNC_PVP_SYNC();
+                sync.data = m_player.AsyncPVP;
+                sync.showEffect = showEffect;
+                Send(GC_ASYNC_PVP_SYNC_ID, Serialize(sync));
+            }
+
+            void On_CG_ASYNC_PVP_DATA_REFRESH(CG_ASYNC_PVP_DATA_REFRESH request)
+            {
+                m_player.AsyncPVP.otherInfo.refreshTimes++;
+                AsyncPVPOpponents();
+                SendAsyncPVP(true);
+            }
+
+            // the robots of the trial: the first one ready, the second cooling for an hour; their times are the
+            // server's, so its clock goes first
+            void SyncAsyncPVPRobot()
+            {
+                SendHeartbeat();
+                GC_ASYNC_PVP_ROBOT robots = new GC_ASYNC_PVP_ROBOT();
+                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                for (int i = 0; i < 2; i++)
+                {
+                    _DBTelePortRobot robot = new _DBTelePortRobot();
+                    robot.index = i;
+                    robot.time = (int)(i == 0 ? now - 1 : now + 3600);
+                    robots.data.Add(robot);
+                }
+                robots.curBattleNpcId = -1;
+                Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(robots));
             }
 
             // the player and the rival, by score

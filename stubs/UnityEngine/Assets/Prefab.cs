@@ -220,7 +220,8 @@ namespace UnityEngine
             }
             List<Script> named;
             if (fields == null || !fields.TryGetValue(name, out named)) named = new List<Script>();
-            if (building.Contains(ft)) return Enclosing(owner, ft);
+            Component enclosing = IsEngineType(ft) ? null : Enclosing(owner, ft);
+            if (building.Contains(ft) || enclosing != null) return enclosing;
             if (IsArt(ft) || ft.IsAbstract && named.Count == 0) return null;
             Transform at = owner.Find(name);
             GameObject child = null != at && s_FromPaths.Contains(at) ? at.gameObject : Child(owner, name);

@@ -22,7 +22,7 @@ public static partial class GameManager
 
     private static bool IsMainPlayerScene(Scene scene)
     {
-        return scene.IsLobby() || scene.IsHouseScene() || scene.IsGuild() || scene.IsGuildRoomScene();
+        return scene is LobbyScene || scene.IsHouseScene() || scene.IsGuild() || scene.IsGuildRoomScene();
     }
 
     public static Obj_Player CreateMainPlayer()

@@ -60,8 +60,12 @@ namespace Games.LogicObj
             m_bShowNameBoard = bShow;
             if (HeadInfo == null)
             {
-                HeadInfo = new GameObject("NpcHeadInfo");
-                HeadInfo.transform.SetParent(ObjTransform, false);
+                // the NPC head board item, with its labels and flags
+                AssetManager.LoadHeadInfoPrefab(UIInfo.NPCHeadInfo, ObjTransform.gameObject, "NpcHeadInfo", delegate(GameObject headInfo) { HeadInfo = headInfo; });
+            }
+            if (HeadInfo == null)
+            {
+                return;
             }
             m_NpcHeadInfoLogic = HeadInfo.TryAddComponent<NpcHeadInfoLogic>();
             m_NpcHeadInfoLogic.Init(this, bShow);
