@@ -10,7 +10,7 @@ using Xunit;
 [Collection("EngineLoop")]
 public class ArenaTests : IClassFixture<LobbyFixture>
 {
-    static bool Noticed(int dicId)
+    public static bool Noticed(int dicId)
     {
         return CenterNoticeController.Instance != null
             && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == StrDictionary.GetDicByID(dicId));

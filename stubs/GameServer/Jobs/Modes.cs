@@ -1,0 +1,34 @@
+// The server stand-in's answers of the timed modes melee, fair, bomb (fireworks) and defender: what the player's
+// entry syncs of each (GameServer.txt), and the answers that their windows wait for.
+using ProtobufPacket;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883;
+
+        partial class Connection
+        {
+            // the fireworks matches the player has played today (GameServer.txt: bombPlayCount)
+            void SyncBomb()
+            {
+                GC_BOMB_USER_DATA bomb = new GC_BOMB_USER_DATA();
+                bomb.BombDailyPlayCount = m_server.m_settings.GetInt("bombPlayCount", 0);
+                Send(GC_BOMB_USER_DATA_ID, Serialize(bomb));
+            }
+
+            // the player is in the match's scene: the match goes on with the player and the rival, their lives full
+            void On_CG_BOMB_ENTER_FINISHED(CG_BOMB_ENTER_FINISHED request)
+            {
+                GC_BOMB_BATTLE_START start = new GC_BOMB_BATTLE_START();
+                start.startTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                start.fromStart = false;
+                int hp = m_server.m_settings.GetInt("bombHP", 1);
+                start.players.Add(new _BombPlayer { guid = m_player.User.guid, name = m_player.User.name, level = m_player.User.level, hp = hp, isOnline = true });
+                start.players.Add(new _BombPlayer { guid = 1, name = m_server.m_settings.Get("rivalName", string.Empty), level = 1, hp = hp, isOnline = true });
+                Send(GC_BOMB_BATTLE_START_ID, Serialize(start));
+            }
+        }
+    }
+}
