@@ -39,4 +39,29 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         GameManager.EnterMainLobby();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
+
+    // The city guard is a guild's: for a player without a guild its entry says so, and its go button opens the
+    // guild list instead; the guard's enter request (as its dialog sends it on the guild's open day) takes the
+    // player into the guard, whose window shows the stone and its defenders; leaving goes to the guild's room.
+    [Fact]
+    public void DefenderShowsTheStoneOfTheRoom()
+    {
+        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
+        Assert.Equal("加入商会后开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.False(entry.m_entInfo.m_isOpen);
+        entry.OnClickGo();
+        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.GuildBriefRoot.uiType).GetUI(UIInfo.GuildBriefRoot.path) != null, 5), "the guild list");
+        UIManager.CloseUI(UIInfo.GuildBriefRoot);
+        FunctionEntController.instance.Close();
+
+        new CG_DEFENDER_ENTER_PAK().SendPacket();
+        Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
+        Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
+        Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+
+        DefenderController.Instance.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is GuildRoomScene && !GameManager.LoadingScene, 15), "the guild's room");
+        GameManager.LeaveGuildRoomScene();
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
+    }
 }

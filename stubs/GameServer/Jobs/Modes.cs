@@ -6,7 +6,7 @@ namespace GameServer
 {
     public partial class Server
     {
-        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883;
+        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890;
 
         partial class Connection
         {
@@ -28,6 +28,18 @@ namespace GameServer
                 start.players.Add(new _BombPlayer { guid = m_player.User.guid, name = m_player.User.name, level = m_player.User.level, hp = hp, isOnline = true });
                 start.players.Add(new _BombPlayer { guid = 1, name = m_server.m_settings.Get("rivalName", string.Empty), level = 1, hp = hp, isOnline = true });
                 Send(GC_BOMB_BATTLE_START_ID, Serialize(start));
+            }
+
+            // the city guard's room that the player enters: the stone (GameServer.txt: defenderStoneHP, in ten
+            // thousandths), the player among its defenders
+            void DefenderRoom()
+            {
+                GC_DEFENDER_ROOM_UPDATE room = new GC_DEFENDER_ROOM_UPDATE();
+                room.RoomInfo = new _DefenderRoom();
+                room.RoomInfo.GuildGuid = 1;
+                room.RoomInfo.StoneHP = m_server.m_settings.GetInt("defenderStoneHP", 10000);
+                room.RoomInfo.MemberList.Add(new _DefenderRoomMember { Guid = m_player.User.guid, Name = m_player.User.name });
+                Send(GC_DEFENDER_ROOM_UPDATE_ID, Serialize(room));
             }
         }
     }

@@ -22,6 +22,7 @@ namespace GameServer
             void On_CG_DEFENDER_ENTER(CG_DEFENDER_ENTER request)
             {
                 EnterContainer(SERVERTYPE.SERVERTYPE_OFFVER, DEFENDER_SCENE);
+                DefenderRoom();
             }
 
             // a match of one is made at once: the player goes into the match's container
