@@ -64,4 +64,35 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         GameManager.LeaveGuildRoomScene();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
+
+    // The fair's entry is open all day; its keeper opens the fair at the mode choice; entering without a ticket
+    // brings the favourite cards to choose from; choosing none gives its notice; leaving asks first.
+    [Fact]
+    public void FairOffersTheFavouriteCards()
+    {
+        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Fair);
+        Assert.Equal("嘉年华", entry.m_name.text);
+        Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        ArenaTests.TalkTo(2300);
+        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance != null && FairModeController._instance != null && !FairController.Instance.m_PreferCardObject.activeSelf, 5), "the fair");
+        FairController fair = FairController.Instance;
+        Assert.True(fair.m_ModeChoose.activeSelf);
+
+        FairModeController._instance.OnNoTicketClick();
+        Assert.True(LobbyFixture.RunFrames(() => fair.m_PreferCardObject.activeSelf, 5), "the favourite cards");
+        Assert.False(fair.m_ModeChoose.activeSelf);
+        Assert.Equal(1, fair.m_PreferCard[0].CardId);
+        Assert.Equal(2, fair.m_PreferCard[1].CardId);
+
+        fair.OnChoosePreferClick();
+        Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(9922), 5), "the notice");
+
+        fair.OnCloseClick();
+        LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
+        MessageBoxController.Instance.OnOKBtnClick();
+        UIManager.CloseUI(UIInfo.FairRoot);
+        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
+    }
 }

@@ -6,7 +6,7 @@ namespace GameServer
 {
     public partial class Server
     {
-        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890;
+        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
 
         partial class Connection
         {
@@ -40,6 +40,20 @@ namespace GameServer
                 room.RoomInfo.StoneHP = m_server.m_settings.GetInt("defenderStoneHP", 10000);
                 room.RoomInfo.MemberList.Add(new _DefenderRoomMember { Guid = m_player.User.guid, Name = m_player.User.name });
                 Send(GC_DEFENDER_ROOM_UPDATE_ID, Serialize(room));
+            }
+
+            // the fair's session begins with the favourite cards to choose from (GameServer.txt: fairCards)
+            void On_CG_FAIR_ENTER(CG_FAIR_ENTER request)
+            {
+                GC_FAIR_PREFERCARD prefer = new GC_FAIR_PREFERCARD();
+                foreach (string card in m_server.m_settings.Get("fairCards", string.Empty).Split(','))
+                {
+                    int id;
+                    if (int.TryParse(card, out id))
+                        prefer.PreferCardRange.Add(id);
+                }
+                prefer.FairMode = request.EnterMode;
+                Send(GC_FAIR_PREFERCARD_ID, Serialize(prefer));
             }
         }
     }
