@@ -30,9 +30,12 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         UIBombEnter enter = UIBombEnter.Ins;
         Assert.Equal("1/2", Field<UILabel>(enter, "mLeftCount").text);
 
+        // the notice window is up, so that the notice is in before the match's answer moves the player on
+        UIManager.ShowUI(UIInfo.CenterNotice);
+        LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null, 5);
         enter.OnClickMatch();
         enter.OnClickMatch();
-        Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(5650), 5), "the cooldown's notice");
+        Assert.True(ArenaTests.Noticed(5650), "the cooldown's notice");
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
 
@@ -94,5 +97,29 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         MessageBoxController.Instance.OnOKBtnClick();
         UIManager.CloseUI(UIInfo.FairRoot);
         Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
+    }
+
+    // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
+    // card pool and the player's score; starting without a team gives its notice and no match is asked for.
+    [Fact]
+    public void MeleeShowsThePoolAndTheScore()
+    {
+        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Melee);
+        Assert.Equal("比武大会", entry.m_name.text);
+        Assert.Equal("进行中", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        ArenaTests.TalkTo(2200);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null
+            && Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "150", 15), "the melee");
+        MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
+        Assert.Equal(2, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+
+        melee.OnStartClicked();
+        Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(6689), 5), "the notice");
+        Assert.False(Field<bool>(melee, "mMatching"));
+
+        melee.OnClose();
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 }

@@ -7,6 +7,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
+        public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308;
 
         partial class Connection
         {
@@ -54,6 +55,22 @@ namespace GameServer
                 }
                 prefer.FairMode = request.EnterMode;
                 Send(GC_FAIR_PREFERCARD_ID, Serialize(prefer));
+            }
+
+            // this season's melee (GameServer.txt: meleeTab, its card pool meleeCardPool) and the player's score in it
+            void SyncMelee()
+            {
+                GC_MELEE_INFO info = new GC_MELEE_INFO();
+                info.MeleeTabId = m_server.m_settings.GetInt("meleeTab", -1);
+                string[] pool = m_server.m_settings.Get("meleeCardPool", string.Empty).Split(',');
+                info.Params.Add(pool.Length);
+                foreach (string id in pool)
+                    info.Params.Add(int.Parse(id));
+                info.Params.Add(0);
+                Send(GC_MELEE_INFO_ID, Serialize(info));
+                GC_MELEE_STATE state = new GC_MELEE_STATE();
+                state.Score = m_server.m_settings.GetInt("meleeScore", 0);
+                Send(GC_MELEE_STATE_ID, Serialize(state));
             }
         }
     }
