@@ -17,6 +17,7 @@ namespace UnityEngine
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
     //   m_Items: HeroItem HeroItem  an array of scripts: one entry for each script named, each on its own object
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
+    //   /m_Nodes/0: PlayerNode  an array field's entries are the children that path lines make under its name
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -226,18 +227,31 @@ namespace UnityEngine
             return null;
         }
 
-        // the entries that the view file names for an array of scripts (objects <field>0, <field>1, ...); else none
+        // an array's entries: those that the view file names for an array of scripts (objects <field>0, <field>1, ...), else
+        // the children that path lines made under the child of the field's name, in order; else none
         static Array Entries(Type et, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             List<Script> named;
-            if (fields == null || !fields.TryGetValue(name, out named) || !typeof(Component).IsAssignableFrom(et)) return Array.CreateInstance(et, 0);
-            Array entries = Array.CreateInstance(et, named.Count);
-            for (int i = 0; i < named.Count; i++)
+            if (fields != null && fields.TryGetValue(name, out named) && typeof(Component).IsAssignableFrom(et))
             {
-                GameObject child = Child(owner, name + i);
-                Component c = Add(child, named[i]);
-                Fill(c, child.transform, fields, building, depth + 1);
-                entries.SetValue(c, i);
+                Array scripts = Array.CreateInstance(et, named.Count);
+                for (int i = 0; i < named.Count; i++)
+                {
+                    GameObject child = Child(owner, name + i);
+                    Component c = Add(child, named[i]);
+                    Fill(c, child.transform, fields, building, depth + 1);
+                    scripts.SetValue(c, i);
+                }
+                return scripts;
+            }
+            Transform at = owner.Find(name);
+            if (at == null || !s_FromPaths.Contains(at) || !typeof(Object).IsAssignableFrom(et))
+                return Array.CreateInstance(et, 0);
+            Array entries = Array.CreateInstance(et, at.m_Children.Count);
+            for (int i = 0; i < entries.Length; i++)
+            {
+                GameObject go = at.m_Children[i].gameObject;
+                entries.SetValue(et == typeof(GameObject) ? go : et == typeof(Transform) ? (object)go.transform : go.GetComponent(et), i);
             }
             return entries;
         }

@@ -1,0 +1,181 @@
+using System.Linq;
+using Games;
+using Games.Table;
+using Games.LogicObj;
+using Games.GlobeDefine;
+using Xunit;
+
+// Job 12: the rank lists, the arena, async PVP and its robots, from the main window's entries, against the
+// server stand-in's answers (Jobs/Arena.cs) and the rows of the tables.
+[Collection("EngineLoop")]
+public class ArenaTests : IClassFixture<LobbyFixture>
+{
+    public static bool Noticed(int dicId)
+    {
+        return CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == StrDictionary.GetDicByID(dicId));
+    }
+
+    static RankUniteEntryGroupItem Group(RankController rank, RANK_TYPE type)
+    {
+        return rank.m_RankEntry.m_GroupItemRoot.GetComponentsInChildren<RankUniteEntryGroupItem>().First(g => g.GetGroupTab[0].TypeID == (int)type);
+    }
+
+    // The rank lists open on the first group (the arena): its rows come from the server, the player's place
+    // under them; another group within the cooldown only gives its notice; after it, the master rank, and a copy scene's.
+    [Fact]
+    public void RankListsShowTheArenaMasterAndCopySceneRanks()
+    {
+        MainUI.Ins.OpenRankRoot();
+        Assert.True(LobbyFixture.RunFrames(() => RankController.Instance() != null, 5), "the rank lists");
+        RankController rank = RankController.Instance();
+        RankListItem first = rank.m_RankListWrap.m_WrapContent.transform.GetChild(0).GetComponent<RankListItem>();
+        Assert.True(LobbyFixture.RunFrames(() => first.m_NameUpLabel.text == LoginData.user.name, 10), "the arena rank");
+        Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("积分 1200", first.m_LabelFloor.text);
+        Assert.Equal("我的排名：1", rank.m_SelfRank.text);
+
+        RankUniteEntryGroupItem master = Group(rank, RANK_TYPE.MASTER);
+        master.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed(5650), 5), "the cooldown's notice");
+        Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
+
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.RANK_LIST), 5);
+        master.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => rank.CurRankType == RANK_TYPE.MASTER && first.m_ItemLabel2.text == "80", 10), "the master rank");
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("1", first.m_RankLabel.text);
+        Assert.Equal(LoginData.user.name, first.m_PlayerRightNameNode.m_PlayerName.text);
+        Assert.Equal("80", first.m_ItemLabel2.text);
+        Assert.Equal("我的排名：1", rank.m_SelfRank.text);
+
+        // a copy scene's rank: the player second, on its floor
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.RANK_LIST), 5);
+        Group(rank, RANK_TYPE.AWAKENREN).OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => rank.m_SelfRank.text == "我的排名：2", 10), "the copy scene rank");
+        Assert.Equal(2, rank.m_RankListWrap.ItemCount);
+        Assert.Equal("第2层", first.m_LabelFloor.text);
+        Assert.Equal("Rival", first.m_PlayerNode[0].m_PlayerName.text);
+        rank.OnClose();
+    }
+
+    // the entry of a mode in the function entries window (tab 0 the daily, 1 the timed)
+    public static FunctionEntItem Entry(int entryId, int tab = 1)
+    {
+        MainUI.Ins.OnFunctionEntClick();
+        LobbyFixture.RunFrames(() => FunctionEntController.instance != null && FunctionEntController.instance.tc.GetHighlightTab() != null, 5);
+        FunctionEntController.instance.tc.GetTabButton(tab).OnTabClick();
+        return FunctionEntController.instance.controller.GetComponentsInChildren<FunctionEntItem>()
+            .FirstOrDefault(i => i.m_entInfo != null && i.m_entInfo.m_tabEnt.Id == entryId);
+    }
+
+    // The option of a mode's NPC dialog, in the dialog window as the NPC opens it once the player stands by it.
+    public static void TalkTo(int dialogId)
+    {
+        UIManager.ShowUI(UIInfo.StoryTalk);
+        LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null, 5);
+        CommonDialogController.Instance().Init(TableManager.GetNpcDialogByID(dialogId, 0));
+        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
+    }
+
+    // The arena's entry shows whether it is open; its keeper's dialog takes the player into the arena, whose
+    // window shows the player's tier, score and place; the match button starts and cancels the matching.
+    [Fact]
+    public void ArenaShowsTheRecordAndMatches()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.Arena);
+        Assert.Equal("竞技场", entry.m_name.text);
+        Assert.Equal(ArenaTool.IsInOpenTime() ? "进行中" : "每日12:00-13:00、20:00-21:00开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.True(entry.m_goBtn.activeSelf);
+        FunctionEntController.instance.Close();
+
+        TalkTo(2101);
+        Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena");
+        ArenaController arena = ArenaController.Instance;
+        Assert.Equal("白银", arena.m_LevelLabel.text);
+        Assert.Equal("积分：1200", arena.m_ScoreLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_RankLabel.text == "排名：第1名", 5), "the place");
+
+        arena.OnMatchClick();
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_MatchTimeObejct.activeSelf, 5), "matching");
+        Assert.Equal("ArenaPvP_02", arena.m_MatchBtnIcon.spriteName);
+        arena.OnMatchClick();
+        Assert.True(LobbyFixture.RunFrames(() => !arena.m_MatchTimeObejct.activeSelf, 5), "the matching cancelled");
+        Assert.Equal("ArenaPvP_01", arena.m_MatchBtnIcon.spriteName);
+
+        arena.OnCloseClick();
+        Assert.True(BackInLobby(), "back in the lobby");
+    }
+
+    public static bool BackInLobby()
+    {
+        return LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE
+            && !GameManager.LoadingScene && MainUI.Ins != null, 15);
+    }
+
+    static bool Stands(string npcName)
+    {
+        return ObjManager.ObjPools.Values.OfType<Obj_NPC>().Any(n => n.RoleName == npcName);
+    }
+
+    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose
+    // window shows the tokens and the week's tier, the two opponents standing in the scene; a confirmed refresh
+    // brings two new ones.
+    [Fact]
+    public void AsyncPVPShowsTheOpponentsAndRefreshesThem()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPvP, 0);
+        Assert.Equal("冠军试炼", entry.m_name.text);
+        Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        TalkTo(1500);
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPController.Ins != null && AsyncPVPController.Ins.Tockens.text != "" && Stands("Rival 2"), 15), "the trial");
+        AsyncPVPController pvp = AsyncPVPController.Ins;
+        Assert.Equal("试炼币：120", pvp.Tockens.text);
+        Assert.Equal("本周段位：白银段", pvp.Rank.text);
+        Assert.True(Stands("Rival 1"));
+
+        pvp.OnClickRefreshData();
+        LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => Stands("Rival 4"), 10), "the new opponents");
+        Assert.True(Stands("Rival 3"));
+        Assert.False(Stands("Rival 1"));
+
+        pvp.OnClickClose();
+        Assert.True(BackInLobby(), "back in the lobby");
+    }
+
+    // The robots' entry tells that one is ready; the robot keeper's dialog takes the player to them: the robots
+    // of the player's level stand there, the window tells which is ready; a cooling robot, or one above the
+    // player's level, gives its notice and the player stays; the ready one is walked to.
+    [Fact]
+    public void AsyncPVPRobotsShowWhichIsReady()
+    {
+        FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPVPRobotState, 0);
+        Assert.Equal("试炼演武", entry.m_name.text);
+        Assert.Equal("可挑战", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+
+        TalkTo(1501);
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && Stands("演武机器人乙"), 15), "the robots");
+        Assert.True(Stands("演武机器人甲"));
+        Assert.False(Stands("演武机器人丙"));
+        AsyncPVPRobotController robots = AsyncPVPRobotController.Ins;
+
+        robots.OnItemClick(new UnityEngine.GameObject("1"));
+        Assert.True(LobbyFixture.RunFrames(() => Noticed(8698), 5), "the cooling notice");
+        robots.OnItemClick(new UnityEngine.GameObject("2"));
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "10级开放"), 5), "the level notice");
+        Assert.False(ObjManager.MainPlayer.IsMoving);
+
+        robots.OnItemClick(new UnityEngine.GameObject("0"));
+        Assert.True(ObjManager.MainPlayer.IsMoving);
+        Assert.Equal(0, GameManager.PlayerDataPool.m_AsyncPVPRobot.CurIndex);
+
+        GameManager.EnterMainLobby();
+        Assert.True(BackInLobby(), "back in the lobby");
+    }
+}
