@@ -80,6 +80,12 @@ public class HouseMainUI : UIControllerBase<HouseMainUI>
         ShowBottomRight(true);
     }
 
+    // the feed button: the window that feeds the yard's rabbit (HouseFeedRabbitController closes it)
+    public void OnClickFeedRabbit()
+    {
+        UIManager.ShowUI(UIInfo.SiZhaiFeed);
+    }
+
     public void UpdateFeedRabbitInfo()
     {
         if (m_FeedRabbitBtn != null)

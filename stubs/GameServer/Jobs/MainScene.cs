@@ -28,6 +28,7 @@ namespace GameServer
                 GC_YARD_SYNC yard = new GC_YARD_SYNC();
                 yard.YardData = new _Yard();
                 yard.YardData.OwnerGuid = m_player.User.guid;
+                yard.YardData.Level = 1;
                 Send(GC_YARD_SYNC_ID, Serialize(yard));
             }
 

@@ -14,6 +14,7 @@ namespace UnityEngine
     //   /Grid/Item: UILabel     a child at that path under the root, with these scripts
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
+    //   /m_Nodes/0: PlayerNode  an array field's entries are the children that path lines make under its name
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -188,10 +189,24 @@ namespace UnityEngine
             return null;
         }
 
+        // an array's entries: the children that path lines made under the child of the field's name, in order
+        static Array Entries(Type element, Transform at)
+        {
+            if (at == null || !s_FromPaths.Contains(at) || !typeof(Object).IsAssignableFrom(element))
+                return Array.CreateInstance(element, 0);
+            Array entries = Array.CreateInstance(element, at.m_Children.Count);
+            for (int i = 0; i < entries.Length; i++)
+            {
+                GameObject go = at.m_Children[i].gameObject;
+                entries.SetValue(element == typeof(GameObject) ? go : element == typeof(Transform) ? (object)go.transform : go.GetComponent(element), i);
+            }
+            return entries;
+        }
+
         static object Blank(Type ft, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             if (ft == typeof(string)) return string.Empty;
-            if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+            if (ft.IsArray) return Entries(ft.GetElementType(), owner.Find(name));
             if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
             if (!typeof(Object).IsAssignableFrom(ft))
             {

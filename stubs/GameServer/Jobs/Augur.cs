@@ -1,0 +1,63 @@
+// The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw.
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public _AugurData Augur;
+    }
+
+    public partial class Server
+    {
+        public const int GC_AUGUR_SYNC_ID = 203, GC_AUGUR_NEW_GET_ID = 299;
+
+        partial class Connection
+        {
+            void SyncAugur()
+            {
+                if (m_player.Augur == null)
+                {
+                    m_player.Augur = new _AugurData();
+                    m_player.Augur.AugurTimes = 0;
+                    m_player.Augur.DrawTimes = 0;
+                }
+                GC_AUGUR_SYNC sync = new GC_AUGUR_SYNC();
+                sync.SyncType = AUGUR_SYNC_TYPE.AUGUR_DATA;
+                sync.AugurData = m_player.Augur;
+                Send(GC_AUGUR_SYNC_ID, Serialize(sync));
+            }
+
+            void On_CG_AUGUR_REQ(CG_AUGUR_REQ request)
+            {
+                _AugurData augur = m_player.Augur;
+                _Augur main = new _Augur();
+                lock (m_server.m_lock)
+                {
+                    main.Guid = m_server.m_nextGuid++;
+                }
+                main.Id = m_server.m_settings.GetInt("augurMain", 1);
+                main.Valid = true;
+                main.Open = true;
+                augur.MainAugur = main;
+                augur.AugurTimes += 1;
+                augur.DrawTimes += 1;
+
+                GC_AUGUR_SYNC sync = new GC_AUGUR_SYNC();
+                sync.SyncType = AUGUR_SYNC_TYPE.AUGUR_MAIN;
+                sync.MainAugur = main;
+                Send(GC_AUGUR_SYNC_ID, Serialize(sync));
+                GC_AUGUR_SYNC times = new GC_AUGUR_SYNC();
+                times.SyncType = AUGUR_SYNC_TYPE.AUGUR_TIMES;
+                times.AugurTimes = augur.AugurTimes;
+                times.DrawTimes = augur.DrawTimes;
+                Send(GC_AUGUR_SYNC_ID, Serialize(times));
+                GC_AUGUR_NEW_GET got = new GC_AUGUR_NEW_GET();
+                got.GetType = GC_AUGUR_NEW_GET.GET_TYPE.MainBuff;
+                got.Guid = main.Guid;
+                got.Effect = main.Id;
+                Send(GC_AUGUR_NEW_GET_ID, Serialize(got));
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+// The achievements' answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), and an award taken, which ends its achievement.
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public _AchievementData Achievements;
+    }
+
+    public partial class Server
+    {
+        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189;
+        // the states of an achievement, as the client reads them (AchievementState)
+        const int AchievementAward = 2, AchievementEnd = 3;
+
+        partial class Connection
+        {
+            void SyncAchievements()
+            {
+                if (m_player.Achievements == null)
+                {
+                    m_player.Achievements = new _AchievementData();
+                    foreach (string entry in m_server.m_settings.Get("achievements", string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] idState = entry.Split(':');
+                        _Achievement achievement = new _Achievement();
+                        achievement.AchievementId = int.Parse(idState[0]);
+                        achievement.CurStatus = int.Parse(idState[1]);
+                        achievement.ProgressParam = 0;
+                        m_player.Achievements.AchievementList.Add(achievement);
+                    }
+                }
+                GC_ACHIEVEMENT_SYNC sync = new GC_ACHIEVEMENT_SYNC();
+                sync.AchievementData = m_player.Achievements;
+                Send(GC_ACHIEVEMENT_SYNC_ID, Serialize(sync));
+            }
+
+            void On_CG_ACHIEVEMENT_AWARD(CG_ACHIEVEMENT_AWARD request)
+            {
+                _Achievement achievement = m_player.Achievements.AchievementList.Find(a => a.AchievementId == request.AchievementId);
+                if (achievement == null || achievement.CurStatus != AchievementAward)
+                    return;
+                achievement.CurStatus = AchievementEnd;
+                GC_ACHIEVEMENT_UPDATE update = new GC_ACHIEVEMENT_UPDATE();
+                update.AchievementList.Add(achievement);
+                Send(GC_ACHIEVEMENT_UPDATE_ID, Serialize(update));
+            }
+        }
+    }
+}

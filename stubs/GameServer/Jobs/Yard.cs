@@ -1,0 +1,61 @@
+// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened by the game config (GameServer.txt yardRabbitOpen, yardRabbitLevel, yardRabbitFeeds), and a feed, which the rabbit and the player's feeding record count.
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public _YardFeedRabbit Rabbit;
+    }
+
+    public partial class Server
+    {
+        public const int GC_SYNC_YARD_FEEDRABBIT_USERINFO_ID = 1069, GC_SYNC_YARD_FEEDRABBIT_ID = 1070;
+
+        partial class Connection
+        {
+            void SyncYardRabbit()
+            {
+                const int GC_SYNC_GAMECONFIG_MSG = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.IsYardFeedRabbitOpen = s.Get("yardRabbitOpen", "false") == "true";
+                config.OpenFeedRabbitNeedYardMinLevel = s.GetInt("yardRabbitLevel", 1);
+                config.TodayYardRabbitOwnerFeedMaxTimes = s.GetInt("yardRabbitFeeds", 2);
+                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+
+                if (m_player.Rabbit == null)
+                {
+                    m_player.Rabbit = new _YardFeedRabbit();
+                    m_player.Rabbit.CurrRabbitState = _YardFeedRabbit.RabbitStateType.CanFeed;
+                    m_player.Rabbit.CurrRabbitShape = _YardFeedRabbit.RabbitShapeType.Normal;
+                    m_player.Rabbit.OwnerFeedRabbitTimes = 0;
+                    m_player.Rabbit.CurrFeedFineFoodTimes = 0;
+                }
+                SendRabbit();
+            }
+
+            void SendRabbit()
+            {
+                GC_SYNC_YARD_FEEDRABBIT rabbit = new GC_SYNC_YARD_FEEDRABBIT();
+                rabbit.yardFeedRabbit = m_player.Rabbit;
+                Send(GC_SYNC_YARD_FEEDRABBIT_ID, Serialize(rabbit));
+                GC_SYNC_YARD_FEEDRABBIT_USERINFO user = new GC_SYNC_YARD_FEEDRABBIT_USERINFO();
+                user.userYardFeedRabbit = new _UserYardFeedRabbitData();
+                user.userYardFeedRabbit.IsTdGatherFood = true;
+                Send(GC_SYNC_YARD_FEEDRABBIT_USERINFO_ID, Serialize(user));
+            }
+
+            // the owner feeds the rabbit of the own yard
+            void On_CG_YARD_FEEDRABBIT(CG_YARD_FEEDRABBIT request)
+            {
+                if (request.Op != CG_YARD_FEEDRABBIT.OpType.FeedRabbit)
+                    return;
+                m_player.Rabbit.OwnerFeedRabbitTimes += 1;
+                if (request.Food == CG_YARD_FEEDRABBIT.FoodType.FineFood)
+                    m_player.Rabbit.CurrFeedFineFoodTimes += 1;
+                SendRabbit();
+            }
+        }
+    }
+}

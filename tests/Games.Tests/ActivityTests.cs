@@ -1,0 +1,187 @@
+using System.Linq;
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Jobs 21-25 through their windows: the daily sign, an achievement's award, the yard's rabbit, the augur's draw and
+// a system setting. The program starts once for the class; each test starts and ends in the main scene.
+[Collection("EngineLoop")]
+public class ActivityTests : IClassFixture<LobbyFixture>
+{
+    // the window's script once the window is open
+    static T Open<T>(UIPathData window) where T : Component
+    {
+        GameObject ui = null;
+        Assert.True(LobbyFixture.RunFrames(() => (ui = UIManager.Instance().GetUILayer(window.uiType).GetUI(window.path)) != null, 10), window.path);
+        LobbyFixture.RunFrames(() => false, 0.1);
+        return ui.GetComponentInChildren<T>(true);
+    }
+
+    // the newest line of the center notice, once it shows text
+    static bool Notice(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == text, 3);
+    }
+
+    static bool InLobby()
+    {
+        return GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE && !GameManager.LoadingScene && MainUI.Ins != null;
+    }
+
+    [Fact]
+    public void DailySignOpensABoxAndASecondSignIsRefused()
+    {
+        MainUI.Ins.OnSignlnBtnClick();
+        UIDailySign sign = Open<UIDailySign>(UIInfo.UIDailySign);
+        Assert.Equal(3, sign.boxList.Length);
+        Assert.Equal(0, sign.signBtn.Index);
+        Assert.Equal("已签到0天", sign.signDays.text);
+        Assert.All(sign.boxList, box => Assert.Equal(0, box.openClose.Index));
+
+        // the server opens the first closed box: after the draw's spin the box shows open and the button signed
+        sign.OnClickSignBtn();
+        Assert.True(LobbyFixture.RunFrames(() => sign.signBtn.Index == 1 && sign.boxList[0].openClose.Index == 1, 10), "the signed box");
+        Assert.True(GameManager.PlayerDataPool.DailySignData.info.isSign);
+        Assert.Equal("已签到1天", sign.signDays.text);
+        Assert.True(sign.signBtn.targets[1].activeSelf && !sign.signBtn.targets[0].activeSelf);
+        Assert.True(sign.boxList[0].openClose.targets[1].activeSelf);
+        Assert.Equal(0, sign.boxList[1].openClose.Index);
+
+        // signed today: the button's off side tells so, and signing again sends nothing
+        sign.OnClickSignBtnOff();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "今天已经签过到了", 5), "the signed notice");
+        MessageBoxController.Instance.OnOKBtnClick();
+        sign.OnClickSignBtn();
+        Assert.False(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.DailySignData.info.signDays != 1, 1));
+        UIManager.CloseUI(UIInfo.UIDailySign);
+    }
+
+    [Fact]
+    public void AchievementAwardIsTakenAndARunningOneOffersNone()
+    {
+        AchievementData data = GameManager.PlayerDataPool.PlayerAchievement;
+        MainUI.Ins.OnOpenAchievement();
+        AchievementController window = Open<AchievementController>(UIInfo.AchievementRoot);
+        AchievementItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => (items = window.m_AchievementListWrap.GetComponentsInChildren<AchievementItem>()).Length == 2, 5), "the two achievements");
+        // the one to take comes first
+        Assert.Equal("初出茅庐", items[0].m_ClassNameLabel.text);
+        Assert.True(items[0].m_AwardBtn.activeSelf);
+        Assert.Equal("完成5次占卜", items[1].m_ContentLabel.text);
+        Assert.False(items[1].m_AwardBtn.activeSelf);
+        Assert.True(items[1].m_GoingLabel.activeSelf);
+        Assert.Equal("成就点：0", window.m_gradeLabel.text);
+
+        // a running achievement's award sends nothing
+        items[1].OnAwardClick();
+        Assert.False(LobbyFixture.RunFrames(() => data.GetProtoAchievement(2).CurStatus != (int)AchievementState.State_Run, 1));
+
+        items[0].OnAwardClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.GetProtoAchievement(1).CurStatus == (int)AchievementState.State_End, 5), "the award");
+        // taken, it goes after the running one
+        Assert.Equal("初出茅庐", items[1].m_ClassNameLabel.text);
+        Assert.True(items[1].m_FinishLabel.activeSelf);
+        Assert.False(items[1].m_AwardBtn.activeSelf);
+        Assert.Equal("成就点：10", window.m_gradeLabel.text);
+        window.OnCloseClick();
+    }
+
+    [Fact]
+    public void YardRabbitIsFedFromTheYardsWindow()
+    {
+        MainUI.Ins.OnClickOpenHouse();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is HouseScene && !GameManager.LoadingScene && UIControllerBase<HouseMainUI>.Instance() != null, 15), "the yard");
+        try
+        {
+            HouseMainUI house = UIControllerBase<HouseMainUI>.Instance();
+            LobbyFixture.RunFrames(() => false, 0.2);
+            Assert.True(house.m_FeedRabbitBtn.activeSelf);
+
+            house.OnClickFeedRabbit();
+            HouseFeedRabbitController feed = Open<HouseFeedRabbitController>(UIInfo.SiZhaiFeed);
+            Assert.Equal("剩余喂食次数：2", feed.m_LeftFeedTimes.text);
+            Assert.Equal("剩余精粮次数：2", feed.m_LeftFineFoodFeedTimes.text);
+
+            feed.OnFineFoodClick();
+            Assert.True(LobbyFixture.RunFrames(() => feed.m_LeftFeedTimes.text == "剩余喂食次数：1", 5), "the feed");
+            Assert.Equal("剩余精粮次数：1", feed.m_LeftFineFoodFeedTimes.text);
+            Assert.Equal(1, Yard.Instance.OwnerFeedRabbitTimes);
+            feed.Close();
+        }
+        finally
+        {
+            UIControllerBase<HouseMainUI>.Instance().OnClickClose();
+            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
+        }
+    }
+
+    [Fact]
+    public void AugurDrawGivesTheMainAugurAndASecondDrawIsRefused()
+    {
+        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_AUGUR);
+        try
+        {
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is FunctionScene && !GameManager.LoadingScene, 15), "the augur's scene");
+            AugurLookupControl entry = Open<AugurLookupControl>(UIInfo.AugurMainRoot);
+            Assert.Equal(1, AugurTool.GetLeftTimes());
+            Assert.Null(AugurTool.GetMainAugur());
+
+            entry.OnOpenAugurClick();
+            AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
+            Assert.True(bag.m_DrawRoot.gameObject.activeSelf);
+            Assert.False(bag.m_BagObj.activeSelf);
+
+            // the stick held: the draw goes once its animation is over; the main augur comes and the bag shows
+            GameObject stick = bag.m_DrawRoot.m_QianTongDrag.gameObject;
+            stick.SendMessage("OnPress", true);
+            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf, 10), "the draw");
+            Assert.Equal(1, AugurTool.GetMainAugur().Id);
+            Assert.Equal(0, AugurTool.GetLeftTimes());
+            Assert.False(bag.m_DrawRoot.IsLockForDrawAugur);
+
+            // no draw left: holding the stick gives the notice
+            stick.SendMessage("OnPress", true);
+            Assert.True(Notice("今天的占卜次数已用完"));
+            UIManager.CloseUI(UIInfo.AugurBagRoot);
+        }
+        finally
+        {
+            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
+            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
+        }
+    }
+
+    [Fact]
+    public void SystemSettingIsKeptInThePlayerPrefsAndAnEmptyNewNameIsRefused()
+    {
+        PlayerFrameController.Instance().OnClickPlayerFrame();
+        SystemSetController set = Open<SystemSetController>(UIInfo.SystemSet);
+        try
+        {
+            Assert.True(set.m_BGMToggle.value);
+            set.m_BGMToggle.value = false;
+            set.OnBGMChanged();
+            Assert.Equal(0, PlayerPrefs.GetInt("SystemMusic", 1));
+            Assert.False(GameManager.SoundManager.EnableBGM);
+
+            // opened again, the window shows the setting kept
+            set.OnClose();
+            PlayerFrameController.Instance().OnClickPlayerFrame();
+            set = Open<SystemSetController>(UIInfo.SystemSet);
+            Assert.False(set.m_BGMToggle.value);
+
+            // a new name left empty gives its notice
+            set.OnClickChangeName();
+            ChangeNameWindow rename = set.m_nChangeNameNode.GetComponent<ChangeNameWindow>();
+            rename.OnClickChangeNameBtn();
+            Assert.True(Notice("请输入新的名字"));
+            Assert.Equal(LoginStandIn.DefaultRoleName, LoginData.user.name);
+        }
+        finally
+        {
+            set.m_BGMToggle.value = true;
+            set.OnBGMChanged();
+            set.OnClose();
+        }
+    }
+}
