@@ -184,4 +184,91 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             set.OnClose();
         }
     }
+
+    [Fact]
+    public void DaysAchievementIsTakenInTheMissionWindow()
+    {
+        AchievementData data = GameManager.PlayerDataPool.PlayerAchievement;
+        MainUI.Ins.OnOpenTutorialMission();
+        MissionController window = Open<MissionController>(UIInfo.MissionRoot);
+        Assert.Equal("Tab-Day", MissionController.GetCurTabName());
+        AchievementItem item = window.m_AchievementListWrap.GetComponentInChildren<AchievementItem>();
+        Assert.Equal("每日一签", item.m_ClassNameLabel.text);
+        Assert.Equal("每天签到1次", item.m_ContentLabel.text);
+        Assert.True(window.m_AchievementDayRed.activeSelf);
+
+        item.OnAwardClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.GetProtoAchievement(3).CurStatus == (int)AchievementState.State_End, 5), "the award");
+        Assert.True(item.m_FinishLabel.activeSelf);
+        Assert.False(window.m_AchievementDayRed.activeSelf);
+        window.OnCloseClick();
+    }
+
+    [Fact]
+    public void DaysStaminaIsTakenOnceAndASecondTakeIsRefused()
+    {
+        MainUI.Ins.OnDailystaminagetBtnClick();
+        DailyStaminaGetController window = Open<DailyStaminaGetController>(UIInfo.DailyStaminaGetRoot);
+        DailyStaminaGetItem item = window.DailyStaminaGetItems[0];
+        Assert.True(LobbyFixture.RunFrames(() => item.GetRoot.activeSelf, 3), "the stamina to take");
+        Assert.Equal("午间体力", item.Content.text);
+        int stamina = GameManager.PlayerDataPool.BaseAttr.Stamina;
+
+        // taken: the take button goes, and the taken mark shows once the pick is over
+        item.OnClickButton();
+        Assert.True(LobbyFixture.RunFrames(() => !item.GetRoot.activeSelf, 5), "the stamina taken");
+        Assert.True(LobbyFixture.RunFrames(() => item.GetedRoot.activeSelf, 3));
+        Assert.Equal(stamina + 50, GameManager.PlayerDataPool.BaseAttr.Stamina);
+
+        item.OnClickButton();
+        Assert.True(Notice("这份体力已经领过了"));
+        window.OnClose();
+    }
+
+    [Fact]
+    public void QuestionnaireOfTheServerOpensItsAddressAndItsRedPointGoes()
+    {
+        // a questionnaire not seen on this device lights its red point
+        Assert.True(MainUI.Ins.m_QuestionnareObj.activeSelf);
+        Assert.NotEqual(GameManager.PlayerDataPool.Questionnaire_Id, PlayerPreferenceData.LastQuestionnareId);
+        Assert.True(MainUI.Ins.m_QuestionnareRedPointObj.activeSelf);
+        try
+        {
+            MainUI.Ins.OnQuestionnaireClick();
+            Assert.False(MainUI.Ins.m_QuestionnareRedPointObj.activeSelf);
+            Assert.Equal(GameManager.PlayerDataPool.Questionnaire_Id, PlayerPreferenceData.LastQuestionnareId);
+        }
+        finally
+        {
+            PlayerPrefs.DeleteKey("keyLastQuestionnareId");
+        }
+    }
+
+    [Fact]
+    public void RedeemCodeOfTheServerPaysGoldAndAnEmptyOneSendsNothing()
+    {
+        PlayerFrameController.Instance().OnClickPlayerFrame();
+        SystemSetController set = Open<SystemSetController>(UIInfo.SystemSet);
+        CDKeyController cdKey = set.m_nCDKeyNode.GetComponent<CDKeyController>();
+        long gold = GameManager.PlayerDataPool.GetGold();
+
+        // left empty, the panel closes and nothing goes
+        set.OnClickCDKey();
+        Assert.True(cdKey.gameObject.activeSelf);
+        cdKey.OnConfirmClick();
+        Assert.False(cdKey.gameObject.activeSelf);
+
+        set.OnClickCDKey();
+        cdKey.m_uiCodeInput.value = "WRONGKEY";
+        cdKey.OnConfirmClick();
+        Assert.True(Notice("兑换码无效"));
+        Assert.Equal(gold, GameManager.PlayerDataPool.GetGold());
+
+        set.OnClickCDKey();
+        cdKey.m_uiCodeInput.value = "LOCALKEY";
+        cdKey.OnConfirmClick();
+        Assert.True(Notice("兑换成功"));
+        Assert.Equal(gold + 500, GameManager.PlayerDataPool.GetGold());
+        set.OnClose();
+    }
 }

@@ -1,4 +1,6 @@
-// The achievements' answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), and an award taken, which ends its achievement.
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina).
+using System;
+using System.Collections.Generic;
 using ProtobufPacket;
 
 namespace GameServer
@@ -6,11 +8,12 @@ namespace GameServer
     partial class Player
     {
         public _AchievementData Achievements;
+        public List<int> DailyStaminas = new List<int>();
     }
 
     public partial class Server
     {
-        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189;
+        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298;
         // the states of an achievement, as the client reads them (AchievementState)
         const int AchievementAward = 2, AchievementEnd = 3;
 
@@ -45,6 +48,30 @@ namespace GameServer
                 GC_ACHIEVEMENT_UPDATE update = new GC_ACHIEVEMENT_UPDATE();
                 update.AchievementList.Add(achievement);
                 Send(GC_ACHIEVEMENT_UPDATE_ID, Serialize(update));
+            }
+
+            // the day's stamina taken so far, with the server's time that the rows' hours are read in
+            void SyncDailyStamina()
+            {
+                GC_DAILY_STAMINA_GET sync = new GC_DAILY_STAMINA_GET();
+                sync.flags = new List<int>(m_player.DailyStaminas);
+                sync.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                Send(GC_DAILY_STAMINA_GET_ID, Serialize(sync));
+            }
+
+            // the day's stamina of that row: taken, with its stamina
+            void On_CG_DAILY_STAMINA_GET(CG_DAILY_STAMINA_GET request, GC_DAILY_STAMINA_GET reply)
+            {
+                if (!m_player.DailyStaminas.Contains(request.flag))
+                {
+                    m_player.DailyStaminas.Add(request.flag);
+                    m_player.Stamina += m_server.m_settings.GetInt("dailyStamina", 0);
+                }
+                reply.flags = new List<int>(m_player.DailyStaminas);
+                reply.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                GC_STAMINA stamina = new GC_STAMINA();
+                stamina.stamina = m_player.Stamina;
+                Send(GC_STAMINA_ID, Serialize(stamina));
             }
         }
     }
