@@ -271,4 +271,27 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         Assert.Equal(gold + 500, GameManager.PlayerDataPool.GetGold());
         set.OnClose();
     }
+
+    [Fact]
+    public void StaminaIsBoughtWithBoundDiamondsUntilTheDaysBuysAreUsed()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnClickAddStamina();
+        StaminaBuyController buy = Open<StaminaBuyController>(UIInfo.StaminaRoot);
+        Assert.Equal("购买60点体力", buy.m_StaminaValueLabel.text);
+        int stamina = data.BaseAttr.Stamina;
+        long diamonds = data.GetBindYuanBao();
+
+        buy.OnClickBuyStaminaBtn();
+        Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 60, 5), "the stamina bought");
+        Assert.Equal(diamonds - 20, data.GetBindYuanBao());
+        Assert.Equal(1, data.StaminaBuyTimes);
+
+        // the day's buys used: the notice, and nothing bought
+        MainUI.Ins.OnClickAddStamina();
+        buy = Open<StaminaBuyController>(UIInfo.StaminaRoot);
+        buy.OnClickBuyStaminaBtn();
+        Assert.True(Notice("今天的购买次数已用完"));
+        Assert.False(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina != stamina + 60, 1));
+    }
 }

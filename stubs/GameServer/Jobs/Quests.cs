@@ -1,4 +1,4 @@
-// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina).
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -9,6 +9,8 @@ namespace GameServer
     {
         public _AchievementData Achievements;
         public List<int> DailyStaminas = new List<int>();
+        public long BindYuanBao;
+        public int StaminaBuys;
     }
 
     public partial class Server
@@ -57,6 +59,42 @@ namespace GameServer
                 sync.flags = new List<int>(m_player.DailyStaminas);
                 sync.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 Send(GC_DAILY_STAMINA_GET_ID, Serialize(sync));
+            }
+
+            // the price of the stamina bought (the game config), and the player's bound diamonds
+            void SyncStaminaBuy()
+            {
+                const int GC_SYNC_GAMECONFIG_MSG = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.StaminaBuyValue = s.GetInt("staminaBuyValue", 0);
+                config.StaminaBuyTimesPerday = s.GetInt("staminaBuyTimes", 0);
+                config.StaminaBuyParam1 = s.GetInt("staminaBuyStep", 0);
+                config.StaminaBuyParam2 = s.GetInt("staminaBuyCost", 0);
+                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                if (m_player.StaminaBuys == 0)
+                    m_player.BindYuanBao = s.GetInt("bindYuanbao", 0);
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+            }
+
+            void On_CG_STAMINA_BUY(CG_STAMINA_BUY request)
+            {
+                Settings s = m_server.m_settings;
+                int cost = m_player.StaminaBuys * s.GetInt("staminaBuyStep", 0) + s.GetInt("staminaBuyCost", 0);
+                if (m_player.StaminaBuys >= s.GetInt("staminaBuyTimes", 0) || m_player.BindYuanBao < cost)
+                    return;
+                m_player.BindYuanBao -= cost;
+                m_player.StaminaBuys += 1;
+                m_player.Stamina += s.GetInt("staminaBuyValue", 0);
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+                GC_STAMINA stamina = new GC_STAMINA();
+                stamina.stamina = m_player.Stamina;
+                stamina.staminabuytimes = m_player.StaminaBuys;
+                Send(GC_STAMINA_ID, Serialize(stamina));
             }
 
             // the day's stamina of that row: taken, with its stamina
