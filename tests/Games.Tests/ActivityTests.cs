@@ -294,4 +294,15 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         Assert.True(Notice("今天的购买次数已用完"));
         Assert.False(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina != stamina + 60, 1));
     }
+
+    [Fact]
+    public void PlayerFrameShowsTheDevicesBatteryTheServersTimeAndTheNetwork()
+    {
+        PlayerFrameController frame = PlayerFrameController.Instance();
+        Assert.True(LobbyFixture.RunFrames(() => frame.m_TimeLabel.text == Games.Utils.GetServerTime().ToString("HH:mm"), 4), "the server's time");
+        Assert.Equal(1f, frame.m_BatterySprite.value);
+        // the icon of the network that the device reaches, and no other
+        int network = Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork ? 0 : 2;
+        Assert.Equal(new[] { network }, Enumerable.Range(0, 4).Where(i => frame.m_SignalIcon[i].activeSelf));
+    }
 }
