@@ -1,0 +1,116 @@
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it.
+using System;
+using System.Collections.Generic;
+using ProtobufPacket;
+
+namespace GameServer
+{
+    partial class Player
+    {
+        public _AchievementData Achievements;
+        public List<int> DailyStaminas = new List<int>();
+        public long BindYuanBao;
+        public int StaminaBuys;
+    }
+
+    public partial class Server
+    {
+        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298;
+        // the states of an achievement, as the client reads them (AchievementState)
+        const int AchievementAward = 2, AchievementEnd = 3;
+
+        partial class Connection
+        {
+            void SyncAchievements()
+            {
+                if (m_player.Achievements == null)
+                {
+                    m_player.Achievements = new _AchievementData();
+                    foreach (string entry in m_server.m_settings.Get("achievements", string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] idState = entry.Split(':');
+                        _Achievement achievement = new _Achievement();
+                        achievement.AchievementId = int.Parse(idState[0]);
+                        achievement.CurStatus = int.Parse(idState[1]);
+                        achievement.ProgressParam = 0;
+                        m_player.Achievements.AchievementList.Add(achievement);
+                    }
+                }
+                GC_ACHIEVEMENT_SYNC sync = new GC_ACHIEVEMENT_SYNC();
+                sync.AchievementData = m_player.Achievements;
+                Send(GC_ACHIEVEMENT_SYNC_ID, Serialize(sync));
+            }
+
+            void On_CG_ACHIEVEMENT_AWARD(CG_ACHIEVEMENT_AWARD request)
+            {
+                _Achievement achievement = m_player.Achievements.AchievementList.Find(a => a.AchievementId == request.AchievementId);
+                if (achievement == null || achievement.CurStatus != AchievementAward)
+                    return;
+                achievement.CurStatus = AchievementEnd;
+                GC_ACHIEVEMENT_UPDATE update = new GC_ACHIEVEMENT_UPDATE();
+                update.AchievementList.Add(achievement);
+                Send(GC_ACHIEVEMENT_UPDATE_ID, Serialize(update));
+            }
+
+            // the day's stamina taken so far, with the server's time that the rows' hours are read in
+            void SyncDailyStamina()
+            {
+                GC_DAILY_STAMINA_GET sync = new GC_DAILY_STAMINA_GET();
+                sync.flags = new List<int>(m_player.DailyStaminas);
+                sync.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                Send(GC_DAILY_STAMINA_GET_ID, Serialize(sync));
+            }
+
+            // the price of the stamina bought (the game config), and the player's bound diamonds
+            void SyncStaminaBuy()
+            {
+                const int GC_SYNC_GAMECONFIG_MSG = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.StaminaBuyValue = s.GetInt("staminaBuyValue", 0);
+                config.StaminaBuyTimesPerday = s.GetInt("staminaBuyTimes", 0);
+                config.StaminaBuyParam1 = s.GetInt("staminaBuyStep", 0);
+                config.StaminaBuyParam2 = s.GetInt("staminaBuyCost", 0);
+                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                if (m_player.StaminaBuys == 0)
+                    m_player.BindYuanBao = s.GetInt("bindYuanbao", 0);
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+            }
+
+            void On_CG_STAMINA_BUY(CG_STAMINA_BUY request)
+            {
+                Settings s = m_server.m_settings;
+                int cost = m_player.StaminaBuys * s.GetInt("staminaBuyStep", 0) + s.GetInt("staminaBuyCost", 0);
+                if (m_player.StaminaBuys >= s.GetInt("staminaBuyTimes", 0) || m_player.BindYuanBao < cost)
+                    return;
+                m_player.BindYuanBao -= cost;
+                m_player.StaminaBuys += 1;
+                m_player.Stamina += s.GetInt("staminaBuyValue", 0);
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+                GC_STAMINA stamina = new GC_STAMINA();
+                stamina.stamina = m_player.Stamina;
+                stamina.staminabuytimes = m_player.StaminaBuys;
+                Send(GC_STAMINA_ID, Serialize(stamina));
+            }
+
+            // the day's stamina of that row: taken, with its stamina
+            void On_CG_DAILY_STAMINA_GET(CG_DAILY_STAMINA_GET request, GC_DAILY_STAMINA_GET reply)
+            {
+                if (!m_player.DailyStaminas.Contains(request.flag))
+                {
+                    m_player.DailyStaminas.Add(request.flag);
+                    m_player.Stamina += m_server.m_settings.GetInt("dailyStamina", 0);
+                }
+                reply.flags = new List<int>(m_player.DailyStaminas);
+                reply.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                GC_STAMINA stamina = new GC_STAMINA();
+                stamina.stamina = m_player.Stamina;
+                Send(GC_STAMINA_ID, Serialize(stamina));
+            }
+        }
+    }
+}
