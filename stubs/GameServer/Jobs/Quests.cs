@@ -1,4 +1,4 @@
-// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it.
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -11,11 +11,14 @@ namespace GameServer
         public List<int> DailyStaminas = new List<int>();
         public long BindYuanBao;
         public int StaminaBuys;
+        public _ReputationData Reputation;
+        public _TrainingQuest Trainings;
+        public _CircleQuest Circle;
     }
 
     public partial class Server
     {
-        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298;
+        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298, GC_REPUTATION_SYNC_ID = 577, GC_SYNC_TRAINING_QUEST_ID = 793, GC_UPDATE_TRAINING_QUEST_ID = 794, GC_CIRCLE_QUEST_SYNC_ID = 322;
         // the states of an achievement, as the client reads them (AchievementState)
         const int AchievementAward = 2, AchievementEnd = 3;
 
@@ -110,6 +113,93 @@ namespace GameServer
                 GC_STAMINA stamina = new GC_STAMINA();
                 stamina.stamina = m_player.Stamina;
                 Send(GC_STAMINA_ID, Serialize(stamina));
+            }
+
+            void SyncReputation()
+            {
+                if (m_player.Reputation == null)
+                {
+                    m_player.Reputation = new _ReputationData();
+                    m_player.Reputation.Reputation = m_server.m_settings.GetInt("reputation", 0);
+                }
+                GC_REPUTATION_SYNC sync = new GC_REPUTATION_SYNC();
+                sync.PlayerReputation = m_player.Reputation;
+                Send(GC_REPUTATION_SYNC_ID, Serialize(sync));
+            }
+
+            // a reputation award taken: the awards taken so far
+            void On_CG_REPUTATION_AWARD(CG_REPUTATION_AWARD request, GC_REPUTATION_AWARD reply)
+            {
+                if (!request.IsOverAward && !m_player.Reputation.AwardTake.Contains(request.AwardId))
+                    m_player.Reputation.AwardTake.Add(request.AwardId);
+                reply.AwardTake = new List<int>(m_player.Reputation.AwardTake);
+            }
+
+            // the first chapter's training quests (their status: 1 going, 2 done with its prize, 3 prize taken)
+            void SyncTrainingQuests()
+            {
+                if (m_player.Trainings == null)
+                {
+                    m_player.Trainings = new _TrainingQuest();
+                    foreach (string entry in m_server.m_settings.Get("trainingQuests", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] idStatus = entry.Split(':');
+                        _Quest quest = new _Quest();
+                        quest.id = int.Parse(idStatus[0]);
+                        quest.status = int.Parse(idStatus[1]);
+                        m_player.Trainings.Quests.Add(quest);
+                    }
+                }
+                GC_SYNC_TRAINING_QUEST sync = new GC_SYNC_TRAINING_QUEST();
+                sync.TrainingQuests = m_player.Trainings;
+                Send(GC_SYNC_TRAINING_QUEST_ID, Serialize(sync));
+            }
+
+            void On_CG_TRAINING_QUEST_GET_AWARD(CG_TRAINING_QUEST_GET_AWARD request)
+            {
+                _Quest quest = m_player.Trainings.Quests.Find(q => q.id == request.QuestID);
+                if (quest == null || quest.status != AchievementAward)
+                    return;
+                quest.status = AchievementEnd;
+                GC_UPDATE_TRAINING_QUEST update = new GC_UPDATE_TRAINING_QUEST();
+                update.Quest = quest;
+                Send(GC_UPDATE_TRAINING_QUEST_ID, Serialize(update));
+            }
+
+            // the day's circle: its first round, its quests to choose from (status 1), or the one chosen (status 2)
+            void SyncCircleQuest()
+            {
+                if (m_player.Circle == null)
+                {
+                    m_player.Circle = new _CircleQuest();
+                    m_player.Circle.status = 1;
+                    m_player.Circle.circle = 1;
+                    m_player.Circle.point = 0;
+                    foreach (string entry in m_server.m_settings.Get("circleQuests", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] idPoints = entry.Split(':');
+                        _DBRandomCircleQuest quest = new _DBRandomCircleQuest();
+                        quest.id = int.Parse(idPoints[0]);
+                        quest.award = int.Parse(idPoints[1]);
+                        m_player.Circle.randomQuest.Add(quest);
+                    }
+                }
+                GC_CIRCLE_QUEST_SYNC sync = new GC_CIRCLE_QUEST_SYNC();
+                sync.data = m_player.Circle;
+                Send(GC_CIRCLE_QUEST_SYNC_ID, Serialize(sync));
+            }
+
+            // a quest of the circle chosen: it goes on, not yet advanced
+            void On_CG_CIRCLE_QUEST_SELECT(CG_CIRCLE_QUEST_SELECT request)
+            {
+                if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != 1 || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
+                    return;
+                m_player.Circle.status = 2;
+                m_player.Circle.quest = new _Quest();
+                m_player.Circle.quest.id = request.id;
+                m_player.Circle.quest.status = 1;
+                m_player.Circle.quest.progress = 0;
+                SyncCircleQuest();
             }
         }
     }
