@@ -32,6 +32,12 @@ public class QuestTests : IClassFixture<LobbyFixture>
             Assert.Equal("50", first.m_PointOnLabel.text);
             Assert.True(first.m_AwardEffect.activeSelf && first.m_OnObject.activeSelf);
             Assert.False(second.m_AwardEffect.activeSelf || second.m_OnObject.activeSelf);
+            // the levels' window: the first level ends at 100
+            window.OnReputationClick();
+            ReputationLevelItem level = window.m_ReputationWindow.GetComponentInChildren<ReputationLevelItem>();
+            Assert.Equal("声望：100", level.m_PointLabel.text);
+            Assert.False(level.m_FinishObject.activeSelf);
+            window.OnReputationCloseClick();
 
             first.gameObject.SendMessage("OnClick");
             Assert.True(LobbyFixture.RunFrames(() => first.m_Already.activeSelf, 5), "the award taken");
