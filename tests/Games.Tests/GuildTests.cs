@@ -42,9 +42,14 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Open<MessageBoxController>(UIInfo.MessageBox).OnOKBtnClick();
     }
 
-    // each test starts outside a guild, with the guild windows closed
+    // each test starts in the lobby outside a guild, with the guild windows closed
     public GuildTests()
     {
+        if (GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GUILDROOM)
+        {
+            GameManager.LeaveGuildRoomScene();
+            Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "back in the lobby");
+        }
         if (MyGuild.Valid)
         {
             Guild.SendLeave(MyGuild.Guid);
@@ -131,5 +136,74 @@ public class GuildTests : IClassFixture<LobbyFixture>
         detail.OnClickLeave();
         OKMessageBox();
         Assert.True(LobbyFixture.RunFrames(() => !MyGuild.Valid && Win<UIGuildDetail>(UIInfo.GuildWindowRoot) == null, 5), "left");
+    }
+
+    // the first guild of the guild list takes the player at once
+    static UIGuildDetail JoinTheFirstGuild()
+    {
+        GuildBriefRoot brief = Open<GuildBriefRoot>(UIInfo.GuildBriefRoot);
+        GuildBriefItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => (items = brief.GetComponentsInChildren<GuildBriefItem>()).Length > 0 && items[0].m_GuildName.text == "枫林", 5), "the list");
+        items[0].OnApplyClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.Valid, 5), "joined");
+        return Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
+    }
+
+    static bool InScene(SCENE_DEFINE scene)
+    {
+        return LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)scene && !GameManager.LoadingScene, 15);
+    }
+
+    // Contribute: the guild window takes the member into the guild's room, where the pond keeper's dialog opens the
+    // fish window with the fish left to feed and the guild's; a fish fed gives its award and counts for the guild; with
+    // none left, the notice and the counts stay.
+    [Fact]
+    public void FeedTheGuildFishInTheGuildRoom()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
+
+        ArenaTests.TalkTo(3301);
+        GuildContributeControllerFish fish = Open<GuildContributeControllerFish>(UIInfo.GuildContributeFish);
+        Assert.True(LobbyFixture.RunFrames(() => fish.m_personCount.text == "今日还可喂鱼1次", 5), "the fish left");
+        Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
+
+        fish.OnClickContributeFish();
+        Assert.True(LobbyFixture.RunFrames(() => fish.m_todayGuildCount.text == "商会今日鱼数：10", 5), "fed");
+        Assert.Equal("今日还可喂鱼0次", fish.m_personCount.text);
+        Assert.EndsWith("小鱼干", fish.m_FishWindowName.text);
+
+        fish.OnClickContributeFish();
+        Assert.True(Noticed("今日喂鱼次数已用完"));
+        Assert.Equal(10, MyGuild.GuildScore);
+        fish.OnClickClose();
+        GuildMainRoot.Ins.OnLeaveClick();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "the lobby");
+    }
+
+    // The quiz: its entry sends a player without a guild to the guild list; in the guild, the question asked in the
+    // guild channel shows the quiz over that channel of the chat that the entry opens, and the answer is right.
+    [Fact]
+    public void AnswerTheGuildQuizInTheGuildChannel()
+    {
+        ArenaTests.Entry((int)FunctionEntryId.GuildAnswer).OnClickGo();
+        FunctionEntController.instance.Close();
+        JoinTheFirstGuild();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.IsInAnswer() && GameManager.PlayerDataPool.Histories.GetGuildChannel() != null, 5), "the question");
+
+        ArenaTests.Entry((int)FunctionEntryId.GuildAnswer).OnClickGo();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot() && Talk_ListWindow.Ins != null, 5), "the chat");
+        SocialController chat = SocialController.Instance();
+        chat.OnSI_TalkItemClick(GameManager.PlayerDataPool.Histories.GetGuildChannel());
+        Assert.Equal("一年之计在于什么？", chat.CurChatHistory.GetLastChatItem().m_Content);
+        Assert.True(chat.m_AnswerRoot.activeSelf);
+
+        ChatUtils.Clear();
+        Talk_ListWindow.Ins.input.value = "春";
+        Talk_ListWindow.Ins.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => chat.m_AnswerRightObj.activeSelf, 5), "right");
+        QuickChatController.Ins.CloseQuickRoot();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
     }
 }

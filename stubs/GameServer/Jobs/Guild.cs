@@ -17,12 +17,16 @@ namespace GameServer
         // the guild shop: the goods the guild activated, what the player bought
         public _GuildShop GuildShop = new _GuildShop();
         public _GuildShopBuyInfo GuildShopBought = new _GuildShopBuyInfo();
+        // the fish fed today (the contribution), and the guild quiz's question while it runs
+        public _GuildContribute Contribute = new _GuildContribute();
+        public _GuildAnswer Answer;
     }
 
     public partial class Server
     {
         public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
         public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
+        public const int GC_GUILD_CONTRIBUTE_SYNC_ID = 544, GC_GUILD_ANSWER_ID = 678, GC_GUILD_ANSWER_RIGHT_RET_ID = 680;
         // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
         const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
@@ -75,6 +79,7 @@ namespace GameServer
                 g.Slogen = string.Empty;
                 g.Announcement = string.Empty;
                 g.QuickJoin = row[4] == "1";
+                g.DefenderData = new _DefenderGuildData();
                 return g;
             }
 
@@ -147,6 +152,7 @@ namespace GameServer
                 g.Location = request.Location;
                 g.CreateTime = Now();
                 g.QuickJoin = false;
+                g.DefenderData = new _DefenderGuildData();
                 m_player.Guild = g;
                 m_player.GuildApplied.Clear();
                 m_player.GuildMembers.Clear();
@@ -158,6 +164,7 @@ namespace GameServer
                 }
                 SendGuild(GuildInfoSyncType.GIST_CREATE, g);
                 SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
+                SendGuildDaily();
             }
 
             void On_CG_REFRESH_GUILD_MEMBERS(CG_REFRESH_GUILD_MEMBERS request)
@@ -189,6 +196,7 @@ namespace GameServer
                     SendApplied();
                     SendGuild(GuildInfoSyncType.GIST_JOIN, g);
                     SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
+                    SendGuildDaily();
                     return;
                 case GuildOperation.GO_LEAVE:
                     m_player.Guild = null;
@@ -257,6 +265,56 @@ namespace GameServer
                 GC_SYNC_USER_GUILD_SHOP sync = new GC_SYNC_USER_GUILD_SHOP();
                 sync.UserGuildShop = m_player.GuildShopBought;
                 Send(GC_SYNC_USER_GUILD_SHOP_ID, Serialize(sync));
+            }
+
+            // a member's day in the guild: the fish fed today against the day's count, and the quiz's question while
+            // guildAnswer of the settings (question id, answer, seconds to answer, the question's line) runs
+            void SendGuildDaily()
+            {
+                m_player.Contribute.MaxContributeCount = m_server.m_settings.GetInt("guildContributeMax", 0);
+                m_player.Contribute.IsCanGetYesterdayAward = false;
+                GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
+                sync.GuildContributeData = m_player.Contribute;
+                Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
+                string[] quiz = m_server.m_settings.Get("guildAnswer", string.Empty).Split(',');
+                if (quiz.Length < 4)
+                    return;
+                m_player.Answer = new _GuildAnswer { questionId = int.Parse(quiz[0]), questionIndex = 0, deadline = Now() + int.Parse(quiz[2]) };
+                GC_GUILD_ANSWER question = new GC_GUILD_ANSWER();
+                question.info = m_player.Answer;
+                Send(GC_GUILD_ANSWER_ID, Serialize(question));
+                // the question is asked in the guild's channel
+                GC_CHAT line = new GC_CHAT();
+                line.chat = new _Chat { Content = quiz[3], Channel = (ulong)CHANNELTYPE.CHANNEL_GUILD, SenderGuid = m_player.Guild.Guid, SenderName = m_player.Guild.Name,
+                    SendTime = Now(), BigEmoj = -1, guild = m_player.Guild.Guid };
+                Send(GC_CHAT_ID, Serialize(line));
+            }
+
+            // a guild line that gives the quiz's answer in time is right
+            void AnswerGuildQuiz(string line)
+            {
+                string[] quiz = m_server.m_settings.Get("guildAnswer", string.Empty).Split(',');
+                if (m_player.Guild == null || m_player.Answer == null || quiz.Length < 3 || line != quiz[1] || Now() > m_player.Answer.deadline)
+                    return;
+                Send(GC_GUILD_ANSWER_RIGHT_RET_ID, Serialize(new GC_GUILD_ANSWER_RIGHT_RET()));
+            }
+
+            // a fish fed: the guild's fish (guildContribute of the settings: the fish's row, how many it counts) and the
+            // player's count go up
+            void On_CG_GUILD_CONTRIBUTE(CG_GUILD_CONTRIBUTE request, GC_GUILD_CONTRIBUTE_RET reply)
+            {
+                string[] fish = m_server.m_settings.Get("guildContribute", "1,1").Split(',');
+                if (m_player.Guild == null || m_player.Contribute.ContributePoint >= m_player.Contribute.MaxContributeCount)
+                    return;
+                m_player.Contribute.ContributePoint++;
+                m_player.Guild.GuildContributePoint += int.Parse(fish[1]);
+                reply.award.Add(new _GuildContributeAward { ContributeId = int.Parse(fish[0]) });
+                _Guild alter = new _Guild();
+                alter.GuildContributePoint = m_player.Guild.GuildContributePoint;
+                SendGuild(GuildInfoSyncType.GIST_SYNC_ALTER, alter);
+                GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
+                sync.GuildContributeData = m_player.Contribute;
+                Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
             }
         }
     }

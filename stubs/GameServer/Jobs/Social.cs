@@ -222,6 +222,8 @@ namespace GameServer
                 reply.chat.SenderIcon = m_player.User.icon;
                 reply.chat.SenderLevel = m_player.User.level;
                 reply.chat.SendTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                if (request.chat.Channel == (ulong)CHANNELTYPE.CHANNEL_GUILD)
+                    AnswerGuildQuiz(request.chat.Content);
                 List<_DBRelation> others = m_server.Others();
                 string line = m_server.m_settings.Get("worldChat", string.Empty);
                 if (request.chat.Channel != (ulong)CHANNELTYPE.CHANNEL_WORLD || others.Count == 0 || line.Length == 0)
