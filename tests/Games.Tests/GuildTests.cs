@@ -170,9 +170,9 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
 
         fish.OnClickContributeFish();
-        Assert.True(LobbyFixture.RunFrames(() => fish.m_todayGuildCount.text == "商会今日鱼数：10", 5), "fed");
+        Assert.True(LobbyFixture.RunFrames(() => fish.m_FishWindowName.text.EndsWith("小鱼干"), 5), "the award");
+        Assert.Equal("商会今日鱼数：10", fish.m_todayGuildCount.text);
         Assert.Equal("今日还可喂鱼0次", fish.m_personCount.text);
-        Assert.EndsWith("小鱼干", fish.m_FishWindowName.text);
 
         fish.OnClickContributeFish();
         Assert.True(Noticed("今日喂鱼次数已用完"));
@@ -205,5 +205,34 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => chat.m_AnswerRightObj.activeSelf, 5), "right");
         QuickChatController.Ins.CloseQuickRoot();
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
+    // Boss trail: in the guild's room the trail keeper's dialog opens the trail with its boss's HP left and the
+    // member's tickets; the fight takes a ticket into the battle, whose win takes the hit from the boss; with no
+    // ticket left, the notice.
+    [Fact]
+    public void FightTheGuildBossTrail()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+        ArenaTests.TalkTo(3302);
+        GuildBossTrailController trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
+        Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余60%", 5), "the boss");
+        Assert.Equal("小岚", trail.m_uiBossNameLabel.text);
+        Assert.Equal("挑战次数：1", trail.m_uiTicketLabel.text);
+
+        BattleTests.Fight(trail.OnFightClick);
+        Assert.Equal(0, GameManager.PlayerDataPool.guildBossTrailTicketNum);
+        BattleTests.WinByAuto();
+        Assert.Equal(500, MyGuild.m_guildTrailLevelDataDic[1].bossBloodVolume);
+
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild room");
+        ArenaTests.TalkTo(3302);
+        trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
+        Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余50%", 5), "the boss hit");
+        trail.OnFightClick();
+        Assert.True(Noticed("挑战次数不足"));
+        trail.OnClose();
     }
 }

@@ -202,6 +202,8 @@ namespace GameServer
                     pass.towerLastPass = new _DBTowerCopySceneInfo { lastIssue = tower.issue, lastPassLevelNomal = tower.level + 1, lastPassLevelHard = 0 };
                     Send(GC_UPDATE_TOWER_COPY_SCENE_ID, Serialize(pass));
                 }
+                if (m_player.TrailFight > 0)
+                    FinishTrail(winSide);
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }
         }

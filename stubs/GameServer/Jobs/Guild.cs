@@ -20,6 +20,8 @@ namespace GameServer
         // the fish fed today (the contribution), and the guild quiz's question while it runs
         public _GuildContribute Contribute = new _GuildContribute();
         public _GuildAnswer Answer;
+        // the boss trail's tickets, and the level of the trail's fight that runs (0: none)
+        public int TrailTickets, TrailFight;
     }
 
     public partial class Server
@@ -27,6 +29,7 @@ namespace GameServer
         public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
         public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
         public const int GC_GUILD_CONTRIBUTE_SYNC_ID = 544, GC_GUILD_ANSWER_ID = 678, GC_GUILD_ANSWER_RIGHT_RET_ID = 680;
+        public const int GC_SYNC_GUILDBOSSTRAIL_ID = 718, GC_GUILDBOSSTRAIL_BATTLEFINISH_ID = 766;
         // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
         const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
@@ -80,6 +83,7 @@ namespace GameServer
                 g.Announcement = string.Empty;
                 g.QuickJoin = row[4] == "1";
                 g.DefenderData = new _DefenderGuildData();
+                g._guildBossTrail = BossTrail();
                 return g;
             }
 
@@ -153,6 +157,7 @@ namespace GameServer
                 g.CreateTime = Now();
                 g.QuickJoin = false;
                 g.DefenderData = new _DefenderGuildData();
+                g._guildBossTrail = BossTrail();
                 m_player.Guild = g;
                 m_player.GuildApplied.Clear();
                 m_player.GuildMembers.Clear();
@@ -276,6 +281,8 @@ namespace GameServer
                 GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
                 sync.GuildContributeData = m_player.Contribute;
                 Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
+                m_player.TrailTickets = m_server.m_settings.GetInt("guildBossTrailTickets", 0);
+                SendTrailTickets();
                 string[] quiz = m_server.m_settings.Get("guildAnswer", string.Empty).Split(',');
                 if (quiz.Length < 4)
                     return;
@@ -315,6 +322,54 @@ namespace GameServer
                 GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
                 sync.GuildContributeData = m_player.Contribute;
                 Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
+            }
+
+            // the boss trail of a guild: its first level is being fought, the boss with the HP left of guildBossTrail
+            _GuildBossTrail BossTrail()
+            {
+                _GuildBossTrail trail = new _GuildBossTrail();
+                trail.guildBossTrailLevelData.Add(new _GuildBossTrailLevelData { level = 1, state = _GuildBossTrailLevelData.LevelStateType.PASSING,
+                    bossBloodVolume = m_server.m_settings.GetInt("guildBossTrailHP", 0) });
+                return trail;
+            }
+
+            void SendTrailTickets()
+            {
+                GC_SYNC_GUILDBOSSTRAIL sync = new GC_SYNC_GUILDBOSSTRAIL();
+                sync.ticketNum = m_player.TrailTickets;
+                Send(GC_SYNC_GUILDBOSSTRAIL_ID, Serialize(sync));
+            }
+
+            // a fight with the trail's boss takes a ticket; the battle is the server-run one
+            void On_CG_GUILDBOSSTRAIL_BATTLE(CG_GUILDBOSSTRAIL_BATTLE request)
+            {
+                if (m_player.Guild == null || m_player.TrailTickets <= 0)
+                    return;
+                m_player.TrailTickets--;
+                m_player.TrailFight = request.level;
+                SendTrailTickets();
+                StartBattle((int)Games.GlobeDefine.BattleRetType.GuildBossTrail);
+            }
+
+            // the fight's end: a won fight hits the boss for guildBossTrailHit of its HP, and the guild's trail comes again
+            void FinishTrail(int winSide)
+            {
+                _GuildBossTrailLevelData level = m_player.Guild == null ? null : m_player.Guild._guildBossTrail.guildBossTrailLevelData.FirstOrDefault(l => l.level == m_player.TrailFight);
+                m_player.TrailFight = 0;
+                if (level == null || winSide != (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    return;
+                int hit = Math.Min(level.bossBloodVolume, m_server.m_settings.GetInt("guildBossTrailHit", 0));
+                level.bossBloodVolume -= hit;
+                GC_GUILDBOSSTRAIL_BATTLEFINISH finish = new GC_GUILDBOSSTRAIL_BATTLEFINISH();
+                finish.hitValue = hit;
+                Send(GC_GUILDBOSSTRAIL_BATTLEFINISH_ID, Serialize(finish));
+                _Guild alter = new _Guild();
+                alter._guildBossTrail = m_player.Guild._guildBossTrail;
+                GC_GUILD_INFO info = new GC_GUILD_INFO();
+                info.SyncType = GuildInfoSyncType.GIST_SYNC_ALTER;
+                info.SubSyncType = GuildInfoSubSyncType.GISST_SYNC_TRAIL;
+                info.Guild = alter;
+                Send(GC_GUILD_INFO_ID, Serialize(info));
             }
         }
     }
