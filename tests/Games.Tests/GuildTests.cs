@@ -235,4 +235,36 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(Noticed("挑战次数不足"));
         trail.OnClose();
     }
+
+    // GVG: the tournament keeper's dialog in the guild room shows the new guild's owner the defenders' tab; joining
+    // with too few defenders asks for them first and sends nothing; the owner chosen and committed defends.
+    [Fact]
+    public void ChooseTheGuildTournamentsDefenders()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        Open<GuildBriefRoot>(UIInfo.GuildBriefRoot).OnCreateGuildClick();
+        UIGuildCreate create = Open<UIGuildCreate>(UIInfo.GuildCreatRoot);
+        create.m_iptName.value = "晨光";
+        create.OnClickCreate();
+        OKMessageBox();
+        Open<UIGuildDetail>(UIInfo.GuildWindowRoot).OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+
+        ArenaTests.TalkTo(3309);
+        GVGController gvg = Open<GVGController>(UIInfo.GVGRoot);
+        Assert.True(LobbyFixture.RunFrames(() => gvg.GetCurTotolTabName == "Wode" && gvg.m_DefendTips.text == "已选防守成员：0", 5), "the defenders");
+
+        gvg.OnClickJoin();
+        MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
+        Assert.Equal("防守成员不足，先选择防守成员", box.m_ContentLabel.text);
+        box.OnCancelBtnClick();
+        Assert.False(GameManager.PlayerDataPool.GVGData.IsJoin);
+
+        gvg.ChooseMember(LoginData.user.guid);
+        Assert.Equal("1/30", gvg.m_ChooseNum.text);
+        gvg.OnClickCommitChoose();
+        Assert.True(LobbyFixture.RunFrames(() => gvg.m_DefendTips.text == "已选防守成员：1", 5), "committed");
+        Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);
+        gvg.OnClickClose();
+    }
 }

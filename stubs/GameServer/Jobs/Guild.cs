@@ -22,6 +22,8 @@ namespace GameServer
         public _GuildAnswer Answer;
         // the boss trail's tickets, and the level of the trail's fight that runs (0: none)
         public int TrailTickets, TrailFight;
+        // the guild's part in the guild tournament (GVG): its members with their cards, and those who defend
+        public _DBGuildBattle_Guild Gvg;
     }
 
     public partial class Server
@@ -29,7 +31,7 @@ namespace GameServer
         public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
         public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
         public const int GC_GUILD_CONTRIBUTE_SYNC_ID = 544, GC_GUILD_ANSWER_ID = 678, GC_GUILD_ANSWER_RIGHT_RET_ID = 680;
-        public const int GC_SYNC_GUILDBOSSTRAIL_ID = 718, GC_GUILDBOSSTRAIL_BATTLEFINISH_ID = 766;
+        public const int GC_SYNC_GUILDBOSSTRAIL_ID = 718, GC_GUILDBOSSTRAIL_BATTLEFINISH_ID = 766, GC_RET_GVG_STATIC_INFO_ID = 1825;
         // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
         const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
@@ -370,6 +372,39 @@ namespace GameServer
                 info.SubSyncType = GuildInfoSubSyncType.GISST_SYNC_TRAIL;
                 info.Guild = alter;
                 Send(GC_GUILD_INFO_ID, Serialize(info));
+            }
+
+            // the guild's tournament record: each member, with a card for each of the two battles, attacks until chosen
+            void On_CG_REQ_GVG_STATIC_INFO(CG_REQ_GVG_STATIC_INFO request, GC_RET_GVG_STATIC_INFO reply)
+            {
+                if (m_player.Guild == null)
+                    return;
+                if (m_player.Gvg == null || m_player.Gvg.guild != m_player.Guild.Guid)
+                {
+                    m_player.Gvg = new _DBGuildBattle_Guild { guild = m_player.Guild.Guid, guildName = m_player.Guild.Name };
+                    foreach (_GuildMember m in m_player.GuildMembers.Where(x => x.Job != 0))
+                    {
+                        _DBGuildBattle_Member gm = new _DBGuildBattle_Member { player = m.Guid, playerName = m.Name, state = _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK };
+                        gm.cardList1.Add(new _DBGuildBattle_Card { cardGuid = (long)m.Guid });
+                        gm.cardList2.Add(new _DBGuildBattle_Card { cardGuid = (long)m.Guid });
+                        m_player.Gvg.member.Add(gm);
+                    }
+                }
+                reply.mGuildStaticInfo = m_player.Gvg;
+                // the reply's id is not the request's next (which the client drops): it goes under its own
+                Send(GC_RET_GVG_STATIC_INFO_ID, Serialize(reply));
+            }
+
+            // the leader's choice of defenders: the record with them comes first, then the reply
+            void On_CG_GUILD_BATTLE_PLAYERLIST(CG_GUILD_BATTLE_PLAYERLIST request, GC_GUILD_BATTLE_PLAYERLIST reply)
+            {
+                if (m_player.Gvg == null)
+                    return;
+                foreach (_DBGuildBattle_Member m in m_player.Gvg.member)
+                    m.state = request.player.Contains(m.player) ? _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.DEFEND : _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK;
+                GC_RET_GVG_STATIC_INFO info = new GC_RET_GVG_STATIC_INFO();
+                info.mGuildStaticInfo = m_player.Gvg;
+                Send(GC_RET_GVG_STATIC_INFO_ID, Serialize(info));
             }
         }
     }
