@@ -267,4 +267,32 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);
         gvg.OnClickClose();
     }
+
+    // The guild shop: the shopkeeper's dialog in the guild room opens the shop with the good and what is left of it;
+    // the good bought is sold out, and a sold-out good opens nothing and sends nothing.
+    [Fact]
+    public void BuyFromTheGuildShopUntilSoldOut()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+        ArenaTests.TalkTo(3303);
+        GuildStoreRoot store = Open<GuildStoreRoot>(UIInfo.GuildStoreRoot);
+        GuildStoreItem good = null;
+        Assert.True(LobbyFixture.RunFrames(() => (good = store.GetComponentInChildren<GuildStoreItem>()) != null && Field<UILabel>(good, "mName").text == "新手礼包", 5), "the good");
+        Assert.Equal("剩余1", Field<UILabel>(good, "mLeftCount").text);
+
+        good.OnClickItem();
+        GuildStoreActivateWin buy = Field<GuildStoreActivateWin>(store, "mActivateWin");
+        Assert.True(buy.gameObject.activeSelf);
+        Assert.Equal("50", Field<UILabel>(buy, "mBuyPrice").text);
+        buy.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(good, "mLeftCount").text == "剩余0", 5), "sold out");
+        Assert.True(Field<GameObject>(good, "mSoldOut").activeSelf);
+        Assert.False(buy.gameObject.activeSelf);
+
+        good.OnClickItem();
+        Assert.False(buy.gameObject.activeSelf);
+        store.OnClickClose();
+    }
 }
