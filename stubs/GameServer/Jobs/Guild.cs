@@ -1,4 +1,4 @@
-// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop.
+// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop, a member's day (the fish fed, the quiz, the boss trail's tickets and fight), the guild tournament's defenders.
 using System;
 using System.Collections.Generic;
 using System.Linq;
