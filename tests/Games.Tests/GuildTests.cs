@@ -42,9 +42,14 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Open<MessageBoxController>(UIInfo.MessageBox).OnOKBtnClick();
     }
 
-    // each test starts outside a guild, with the guild windows closed
+    // each test starts in the lobby outside a guild, with the guild windows closed
     public GuildTests()
     {
+        if (GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GUILDROOM)
+        {
+            GameManager.LeaveGuildRoomScene();
+            Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "back in the lobby");
+        }
         if (MyGuild.Valid)
         {
             Guild.SendLeave(MyGuild.Guid);
@@ -131,5 +136,163 @@ public class GuildTests : IClassFixture<LobbyFixture>
         detail.OnClickLeave();
         OKMessageBox();
         Assert.True(LobbyFixture.RunFrames(() => !MyGuild.Valid && Win<UIGuildDetail>(UIInfo.GuildWindowRoot) == null, 5), "left");
+    }
+
+    // the first guild of the guild list takes the player at once
+    static UIGuildDetail JoinTheFirstGuild()
+    {
+        GuildBriefRoot brief = Open<GuildBriefRoot>(UIInfo.GuildBriefRoot);
+        GuildBriefItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => (items = brief.GetComponentsInChildren<GuildBriefItem>()).Length > 0 && items[0].m_GuildName.text == "枫林", 5), "the list");
+        items[0].OnApplyClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.Valid, 5), "joined");
+        return Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
+    }
+
+    static bool InScene(SCENE_DEFINE scene)
+    {
+        return LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)scene && !GameManager.LoadingScene, 15);
+    }
+
+    // Contribute: the guild window takes the member into the guild's room, where the pond keeper's dialog opens the
+    // fish window with the fish left to feed and the guild's; a fish fed gives its award and counts for the guild; with
+    // none left, the notice and the counts stay.
+    [Fact]
+    public void FeedTheGuildFishInTheGuildRoom()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
+
+        ArenaTests.TalkTo(3301);
+        GuildContributeControllerFish fish = Open<GuildContributeControllerFish>(UIInfo.GuildContributeFish);
+        Assert.True(LobbyFixture.RunFrames(() => fish.m_personCount.text == "今日还可喂鱼1次", 5), "the fish left");
+        Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
+
+        fish.OnClickContributeFish();
+        Assert.True(LobbyFixture.RunFrames(() => fish.m_FishWindowName.text.EndsWith("小鱼干"), 5), "the award");
+        Assert.Equal("商会今日鱼数：10", fish.m_todayGuildCount.text);
+        Assert.Equal("今日还可喂鱼0次", fish.m_personCount.text);
+
+        fish.OnClickContributeFish();
+        Assert.True(Noticed("今日喂鱼次数已用完"));
+        Assert.Equal(10, MyGuild.GuildScore);
+        fish.OnClickClose();
+        GuildMainRoot.Ins.OnLeaveClick();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "the lobby");
+    }
+
+    // The quiz: its entry sends a player without a guild to the guild list; in the guild, the question asked in the
+    // guild channel shows the quiz over that channel of the chat that the entry opens, and the answer is right.
+    [Fact]
+    public void AnswerTheGuildQuizInTheGuildChannel()
+    {
+        ArenaTests.Entry((int)FunctionEntryId.GuildAnswer).OnClickGo();
+        FunctionEntController.instance.Close();
+        JoinTheFirstGuild();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.IsInAnswer() && GameManager.PlayerDataPool.Histories.GetGuildChannel() != null, 5), "the question");
+
+        ArenaTests.Entry((int)FunctionEntryId.GuildAnswer).OnClickGo();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot() && Talk_ListWindow.Ins != null, 5), "the chat");
+        SocialController chat = SocialController.Instance();
+        chat.OnSI_TalkItemClick(GameManager.PlayerDataPool.Histories.GetGuildChannel());
+        Assert.Equal("一年之计在于什么？", chat.CurChatHistory.GetLastChatItem().m_Content);
+        Assert.True(chat.m_AnswerRoot.activeSelf);
+
+        ChatUtils.Clear();
+        Talk_ListWindow.Ins.input.value = "春";
+        Talk_ListWindow.Ins.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => chat.m_AnswerRightObj.activeSelf, 5), "right");
+        QuickChatController.Ins.CloseQuickRoot();
+        Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
+    // Boss trail: in the guild's room the trail keeper's dialog opens the trail with its boss's HP left and the
+    // member's tickets; the fight takes a ticket into the battle, whose win takes the hit from the boss; with no
+    // ticket left, the notice.
+    [Fact]
+    public void FightTheGuildBossTrail()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+        ArenaTests.TalkTo(3302);
+        GuildBossTrailController trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
+        Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余60%", 5), "the boss");
+        Assert.Equal("小岚", trail.m_uiBossNameLabel.text);
+        Assert.Equal("挑战次数：1", trail.m_uiTicketLabel.text);
+
+        BattleTests.Fight(trail.OnFightClick);
+        Assert.Equal(0, GameManager.PlayerDataPool.guildBossTrailTicketNum);
+        BattleTests.WinByAuto();
+        Assert.Equal(500, MyGuild.m_guildTrailLevelDataDic[1].bossBloodVolume);
+
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild room");
+        ArenaTests.TalkTo(3302);
+        trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
+        Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余50%", 5), "the boss hit");
+        trail.OnFightClick();
+        Assert.True(Noticed("挑战次数不足"));
+        trail.OnClose();
+    }
+
+    // GVG: the tournament keeper's dialog in the guild room shows the new guild's owner the defenders' tab; joining
+    // with too few defenders asks for them first and sends nothing; the owner chosen and committed defends.
+    [Fact]
+    public void ChooseTheGuildTournamentsDefenders()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        Open<GuildBriefRoot>(UIInfo.GuildBriefRoot).OnCreateGuildClick();
+        UIGuildCreate create = Open<UIGuildCreate>(UIInfo.GuildCreatRoot);
+        create.m_iptName.value = "晨光";
+        create.OnClickCreate();
+        OKMessageBox();
+        Open<UIGuildDetail>(UIInfo.GuildWindowRoot).OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+
+        ArenaTests.TalkTo(3309);
+        GVGController gvg = Open<GVGController>(UIInfo.GVGRoot);
+        Assert.True(LobbyFixture.RunFrames(() => gvg.GetCurTotolTabName == "Wode" && gvg.m_DefendTips.text == "已选防守成员：0", 5), "the defenders");
+
+        gvg.OnClickJoin();
+        MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
+        Assert.Equal("防守成员不足，先选择防守成员", box.m_ContentLabel.text);
+        box.OnCancelBtnClick();
+        Assert.False(GameManager.PlayerDataPool.GVGData.IsJoin);
+
+        gvg.ChooseMember(LoginData.user.guid);
+        Assert.Equal("1/30", gvg.m_ChooseNum.text);
+        gvg.OnClickCommitChoose();
+        Assert.True(LobbyFixture.RunFrames(() => gvg.m_DefendTips.text == "已选防守成员：1", 5), "committed");
+        Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);
+        gvg.OnClickClose();
+    }
+
+    // The guild shop: the shopkeeper's dialog in the guild room opens the shop with the good and what is left of it;
+    // the good bought is sold out, and a sold-out good opens nothing and sends nothing.
+    [Fact]
+    public void BuyFromTheGuildShopUntilSoldOut()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+        ArenaTests.TalkTo(3303);
+        GuildStoreRoot store = Open<GuildStoreRoot>(UIInfo.GuildStoreRoot);
+        GuildStoreItem good = null;
+        Assert.True(LobbyFixture.RunFrames(() => (good = store.GetComponentInChildren<GuildStoreItem>()) != null && Field<UILabel>(good, "mName").text == "新手礼包", 5), "the good");
+        Assert.Equal("剩余1", Field<UILabel>(good, "mLeftCount").text);
+
+        good.OnClickItem();
+        GuildStoreActivateWin buy = Field<GuildStoreActivateWin>(store, "mActivateWin");
+        Assert.True(buy.gameObject.activeSelf);
+        Assert.Equal("50", Field<UILabel>(buy, "mBuyPrice").text);
+        buy.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(good, "mLeftCount").text == "剩余0", 5), "sold out");
+        Assert.True(Field<GameObject>(good, "mSoldOut").activeSelf);
+        Assert.False(buy.gameObject.activeSelf);
+
+        good.OnClickItem();
+        Assert.False(buy.gameObject.activeSelf);
+        store.OnClickClose();
     }
 }

@@ -1,4 +1,4 @@
-// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop.
+// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop, a member's day (the fish fed, the quiz, the boss trail's tickets and fight), the guild tournament's defenders.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,12 +17,21 @@ namespace GameServer
         // the guild shop: the goods the guild activated, what the player bought
         public _GuildShop GuildShop = new _GuildShop();
         public _GuildShopBuyInfo GuildShopBought = new _GuildShopBuyInfo();
+        // the fish fed today (the contribution), and the guild quiz's question while it runs
+        public _GuildContribute Contribute = new _GuildContribute();
+        public _GuildAnswer Answer;
+        // the boss trail's tickets, and the level of the trail's fight that runs (0: none)
+        public int TrailTickets, TrailFight;
+        // the guild's part in the guild tournament (GVG): its members with their cards, and those who defend
+        public _DBGuildBattle_Guild Gvg;
     }
 
     public partial class Server
     {
         public const int GC_GUILD_BRIEF_LIST_ID = 246, GC_GUILD_INFO_ID = 248, GC_GUILD_MEMBER_OPERATION_ID = 266, GC_GUILD_APPLY_LIST_ID = 628;
         public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
+        public const int GC_GUILD_CONTRIBUTE_SYNC_ID = 544, GC_GUILD_ANSWER_ID = 678, GC_GUILD_ANSWER_RIGHT_RET_ID = 680;
+        public const int GC_SYNC_GUILDBOSSTRAIL_ID = 718, GC_GUILDBOSSTRAIL_BATTLEFINISH_ID = 766, GC_RET_GVG_STATIC_INFO_ID = 1825;
         // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
         const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
@@ -75,6 +84,8 @@ namespace GameServer
                 g.Slogen = string.Empty;
                 g.Announcement = string.Empty;
                 g.QuickJoin = row[4] == "1";
+                g.DefenderData = new _DefenderGuildData();
+                g._guildBossTrail = BossTrail();
                 return g;
             }
 
@@ -147,6 +158,8 @@ namespace GameServer
                 g.Location = request.Location;
                 g.CreateTime = Now();
                 g.QuickJoin = false;
+                g.DefenderData = new _DefenderGuildData();
+                g._guildBossTrail = BossTrail();
                 m_player.Guild = g;
                 m_player.GuildApplied.Clear();
                 m_player.GuildMembers.Clear();
@@ -158,6 +171,7 @@ namespace GameServer
                 }
                 SendGuild(GuildInfoSyncType.GIST_CREATE, g);
                 SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
+                SendGuildDaily();
             }
 
             void On_CG_REFRESH_GUILD_MEMBERS(CG_REFRESH_GUILD_MEMBERS request)
@@ -189,6 +203,7 @@ namespace GameServer
                     SendApplied();
                     SendGuild(GuildInfoSyncType.GIST_JOIN, g);
                     SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
+                    SendGuildDaily();
                     return;
                 case GuildOperation.GO_LEAVE:
                     m_player.Guild = null;
@@ -257,6 +272,139 @@ namespace GameServer
                 GC_SYNC_USER_GUILD_SHOP sync = new GC_SYNC_USER_GUILD_SHOP();
                 sync.UserGuildShop = m_player.GuildShopBought;
                 Send(GC_SYNC_USER_GUILD_SHOP_ID, Serialize(sync));
+            }
+
+            // a member's day in the guild: the fish fed today against the day's count, and the quiz's question while
+            // guildAnswer of the settings (question id, answer, seconds to answer, the question's line) runs
+            void SendGuildDaily()
+            {
+                m_player.Contribute.MaxContributeCount = m_server.m_settings.GetInt("guildContributeMax", 0);
+                m_player.Contribute.IsCanGetYesterdayAward = false;
+                GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
+                sync.GuildContributeData = m_player.Contribute;
+                Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
+                m_player.TrailTickets = m_server.m_settings.GetInt("guildBossTrailTickets", 0);
+                SendTrailTickets();
+                string[] quiz = m_server.m_settings.Get("guildAnswer", string.Empty).Split(',');
+                if (quiz.Length < 4)
+                    return;
+                m_player.Answer = new _GuildAnswer { questionId = int.Parse(quiz[0]), questionIndex = 0, deadline = Now() + int.Parse(quiz[2]) };
+                GC_GUILD_ANSWER question = new GC_GUILD_ANSWER();
+                question.info = m_player.Answer;
+                Send(GC_GUILD_ANSWER_ID, Serialize(question));
+                // the question is asked in the guild's channel
+                GC_CHAT line = new GC_CHAT();
+                line.chat = new _Chat { Content = quiz[3], Channel = (ulong)CHANNELTYPE.CHANNEL_GUILD, SenderGuid = m_player.Guild.Guid, SenderName = m_player.Guild.Name,
+                    SendTime = Now(), BigEmoj = -1, guild = m_player.Guild.Guid };
+                Send(GC_CHAT_ID, Serialize(line));
+            }
+
+            // a guild line that gives the quiz's answer in time is right
+            void AnswerGuildQuiz(string line)
+            {
+                string[] quiz = m_server.m_settings.Get("guildAnswer", string.Empty).Split(',');
+                if (m_player.Guild == null || m_player.Answer == null || quiz.Length < 3 || line != quiz[1] || Now() > m_player.Answer.deadline)
+                    return;
+                Send(GC_GUILD_ANSWER_RIGHT_RET_ID, Serialize(new GC_GUILD_ANSWER_RIGHT_RET()));
+            }
+
+            // a fish fed: the guild's fish (guildContribute of the settings: the fish's row, how many it counts) and the
+            // player's count go up
+            void On_CG_GUILD_CONTRIBUTE(CG_GUILD_CONTRIBUTE request, GC_GUILD_CONTRIBUTE_RET reply)
+            {
+                string[] fish = m_server.m_settings.Get("guildContribute", "1,1").Split(',');
+                if (m_player.Guild == null || m_player.Contribute.ContributePoint >= m_player.Contribute.MaxContributeCount)
+                    return;
+                m_player.Contribute.ContributePoint++;
+                m_player.Guild.GuildContributePoint += int.Parse(fish[1]);
+                reply.award.Add(new _GuildContributeAward { ContributeId = int.Parse(fish[0]) });
+                _Guild alter = new _Guild();
+                alter.GuildContributePoint = m_player.Guild.GuildContributePoint;
+                SendGuild(GuildInfoSyncType.GIST_SYNC_ALTER, alter);
+                GC_GUILD_CONTRIBUTE_SYNC sync = new GC_GUILD_CONTRIBUTE_SYNC();
+                sync.GuildContributeData = m_player.Contribute;
+                Send(GC_GUILD_CONTRIBUTE_SYNC_ID, Serialize(sync));
+            }
+
+            // the boss trail of a guild: its first level is being fought, the boss with the HP left of guildBossTrail
+            _GuildBossTrail BossTrail()
+            {
+                _GuildBossTrail trail = new _GuildBossTrail();
+                trail.guildBossTrailLevelData.Add(new _GuildBossTrailLevelData { level = 1, state = _GuildBossTrailLevelData.LevelStateType.PASSING,
+                    bossBloodVolume = m_server.m_settings.GetInt("guildBossTrailHP", 0) });
+                return trail;
+            }
+
+            void SendTrailTickets()
+            {
+                GC_SYNC_GUILDBOSSTRAIL sync = new GC_SYNC_GUILDBOSSTRAIL();
+                sync.ticketNum = m_player.TrailTickets;
+                Send(GC_SYNC_GUILDBOSSTRAIL_ID, Serialize(sync));
+            }
+
+            // a fight with the trail's boss takes a ticket; the battle is the server-run one
+            void On_CG_GUILDBOSSTRAIL_BATTLE(CG_GUILDBOSSTRAIL_BATTLE request)
+            {
+                if (m_player.Guild == null || m_player.TrailTickets <= 0)
+                    return;
+                m_player.TrailTickets--;
+                m_player.TrailFight = request.level;
+                SendTrailTickets();
+                StartBattle((int)Games.GlobeDefine.BattleRetType.GuildBossTrail);
+            }
+
+            // the fight's end: a won fight hits the boss for guildBossTrailHit of its HP, and the guild's trail comes again
+            void FinishTrail(int winSide)
+            {
+                _GuildBossTrailLevelData level = m_player.Guild == null ? null : m_player.Guild._guildBossTrail.guildBossTrailLevelData.FirstOrDefault(l => l.level == m_player.TrailFight);
+                m_player.TrailFight = 0;
+                if (level == null || winSide != (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    return;
+                int hit = Math.Min(level.bossBloodVolume, m_server.m_settings.GetInt("guildBossTrailHit", 0));
+                level.bossBloodVolume -= hit;
+                GC_GUILDBOSSTRAIL_BATTLEFINISH finish = new GC_GUILDBOSSTRAIL_BATTLEFINISH();
+                finish.hitValue = hit;
+                Send(GC_GUILDBOSSTRAIL_BATTLEFINISH_ID, Serialize(finish));
+                _Guild alter = new _Guild();
+                alter._guildBossTrail = m_player.Guild._guildBossTrail;
+                GC_GUILD_INFO info = new GC_GUILD_INFO();
+                info.SyncType = GuildInfoSyncType.GIST_SYNC_ALTER;
+                info.SubSyncType = GuildInfoSubSyncType.GISST_SYNC_TRAIL;
+                info.Guild = alter;
+                Send(GC_GUILD_INFO_ID, Serialize(info));
+            }
+
+            // the guild's tournament record: each member, with a card for each of the two battles, attacks until chosen
+            void On_CG_REQ_GVG_STATIC_INFO(CG_REQ_GVG_STATIC_INFO request, GC_RET_GVG_STATIC_INFO reply)
+            {
+                if (m_player.Guild == null)
+                    return;
+                if (m_player.Gvg == null || m_player.Gvg.guild != m_player.Guild.Guid)
+                {
+                    m_player.Gvg = new _DBGuildBattle_Guild { guild = m_player.Guild.Guid, guildName = m_player.Guild.Name };
+                    foreach (_GuildMember m in m_player.GuildMembers.Where(x => x.Job != 0))
+                    {
+                        _DBGuildBattle_Member gm = new _DBGuildBattle_Member { player = m.Guid, playerName = m.Name, state = _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK };
+                        gm.cardList1.Add(new _DBGuildBattle_Card { cardGuid = (long)m.Guid });
+                        gm.cardList2.Add(new _DBGuildBattle_Card { cardGuid = (long)m.Guid });
+                        m_player.Gvg.member.Add(gm);
+                    }
+                }
+                reply.mGuildStaticInfo = m_player.Gvg;
+                // the reply's id is not the request's next (which the client drops): it goes under its own
+                Send(GC_RET_GVG_STATIC_INFO_ID, Serialize(reply));
+            }
+
+            // the leader's choice of defenders: the record with them comes first, then the reply
+            void On_CG_GUILD_BATTLE_PLAYERLIST(CG_GUILD_BATTLE_PLAYERLIST request, GC_GUILD_BATTLE_PLAYERLIST reply)
+            {
+                if (m_player.Gvg == null)
+                    return;
+                foreach (_DBGuildBattle_Member m in m_player.Gvg.member)
+                    m.state = request.player.Contains(m.player) ? _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.DEFEND : _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK;
+                GC_RET_GVG_STATIC_INFO info = new GC_RET_GVG_STATIC_INFO();
+                info.mGuildStaticInfo = m_player.Gvg;
+                Send(GC_RET_GVG_STATIC_INFO_ID, Serialize(info));
             }
         }
     }
