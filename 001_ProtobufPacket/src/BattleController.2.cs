@@ -1019,7 +1019,7 @@ public partial class BattleController : UnityEngine.MonoBehaviour
             // On the Mac editor the project root is used in place of its Assets folder.
             path = path.Replace("/Assets", string.Empty);
         }
-        path = string.Format("{0}/{1}.br", path, fileName);
+        path = string.IsNullOrEmpty(path) ? fileName + ".br" : string.Format("{0}/{1}.br", path, fileName);
         return path;
     }
     #endregion

@@ -37,11 +37,12 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the auto button plays the round; the results window is clicked through back to where the fight began
-    public static void WinByAuto()
+    public static void WinByAuto(System.Action atResults = null)
     {
         UIBattle.Ins.ToogleAuto();
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
         Assert.Equal(0, UIBattleEnd.Ins.winLoseToggle.Index);
+        atResults?.Invoke();
         // the background's click, and the end of the closing tween (whose call the view file can't wire)
         Assert.True(LobbyFixture.RunFrames(() =>
         {
@@ -83,6 +84,32 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The GM commands' record of a won fight, saved at its results ("@name"), is played again ("#name") by the replay's
+    // own controller from the server's messages alone, down to the enemy's fall, and the replay goes back to the lobby.
+    // A record that is not there gives its notice.
+    [Fact]
+    public void SavedFightIsReplayedFromTheServersMessages()
+    {
+        GameManager.ReplayBattle("no_such_record", false);
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("no record no_such_record"), 5), "the missing record's notice");
+        Assert.IsType<LobbyScene>(GameManager.CurScene);
+
+        Fight(EnterStoryLevel(), 1);
+        WinByAuto(() => GameManager.SaveReplay("story_fight", false));
+        Assert.True(System.IO.File.Exists(BattleController.GetRecordPath("story_fight")));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+
+        GameManager.ReplayBattle("story_fight", false);
+        Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController is ReplayCtlr && BattleController.CurBattleController.GetAllObjs().Count == 2, 15), "the replay");
+        BattleController replay = BattleController.CurBattleController;
+        Assert.True(LobbyFixture.RunFrames(() => replay.GetAllObjs().Count(o => o.IsAlive()) == 1, 15), "the enemy's fall");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 20), "back in the lobby after the replay");
+        System.IO.File.Delete(BattleController.GetRecordPath("story_fight"));
     }
 
     // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and

@@ -73,6 +73,71 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
+    // The awakening copy's point on the map opens its levels, the first open; the second, not passed, gives its notice.
+    // The first is fought and won through the server stand-in, and the window has it passed and the second open.
+    [Fact]
+    public void AwakenCopyLevelIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickAwakenMatCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UIAwakenMatCS.Ins != null && UIAwakenMatCS.Ins.nameLb.text == "人之觉醒", 5), "the awakening copy");
+        AwakenCS_SelectorItem[] levels = UIAwakenMatCS.Ins.m_LevelSelectorItem;
+        Assert.True(levels[0].m_EnterIcon.activeSelf);
+        levels[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the level not open");
+
+        BattleController battle = BattleTests.Fight(() => UIAwakenMatCS.Ins.Fight());
+        Assert.Equal((int)BattleRetType.AwakenCopyScene, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        Assert.True(GameManager.PlayerDataPool.m_AwakenCopyScene.IsLevelPass(2, 0));
+        if (UIAwakenMatCS.Ins == null)
+            MapUI.Ins.OnClickAwakenMatCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UIAwakenMatCS.Ins != null, 5), "the awakening copy again");
+        levels = UIAwakenMatCS.Ins.m_LevelSelectorItem;
+        Assert.False(levels[0].m_EnterIcon.activeSelf);
+        Assert.True(levels[1].m_EnterIcon.activeSelf);
+
+        UIAwakenMatCS.Ins.Close();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The soul star copy's point on the map opens its attack stages, the first open; the second, not passed, gives its
+    // notice. The first is fought and won through the server stand-in, and the window has it passed and the second open.
+    [Fact]
+    public void SoulStarCopyStageIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text == "星魂·攻", 10), "the soul star copy");
+        SoulStarCS_SelectorItem[] stages = StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>();
+        Assert.True(stages[0].newOpenObj.activeSelf);
+        stages[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the stage not open");
+
+        BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
+        Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.IsLevelPass(0, 0));
+        if (StarFuBenRootController.Instance == null)
+            MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null, 10), "the soul star copy again");
+        stages = StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>();
+        Assert.False(stages[0].newOpenObj.activeSelf);
+        Assert.False(stages[1].lockObj.activeSelf);
+        Assert.True(stages[1].newOpenObj.activeSelf);
+
+        StarFuBenRootController.Instance.OnClose();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
     // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
     // through the lines and end the story's events. A second request within the cooldown gives its notice.
     [Fact]

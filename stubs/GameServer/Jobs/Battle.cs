@@ -1,4 +1,4 @@
-// The server stand-in's answers of the story levels, the tower copy and a server-run battle: the story line of a new player, a
+// The server stand-in's answers of the story levels, the tower, awakening and soul star copies and a server-run battle: the story line of a new player, a
 // story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -12,6 +12,8 @@ namespace GameServer
         public int StoryLevel = -1;                                         // the story level that the player is in
         public int FightMonster = -1;                                       // the monster of a story level's fight
         public CG_REQ_TOWER_COPY_SCENE_FIGHT TowerFight;                    // the tower floor of a fight
+        public int CopyFight = -1, CopyFightBase, CopyFightLevel;           // the awakening or soul star copy of a fight (its battle type), its level
+        public Dictionary<int, int> AwakenPassed = new Dictionary<int, int>(), SoulStarPassed = new Dictionary<int, int>(); // copy -> the highest level passed
         public List<_StoryLevelMonster> Monsters = new List<_StoryLevelMonster>();
         public Dictionary<int, int> Stars = new Dictionary<int, int>();     // story level -> stars
     }
@@ -19,7 +21,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYNC_STORY_DATA_ID = 28, GC_HERO_ADDEXP_ID = 171, GC_UPDATE_STORY_LEVEL_ID = 198, GC_UPDATE_STORY_LEVEL_FIN_ID = 202;
-        public const int GC_UPDATE_TOWER_COPY_SCENE_ID = 368;
+        public const int GC_UPDATE_TOWER_COPY_SCENE_ID = 368, GC_UPDATE_AWAKEN_COPY_SCENE_ID = 222, GC_UPDATE_SOULSTAR_COPY_SCENE_ID = 87;
         public const int GC_ENTER_BATTLE_ID = 1802, GC_BATTLE_EVENTS_ID = 1810, GC_COMMON_BATTLE_FINISH_ID = 1812;
         // the battle's user object, and the role ids of the player's card and of the enemy
         const int USER_OBJ = 1, OUR_ROLE = 1, ENEMY_ROLE = 2;
@@ -99,6 +101,25 @@ namespace GameServer
                 StartBattle((int)Games.GlobeDefine.BattleRetType.TowerCopyType);
             }
 
+            // a level of an awakening or a soul star copy: the same battle
+            void On_CG_REQ_AWAKEN_COPY_SCENE_FIGHT(CG_REQ_AWAKEN_COPY_SCENE_FIGHT request)
+            {
+                CopyFight((int)Games.GlobeDefine.BattleRetType.AwakenCopyScene, request.copySceneBaseId, request.level);
+            }
+
+            void On_CG_REQ_SOULSTAR_COPY_SCENE_FIGHT(CG_REQ_SOULSTAR_COPY_SCENE_FIGHT request)
+            {
+                CopyFight((int)Games.GlobeDefine.BattleRetType.SoulStarCS, request.copySceneBaseId, request.level);
+            }
+
+            void CopyFight(int retType, int baseId, int level)
+            {
+                m_player.CopyFight = retType;
+                m_player.CopyFightBase = baseId;
+                m_player.CopyFightLevel = level;
+                StartBattle(retType);
+            }
+
             void StartBattle(int retType)
             {
                 m_player.InBattle = true;
@@ -140,6 +161,15 @@ namespace GameServer
                 SendEvents(msg);
             }
 
+            // the copy's level of the fight is passed, if it is higher than those passed before
+            Dictionary<int, int> Pass(Dictionary<int, int> passed)
+            {
+                int level;
+                if (!passed.TryGetValue(m_player.CopyFightBase, out level) || level < m_player.CopyFightLevel)
+                    passed[m_player.CopyFightBase] = m_player.CopyFightLevel;
+                return passed;
+            }
+
             RoleSync Role(int role, int side, int baseId, int userObj)
             {
                 return new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
@@ -173,7 +203,7 @@ namespace GameServer
             }
 
             // the end; a won story fight takes the monster from the level, gives the level its stars and the player a
-            // level; a won tower floor is passed
+            // level; a won tower floor or copy level is passed
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
@@ -181,8 +211,10 @@ namespace GameServer
                 finish.winSide = winSide;
                 int monster = m_player.FightMonster;
                 CG_REQ_TOWER_COPY_SCENE_FIGHT tower = m_player.TowerFight;
+                int copy = m_player.CopyFight;
                 m_player.FightMonster = -1;
                 m_player.TowerFight = null;
+                m_player.CopyFight = -1;
                 m_player.InBattle = false;
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && monster >= 0)
                 {
@@ -201,6 +233,20 @@ namespace GameServer
                     GC_UPDATE_TOWER_COPY_SCENE pass = new GC_UPDATE_TOWER_COPY_SCENE();
                     pass.towerLastPass = new _DBTowerCopySceneInfo { lastIssue = tower.issue, lastPassLevelNomal = tower.level + 1, lastPassLevelHard = 0 };
                     Send(GC_UPDATE_TOWER_COPY_SCENE_ID, Serialize(pass));
+                }
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)
+                {
+                    GC_UPDATE_AWAKEN_COPY_SCENE progress = new GC_UPDATE_AWAKEN_COPY_SCENE();
+                    foreach (KeyValuePair<int, int> passed in Pass(m_player.AwakenPassed))
+                        progress.progress.Add(new _AwakenCopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
+                    Send(GC_UPDATE_AWAKEN_COPY_SCENE_ID, Serialize(progress));
+                }
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.SoulStarCS)
+                {
+                    GC_UPDATE_SOULSTAR_COPY_SCENE progress = new GC_UPDATE_SOULSTAR_COPY_SCENE();
+                    foreach (KeyValuePair<int, int> passed in Pass(m_player.SoulStarPassed))
+                        progress.progress.Add(new _CopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
+                    Send(GC_UPDATE_SOULSTAR_COPY_SCENE_ID, Serialize(progress));
                 }
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }

@@ -95,7 +95,7 @@ public static partial class GameManager
         GC_ENTER_BATTLE packet = new GC_ENTER_BATTLE();
         packet.battleType = GC_ENTER_BATTLE.BattleType.Replay;
         packet.battleSeed = record.seed;
-        packet.id = record.battleId;
+        packet.battleId = record.battleId;
         packet.initData = record.initData;
         ReplayEventsMsgCached.Clear();
         if (null != record.events)
