@@ -1,8 +1,10 @@
+using System.Linq;
 using Games.LogicObj;
 using Xunit;
 
 // Job 8, equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
-// with no cost row) and ornament page, and a card's quartz strengthened in the orbment window.
+// with no cost row) and ornament page, and a card's quartz strengthened in the orbment window, and taken off and put back
+// on with its scheme.
 [Collection("EngineLoop")]
 public class EquipmentTests : IClassFixture<LobbyFixture>
 {
@@ -16,6 +18,11 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     static bool MessageBoxShown()
     {
         return MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy;
+    }
+
+    static bool Noticed(string text)
+    {
+        return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
     }
 
     [Fact]
@@ -86,6 +93,45 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.Equal("烈焰之星+1", orbment.m_SlotLabels[0].text);
         Assert.False(QuartzStrengthenWindow.Instance.m_bIsStrengthen);
         UIManager.CloseUI(UIInfo.QuartzStrengthen);
+        UIManager.CloseUI(UIInfo.OrbmentRoot);
+    }
+
+    // The card's quartz scheme in the orbment window: the card leaves it and the quartz comes off the card into the bag;
+    // the scheme list offers it again (a rename with no name gives its notice), and its use puts the quartz back on.
+    [Fact]
+    public void QuartzComesOffAndGoesBackOnWithTheCardsScheme()
+    {
+        CardBag cards = GameManager.PlayerDataPool.PlayerCardBag;
+        Assert.True(LobbyFixture.RunFrames(() => cards.CardList.Count > 0 && cards.CardList[0].Orbment.QuartzSlot[0].IsValid()
+            && GameManager.PlayerDataPool.m_QuartzScheme.schemeList.Count == 1, 10), "the quartz and its scheme");
+        Card card = cards.CardList[0];
+        ulong quartz = card.Orbment.QuartzSlot[0].Guid;
+        OrbmentController.ShowOrbment(card, cards.CardList, 0);
+        Assert.True(LobbyFixture.RunFrames(() => QuartzSchemeTrigger.Ins != null && QuartzSchemeTrigger.Ins.schemeNamelb.text == "方案：方案一", 10), "the card's scheme");
+        QuartzSchemeTrigger trigger = QuartzSchemeTrigger.Ins;
+        Assert.True(trigger.unuseBtn.activeSelf);
+
+        trigger.OnClickUnuseScheme();
+        Assert.True(LobbyFixture.RunFrames(() => !card.Orbment.QuartzSlot[0].IsValid(), 10), "off the card");
+        Assert.NotNull(GameManager.PlayerDataPool.PlayerQuartzBag.GetQuartz(quartz));
+        Assert.Equal("未使用方案", trigger.schemeNamelb.text);
+        Assert.Equal(string.Empty, OrbmentController.Instance.m_SlotLabels[0].text);
+
+        trigger.OnClickSelectScheme();
+        QuartzSchemeWindow schemes = QuartzSchemeWindow.Ins;
+        QuartzSchemeItem item = schemes.list.GetComponentsInChildren<QuartzSchemeItem>()[0];
+        Assert.Equal("方案一", item.schemeNameLb.text);
+        Assert.True(item.useBtn.activeSelf);
+        item.OnClickEdit();
+        schemes.input.value = string.Empty;
+        schemes.OnClickSaveName();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请输入新的名字"), 5), "the empty name's notice");
+
+        item.OnClickUse();
+        Assert.True(LobbyFixture.RunFrames(() => card.Orbment.QuartzSlot[0].Guid == quartz, 10), "back on the card");
+        Assert.Null(GameManager.PlayerDataPool.PlayerQuartzBag.GetQuartz(quartz));
+        Assert.Equal("方案：方案一", trigger.schemeNamelb.text);
+        Assert.False(schemes.gameObject.activeSelf);
         UIManager.CloseUI(UIInfo.OrbmentRoot);
     }
 

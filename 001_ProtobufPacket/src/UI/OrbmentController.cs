@@ -127,6 +127,10 @@ public class OrbmentController : MonoBehaviour
             m_CardNameLabel.text = m_Card.GetName();
         }
         ShowOrbmentSlots(m_Card.Orbment, m_SlotIcons, m_SlotLabels);
+        if (QuartzSchemeTrigger.Ins != null)
+        {
+            QuartzSchemeTrigger.Ins.Refresh(m_Card);
+        }
         Quartz[] slots = m_Card.Orbment.QuartzSlot;
         if (m_CurSlotIndex >= 0 && m_CurSlotIndex < slots.Length && slots[m_CurSlotIndex] != null && slots[m_CurSlotIndex].IsValid())
         {

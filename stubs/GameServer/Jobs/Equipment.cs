@@ -1,5 +1,5 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
-// strengthening; the ornament effects a new player has (GameServer.txt "ornaments"), put on and taken off the hero.
+// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on; the ornament effects a new player has (GameServer.txt "ornaments"), put on and taken off the hero.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -10,10 +10,13 @@ namespace GameServer
         // the ornament effects not worn, by id, and the one the hero wears (-1 none)
         public Dictionary<int, int> Ornaments;
         public int HeroOrnament = -1;
+        public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
+        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
     }
 
     public partial class Server
     {
+        public const int GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
         partial class Connection
@@ -36,10 +39,57 @@ namespace GameServer
                     quartz.Strengthen = 0;
                     m_player.Card.Orbment = new _ORBMENT();
                     m_player.Card.Orbment.QuartzSlot.Add(quartz);
+                    m_player.Scheme = new _QuartzScheme { schemeId = 1, schemeName = m_server.m_settings.Get("quartzScheme", "1"), cardGuid = m_player.Card.Guid };
+                    m_player.Scheme.quartzs.Add(quartz.Guid);
                 }
                 GC_CARD_SYNC cards = new GC_CARD_SYNC();
                 cards.CardList.AddRange(m_player.Cards);
                 Send(GC_CARD_SYNC_ID, Serialize(cards));
+                SendScheme();
+            }
+
+            void SendScheme()
+            {
+                GC_UPDATE_QUARTZ_SCHEME scheme = new GC_UPDATE_QUARTZ_SCHEME();
+                scheme.isUpdateAll = true;
+                scheme.schemeList.Add(m_player.Scheme);
+                Send(GC_UPDATE_QUARTZ_SCHEME_ID, Serialize(scheme));
+            }
+
+            // the card leaves its scheme: the scheme's quartz come off the card
+            void On_CG_UNUSE_QUARTZ_SCHEME(CG_UNUSE_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.cardGuid != request.cardGuid || m_player.Card.Guid != request.cardGuid)
+                    return;
+                m_player.Scheme.cardGuid = 0;
+                SendScheme();
+                foreach (ulong guid in m_player.Scheme.quartzs)
+                {
+                    _QUARTZ quartz = m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == guid);
+                    if (quartz == null)
+                        continue;
+                    m_player.Card.Orbment.QuartzSlot.Remove(quartz);
+                    m_player.QuartzOff.Add(quartz);
+                    Send(GC_QUARTZ_UNEQUIP_ID, Serialize(new GC_QUARTZ_UNEQUIP { CardGuid = request.cardGuid, Quartz = quartz }));
+                }
+            }
+
+            // the card takes the scheme: its quartz go on the card, in the scheme's order
+            void On_CG_USE_QUARTZ_SCHEME(CG_USE_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.schemeId != request.schemeId || m_player.Card.Guid != request.cardGuid)
+                    return;
+                m_player.Scheme.cardGuid = request.cardGuid;
+                SendScheme();
+                for (int slot = 0; slot < m_player.Scheme.quartzs.Count; slot++)
+                {
+                    _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == m_player.Scheme.quartzs[slot]);
+                    if (quartz == null)
+                        continue;
+                    m_player.QuartzOff.Remove(quartz);
+                    m_player.Card.Orbment.QuartzSlot.Insert(System.Math.Min(slot, m_player.Card.Orbment.QuartzSlot.Count), quartz);
+                    Send(GC_QUARTZ_EQUIP_ID, Serialize(new GC_QUARTZ_EQUIP { CardGuid = request.cardGuid, Quartz = quartz, SlotIndex = slot }));
+                }
             }
 
             // each try succeeds: the quartz goes one level up
