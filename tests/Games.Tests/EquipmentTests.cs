@@ -3,7 +3,7 @@ using Games.LogicObj;
 using Xunit;
 
 // Job 8, equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
-// with no cost row) and ornament page, and a card's quartz strengthened in the orbment window, and taken off and put back
+// with no cost row), ornament page and hang piece page, and a card's quartz strengthened in the orbment window, and taken off and put back
 // on with its scheme.
 [Collection("EngineLoop")]
 public class EquipmentTests : IClassFixture<LobbyFixture>
@@ -133,6 +133,40 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.Equal("方案：方案一", trigger.schemeNamelb.text);
         Assert.False(schemes.gameObject.activeSelf);
         UIManager.CloseUI(UIInfo.OrbmentRoot);
+    }
+
+    // The hero window's hang piece page: the piece the player has goes on the hero's slot and comes off; one not had shows
+    // where it comes from, with nothing to put on.
+    [Fact]
+    public void HangPieceIsPutOnAndTakenOff()
+    {
+        Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
+        OpenHeroWindow();
+        Assert.True(LobbyFixture.RunFrames(() => HeroAppearanceWindow.Instance != null && HeroController.Instance != null, 10), "the appearance page");
+        HeroAppearanceWindow.Instance.m_AppearanceTab.ChangeTab("Hang");
+        Assert.True(LobbyFixture.RunFrames(() => HangPieceController.Instance() != null, 5), "the hang piece page");
+        HangPieceController page = HangPieceController.Instance();
+        HangPieceItem[] items = page.m_HangePieceListWrap.GetComponentsInChildren<HangPieceItem>();
+        Assert.Equal(new[] { "狐尾", "羽翼" }, items.Select(i => i.m_NameLable.text));
+        Assert.True(items[1].m_Lock.activeSelf);
+
+        items[1].OnClick();
+        Assert.False(page.m_EquipObj.activeSelf);
+        Assert.True(page.m_GetTips.gameObject.activeSelf);
+        Assert.Equal("活动获得", page.m_GetTips.text);
+
+        items[0].OnClick();
+        Assert.True(page.m_EquipObj.activeSelf);
+        page.OnEquipClick();
+        Assert.True(LobbyFixture.RunFrames(() => hero.HangPieceSlot.IsEquipHangPiece(301), 10), "put on");
+        Assert.True(page.m_UnLoadObj.activeSelf);
+        Assert.True(page.m_HangPieceSlotObj[0].m_On.activeSelf);
+
+        page.OnUnLoadClick();
+        Assert.True(LobbyFixture.RunFrames(() => !hero.HangPieceSlot.IsSlotEquip(0), 10), "taken off");
+        Assert.True(page.m_EquipObj.activeSelf);
+        Assert.True(page.m_HangPieceSlotObj[0].m_Off.activeSelf);
+        HeroController.Instance.OnCloseClick();
     }
 
     // The hero window's ornament page: the effect the player has is put on and taken off; one not had shows where it drops.

@@ -1,5 +1,7 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
-// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on; the ornament effects a new player has (GameServer.txt "ornaments"), put on and taken off the hero.
+// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// the hang pieces (GameServer.txt "hangPieces") and the ornament effects (GameServer.txt "ornaments") a new player has, put
+// on and taken off the hero.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -12,11 +14,13 @@ namespace GameServer
         public int HeroOrnament = -1;
         public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
         public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
+        public List<int> HangPieces;                 // the hang pieces the player has
     }
 
     public partial class Server
     {
         public const int GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
+        public const int GC_HANGPIECE_INFO_ID = 645, GC_HANGPIECE_EQUIP_ID = 650, GC_HANGPIECE_UNLOAD_ID = 652;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
         partial class Connection
@@ -103,6 +107,36 @@ namespace GameServer
                 reply.Success = true;
             }
         
+            void SyncHangPieces()
+            {
+                if (m_player.HangPieces == null)
+                {
+                    m_player.HangPieces = new List<int>();
+                    foreach (string entry in m_server.m_settings.Get("hangPieces", string.Empty).Split(','))
+                    {
+                        int id;
+                        if (int.TryParse(entry, out id))
+                            m_player.HangPieces.Add(id);
+                    }
+                }
+                GC_HANGPIECE_INFO info = new GC_HANGPIECE_INFO();
+                info.hangpieceinfo = new _HANGPIECE_INFO();
+                foreach (int id in m_player.HangPieces)
+                    info.hangpieceinfo.hangpicelist.Add(new _HANGPIECE { itemid = id, CreatTime = 0 });
+                Send(GC_HANGPIECE_INFO_ID, Serialize(info));
+            }
+
+            // a hang piece that the player has goes on the hero (over the one of its slot), or comes off
+            void On_CG_HANGPIECE_STEP(CG_HANGPIECE_STEP request)
+            {
+                if (m_player.HangPieces == null || !m_player.HangPieces.Contains(request.hangpieceid))
+                    return;
+                if (request.operationType == (int)Games.GlobeDefine.HangPiece_OperationType.Equip)
+                    Send(GC_HANGPIECE_EQUIP_ID, Serialize(new GC_HANGPIECE_EQUIP { heroId = request.heroid, hangpieceid = request.hangpieceid }));
+                else if (request.operationType == (int)Games.GlobeDefine.HangPiece_OperationType.UnLoad)
+                    Send(GC_HANGPIECE_UNLOAD_ID, Serialize(new GC_HANGPIECE_UNLOAD { heroId = request.heroid, hangpieceid = request.hangpieceid }));
+            }
+
             void SyncOrnamentEffects()
             {
                 if (m_player.Ornaments == null)
