@@ -138,6 +138,51 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
+    // The soul star defence: the hook-up of its teams needs its first level passed, and says so; once that level is fought
+    // and passed, the hook-up shows the levels, the second (not passed) gives its notice, and a card set on the first defends it.
+    [Fact]
+    public void SoulStarDefenceTakesATeamOnItsPassedLevel()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text != string.Empty, 10), "the soul star copy");
+        StarFuBenRootController.Instance.PageController.ChangeTab(1);
+        Assert.Equal("星魂·守", StarFuBenRootController.Instance.Name.text);
+        StarFuBenRootController.Instance.OnClickOnHook();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
+        Assert.Null(StarOnHookRootController.Instance);
+
+        BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        if (StarFuBenRootController.Instance == null)
+            MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text == "星魂·守", 10), "the defence again");
+        StarFuBenRootController.Instance.OnClickOnHook();
+        Assert.True(LobbyFixture.RunFrames(() => StarOnHookRootController.Instance != null && StarOnHookRootController.Instance.TeamNum.text != string.Empty, 5), "the hook-up");
+        StarOnHookRootController hook = StarOnHookRootController.Instance;
+        OnHookLevelItem[] levels = hook.LevelRoot.GetComponentsInChildren<OnHookLevelItem>();
+        Assert.Equal(new[] { "守一", "守二" }, levels.Select(l => l.Name.text));
+        Assert.Equal("0/" + GlobeVar.StarSoulTeamMax, hook.TeamNum.text);
+        levels[1].OnClickItem();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("通关该关后才可驻防"), 5), "the notice of the level not passed");
+
+        levels[0].OnClickItem();
+        Assert.True(LobbyFixture.RunFrames(() => StarOfflineTeampPeviewController.Instance != null
+            && StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>().Any(c => c.ItemCard != null), 5), "the cards of the team");
+        StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>()[0].SendMessage("OnClick");
+        StarOfflineTeampPeviewController.Instance.OnClickStartDefenseButton();
+        Assert.True(LobbyFixture.RunFrames(() => hook.TeamNum.text == "1/" + GlobeVar.StarSoulTeamMax, 10), "the level defended");
+        Assert.True(levels[0].InBattle.activeSelf);
+
+        hook.OnClose();
+        StarFuBenRootController.Instance.OnClose();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
     // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
     // through the lines and end the story's events. A second request within the cooldown gives its notice.
     [Fact]

@@ -1,4 +1,4 @@
-// The server stand-in's answers of the story levels, the tower, awakening and soul star copies and a server-run battle: the story line of a new player, a
+// The server stand-in's answers of the story levels, the tower, awakening and soul star copies (and the soul star defence) and a server-run battle: the story line of a new player, a
 // story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -14,6 +14,7 @@ namespace GameServer
         public CG_REQ_TOWER_COPY_SCENE_FIGHT TowerFight;                    // the tower floor of a fight
         public int CopyFight = -1, CopyFightBase, CopyFightLevel;           // the awakening or soul star copy of a fight (its battle type), its level
         public Dictionary<int, int> AwakenPassed = new Dictionary<int, int>(), SoulStarPassed = new Dictionary<int, int>(); // copy -> the highest level passed
+        public List<_DBSoulstarSceneCopyOfflineDefenceData> Defences = new List<_DBSoulstarSceneCopyOfflineDefenceData>(); // the soul star levels that teams defend
         public List<_StoryLevelMonster> Monsters = new List<_StoryLevelMonster>();
         public Dictionary<int, int> Stars = new Dictionary<int, int>();     // story level -> stars
     }
@@ -110,6 +111,19 @@ namespace GameServer
             void On_CG_REQ_SOULSTAR_COPY_SCENE_FIGHT(CG_REQ_SOULSTAR_COPY_SCENE_FIGHT request)
             {
                 CopyFight((int)Games.GlobeDefine.BattleRetType.SoulStarCS, request.copySceneBaseId, request.level);
+            }
+
+            // a team defends a passed level of the soul star defence copy (base 1) from now on
+            void On_CG_SOULSTAR_COPY_OFFLLINE_BEGIN(CG_SOULSTAR_COPY_OFFLLINE_BEGIN request, GC_SOULSTAR_COPY_OFFLLINE_BEGIN reply)
+            {
+                int passed;
+                if (request.data != null && m_player.SoulStarPassed.TryGetValue(1, out passed) && passed >= request.data.level
+                    && !m_player.Defences.Exists(d => d.level == request.data.level))
+                {
+                    request.data.time = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    m_player.Defences.Add(request.data);
+                }
+                reply.data.AddRange(m_player.Defences);
             }
 
             void CopyFight(int retType, int baseId, int level)
