@@ -120,6 +120,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         stages[1].SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the stage not open");
 
+        stages[0].SendMessage("OnClick");
         BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
         Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
         BattleTests.WinByAuto();
@@ -154,6 +155,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
         Assert.Null(StarOnHookRootController.Instance);
 
+        StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>()[0].SendMessage("OnClick");
         BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
