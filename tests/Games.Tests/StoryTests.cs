@@ -73,6 +73,118 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
+    // The awakening copy's point on the map opens its levels, the first open; the second, not passed, gives its notice.
+    // The first is fought and won through the server stand-in, and the window has it passed and the second open.
+    [Fact]
+    public void AwakenCopyLevelIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickAwakenMatCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UIAwakenMatCS.Ins != null && UIAwakenMatCS.Ins.nameLb.text == "人之觉醒", 5), "the awakening copy");
+        AwakenCS_SelectorItem[] levels = UIAwakenMatCS.Ins.m_LevelSelectorItem;
+        Assert.True(levels[0].m_EnterIcon.activeSelf);
+        levels[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the level not open");
+
+        BattleController battle = BattleTests.Fight(() => UIAwakenMatCS.Ins.Fight());
+        Assert.Equal((int)BattleRetType.AwakenCopyScene, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        Assert.True(GameManager.PlayerDataPool.m_AwakenCopyScene.IsLevelPass(2, 0));
+        if (UIAwakenMatCS.Ins == null)
+            MapUI.Ins.OnClickAwakenMatCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UIAwakenMatCS.Ins != null, 5), "the awakening copy again");
+        levels = UIAwakenMatCS.Ins.m_LevelSelectorItem;
+        Assert.False(levels[0].m_EnterIcon.activeSelf);
+        Assert.True(levels[1].m_EnterIcon.activeSelf);
+
+        UIAwakenMatCS.Ins.Close();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The soul star copy's point on the map opens its attack stages, the first open; the second, not passed, gives its
+    // notice. The first is fought and won through the server stand-in, and the window has it passed and the second open.
+    [Fact]
+    public void SoulStarCopyStageIsFoughtAndPassed()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text == "星魂·攻", 10), "the soul star copy");
+        SoulStarCS_SelectorItem[] stages = StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>();
+        Assert.True(stages[0].newOpenObj.activeSelf);
+        stages[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the stage not open");
+
+        stages[0].SendMessage("OnClick");
+        BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
+        Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.IsLevelPass(0, 0));
+        if (StarFuBenRootController.Instance == null)
+            MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null, 10), "the soul star copy again");
+        stages = StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>();
+        Assert.False(stages[0].newOpenObj.activeSelf);
+        Assert.False(stages[1].lockObj.activeSelf);
+        Assert.True(stages[1].newOpenObj.activeSelf);
+
+        StarFuBenRootController.Instance.OnClose();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
+    // The soul star defence: the hook-up of its teams needs its first level passed, and says so; once that level is fought
+    // and passed, the hook-up shows the levels, the second (not passed) gives its notice, and a card set on the first defends it.
+    [Fact]
+    public void SoulStarDefenceTakesATeamOnItsPassedLevel()
+    {
+        MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text != string.Empty, 10), "the soul star copy");
+        StarFuBenRootController.Instance.PageController.ChangeTab(1);
+        Assert.Equal("星魂·守", StarFuBenRootController.Instance.Name.text);
+        StarFuBenRootController.Instance.OnClickOnHook();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
+        Assert.Null(StarOnHookRootController.Instance);
+
+        StarFuBenRootController.Instance.LevelRoots[0].GetComponentsInChildren<SoulStarCS_SelectorItem>()[0].SendMessage("OnClick");
+        BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
+        if (StarFuBenRootController.Instance == null)
+            MapUI.Ins.OnClickSouleStarCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text == "星魂·守", 10), "the defence again");
+        StarFuBenRootController.Instance.OnClickOnHook();
+        Assert.True(LobbyFixture.RunFrames(() => StarOnHookRootController.Instance != null && StarOnHookRootController.Instance.TeamNum.text != string.Empty, 5), "the hook-up");
+        StarOnHookRootController hook = StarOnHookRootController.Instance;
+        OnHookLevelItem[] levels = hook.LevelRoot.GetComponentsInChildren<OnHookLevelItem>();
+        Assert.Equal(new[] { "守一", "守二" }, levels.Select(l => l.Name.text));
+        Assert.Equal("0/" + GlobeVar.StarSoulTeamMax, hook.TeamNum.text);
+        levels[1].OnClickItem();
+        Assert.True(LobbyFixture.RunFrames(() => Noticed("通关该关后才可驻防"), 5), "the notice of the level not passed");
+
+        levels[0].OnClickItem();
+        Assert.True(LobbyFixture.RunFrames(() => StarOfflineTeampPeviewController.Instance != null
+            && StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>().Any(c => c.ItemCard != null), 5), "the cards of the team");
+        StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>()[0].SendMessage("OnClick");
+        StarOfflineTeampPeviewController.Instance.OnClickStartDefenseButton();
+        Assert.True(LobbyFixture.RunFrames(() => hook.TeamNum.text == "1/" + GlobeVar.StarSoulTeamMax, 10), "the level defended");
+        Assert.True(levels[0].InBattle.activeSelf);
+
+        hook.OnClose();
+        StarFuBenRootController.Instance.OnClose();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+    }
+
     // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
     // through the lines and end the story's events. A second request within the cooldown gives its notice.
     [Fact]

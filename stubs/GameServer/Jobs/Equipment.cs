@@ -1,5 +1,7 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
-// strengthening; the ornament effects a new player has (GameServer.txt "ornaments"), put on and taken off the hero.
+// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// the hang pieces (GameServer.txt "hangPieces") and the ornament effects (GameServer.txt "ornaments") a new player has, put
+// on and taken off the hero.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -10,10 +12,15 @@ namespace GameServer
         // the ornament effects not worn, by id, and the one the hero wears (-1 none)
         public Dictionary<int, int> Ornaments;
         public int HeroOrnament = -1;
+        public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
+        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
+        public List<int> HangPieces;                 // the hang pieces the player has
     }
 
     public partial class Server
     {
+        public const int GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
+        public const int GC_HANGPIECE_INFO_ID = 645, GC_HANGPIECE_EQUIP_ID = 650, GC_HANGPIECE_UNLOAD_ID = 652;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
         partial class Connection
@@ -36,10 +43,57 @@ namespace GameServer
                     quartz.Strengthen = 0;
                     m_player.Card.Orbment = new _ORBMENT();
                     m_player.Card.Orbment.QuartzSlot.Add(quartz);
+                    m_player.Scheme = new _QuartzScheme { schemeId = 1, schemeName = m_server.m_settings.Get("quartzScheme", "1"), cardGuid = m_player.Card.Guid };
+                    m_player.Scheme.quartzs.Add(quartz.Guid);
                 }
                 GC_CARD_SYNC cards = new GC_CARD_SYNC();
                 cards.CardList.AddRange(m_player.Cards);
                 Send(GC_CARD_SYNC_ID, Serialize(cards));
+                SendScheme();
+            }
+
+            void SendScheme()
+            {
+                GC_UPDATE_QUARTZ_SCHEME scheme = new GC_UPDATE_QUARTZ_SCHEME();
+                scheme.isUpdateAll = true;
+                scheme.schemeList.Add(m_player.Scheme);
+                Send(GC_UPDATE_QUARTZ_SCHEME_ID, Serialize(scheme));
+            }
+
+            // the card leaves its scheme: the scheme's quartz come off the card
+            void On_CG_UNUSE_QUARTZ_SCHEME(CG_UNUSE_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.cardGuid != request.cardGuid || m_player.Card.Guid != request.cardGuid)
+                    return;
+                m_player.Scheme.cardGuid = 0;
+                SendScheme();
+                foreach (ulong guid in m_player.Scheme.quartzs)
+                {
+                    _QUARTZ quartz = m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == guid);
+                    if (quartz == null)
+                        continue;
+                    m_player.Card.Orbment.QuartzSlot.Remove(quartz);
+                    m_player.QuartzOff.Add(quartz);
+                    Send(GC_QUARTZ_UNEQUIP_ID, Serialize(new GC_QUARTZ_UNEQUIP { CardGuid = request.cardGuid, Quartz = quartz }));
+                }
+            }
+
+            // the card takes the scheme: its quartz go on the card, in the scheme's order
+            void On_CG_USE_QUARTZ_SCHEME(CG_USE_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.schemeId != request.schemeId || m_player.Card.Guid != request.cardGuid)
+                    return;
+                m_player.Scheme.cardGuid = request.cardGuid;
+                SendScheme();
+                for (int slot = 0; slot < m_player.Scheme.quartzs.Count; slot++)
+                {
+                    _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == m_player.Scheme.quartzs[slot]);
+                    if (quartz == null)
+                        continue;
+                    m_player.QuartzOff.Remove(quartz);
+                    m_player.Card.Orbment.QuartzSlot.Insert(System.Math.Min(slot, m_player.Card.Orbment.QuartzSlot.Count), quartz);
+                    Send(GC_QUARTZ_EQUIP_ID, Serialize(new GC_QUARTZ_EQUIP { CardGuid = request.cardGuid, Quartz = quartz, SlotIndex = slot }));
+                }
             }
 
             // each try succeeds: the quartz goes one level up
@@ -53,6 +107,36 @@ namespace GameServer
                 reply.Success = true;
             }
         
+            void SyncHangPieces()
+            {
+                if (m_player.HangPieces == null)
+                {
+                    m_player.HangPieces = new List<int>();
+                    foreach (string entry in m_server.m_settings.Get("hangPieces", string.Empty).Split(','))
+                    {
+                        int id;
+                        if (int.TryParse(entry, out id))
+                            m_player.HangPieces.Add(id);
+                    }
+                }
+                GC_HANGPIECE_INFO info = new GC_HANGPIECE_INFO();
+                info.hangpieceinfo = new _HANGPIECE_INFO();
+                foreach (int id in m_player.HangPieces)
+                    info.hangpieceinfo.hangpicelist.Add(new _HANGPIECE { itemid = id, CreatTime = 0 });
+                Send(GC_HANGPIECE_INFO_ID, Serialize(info));
+            }
+
+            // a hang piece that the player has goes on the hero (over the one of its slot), or comes off
+            void On_CG_HANGPIECE_STEP(CG_HANGPIECE_STEP request)
+            {
+                if (m_player.HangPieces == null || !m_player.HangPieces.Contains(request.hangpieceid))
+                    return;
+                if (request.operationType == (int)Games.GlobeDefine.HangPiece_OperationType.Equip)
+                    Send(GC_HANGPIECE_EQUIP_ID, Serialize(new GC_HANGPIECE_EQUIP { heroId = request.heroid, hangpieceid = request.hangpieceid }));
+                else if (request.operationType == (int)Games.GlobeDefine.HangPiece_OperationType.UnLoad)
+                    Send(GC_HANGPIECE_UNLOAD_ID, Serialize(new GC_HANGPIECE_UNLOAD { heroId = request.heroid, hangpieceid = request.hangpieceid }));
+            }
+
             void SyncOrnamentEffects()
             {
                 if (m_player.Ornaments == null)
