@@ -48,3 +48,50 @@ public class CardsTests : IClassFixture<LobbyFixture>
         Assert.Equal("skin_1", card.GetHeadIcon());
     }
 }
+
+// Job 5, cards, with a program of its own (the bag's two cards): the first card's star raised with the other as material.
+[Collection("EngineLoop")]
+public class CardStarTests : IClassFixture<LobbyFixture>
+{
+    // a window of UIInfo, once open
+    public static T Window<T>(UIPathData path) where T : UnityEngine.Component
+    {
+        UnityEngine.GameObject ui = UIManager.Instance().GetUILayer(path.uiType).GetUI(path.path);
+        return ui != null && ui.activeInHierarchy ? ui.GetComponent<T>() : null;
+    }
+
+    [Fact]
+    public void ACardFedWithACardOfItsStarRisesAStar()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        CardBagItemLogic item = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single(i => i.Card.CardId == 1);
+        Card card = item.Card;
+        item.OnItemClick();
+        bag.m_CardInfoWindow.OnGrowthClick();
+        bag.m_GrowthWindow.m_GrowthTab.GetTabButton("Tab2-Star").OnTabClick();
+        CardStarWindow star = CardStarWindow.Instance;
+        Assert.Equal("100", star.m_CostMoneyLabel.text);     // the game config's gold a material slot, one slot
+
+        // no material chosen: the notice, and the card stays
+        if (CenterNoticeController.Instance != null)
+            CenterNoticeController.Instance.m_NoticeLabel[0].text = string.Empty;
+        star.OnStarClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "请先选择修炼材料", 5));
+        Assert.Equal(1, card.Star);
+
+        // the other card (of the card's star) as material: a star more, its level cap from the next star row
+        bag.m_GrowthWindow.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single().OnItemClick();
+        star.OnStarClick();
+        CardStarUpWindow up = null;
+        Assert.True(LobbyFixture.RunFrames(() => card.Star == 2 && (up = Window<CardStarUpWindow>(UIInfo.CardStarUp)) != null, 5));
+        Assert.Equal("3", up.m_PreMaxLevelLabel.text);
+        Assert.Equal("5", up.m_CurMaxLevelLabel.text);
+        Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);
+        up.OnCloseClick();
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+    }
+}

@@ -51,6 +51,14 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
+            // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin)
+            void SyncCardStarCost()
+            {
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.CardStarPerCoin = m_server.m_settings.GetInt("cardStarPerCoin", 0);
+                Send(153, Serialize(config));
+            }
+
             // the card pieces of GameServer.txt (cardPieces=card:count,...) that a new player starts with
             void SyncCardPieces()
             {
