@@ -273,10 +273,11 @@ namespace UnityEngine
             }
             List<Script> named;
             if (fields == null || !fields.TryGetValue(name, out named)) named = new List<Script>();
-            Component enclosing = typeof(MonoBehaviour).IsAssignableFrom(ft) && !IsEngineType(ft) ? Enclosing(owner, ft) : null;
+            Transform at = owner.Find(name);
+            // a path line's object of the field's name is the field's own, even where a script of its type encloses it
+            Component enclosing = typeof(MonoBehaviour).IsAssignableFrom(ft) && !IsEngineType(ft) && !(null != at && s_FromPaths.Contains(at)) ? Enclosing(owner, ft) : null;
             if (enclosing != null || building.Contains(ft)) return enclosing;
             if (IsArt(ft) || ft.IsAbstract && named.Count == 0) return null;
-            Transform at = owner.Find(name);
             GameObject child = null != at && s_FromPaths.Contains(at) ? at.gameObject : Child(owner, name);
             List<Component> made = new List<Component>();
             Object value = child;
