@@ -95,3 +95,32 @@ public class CardStarTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
     }
 }
+
+// Job 5, cards, with a program of its own (GameServer.txt cardPieces: ten pieces of card 7): the pieces made into a card.
+[Collection("EngineLoop")]
+public class CardPieceTests : IClassFixture<LobbyFixture>
+{
+    [Fact]
+    public void TheCardsPiecesAreMadeIntoTheCard()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && GameManager.PlayerDataPool.PlayerCardBag.CardPieceList.Count == 1, 5));
+        CardBagController bag = CardBagController.Instance;
+        bag.m_CardPieceTab.GetTabButton("Tab-Piece").OnTabClick();
+        CardPieceItem piece = bag.m_CardPieceListWrap.GetComponentsInChildren<CardPieceItem>().Single();
+        Assert.Equal("小岚", piece.m_NameLabel.text);
+        Assert.True(piece.m_MakeIcon.activeSelf);
+
+        // made, and asked again before the answer: the cooldown's notice
+        piece.OnItemClick();
+        piece.OnItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "操作过于频繁，请稍后再试", 5));
+        Assert.True(LobbyFixture.RunFrames(() => CardStarTests.Window<CardMakeResultWindow>(UIInfo.CardMakeResult) != null, 5));
+        Assert.Equal("小岚", CardMakeResultWindow.Instance.m_NameLabel.text);
+        Assert.Equal(3, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Empty(GameManager.PlayerDataPool.PlayerCardBag.CardPieceList);
+        UIManager.CloseUI(UIInfo.CardMakeResult);
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+    }
+}

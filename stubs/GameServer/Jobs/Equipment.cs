@@ -39,6 +39,7 @@ namespace GameServer
                 }
                 GC_CARD_SYNC cards = new GC_CARD_SYNC();
                 cards.CardList.AddRange(m_player.Cards);
+                cards.CardPieceList.AddRange(m_player.CardPieces);     // and the pieces, synced before (SyncCardPieces)
                 Send(GC_CARD_SYNC_ID, Serialize(cards));
             }
 
