@@ -32,16 +32,24 @@ public class HeroesTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 6, heroes, with a program of its own (the hero in use and its two skins, GameServer.txt heroSkins): a skin put on.
+// Job 6, heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
+// heroSkins), its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held).
 [Collection("EngineLoop")]
-public class HeroSkinTests : IClassFixture<LobbyFixture>
+public class HeroInUseTests : IClassFixture<LobbyFixture>
 {
+    // the hero window, once the model scene's cooldown of a last opening is over
+    static HeroController Open()
+    {
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.MODELBGSCENE), 2);
+        MainUI.Ins.OnHeroClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 5));
+        return HeroController.Instance;
+    }
+
     [Fact]
     public void TheHerosSecondSkinIsPutOn()
     {
-        MainUI.Ins.OnHeroClick();
-        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 5));
-        HeroController window = HeroController.Instance;
+        HeroController window = Open();
         window.m_TabController.GetTabButton("Tab-Appearance").OnTabClick();
         HeroSkinWindow skins = HeroSkinWindow.Instance;
         HeroSkinItem[] items = skins.m_ItemWrap.GetComponentsInChildren<HeroSkinItem>();
@@ -58,6 +66,30 @@ public class HeroSkinTests : IClassFixture<LobbyFixture>
         skins.OnReplaceClick();
         Assert.True(LobbyFixture.RunFrames(() => window.Hero.CurSkinId == 2 && skins.m_EquipedObject.activeSelf, 5));
         Assert.False(skins.m_ReplaceObject.activeSelf);
+        window.OnCloseClick();
+    }
+
+    [Fact]
+    public void TheTraitSkillRisesALevelForItsItems()
+    {
+        HeroController window = Open();
+        window.m_TabController.GetTabButton("Tab-Character").OnTabClick();
+        UITraitSkill trait = UITraitSkill.Instance;
+        Assert.Equal("勇气", trait.m_NameLab.text);
+        Assert.Equal("0/2", trait.m_LevelLab.text);
+
+        // the levels: the first for two stones
+        trait.OnClickManage();
+        UITraitSkillLevelItem[] levels = trait.m_TraitSkillLevelWin.m_ListWrap.GetComponentsInChildren<UITraitSkillLevelItem>();
+        Assert.Equal("2", levels[0].m_NumItemLb.text);
+        levels[0].OnClickLevelUp();
+        Assert.True(LobbyFixture.RunFrames(() => window.Hero.GetTraitSkillLevel(0) == 1 && trait.m_LevelLab.text == "1/2", 5));
+
+        // one stone left: the second level's notice, and the level stays (after the button's half second)
+        LobbyFixture.RunFrames(() => false, 0.6);
+        levels[1].OnClickLevelUp();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "灵石不足，无法提升特性", 5));
+        Assert.Equal(1, window.Hero.GetTraitSkillLevel(0));
         window.OnCloseClick();
     }
 }

@@ -1,4 +1,5 @@
-// The server stand-in's answers for the heroes, second pass: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on.
+// The server stand-in's answers for the heroes, second pass: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on,
+// a trait skill's level.
 using ProtobufPacket;
 
 namespace GameServer
@@ -29,6 +30,24 @@ namespace GameServer
                     return;
                 hero.CurSkinId = request.SkinId;
                 reply.HeroId = hero.HeroId;
+            }
+
+            // a trait skill (hero id * 10 + its type) goes to the level asked for and takes the item of GameServer.txt
+            // (traitSkillItem=id:count; the server keeps no trait table); without the item nothing changes
+            void On_CG_HERO_TRAIT_SKILL_LEVELUP(CG_HERO_TRAIT_SKILL_LEVELUP request, GC_HERO_TRAIT_SKILL_LEVELUP reply)
+            {
+                string[] cost = m_server.m_settings.Get("traitSkillItem", "0:0").Split(':');
+                _HERO hero = m_player.Heroes.Find(h => h.HeroId == request.TraitSkillId / 10);
+                _ITEM item = m_player.Items.Find(it => it.dataid == int.Parse(cost[0]));
+                int slot = hero == null || item == null ? -1 : TakeItem(item.guid, int.Parse(cost[1]));
+                if (slot < 0)
+                    return;
+                SendItemSlot(slot);
+                while (hero.TraitSkillLv.Count <= request.TraitSkillId % 10)
+                    hero.TraitSkillLv.Add(0);
+                hero.TraitSkillLv[request.TraitSkillId % 10] = request.TraitSkillLevel;
+                reply.HeroId = hero.HeroId;
+                reply.TraitSkillType = request.TraitSkillId % 10;
             }
         }
     }
