@@ -124,3 +124,42 @@ public class CardPieceTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
     }
 }
+
+// Job 5, cards, with a program of its own: the first card's first awakening (Card row 1: three stages; CardAwakening row 1: a
+// spirit stone, three held; FunctionUnlock row 78 open at level 1).
+[Collection("EngineLoop")]
+public class CardAwakeningTests : IClassFixture<LobbyFixture>
+{
+    [Fact]
+    public void TheCardAwakensForItsMaterial()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        CardBagItemLogic item = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single(i => i.Card.CardId == 1);
+        Card card = item.Card;
+        item.OnItemClick();
+        bag.m_CardInfoWindow.OnGrowthClick();
+        bag.m_GrowthWindow.m_GrowthTab.GetTabButton("Tab3-Awakening").OnTabClick();
+        CardAwakeningRootWindow awakening = CardAwakeningRootWindow.Instance;
+        Assert.Equal("3/1", awakening.m_MaterialItem[0].m_CountLabel.text);
+
+        // the second stage chosen first: its notice, and the card stays
+        awakening.m_AwakeningTabItem[1].SendMessage("OnClick");
+        awakening.OnAwakeningClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "请先完成前一阶段的突破", 5));
+        Assert.Equal(0, card.Awakening);
+
+        // the first stage: the card awakens, its stage done, and the window of the awakening shows it
+        awakening.m_AwakeningTabItem[0].SendMessage("OnClick");
+        awakening.OnAwakeningClick();
+        CardAwakeningUpWindow up = null;
+        Assert.True(LobbyFixture.RunFrames(() => card.Awakening == 1 && (up = CardStarTests.Window<CardAwakeningUpWindow>(UIInfo.CardAwakeningUp)) != null, 5));
+        Assert.Equal("Card_Awake1", up.m_CurAwakeningIcon.spriteName);
+        Assert.True(awakening.m_AwakeningTabItem[0].m_FinishBG.activeSelf);
+        up.OnCloseClick();
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+    }
+}

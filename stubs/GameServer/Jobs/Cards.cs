@@ -51,6 +51,24 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
+            // the card's next awakening for the item of GameServer.txt (awakeningItem=id:count; the server keeps no awakening
+            // table); without the item nothing changes
+            void On_CG_CARD_AWAKENING(CG_CARD_AWAKENING request)
+            {
+                string[] cost = m_server.m_settings.Get("awakeningItem", "0:0").Split(':');
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.Guid);
+                _ITEM item = m_player.Items.Find(it => it.dataid == int.Parse(cost[0]));
+                int slot = card == null || item == null ? -1 : TakeItem(item.guid, int.Parse(cost[1]));
+                if (slot < 0)
+                    return;
+                SendItemSlot(slot);
+                card.Awakening++;
+                GC_CARD_UPDATE update = new GC_CARD_UPDATE();
+                update.CardInfo.Add(card);
+                update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.AWAKENING;
+                Send(GC_CARD_UPDATE_ID, Serialize(update));
+            }
+
             // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin)
             void SyncCardStarCost()
             {
