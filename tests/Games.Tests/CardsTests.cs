@@ -163,3 +163,38 @@ public class CardAwakeningTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
     }
 }
+
+// Job 5, cards, with a program of its own: the first card's skins (CardSkinData rows 2, 3; GameServer.txt cardSkins), one put on.
+[Collection("EngineLoop")]
+public class CardSkinTests : IClassFixture<LobbyFixture>
+{
+    [Fact]
+    public void TheCardsSecondSkinIsPutOn()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        CardBagItemLogic[] items = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>();
+
+        // the other card has no skin: its appearance tab gives the notice
+        items.Single(i => i.Card.CardId == 7).OnItemClick();
+        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab06-Appearance").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "小岚暂无其他装束", 5));
+        Assert.Null(CardSkinWindow.Instance);
+        bag.OnCloseClick();
+
+        // the first card's skins, the second put on
+        Card card = items.Single(i => i.Card.CardId == 1).Card;
+        items.Single(i => i.Card.CardId == 1).OnItemClick();
+        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab06-Appearance").OnTabClick();
+        CardSkinWindow skins = CardSkinWindow.Instance;
+        CardSkinItem[] skinItems = skins.m_ItemWrap.GetComponentsInChildren<CardSkinItem>();
+        Assert.Equal(new[] { "素衣", "红装" }, skinItems.Select(i => i.m_NameLabel.text));
+        skinItems[1].SendMessage("OnClick");
+        Assert.True(skins.m_ReplaceObject.activeSelf);
+        skins.OnReplaceClick();
+        Assert.True(LobbyFixture.RunFrames(() => card.CurSkinId == 3 && skins.m_EquipedObject.activeSelf, 5));
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+    }
+}

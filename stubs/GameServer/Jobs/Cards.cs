@@ -13,7 +13,7 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
+        public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231, GC_CARD_SKIN_ADD_ID = 341;
 
         partial class Connection
         {
@@ -66,6 +66,27 @@ namespace GameServer
                 GC_CARD_UPDATE update = new GC_CARD_UPDATE();
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.AWAKENING;
+                Send(GC_CARD_UPDATE_ID, Serialize(update));
+            }
+
+            // the card skins of GameServer.txt (cardSkins=id,...), sent after the card syncs, whose list they replace
+            // (Sync... by name: after SyncQuartz)
+            void SyncSkinsOfCards()
+            {
+                foreach (string id in m_server.m_settings.Get("cardSkins", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    Send(GC_CARD_SKIN_ADD_ID, Serialize(new GC_CARD_SKIN_ADD { SkinId = int.Parse(id) }));
+            }
+
+            // the card puts the skin on (the server keeps no skin table)
+            void On_CG_CARD_SKIN_CHANGE(CG_CARD_SKIN_CHANGE request)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
+                if (card == null)
+                    return;
+                card.CurSkinId = request.SkinId;
+                GC_CARD_UPDATE update = new GC_CARD_UPDATE();
+                update.CardInfo.Add(card);
+                update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.CURSKIN;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
