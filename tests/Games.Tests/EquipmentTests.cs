@@ -142,7 +142,9 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     {
         Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
         OpenHeroWindow();
-        Assert.True(LobbyFixture.RunFrames(() => HeroAppearanceWindow.Instance != null && HeroController.Instance != null, 10), "the appearance page");
+        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 10), "the hero window");
+        HeroController.Instance.m_TabController.GetTabButton("Tab-Appearance").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroAppearanceWindow.Instance != null, 10), "the appearance page");
         HeroAppearanceWindow.Instance.m_AppearanceTab.ChangeTab("Hang");
         Assert.True(LobbyFixture.RunFrames(() => HangPieceController.Instance() != null, 5), "the hang piece page");
         HangPieceController page = HangPieceController.Instance();

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // Job 6, heroes: the hero window from the main window, the second hero activated and taken into use.
@@ -28,5 +29,67 @@ public class HeroesTests : IClassFixture<LobbyFixture>
         Assert.Equal("阿青", window.m_NameLabel.text);
         Assert.True(window.m_HeroItem[1].m_ChooseSprite.activeSelf);
         Assert.False(window.m_HeroItem[1].m_BondEdge.activeSelf);
+    }
+}
+
+// Job 6, heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
+// heroSkins), its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held).
+[Collection("EngineLoop")]
+public class HeroInUseTests : IClassFixture<LobbyFixture>
+{
+    // the hero window, once the model scene's cooldown of a last opening is over
+    static HeroController Open()
+    {
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.MODELBGSCENE), 2);
+        MainUI.Ins.OnHeroClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 5));
+        return HeroController.Instance;
+    }
+
+    [Fact]
+    public void TheHerosSecondSkinIsPutOn()
+    {
+        HeroController window = Open();
+        window.m_TabController.GetTabButton("Tab-Appearance").OnTabClick();
+        HeroSkinWindow skins = HeroSkinWindow.Instance;
+        HeroSkinItem[] items = skins.m_ItemWrap.GetComponentsInChildren<HeroSkinItem>();
+        Assert.Equal(new[] { "初装", "青衫" }, items.Select(i => i.m_NameLabel.text));
+
+        // a model without dye colours: the notice, and the skin page stays
+        skins.OnSkinColorClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "该装束暂不支持染色", 5));
+        Assert.True(skins.m_SkinContent.activeSelf);
+
+        // the second skin chosen and put on
+        items[1].SendMessage("OnClick");
+        Assert.True(skins.m_ReplaceObject.activeSelf);
+        skins.OnReplaceClick();
+        Assert.True(LobbyFixture.RunFrames(() => window.Hero.CurSkinId == 2 && skins.m_EquipedObject.activeSelf, 5));
+        Assert.False(skins.m_ReplaceObject.activeSelf);
+        window.OnCloseClick();
+    }
+
+    [Fact]
+    public void TheTraitSkillRisesALevelForItsItems()
+    {
+        HeroController window = Open();
+        window.m_TabController.GetTabButton("Tab-Character").OnTabClick();
+        UITraitSkill trait = UITraitSkill.Instance;
+        Assert.Equal("勇气", trait.m_NameLab.text);
+        Assert.Equal("0/2", trait.m_LevelLab.text);
+
+        // the levels: the first for two stones
+        trait.OnClickManage();
+        UITraitSkillLevelItem[] levels = trait.m_TraitSkillLevelWin.m_ListWrap.GetComponentsInChildren<UITraitSkillLevelItem>();
+        Assert.Equal("2", levels[0].m_NumItemLb.text);
+        levels[0].OnClickLevelUp();
+        Assert.True(LobbyFixture.RunFrames(() => window.Hero.GetTraitSkillLevel(0) == 1 && trait.m_LevelLab.text == "1/2", 5));
+
+        // one stone left: the second level's notice, and the level stays (after the button's half second)
+        LobbyFixture.RunFrames(() => false, 0.6);
+        levels[1].OnClickLevelUp();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "灵石不足，无法提升特性", 5));
+        Assert.Equal(1, window.Hero.GetTraitSkillLevel(0));
+        window.OnCloseClick();
     }
 }
