@@ -65,4 +65,67 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
             UIManager.CloseUI(UIInfo.SevenDayRoot);
         }
     }
+
+    // The level fund's page of the events window: the fund not bought, the level reached gives no award, and the
+    // purchase goes to the billing stand-in, which answers unpaid.
+    [Fact]
+    public void LevelFundIsNotPaidAndItsAwardReachedIsNotGiven()
+    {
+        LevelFund fund = GameManager.PlayerDataPool.Fund;
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton tab = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 3)) != null, 5), "the fund's tab");
+        try
+        {
+            Assert.Equal("成长基金", tab.normalLabel.text);
+            tab.OnTabClick();
+            LevelFundController page = null;
+            Assert.True(LobbyFixture.RunFrames(() => (page = LevelFundController.Instance) != null, 5), "the fund's page");
+            LevelFundItem[] levels = page.LevelAwardList.GetComponentsInChildren<LevelFundItem>();
+            Assert.Equal(new[] { "1级可领取", "10级可领取" }, levels.Select(l => l.m_level.text));
+            Assert.Equal("100", levels[0].m_award.text);
+            Assert.True(levels[0].m_WeiDaCheng.activeSelf);
+            Assert.True(page.m_payState1.activeSelf);
+
+            // level 1 reached, the fund not bought: its notice, and nothing taken
+            levels[0].OnGet();
+            Assert.True(Notice("该等级奖励无法领取"));
+
+            page.OnPay();
+            Assert.True(Notice("支付未完成"), "the unpaid answer");
+            LobbyFixture.RunFrames(() => false, 0.3);
+            Assert.Equal(ProtobufPacket.CHARGE_FUND_GRADE.CHARGE_FUND_NONE, fund.Grade);
+            Assert.Equal(new[] { false, false }, fund.Level);
+            Assert.True(page.m_payState1.activeSelf);
+        }
+        finally
+        {
+            ActivityRootController.Instance.Close();
+        }
+    }
+
+    // The first purchase reward: nothing paid, its reward is not given; its pay button opens the recharge page.
+    [Fact]
+    public void FirstPurchaseRewardIsNotGivenUnpaid()
+    {
+        MainUI.Ins.OnClickPayAward();
+        PayAwardController window = Open<PayAwardController>(UIInfo.PayAwardRoot);
+        Assert.Equal("充值任意金额", window.m_FirstLevelStr.text);
+        Assert.Equal("累计充值30元", window.m_SecondLevelStr.text);
+        // the first reward's button shows before any purchase, the second's not
+        Assert.True(window.Get1.activeSelf && window.NoCan2.activeSelf);
+
+        // pressed unpaid: its notice, and nothing taken
+        window.GetStep1();
+        Assert.True(Notice("您还没有充值"));
+        Assert.False(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.PayAwardSys.RewardStatus[0], 0.5));
+        Assert.True(window.Get1.activeSelf);
+
+        window.Pay();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && ShopController.CurPage == 2, 5), "the recharge page");
+        ShopController.Instance.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null, 2), "the shop closes");
+        window.Close();
+    }
 }

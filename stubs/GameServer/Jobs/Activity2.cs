@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -13,6 +13,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_INCUBATION_SYNC_ID = 511, GC_INCUBATION_UPDATE_ID = 512;
+        public const int GC_FIRST_CHARGE_REWARD_SYNC_ID = 527, GC_CHARGE_FUND_SYNC_ID = 532;
 
         partial class Connection
         {
@@ -56,6 +57,32 @@ namespace GameServer
                 update.IncubationPoint = m_player.SevenDay.IncubationPoint;
                 update.IncubationList.Add(quest);
                 Send(GC_INCUBATION_UPDATE_ID, Serialize(update));
+            }
+        }
+
+        partial class Connection
+        {
+            // the level fund and the first purchase reward: their switches, and neither bought
+            void SyncFunds()
+            {
+                const int GC_SYNC_GAMECONFIG_ID = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.IsChargeFundOpen = s.Get("chargeFundOpen", "false") == "true";
+                config.IsFirstChargeOpen = s.Get("firstChargeOpen", "false") == "true";
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+
+                GC_CHARGE_FUND_SYNC fund = new GC_CHARGE_FUND_SYNC();
+                fund.Grade = CHARGE_FUND_GRADE.CHARGE_FUND_NONE;
+                for (int i = 0; i < s.GetInt("chargeFundLevels", 0); i++)
+                    fund.Level.Add(false);
+                Send(GC_CHARGE_FUND_SYNC_ID, Serialize(fund));
+
+                GC_FIRST_CHARGE_REWARD_SYNC first = new GC_FIRST_CHARGE_REWARD_SYNC();
+                first.FirstChargePhase = FIRST_CHARGE_PHASE.FIRST_PHASE_NO_PAY;
+                first.RewardStatus.Add(false);
+                first.RewardStatus.Add(false);
+                Send(GC_FIRST_CHARGE_REWARD_SYNC_ID, Serialize(first));
             }
         }
 
