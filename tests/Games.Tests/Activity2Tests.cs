@@ -128,4 +128,50 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null, 2), "the shop closes");
         window.Close();
     }
+
+    // The month poem, from the month activities: a daily mission's score is taken and raises the poem's score; the
+    // pay page asks more diamonds than the player has. The month wine, closed, gives its notice.
+    [Fact]
+    public void MonthPoemMissionScoreIsTakenAndItsPayAsksMoreDiamonds()
+    {
+        MainUI.Ins.OnMonthActivityClick();
+        MonthActivityController month = Open<MonthActivityController>(UIInfo.MonthActivity);
+        try
+        {
+            month.OnWineClick();
+            Assert.True(Notice("月之美酒活动未开启"));
+
+            month.OnPoemClick();
+            MonthPoemController poem = Open<MonthPoemController>(UIInfo.MonthPoem);
+            poem.OnClickShowDaily();
+            MonthPoemMissionPage page = poem.missionPage;
+            Assert.Equal("诗情等级1", page.lbLevel.text);
+            Assert.Equal("0/20", page.lbScore.text);
+            MonthPoemMissionItem[] missions = null;
+            Assert.True(LobbyFixture.RunFrames(() => (missions = page.m_listWrapDaily.GetComponentsInChildren<MonthPoemMissionItem>()).Length == 2, 3), "the missions");
+            Assert.Equal(new[] { "每日登录", "每日战斗" }, missions.Select(m => m.lbName.text));
+            Assert.Equal("可领10积分", missions[0].lbToGet.text);
+            Assert.True(missions[0].goToGetOn.activeSelf);
+            Assert.Equal("完成0/3", missions[1].lbDo.text);
+            Assert.True(missions[1].goToGetOff.activeSelf);
+
+            missions[0].OnClickGet();
+            Assert.True(LobbyFixture.RunFrames(() => page.lbScore.text == "10/20", 5), "the score");
+            Assert.Equal(10, MonthPoemData.Inst.Score);
+            // taken, it goes last and shows done
+            Assert.Equal("每日登录", missions[1].lbName.text);
+            Assert.True(missions[1].goDone.activeSelf);
+
+            // the pay page: 300 diamonds asked, fewer held
+            poem.OnClickShowPay();
+            poem.payPage.OnClickBuy();
+            Assert.True(Notice("钻石不足"));
+            Assert.False(MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy);
+            poem.OnClickClose();
+        }
+        finally
+        {
+            month.OnCloseClick();
+        }
+    }
 }

@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -8,12 +8,14 @@ namespace GameServer
     partial class Player
     {
         public _IncubationData SevenDay;
+        public _DBMonthPoemData MonthPoem;
     }
 
     public partial class Server
     {
         public const int GC_INCUBATION_SYNC_ID = 511, GC_INCUBATION_UPDATE_ID = 512;
         public const int GC_FIRST_CHARGE_REWARD_SYNC_ID = 527, GC_CHARGE_FUND_SYNC_ID = 532;
+        public const int GC_SYNC_MONTHPOEM_ID = 988, GC_MONTHPOEM_MISSION_ID = 989;
 
         partial class Connection
         {
@@ -83,6 +85,60 @@ namespace GameServer
                 first.RewardStatus.Add(false);
                 first.RewardStatus.Add(false);
                 Send(GC_FIRST_CHARGE_REWARD_SYNC_ID, Serialize(first));
+            }
+        }
+
+        partial class Connection
+        {
+            // the month poem: its dates (numeral times as Utils reads them, 202401312359) and price (the game config), the player's score and missions (id:progress)
+            void SyncMonthPoem()
+            {
+                const int GC_SYNC_GAMECONFIG_ID = 153;
+                Settings s = m_server.m_settings;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.MonthPoemBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd0000"));
+                config.MonthPoemEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd0000"));
+                config.MonthPoemGoodsID = s.GetInt("monthPoemPrice", 0);
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+
+                if (m_player.MonthPoem == null)
+                {
+                    m_player.MonthPoem = new _DBMonthPoemData();
+                    m_player.MonthPoem.haveScore = 0;
+                    m_player.MonthPoem.payEndTime = 0;
+                    foreach (string mission in s.Get("monthPoemMissions", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] idProgress = mission.Split(':');
+                        _MonthPoemMission m = new _MonthPoemMission();
+                        m.missionId = int.Parse(idProgress[0]);
+                        m.curProgress = int.Parse(idProgress[1]);
+                        m.GotProgress = 0;
+                        m_player.MonthPoem.missions.Add(m);
+                    }
+                }
+                GC_SYNC_MONTHPOEM sync = new GC_SYNC_MONTHPOEM();
+                sync.data = m_player.MonthPoem;
+                Send(GC_SYNC_MONTHPOEM_ID, Serialize(sync));
+            }
+
+            // the score of a mission's progress not yet taken (every mission's, for -1): the score of its row a time its need is met
+            void On_CG_MONTHPOEM_SCORE(CG_MONTHPOEM_SCORE request)
+            {
+                GC_MONTHPOEM_MISSION reply = new GC_MONTHPOEM_MISSION();
+                int add = 0;
+                foreach (_MonthPoemMission m in m_player.MonthPoem.missions)
+                {
+                    string[] row = TableRow("MonthPoemMission", m.missionId);
+                    if ((request.missionId != -1 && m.missionId != request.missionId) || row == null || m.curProgress <= m.GotProgress)
+                        continue;
+                    int need = int.Parse(row[7]), score = int.Parse(row[13]);
+                    add += (m.curProgress - m.GotProgress) / need * score;
+                    m.GotProgress = m.curProgress;
+                    reply.missions.Add(m);
+                }
+                m_player.MonthPoem.haveScore += add;
+                reply.addScore = add;
+                Send(GC_MONTHPOEM_MISSION_ID, Serialize(reply));
             }
         }
 
