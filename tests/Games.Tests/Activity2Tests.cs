@@ -174,4 +174,41 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
             month.OnCloseClick();
         }
     }
+
+    // The festival's page of the events window: an exchange takes its material from the bag for its item, once a
+    // day; another, its materials lacking, gives the notice.
+    [Fact]
+    public void FestivalExchangeTakesItsMaterialForItsItem()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int potions = pack.GetItemCountByDataId(10001), stones = pack.GetItemCountByDataId(10002);
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton tab = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 2301)) != null, 5), "the festival's tab");
+        try
+        {
+            Assert.Equal("节日福利", tab.normalLabel.text);
+            tab.OnTabClick();
+            FestivalExchangeItem[] exchanges = null;
+            Assert.True(LobbyFixture.RunFrames(() => FestivalExchangeWindow.Instance != null
+                && (exchanges = FestivalExchangeWindow.Instance.m_ExchangeWrap.GetComponentsInChildren<FestivalExchangeItem>()).Length == 2, 5), "the exchanges");
+            Assert.Equal(stones + "/1", exchanges[0].m_MaterialCountLabel[0].text);
+            Assert.Equal("今日剩余1次", exchanges[0].m_RemainCountLabel.text);
+            Assert.Equal("1/2", exchanges[1].m_MaterialCountLabel[0].text);
+
+            exchanges[1].OnExchangeClick();
+            Assert.True(Notice("材料不足"));
+
+            exchanges[0].OnExchangeClick();
+            Assert.True(LobbyFixture.RunFrames(() => exchanges[0].m_RemainCountLabel.text == "今日剩余0次", 5), "the exchange");
+            Assert.Equal(stones - 1, pack.GetItemCountByDataId(10002));
+            Assert.Equal(potions + 1, pack.GetItemCountByDataId(10001));
+            Assert.Equal((stones - 1) + "/1", exchanges[0].m_MaterialCountLabel[0].text);
+        }
+        finally
+        {
+            ActivityRootController.Instance.Close();
+        }
+    }
 }

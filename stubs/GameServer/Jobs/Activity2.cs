@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -9,6 +9,7 @@ namespace GameServer
     {
         public _IncubationData SevenDay;
         public _DBMonthPoemData MonthPoem;
+        public Dictionary<int, int> FestivalExchanges = new Dictionary<int, int>();
     }
 
     public partial class Server
@@ -139,6 +140,35 @@ namespace GameServer
                 m_player.MonthPoem.haveScore += add;
                 reply.addScore = add;
                 Send(GC_MONTHPOEM_MISSION_ID, Serialize(reply));
+            }
+        }
+
+        partial class Connection
+        {
+            // an exchange of the festival: the row's materials (columns 5.., id and count) for its item, within its daily limit
+            void On_CG_FESTIVAL_EXCHANGE(CG_FESTIVAL_EXCHANGE request, GC_FESTIVAL_EXCHANGE reply)
+            {
+                string[] row = TableRow("FestivalExchange", request.ExchangeId);
+                int done;
+                m_player.FestivalExchanges.TryGetValue(request.ExchangeId, out done);
+                if (row == null || request.ExchangeCount <= 0 || done + request.ExchangeCount > int.Parse(row[2]))
+                    return;
+                List<int> slots = new List<int>();
+                for (int i = 5; i + 1 < row.Length && int.Parse(row[i]) >= 0; i += 2)
+                {
+                    _ITEM material = m_player.Items.Find(it => it.dataid == int.Parse(row[i]));
+                    int slot = material == null ? -1 : TakeItem(material.guid, int.Parse(row[i + 1]) * request.ExchangeCount);
+                    if (slot < 0)
+                        return;
+                    slots.Add(slot);
+                }
+                slots.Add(AddItem(int.Parse(row[3]), int.Parse(row[4]) * request.ExchangeCount));
+                foreach (int slot in slots)
+                    SendItemSlot(slot);
+                m_player.FestivalExchanges[request.ExchangeId] = done + request.ExchangeCount;
+                reply.ExchangeRecord = new _FestivalExchange();
+                reply.ExchangeRecord.ExchangeId = request.ExchangeId;
+                reply.ExchangeRecord.ExchangeCount = done + request.ExchangeCount;
             }
         }
 
