@@ -22,6 +22,13 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == text, 3);
     }
 
+    // the events window closed, once it is gone (a window opened again in the same frame would be its old one's)
+    static void CloseEvents()
+    {
+        ActivityRootController.Instance.Close();
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance == null, 2), "the events window closes");
+    }
+
     [Fact]
     public void SevenDaysQuestAwardAddsItsPointsAndTheFinalAwardWaitsForTheLastDay()
     {
@@ -101,7 +108,7 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         }
         finally
         {
-            ActivityRootController.Instance.Close();
+            CloseEvents();
         }
     }
 
@@ -208,7 +215,46 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         }
         finally
         {
-            ActivityRootController.Instance.Close();
+            CloseEvents();
+        }
+    }
+
+    // The lottery's page of the events window: a closed cell opened for a ticket shows its number; with no ticket
+    // left another cell stays closed and nothing is drawn.
+    [Fact]
+    public void LotteryCellIsOpenedForATicket()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        LotteryData data = GameManager.PlayerDataPool.Lottery;
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton tab = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 1301)) != null, 5), "the lottery's tab");
+        try
+        {
+            Assert.Equal("翻牌有奖", tab.normalLabel.text);
+            tab.OnTabClick();
+            UILottery lottery = null;
+            Assert.True(LobbyFixture.RunFrames(() => (lottery = UILottery.Instance()) != null, 5), "the lottery's page");
+            UILotteryItem[] cells = lottery.m_LotteryGrid.GetComponentsInChildren<UILotteryItem>(true);
+            Assert.Equal(9, cells.Length);
+            Assert.DoesNotContain(cells, c => c.m_OpenObj.activeSelf);
+            Assert.Equal(1, pack.GetItemCountByDataId(10003));
+
+            cells[4].OnClick();
+            Assert.True(LobbyFixture.RunFrames(() => data.IsLotteryDraw(4), 5), "the draw");
+            Assert.Equal(3, LotteryTools.GetPosNumber(4, data.NumberOpen));
+            Assert.True(cells[4].m_OpenObj.activeSelf);
+            Assert.Equal(0, pack.GetItemCountByDataId(10003));
+
+            // no ticket left: another cell stays closed
+            cells[0].OnClick();
+            Assert.False(LobbyFixture.RunFrames(() => data.IsLotteryDraw(0), 1.5));
+            Assert.False(cells[0].m_OpenObj.activeSelf);
+        }
+        finally
+        {
+            CloseEvents();
         }
     }
 }

@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -10,6 +10,8 @@ namespace GameServer
         public _IncubationData SevenDay;
         public _DBMonthPoemData MonthPoem;
         public Dictionary<int, int> FestivalExchanges = new Dictionary<int, int>();
+        // the lottery's cells opened: a digit a cell, the first cell the units
+        public int LotteryOpen;
     }
 
     public partial class Server
@@ -17,6 +19,7 @@ namespace GameServer
         public const int GC_INCUBATION_SYNC_ID = 511, GC_INCUBATION_UPDATE_ID = 512;
         public const int GC_FIRST_CHARGE_REWARD_SYNC_ID = 527, GC_CHARGE_FUND_SYNC_ID = 532;
         public const int GC_SYNC_MONTHPOEM_ID = 988, GC_MONTHPOEM_MISSION_ID = 989;
+        public const int GC_LOTTERY_SYNC_ID = 828;
 
         partial class Connection
         {
@@ -169,6 +172,36 @@ namespace GameServer
                 reply.ExchangeRecord = new _FestivalExchange();
                 reply.ExchangeRecord.ExchangeId = request.ExchangeId;
                 reply.ExchangeRecord.ExchangeCount = done + request.ExchangeCount;
+            }
+        }
+
+        partial class Connection
+        {
+            void SyncLottery()
+            {
+                GC_LOTTERY_SYNC sync = new GC_LOTTERY_SYNC();
+                sync.LotteryId = m_server.m_settings.GetInt("lotteryId", -1);
+                sync.OpenNumber = m_player.LotteryOpen;
+                Send(GC_LOTTERY_SYNC_ID, Serialize(sync));
+            }
+
+            // a closed cell opened for the row's ticket (columns 18, 19): its number joins the cells opened
+            void On_CG_LOTTERY_DRAW(CG_LOTTERY_DRAW request, GC_LOTTERY_DRAW reply)
+            {
+                reply.OpenNumber = m_player.LotteryOpen;
+                string[] row = TableRow("Lottery", request.LotteryId);
+                string[] numbers = m_server.m_settings.Get("lotteryNumbers", string.Empty).Split(',');
+                int cell = (int)Math.Pow(10, request.Pos);
+                if (row == null || request.Pos < 0 || request.Pos >= numbers.Length || m_player.LotteryOpen / cell % 10 != 0)
+                    return;
+                _ITEM ticket = m_player.Items.Find(it => it.dataid == int.Parse(row[18]));
+                int slot = ticket == null ? -1 : TakeItem(ticket.guid, int.Parse(row[19]));
+                if (slot < 0)
+                    return;
+                SendItemSlot(slot);
+                m_player.LotteryOpen += int.Parse(numbers[request.Pos]) * cell;
+                reply.OpenNumber = m_player.LotteryOpen;
+                reply.IsDrawAward = false;
             }
         }
 
