@@ -1,3 +1,4 @@
+using Games.GlobeDefine;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -255,6 +256,42 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         finally
         {
             CloseEvents();
+        }
+    }
+
+    // The celebration: a personal goal whose items are held gives its award for them; another, its items lacking,
+    // shows what it needs and sends nothing.
+    [Fact]
+    public void CelebrationGoalIsTakenForItsItems()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        Celebration celebration = GameManager.PlayerDataPool.CelebrationData;
+        int stones = pack.GetItemCountByDataId(10002);
+        MainUI.Ins.OnCelebrationClick();
+        UICelebration window = Open<UICelebration>(UIInfo.UICelebration);
+        try
+        {
+            UICelebrationSelfItem[] goals = window.m_SelfItems;
+            Assert.Equal(new[] { "集齐灵石", "集齐体验券" }, goals.Select(g => g.m_Namelb.text));
+            Assert.Equal("1/1", goals[0].m_Progresslb.text);
+            Assert.True(goals[0].m_Status[(int)ECelebrationStatusSelf.CanGet].activeSelf);
+            Assert.Equal("0/1", goals[1].m_Progresslb.text);
+            Assert.True(goals[1].m_Status[(int)ECelebrationStatusSelf.Nomal].activeSelf);
+
+            // its tickets lacking: what it needs shows, and nothing is taken
+            goals[1].OnClickItem();
+            Assert.True(window.m_SelfWin.gameObject.activeSelf);
+            Assert.False(LobbyFixture.RunFrames(() => celebration.SelfAwardIds.Count > 0, 0.5));
+
+            goals[0].OnClickItem();
+            Assert.True(LobbyFixture.RunFrames(() => celebration.SelfAwardIds.Contains(100), 5), "the award");
+            Assert.True(LobbyFixture.RunFrames(() => goals[0].m_Status[(int)ECelebrationStatusSelf.Gotton].activeSelf, 2));
+            Assert.False(goals[0].m_Progresslb.gameObject.activeSelf);
+            Assert.Equal(stones - 2, pack.GetItemCountByDataId(10002));
+        }
+        finally
+        {
+            window.OnClickClose();
         }
     }
 }

@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -12,6 +12,7 @@ namespace GameServer
         public Dictionary<int, int> FestivalExchanges = new Dictionary<int, int>();
         // the lottery's cells opened: a digit a cell, the first cell the units
         public int LotteryOpen;
+        public List<int> CelebrationAwards = new List<int>();
     }
 
     public partial class Server
@@ -19,7 +20,7 @@ namespace GameServer
         public const int GC_INCUBATION_SYNC_ID = 511, GC_INCUBATION_UPDATE_ID = 512;
         public const int GC_FIRST_CHARGE_REWARD_SYNC_ID = 527, GC_CHARGE_FUND_SYNC_ID = 532;
         public const int GC_SYNC_MONTHPOEM_ID = 988, GC_MONTHPOEM_MISSION_ID = 989;
-        public const int GC_LOTTERY_SYNC_ID = 828;
+        public const int GC_LOTTERY_SYNC_ID = 828, GC_SYNC_CELEBRATION_ID = 984;
 
         partial class Connection
         {
@@ -202,6 +203,49 @@ namespace GameServer
                 m_player.LotteryOpen += int.Parse(numbers[request.Pos]) * cell;
                 reply.OpenNumber = m_player.LotteryOpen;
                 reply.IsDrawAward = false;
+            }
+        }
+
+        partial class Connection
+        {
+            void SyncCelebration()
+            {
+                GC_SYNC_CELEBRATION sync = new GC_SYNC_CELEBRATION();
+                On_CG_SYNC_CELEBRATION(null, sync);
+                Send(GC_SYNC_CELEBRATION_ID, Serialize(sync));
+            }
+
+            // the celebration of the settings and the personal goals whose award the player took
+            void On_CG_SYNC_CELEBRATION(CG_SYNC_CELEBRATION request, GC_SYNC_CELEBRATION reply)
+            {
+                reply.infoFamily = new _CelebrationFamily();
+                reply.infoFamily.Id = m_server.m_settings.GetInt("celebrationId", -1);
+                reply.infoFamily.CollectionCount = 0;
+                reply.infoSelf = new _DBCelebrationSelf();
+                reply.infoSelf.Id = reply.infoFamily.Id;
+                reply.infoSelf.SelfAwardIds.AddRange(m_player.CelebrationAwards);
+            }
+
+            // a personal goal's award: the items that its row needs (columns 9, 10 and 13, 14) are taken
+            void On_CG_CELEBRATION_SELF_AWARD(CG_CELEBRATION_SELF_AWARD request)
+            {
+                string[] row = TableRow("CelebrationSelf", request.Id);
+                if (row == null || m_player.CelebrationAwards.Contains(request.Id))
+                    return;
+                List<KeyValuePair<_ITEM, int>> needs = new List<KeyValuePair<_ITEM, int>>();
+                foreach (int i in new[] { 9, 13 })
+                {
+                    if (int.Parse(row[i]) < 0 || int.Parse(row[i + 1]) <= 0)
+                        continue;
+                    _ITEM item = m_player.Items.Find(it => it.dataid == int.Parse(row[i]));
+                    if (item == null || item.stackcount < int.Parse(row[i + 1]))
+                        return;
+                    needs.Add(new KeyValuePair<_ITEM, int>(item, int.Parse(row[i + 1])));
+                }
+                foreach (KeyValuePair<_ITEM, int> need in needs)
+                    SendItemSlot(TakeItem(need.Key.guid, need.Value));
+                m_player.CelebrationAwards.Add(request.Id);
+                SyncCelebration();
             }
         }
 
