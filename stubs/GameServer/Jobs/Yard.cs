@@ -1,4 +1,4 @@
-// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened by the game config (GameServer.txt yardRabbitOpen, yardRabbitLevel, yardRabbitFeeds), and a feed, which the rabbit and the player's feeding record count.
+// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened by the game config (GameServer.txt yardRabbitOpen, yardRabbitLevel, yardRabbitFeeds), a feed, which the rabbit and the player's feeding record count, and fine food bought.
 using ProtobufPacket;
 
 namespace GameServer
@@ -55,6 +55,22 @@ namespace GameServer
                 if (request.Food == CG_YARD_FEEDRABBIT.FoodType.FineFood)
                     m_player.Rabbit.CurrFeedFineFoodTimes += 1;
                 SendRabbit();
+            }
+
+            // fine food bought with bound diamonds at its price of the CardIntimacyGiftItem table
+            void On_CG_YARD_YARD_BUYFOOD(CG_YARD_YARD_BUYFOOD request)
+            {
+                const int GC_YARD_UPDATE_BUYFOOD_ID = 1081;
+                string[] row = TableRow("CardIntimacyGiftItem", request.ItemId);
+                int price;
+                if (row == null || !int.TryParse(row[3], out price) || request.Count <= 0 || m_player.BindYuanBao < (long)price * request.Count)
+                    return;
+                m_player.BindYuanBao -= (long)price * request.Count;
+                SendItemSlot(AddItem(request.ItemId, request.Count));
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+                Send(GC_YARD_UPDATE_BUYFOOD_ID, Serialize(new GC_YARD_UPDATE_BUYFOOD()));
             }
         }
     }

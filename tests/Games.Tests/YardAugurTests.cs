@@ -1,0 +1,69 @@
+using Games.GlobeDefine;
+using UnityEngine;
+using Xunit;
+
+// Jobs 23, 24 and 19, second pass: the yard's fine food bought. The program starts once for the class; each test starts
+// and ends in the main scene.
+[Collection("EngineLoop")]
+public class YardAugurTests : IClassFixture<LobbyFixture>
+{
+    // the window's script once the window is open
+    static T Open<T>(UIPathData window) where T : Component
+    {
+        GameObject ui = null;
+        Assert.True(LobbyFixture.RunFrames(() => (ui = UIManager.Instance().GetUILayer(window.uiType).GetUI(window.path)) != null, 10), window.path);
+        LobbyFixture.RunFrames(() => false, 0.1);
+        return ui.GetComponentInChildren<T>(true);
+    }
+
+    static bool InLobby()
+    {
+        return GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE && !GameManager.LoadingScene && MainUI.Ins != null;
+    }
+
+    [Fact]
+    public void FineFoodIsBoughtWithBoundDiamondsAndTooManyAskForARecharge()
+    {
+        MainUI.Ins.OnClickOpenHouse();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is HouseScene && !GameManager.LoadingScene && UIControllerBase<HouseMainUI>.Instance() != null, 15), "the yard");
+        try
+        {
+            LobbyFixture.RunFrames(() => false, 0.2);
+            UIControllerBase<HouseMainUI>.Instance().OnClickFeedRabbit();
+            HouseFeedRabbitController feed = Open<HouseFeedRabbitController>(UIInfo.SiZhaiFeed);
+            Assert.True(feed.m_GoBuyBtn.activeSelf);
+
+            // one fine food for 20 of the 50 bound diamonds: the confirmation, then the food in the bag
+            feed.OnBuyBtnClick();
+            HouseFineFoodBuy buy = Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy);
+            Assert.Equal("精粮", buy.m_GiftName.text);
+            Assert.Equal("1", buy.m_CurNum.text);
+            buy.OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy, 5), "the confirmation");
+            Assert.Equal("是否花费20绑钻购买精粮？", MessageBoxController.Instance.m_ContentLabel.text);
+            MessageBoxController.Instance.OnOKBtnClick();
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == 30, 5), "the price paid");
+            Assert.True(feed.m_GoBuyBtn_on.activeSelf);
+            Assert.False(feed.m_GoBuyBtn.activeSelf);
+
+            // two more cost 40 of the 30 left: the recharge tip tells the shortfall, and nothing is bought
+            feed.OnBuyBtnClick();
+            buy = Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy);
+            buy.OnRightClick();
+            buy.OnBuyClick();
+            RechargeTipContorller tip = Open<RechargeTipContorller>(UIInfo.RechargeTipMessageBox);
+            Assert.Equal("还差10钻石", tip.m_ContentLabel.text);
+            tip.OnBuyCancelClick();
+            buy.Close();
+            LobbyFixture.RunFrames(() => false, 0.3);
+            Assert.Equal(1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369));
+            feed.Close();
+        }
+        finally
+        {
+            UIControllerBase<HouseMainUI>.Instance().OnClickClose();
+            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
+        }
+    }
+}
