@@ -2,7 +2,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23, 24 and 19, second pass: the yard's fine food bought. The program starts once for the class; each test starts
+// Jobs 23, 24 and 19, second pass: the yard's fine food bought, the drawn augur switched on in the augur's backpack. The program starts once for the class; each test starts
 // and ends in the main scene.
 [Collection("EngineLoop")]
 public class YardAugurTests : IClassFixture<LobbyFixture>
@@ -63,6 +63,36 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
         finally
         {
             UIControllerBase<HouseMainUI>.Instance().OnClickClose();
+            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
+        }
+    }
+
+    [Fact]
+    public void DrawnAugurIsSwitchedOnInTheBackpack()
+    {
+        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_AUGUR);
+        try
+        {
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is FunctionScene && !GameManager.LoadingScene, 15), "the augur's scene");
+            Open<AugurLookupControl>(UIInfo.AugurMainRoot).OnOpenAugurClick();
+            AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
+            bag.m_DrawRoot.m_QianTongDrag.gameObject.SendMessage("OnPress", true);
+            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf && AugurBackpackWindow.Ins != null, 10), "the draw");
+
+            // the drawn augur comes switched off; its switch asks the server, whose answer switches it on
+            AugurCommonBuffItem main = bag.m_backpackWindow.m_MainBuff;
+            Assert.Equal("上吉(未激活)", main.m_BuffNameLabel.text);
+            Assert.True(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
+            main.On_Backpack_MainBuff_Open_Click();
+            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur().Open, 5), "switched on");
+            Assert.Equal("上吉", main.m_BuffNameLabel.text);
+            Assert.True(main.m_Backpack_MainBuff_ActivateOkObj.activeSelf);
+            Assert.False(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
+            bag.m_backpackWindow.OnCloseClick();
+        }
+        finally
+        {
+            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
             Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
         }
     }

@@ -1,4 +1,4 @@
-// The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw.
+// The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
 using ProtobufPacket;
 
 namespace GameServer
@@ -38,7 +38,7 @@ namespace GameServer
                 }
                 main.Id = m_server.m_settings.GetInt("augurMain", 1);
                 main.Valid = true;
-                main.Open = true;
+                main.Open = false;
                 augur.MainAugur = main;
                 augur.AugurTimes += 1;
                 augur.DrawTimes += 1;
@@ -57,6 +57,17 @@ namespace GameServer
                 got.Guid = main.Guid;
                 got.Effect = main.Id;
                 Send(GC_AUGUR_NEW_GET_ID, Serialize(got));
+            }
+
+            // an augur of the player's switched on or off
+            void On_CG_AUGUR_OPEN_CHANGE(CG_AUGUR_OPEN_CHANGE request, GC_AUGUR_OPEN_CHANGE reply)
+            {
+                _AugurData augur = m_player.Augur;
+                _Augur changed = augur.MainAugur != null && augur.MainAugur.Guid == request.Guid ? augur.MainAugur : augur.Augur.Find(a => a != null && a.Guid == request.Guid);
+                if (changed == null)
+                    return;
+                changed.Open = !changed.Open;
+                reply.AugurOpen = changed.Open;
             }
         }
     }
