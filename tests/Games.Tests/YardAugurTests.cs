@@ -33,15 +33,12 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
             HouseFeedRabbitController feed = Open<HouseFeedRabbitController>(UIInfo.SiZhaiFeed);
             Assert.True(feed.m_GoBuyBtn.activeSelf);
 
-            // one fine food for 20 of the 50 bound diamonds: the confirmation, then the food in the bag
+            // one fine food for 20 of the 50 bound diamonds: the food in the bag
             feed.OnBuyBtnClick();
             HouseFineFoodBuy buy = Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy);
             Assert.Equal("精粮", buy.m_GiftName.text);
             Assert.Equal("1", buy.m_CurNum.text);
             buy.OnBuyClick();
-            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy, 5), "the confirmation");
-            Assert.Equal("是否花费20绑钻购买精粮？", MessageBoxController.Instance.m_ContentLabel.text);
-            MessageBoxController.Instance.OnOKBtnClick();
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == 30, 5), "the price paid");
             Assert.True(feed.m_GoBuyBtn_on.activeSelf);
