@@ -84,8 +84,8 @@ public class ShopTests : IClassFixture<LobbyFixture>
 
         Good(0).SendMessage("OnClick");
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
-        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1, 10), "the exchange");
-        Assert.Equal(30, pack.GetItemCountByDataId(610));
+        // the good and the tokens taken come in two updates of the bag
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1 && pack.GetItemCountByDataId(610) == 30, 10), "the exchange");
         Assert.Equal("30", tokens.Num.text);
         CloseShop();
     }
@@ -103,8 +103,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
 
         Good(0).SendMessage("OnClick");
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
-        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10004) == bags + 1, 10), "the good");
-        Assert.Equal(20, pack.GetItemCountByDataId(639));
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10004) == bags + 1 && pack.GetItemCountByDataId(639) == 20, 10), "the good");
         CloseShop();
     }
 
