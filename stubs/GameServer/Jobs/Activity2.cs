@@ -95,14 +95,14 @@ namespace GameServer
 
         partial class Connection
         {
-            // the month poem: its dates (numeral times as Utils reads them, 202401312359) and price (the game config), the player's score and missions (id:progress)
+            // the month poem: its dates (numeral times as Utils reads them, 20240131235959) and price (the game config), the player's score and missions (id:progress)
             void SyncMonthPoem()
             {
                 const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
-                config.MonthPoemBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd0000"));
-                config.MonthPoemEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd0000"));
+                config.MonthPoemBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
+                config.MonthPoemEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd000000"));
                 config.MonthPoemGoodsID = s.GetInt("monthPoemPrice", 0);
                 Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
 

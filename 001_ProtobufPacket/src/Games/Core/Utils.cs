@@ -67,10 +67,10 @@ namespace Games
             return date.Year * 10000 + date.Month * 100 + date.Day;
         }
 
-        // 202401312359
+        // 20240131235959
         public static long DateToNumeralTime(DateTime date)
         {
-            return DateToNumeralDay(date) * 10000L + date.Hour * 100 + date.Minute;
+            return DateToNumeralDay(date) * 1000000L + date.Hour * 10000 + date.Minute * 100 + date.Second;
         }
 
         public static int GetCurrentNumeralDay()
@@ -78,23 +78,24 @@ namespace Games
             return DateToNumeralDay(GetServerDateTime());
         }
 
-        // the date of a number 202401312359 (or of a day 20240131)
+        // the date of a number 20240131235959 (or of a day 20240131)
         public static DateTime GetNumeralDateTime(long numeral)
         {
             if (numeral < 100000000L)
             {
-                numeral *= 10000L;
+                numeral *= 1000000L;
             }
-            int minute = (int)(numeral % 100);
-            int hour = (int)(numeral / 100 % 100);
-            int day = (int)(numeral / 10000 % 100);
-            int month = (int)(numeral / 1000000 % 100);
-            int year = (int)(numeral / 100000000);
+            int second = (int)(numeral % 100);
+            int minute = (int)(numeral / 100 % 100);
+            int hour = (int)(numeral / 10000 % 100);
+            int day = (int)(numeral / 1000000 % 100);
+            int month = (int)(numeral / 100000000 % 100);
+            int year = (int)(numeral / 10000000000L);
             if (year <= 0 || month <= 0 || day <= 0)
             {
                 return DateTime.MinValue;
             }
-            return new DateTime(year, month, day, hour, minute, 0);
+            return new DateTime(year, month, day, hour, minute, second);
         }
 
         // a day 20240131 and an hour of it
