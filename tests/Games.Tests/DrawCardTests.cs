@@ -12,6 +12,7 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
         DrawCardController draw = DrawCardController.Instance;
         Assert.Equal("1", draw.m_ShaoLaoLabel.text);
+        int cards = GameManager.PlayerDataPool.PlayerCardBag.CardList.Count;
 
         // the draw's button, then the stroke on the sky: the engine stand-in reads no touch, so the test plays the
         // painter's part (the stroke long enough, then the finger lifted)
@@ -21,16 +22,60 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         painter.m_state = MeshAndRTTexturePainter.OverState;
         Assert.True(LobbyFixture.RunFrames(() => DrawCardNormalWindow.Instance != null && DrawCardNormalWindow.Instance.m_CardItem[0].gameObject.activeSelf, 5));
         Assert.Equal("小岚", DrawCardNormalWindow.Instance.m_CardItem[0].m_NameLabel.text);
-        Assert.Equal(3, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
         Assert.Equal("0", draw.m_ShaoLaoLabel.text);
 
         // no ticket left, once the draw's lock is over: the notice, and no card comes
         LobbyFixture.RunFrames(() => false, 2.1);
         draw.OnNormalEnterClick();
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "少牢不足，无法祈灵", 5));
-        Assert.Equal(3, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
 
         GameManager.LeaveJiSiScene();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene, 10));
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
+    }
+
+    // The advanced draw: one ticket (195) gives the card's own window; the ten-pull takes ten and shows the ten cards;
+    // with no ticket left, the advanced draw offers the tickets to buy and sends nothing.
+    [Fact]
+    public void AdvancedDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
+    {
+        MainUI.Ins.OpenDrawCard();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardController.Instance != null && !GameManager.LoadingScene, 10));
+        LobbyFixture.RunFrames(() => false, 0.2);
+        DrawCardController draw = DrawCardController.Instance;
+        MeshAndRTTexturePainter painter = ((JiSiScene)GameManager.CurScene).painter;
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int cards = GameManager.PlayerDataPool.PlayerCardBag.CardList.Count;
+
+        draw.OnAdvanceEnterClick();
+        painter.OnBegin2();
+        painter.m_state = MeshAndRTTexturePainter.OverState;
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance != null && DrawCardAdvanceWindow.Instance.m_NameLabel.text == "小岚", 10), "the card");
+        Assert.Equal("太牢：10", DrawCardAdvanceWindow.Instance.m_MaterialLabel.text);
+        Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        DrawCardAdvanceWindow.Instance.OnCloseBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance == null, 5));
+
+        LobbyFixture.RunFrames(() => false, 2.1);
+        draw.OnAdvanceComboEnterClick();
+        painter.OnBegin2();
+        painter.m_state = MeshAndRTTexturePainter.OverState;
+        // the meteors' flight needs the scene's art (its curve's points, its camera): the skip button shows the cards
+        Assert.True(LobbyFixture.RunFrames(() => draw._jumpComboAnimObj.activeSelf, 10), "the skip button");
+        draw.JumpComboAnimation();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance != null && DrawCardComboWindow.Instance._xingYaoCount.text == "(0/10)", 10), "the ten cards");
+        Assert.Equal(cards + 11, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+
+
+        // no ticket left: the offer to buy them, and nothing sent
+        LobbyFixture.RunFrames(() => false, 2.1);
+        draw.OnAdvanceEnterClick();
+        Assert.True(LobbyFixture.RunFrames(() => UIRechargeTipEx.Instance() != null && UIRechargeTipEx.Instance().m_ContentLabel.text == "太牢不足，是否用钻石购买？", 5), "the offer");
+        UIRechargeTipEx.Instance().OnClickCancle();
+        Assert.Equal(cards + 11, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+
+        GameManager.LeaveJiSiScene();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
     }
 }
