@@ -130,4 +130,38 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.Equal(0, data.StaminaExpStore.Stamina);
         StaminaExpStoreController.Ins.OnClose();
     }
+
+    // The sticker shop that the chat's emotion page opens: a pack bought with bound diamonds becomes the player's, and
+    // one that costs more than the player holds asks for a recharge and sends nothing.
+    [Fact]
+    public void StickerShopSellsAPackForBoundDiamonds()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        EmojShopController.ToogleShowEmojShop();
+        Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() != null && EmojShopController.Instance().m_Price.text != string.Empty, 10), "the sticker shop opens");
+        EmojShopController shop = EmojShopController.Instance();
+        EmojiShopItem[] packs = shop.m_ItemGrid.GetComponentsInChildren<EmojiShopItem>();
+        Assert.Equal(new[] { "猫咪", "狗狗" }, new[] { packs[0].m_EmojiName.text, packs[1].m_EmojiName.text });
+        Assert.Equal("30", shop.m_Price.text);
+
+        long bound = data.GetBindYuanBao();
+        shop.OnBtnBuy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "花费30绑定钻石购买该表情包？", 5), "the price asked");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.Emojs.HasEmoj(2) && data.GetBindYuanBao() == bound - 30, 10), "the pack bought");
+        Assert.True(packs[0].Have);
+        Assert.False(shop.m_BuyBtn.activeSelf);
+
+        packs[1].SendMessage("OnClick");
+        Assert.Equal("80", shop.m_Price.text);
+        shop.OnBtnBuy();
+        UIPathData tip = UIInfo.RechargeTipMessageBox;
+        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the recharge asked");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.Equal("还差" + (80 - data.GetBindYuanBao()) + "绑定钻石，是否充值？", UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<RechargeTipContorller>().m_ContentLabel.text);
+        Assert.False(data.Emojs.HasEmoj(3));
+        UIManager.CloseUI(tip);
+        EmojShopController.CloseEmojShop();
+        Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() == null, 2), "the shop closes");
+    }
 }

@@ -1,5 +1,6 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
-// the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina").
+// the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
+// a sticker pack bought with bound diamonds.
 using ProtobufPacket;
 
 namespace GameServer
@@ -9,12 +10,14 @@ namespace GameServer
         // what the player bought of each good
         public _DBCommonShop CommonShop = new _DBCommonShop();
         public _DBStaminaExpStore StaminaExpStore;
+        // the sticker packs owned, a bit for each pack's id
+        public uint EmojOwn;
     }
 
     public partial class Server
     {
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
-        public const int GC_DROP_LIST_ID = 63;
+        public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401;
         const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10;
 
         partial class Connection
@@ -105,6 +108,23 @@ namespace GameServer
                 GC_SYN_ATTR attr = new GC_SYN_ATTR();
                 attr.Stamina = m_player.Stamina;
                 Send(GC_SYN_ATTR_ID, Serialize(attr));
+            }
+
+            // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's
+            void On_CG_EMOJ_SHOP_REQ(CG_EMOJ_SHOP_REQ request)
+            {
+                string[] row = request.OpType == EMOJ_SHOP_OP.BUY && request.ID >= 0 && request.ID < 32 ? TableRow("EmojShop", request.ID) : null;
+                if (row == null || m_player.BindYuanBao < int.Parse(row[5]))
+                    return;
+                m_player.BindYuanBao -= int.Parse(row[5]);
+                m_player.EmojOwn |= 1u << request.ID;
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+                GC_EMOJ_RESULT result = new GC_EMOJ_RESULT();
+                result.OpTypeRet = EMOJ_SHOP_OP.BUY;
+                result.EmojOwn = m_player.EmojOwn;
+                Send(GC_EMOJ_RESULT_ID, Serialize(result));
             }
         }
     }
