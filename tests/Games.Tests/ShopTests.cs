@@ -3,7 +3,7 @@ using Xunit;
 
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
-// (arena) and guild pages paid in tokens; the stamina store.
+// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornaments.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -28,6 +28,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
     public void CommonShopSellsAGoodForGoldAndRechargeIsNotPaid()
     {
         PlayerData data = GameManager.PlayerDataPool;
+        long diamonds = data.BaseAttr.CurYuanBao;
         MainUI.Ins.OnStoreBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text != string.Empty, 10), "the shop opens");
         Assert.Equal("商店", ShopController.Instance.m_TitleLabel.text);
@@ -66,7 +67,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
         ShopController.Instance.ShopItemWindow1.OnClickBuy();
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
         LobbyFixture.RunFrames(() => false, 0.3);
-        Assert.Equal(100, data.BaseAttr.CurYuanBao);
+        Assert.Equal(diamonds, data.BaseAttr.CurYuanBao);
         CloseShop();
     }
 
@@ -163,5 +164,35 @@ public class ShopTests : IClassFixture<LobbyFixture>
         UIManager.CloseUI(tip);
         EmojShopController.CloseEmojShop();
         Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() == null, 2), "the shop closes");
+    }
+
+    // The shop's appearance page, its ornaments' tab: the stardust ornament for 30 diamonds; bought, it is the player's
+    // and the good is sold out, whose buy button then opens nothing.
+    [Fact]
+    public void AppearanceShopSellsAnOrnament()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnStoreBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null, 10), "the shop opens");
+        ShopController shop = ShopController.Instance;
+        shop.PageController.OnTabClicked(shop.PageController.GetTabButton(3));
+        AppearanceShopWindow window = shop.AppearanceShopWindow;
+        window.PageController.OnTabClicked(window.PageController.GetTabButton(2));
+        AppearanceShopItem good = window.ListWrapSmall.GetComponentInChildren<GoodWrapItem>(true).Items[0].GetComponent<AppearanceShopItem>();
+        Assert.True(LobbyFixture.RunFrames(() => good.Name.text == "星尘", 5), "the ornament");
+        Assert.Equal("星尘", window.m_NameLabel.text);
+        Assert.Equal("30", window.Price1.text);
+
+        long diamonds = data.BaseAttr.CurYuanBao;
+        window.OnClickBuy();
+        Assert.True(shop.ShopItemWindow1.gameObject.activeSelf);
+        shop.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.OrnamentEffect.IsHaveOrnamentEffect(202) && data.BaseAttr.CurYuanBao == diamonds - 30, 10), "the ornament bought");
+        Assert.True(LobbyFixture.RunFrames(() => good.SellOut.activeSelf && !window.BuyButton.activeSelf, 5), "sold out");
+
+        shop.CloseWindow();
+        window.OnClickBuy();
+        Assert.False(shop.Window.activeSelf);
+        CloseShop();
     }
 }

@@ -1,6 +1,6 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds.
+// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop.
 using ProtobufPacket;
 
 namespace GameServer
@@ -9,6 +9,7 @@ namespace GameServer
     {
         // what the player bought of each good
         public _DBCommonShop CommonShop = new _DBCommonShop();
+        public _DBAppearanceShop AppearanceShop = new _DBAppearanceShop();
         public _DBStaminaExpStore StaminaExpStore;
         // the sticker packs owned, a bit for each pack's id
         public uint EmojOwn;
@@ -17,14 +18,19 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
-        public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401;
-        const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10;
+        public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401, GC_SYN_APPEARANCESHOP_INOF_ID = 651;
+        const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10, APPEARANCE_ORNAMENT = 2;
 
         partial class Connection
         {
             // the good's row of the CommonShop table: its item and count, and its price in gold (item 28), diamonds (item 29) or other items
             void On_CG_SHOP_BUY(CG_SHOP_BUY request)
             {
+                if (request.shopType == SHOP_TYPE.SHOP_TYPE_APPEARANCE)
+                {
+                    BuyAppearance(request.commodityId);
+                    return;
+                }
                 string[] row = request.shopType == SHOP_TYPE.SHOP_TYPE_COMMON ? TableRow("CommonShop", request.commodityId) : null;
                 if (row == null || request.buyCount <= 0)
                     return;
@@ -108,6 +114,43 @@ namespace GameServer
                 GC_SYN_ATTR attr = new GC_SYN_ATTR();
                 attr.Stamina = m_player.Stamina;
                 Send(GC_SYN_ATTR_ID, Serialize(attr));
+            }
+
+            // what the player bought in the appearance shop
+            void SyncAppearanceShop()
+            {
+                GC_SYN_APPEARANCESHOP_INOF info = new GC_SYN_APPEARANCESHOP_INOF();
+                info.shop = m_player.AppearanceShop;
+                Send(GC_SYN_APPEARANCESHOP_INOF_ID, Serialize(info));
+            }
+
+            // an ornament of the AppearanceShop table, paid from the purse (gold or diamonds), becomes the player's; the
+            // skins and hang pieces, whose ownership the server stand-in does not keep, are not sold
+            void BuyAppearance(int commodityId)
+            {
+                string[] row = TableRow("AppearanceShop", commodityId);
+                if (row == null || int.Parse(row[12]) != APPEARANCE_ORNAMENT)
+                    return;
+                int cost = int.Parse(row[14]), priceType = int.Parse(row[13]), ornament = int.Parse(row[5]), count;
+                if (priceType == GOLD_ITEM_ID ? m_player.Gold < cost : priceType != DIAMOND_ITEM_ID || m_player.YuanBao < cost)
+                    return;
+                if (priceType == GOLD_ITEM_ID)
+                    m_player.Gold -= cost;
+                else
+                    m_player.YuanBao -= cost;
+                m_player.Ornaments[ornament] = m_player.Ornaments.TryGetValue(ornament, out count) ? count + 1 : 1;
+                _DBAppearanceShop shop = m_player.AppearanceShop;
+                int index = shop.commodityId.IndexOf(commodityId);
+                if (index < 0)
+                {
+                    shop.commodityId.Add(commodityId);
+                    shop.times.Add(1);
+                }
+                else
+                    shop.times[index]++;
+                SendPurse();
+                SyncOrnamentEffects();
+                SyncAppearanceShop();
             }
 
             // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's
