@@ -3,7 +3,7 @@ using Xunit;
 
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
-// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornaments.
+// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornaments; the exchange shop.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -194,5 +194,35 @@ public class ShopTests : IClassFixture<LobbyFixture>
         window.OnClickBuy();
         Assert.False(shop.Window.activeSelf);
         CloseShop();
+    }
+
+    // The exchange shop of the month's events: a trial ticket for a spirit stone; the gift bag, whose ten stones the
+    // player lacks, gives the notice and is not exchanged.
+    [Fact]
+    public void ExchangeShopExchangesSpiritStones()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        MainUI.Ins.OnMonthActivityClick();
+        Assert.True(LobbyFixture.RunFrames(() => MonthActivityController.Instance != null, 10), "the month's events open");
+        MonthActivityController.Instance.OnExchangeShopClick();
+        UIExchangeShop shop = MonthActivityController.Instance.m_ExchangeShop.GetComponent<UIExchangeShop>();
+        UIExchangeShopItem[] goods = shop.m_ListWrap.GetComponentsInChildren<UIExchangeShopItem>();
+        Assert.Equal("兑换商店", shop.m_NameLab.text);
+        Assert.Equal("体验券", goods[0].m_Item.nameLab.text);
+        Assert.Equal("已兑换0/2", goods[0].m_Limit.text);
+
+        int stones = pack.GetItemCountByDataId(10002), tickets = pack.GetItemCountByDataId(10003);
+        goods[0].SendMessage("OnClick");
+        shop.m_WindowTips.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1 && goods[0].m_Limit.text == "已兑换1/2", 10), "the exchange");
+        Assert.Equal(stones - 1, pack.GetItemCountByDataId(10002));
+
+        goods[1].SendMessage("OnClick");
+        shop.m_WindowTips.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "兑换所需的货币不足", 5), "the notice");
+        Assert.Equal(stones - 1, pack.GetItemCountByDataId(10002));
+        shop.OnCloseClick();
+        UIManager.CloseUI(UIInfo.MonthActivity);
+        Assert.True(LobbyFixture.RunFrames(() => MonthActivityController.Instance == null, 2), "the month's events close");
     }
 }

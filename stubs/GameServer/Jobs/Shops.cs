@@ -1,6 +1,6 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop.
+// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop.
 using ProtobufPacket;
 
 namespace GameServer
@@ -10,6 +10,8 @@ namespace GameServer
         // what the player bought of each good
         public _DBCommonShop CommonShop = new _DBCommonShop();
         public _DBAppearanceShop AppearanceShop = new _DBAppearanceShop();
+        // the exchanges made of each good of the exchange shop
+        public System.Collections.Generic.Dictionary<int, int> ExchangeBought = new System.Collections.Generic.Dictionary<int, int>();
         public _DBStaminaExpStore StaminaExpStore;
         // the sticker packs owned, a bit for each pack's id
         public uint EmojOwn;
@@ -151,6 +153,32 @@ namespace GameServer
                 SendPurse();
                 SyncOrnamentEffects();
                 SyncAppearanceShop();
+            }
+
+            // an exchange of the ExchangeShopItem table: its prices (up to three kinds of items) leave the bag, its item comes in
+            void On_CG_SHOP_EXCHANGE_ITEM(CG_SHOP_EXCHANGE_ITEM request, GC_SHOP_EXCHANGE_ITEM reply)
+            {
+                int bought;
+                m_player.ExchangeBought.TryGetValue(request.CommodityId, out bought);
+                reply.BoughtNum = bought;
+                string[] row = TableRow("ExchangeShopItem", request.CommodityId);
+                if (row == null || request.BuyNum <= 0)
+                    return;
+                for (int i = 9; i < 15; i += 2)
+                {
+                    int type = int.Parse(row[i]), cost = int.Parse(row[i + 1]) * request.BuyNum;
+                    _ITEM money = m_player.Items.Find(it => it.dataid == type && it.guid != ulong.MaxValue);
+                    if (type >= 0 && cost > 0 && (money == null || money.stackcount < cost))
+                        return;
+                }
+                for (int i = 9; i < 15; i += 2)
+                {
+                    int type = int.Parse(row[i]), cost = int.Parse(row[i + 1]) * request.BuyNum;
+                    if (type >= 0 && cost > 0)
+                        SendItemSlot(TakeItem(m_player.Items.Find(it => it.dataid == type && it.guid != ulong.MaxValue).guid, cost));
+                }
+                SendItemSlot(AddItem(int.Parse(row[3]), int.Parse(row[4]) * request.BuyNum));
+                m_player.ExchangeBought[request.CommodityId] = reply.BoughtNum = bought + request.BuyNum;
             }
 
             // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's
