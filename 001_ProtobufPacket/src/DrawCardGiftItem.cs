@@ -72,7 +72,7 @@ public class DrawCardGiftItem : MonoBehaviour
         {
             System.TimeSpan ts = refreshTime.Subtract(nowTime);
             // Leading zeros and colons are trimmed, so for example 00:05:30 shows as 5:30.
-            timeLb.text = StrDictionary.GetClientDictionaryString("{#9071}", ts.ToString().TrimStart(new char[] { '0', ':' }));
+            timeLb.text = StrDictionary.GetClientDictionaryString("#{9071}", ts.ToString().TrimStart(new char[] { '0', ':' }));
         }
     }
 

@@ -79,4 +79,28 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         GameManager.LeaveJiSiScene();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
     }
+
+    // The lucky gift that the draws offer, from the main window's gift button: its page lists it; bought for bound
+    // diamonds, its item comes and it is offered no more, and the window with no gift left closes.
+    [Fact]
+    public void LuckyGiftOfTheDrawsIsBoughtForBoundDiamonds()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_LuckyGift.m_LuckyGIft.activeSelf, 5), "the gift button");
+        MainUI.Ins.m_LuckyGift.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardGiftController.instance != null && DrawCardGiftController.instance.gameObject.activeInHierarchy, 5), "the draws' gifts");
+        DrawCardGiftItem gift = DrawCardGiftController.instance.m_PageWrapController.GetComponentInChildren<DrawCardGiftItem>();
+        Assert.Equal("新手礼包", gift.Name.text);
+        Assert.Equal("30", gift.Price1.text);
+        Assert.StartsWith("剩余", gift.timeLb.text);
+
+        long bound = data.GetBindYuanBao();
+        int bags = data.CommonPack.GetItemCountByDataId(10004);
+        gift.OnClickItem();
+        gift.itemInfo.OnClickBy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "花费30绑定钻石购买新手礼包？", 5), "the price asked");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.CommonPack.GetItemCountByDataId(10004) == bags + 1 && data.GetBindYuanBao() == bound - 30, 10), "the gift bought");
+        Assert.True(LobbyFixture.RunFrames(() => LuckyGiftController.Instance() == null && !MainUI.Ins.m_LuckyGift.m_LuckyGIft.activeSelf, 5), "no gift left");
+    }
 }

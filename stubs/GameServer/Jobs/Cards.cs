@@ -1,4 +1,4 @@
-// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw.
+// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw, the draws' lucky gifts.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -9,11 +9,13 @@ namespace GameServer
     partial class Player
     {
         public List<_CARDPIECE> CardPieces;
+        // the lucky gifts that the draws offer
+        public List<_JiSiGift> DrawGifts;
     }
 
     public partial class Server
     {
-        public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231;
+        public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231, GC_JISIGIFT_RET_ID = 671;
 
         partial class Connection
         {
@@ -131,6 +133,37 @@ namespace GameServer
                 }
                 Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
+            }
+
+            // the lucky gifts offered: a new player's is the DrawCardGift row of GameServer.txt (drawGift) for drawGiftTime seconds
+            void On_CG_JISIGIFT_REQ(CG_JISIGIFT_REQ request, GC_JISIGIFT_RET reply)
+            {
+                if (m_player.DrawGifts == null)
+                {
+                    m_player.DrawGifts = new List<_JiSiGift>();
+                    int gift = m_server.m_settings.GetInt("drawGift", -1);
+                    if (gift >= 0)
+                        m_player.DrawGifts.Add(new _JiSiGift { JiSiShopID = gift, RefreshTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + m_server.m_settings.GetInt("drawGiftTime", 0) });
+                }
+                reply.gifts.AddRange(m_player.DrawGifts);
+            }
+
+            // a lucky gift bought for the bound diamonds of its DrawCardGift row's price gives its item and is offered no more
+            void On_CG_BUY_JISIGIFT_REQ(CG_BUY_JISIGIFT_REQ request)
+            {
+                string[] row = TableRow("DrawCardGift", request.JiSiShopID);
+                _JiSiGift gift = m_player.DrawGifts == null ? null : m_player.DrawGifts.Find(g => g.JiSiShopID == request.JiSiShopID);
+                if (row == null || gift == null || m_player.BindYuanBao < int.Parse(row[4]))
+                    return;
+                m_player.BindYuanBao -= int.Parse(row[4]);
+                GC_SYN_ATTR attr = new GC_SYN_ATTR();
+                attr.BindYuanBao = m_player.BindYuanBao;
+                Send(GC_SYN_ATTR_ID, Serialize(attr));
+                SendItemSlot(AddItem(int.Parse(row[2]), 1));
+                m_player.DrawGifts.Remove(gift);
+                GC_JISIGIFT_RET gifts = new GC_JISIGIFT_RET();
+                gifts.gifts.AddRange(m_player.DrawGifts);
+                Send(GC_JISIGIFT_RET_ID, Serialize(gifts));
             }
         }
     }
