@@ -3,7 +3,7 @@ using Xunit;
 
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
-// (arena) and guild pages paid in tokens; the stamina store.
+// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornaments; the exchange shop.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -28,6 +28,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
     public void CommonShopSellsAGoodForGoldAndRechargeIsNotPaid()
     {
         PlayerData data = GameManager.PlayerDataPool;
+        long diamonds = data.BaseAttr.CurYuanBao;
         MainUI.Ins.OnStoreBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && Good(0).Name.text != string.Empty, 10), "the shop opens");
         Assert.Equal("商店", ShopController.Instance.m_TitleLabel.text);
@@ -66,7 +67,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
         ShopController.Instance.ShopItemWindow1.OnClickBuy();
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
         LobbyFixture.RunFrames(() => false, 0.3);
-        Assert.Equal(100, data.BaseAttr.CurYuanBao);
+        Assert.Equal(diamonds, data.BaseAttr.CurYuanBao);
         CloseShop();
     }
 
@@ -128,5 +129,99 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "请选择要取出的体力", 5), "the notice");
         Assert.Equal(0, data.StaminaExpStore.Stamina);
         StaminaExpStoreController.Ins.OnClose();
+    }
+
+    // The sticker shop that the chat's emotion page opens: a pack bought with bound diamonds becomes the player's, and
+    // one that costs more than the player holds asks for a recharge and sends nothing.
+    [Fact]
+    public void StickerShopSellsAPackForBoundDiamonds()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        EmojShopController.ToogleShowEmojShop();
+        Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() != null && EmojShopController.Instance().m_Price.text != string.Empty, 10), "the sticker shop opens");
+        EmojShopController shop = EmojShopController.Instance();
+        EmojiShopItem[] packs = shop.m_ItemGrid.GetComponentsInChildren<EmojiShopItem>();
+        Assert.Equal(new[] { "猫咪", "狗狗" }, new[] { packs[0].m_EmojiName.text, packs[1].m_EmojiName.text });
+        Assert.Equal("30", shop.m_Price.text);
+
+        long bound = data.GetBindYuanBao();
+        shop.OnBtnBuy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "花费30绑定钻石购买该表情包？", 5), "the price asked");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.Emojs.HasEmoj(2) && data.GetBindYuanBao() == bound - 30, 10), "the pack bought");
+        Assert.True(packs[0].Have);
+        Assert.False(shop.m_BuyBtn.activeSelf);
+
+        packs[1].SendMessage("OnClick");
+        Assert.Equal("80", shop.m_Price.text);
+        shop.OnBtnBuy();
+        UIPathData tip = UIInfo.RechargeTipMessageBox;
+        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the recharge asked");
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.Equal("还差" + (80 - data.GetBindYuanBao()) + "绑定钻石，是否充值？", UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<RechargeTipContorller>().m_ContentLabel.text);
+        Assert.False(data.Emojs.HasEmoj(3));
+        UIManager.CloseUI(tip);
+        EmojShopController.CloseEmojShop();
+        Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() == null, 2), "the shop closes");
+    }
+
+    // The shop's appearance page, its ornaments' tab: the stardust ornament for 30 diamonds; bought, it is the player's
+    // and the good is sold out, whose buy button then opens nothing.
+    [Fact]
+    public void AppearanceShopSellsAnOrnament()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        MainUI.Ins.OnStoreBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null, 10), "the shop opens");
+        ShopController shop = ShopController.Instance;
+        shop.PageController.OnTabClicked(shop.PageController.GetTabButton(3));
+        AppearanceShopWindow window = shop.AppearanceShopWindow;
+        window.PageController.OnTabClicked(window.PageController.GetTabButton(2));
+        AppearanceShopItem good = window.ListWrapSmall.GetComponentInChildren<GoodWrapItem>(true).Items[0].GetComponent<AppearanceShopItem>();
+        Assert.True(LobbyFixture.RunFrames(() => good.Name.text == "星尘", 5), "the ornament");
+        Assert.Equal("星尘", window.m_NameLabel.text);
+        Assert.Equal("30", window.Price1.text);
+
+        long diamonds = data.BaseAttr.CurYuanBao;
+        window.OnClickBuy();
+        Assert.True(shop.ShopItemWindow1.gameObject.activeSelf);
+        shop.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.OrnamentEffect.IsHaveOrnamentEffect(202) && data.BaseAttr.CurYuanBao == diamonds - 30, 10), "the ornament bought");
+        Assert.True(LobbyFixture.RunFrames(() => good.SellOut.activeSelf && !window.BuyButton.activeSelf, 5), "sold out");
+
+        shop.CloseWindow();
+        window.OnClickBuy();
+        Assert.False(shop.Window.activeSelf);
+        CloseShop();
+    }
+
+    // The exchange shop of the month's events: a trial ticket for a spirit stone; the gift bag, whose ten stones the
+    // player lacks, gives the notice and is not exchanged.
+    [Fact]
+    public void ExchangeShopExchangesSpiritStones()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        MainUI.Ins.OnMonthActivityClick();
+        Assert.True(LobbyFixture.RunFrames(() => MonthActivityController.Instance != null, 10), "the month's events open");
+        MonthActivityController.Instance.OnExchangeShopClick();
+        UIExchangeShop shop = MonthActivityController.Instance.m_ExchangeShop.GetComponent<UIExchangeShop>();
+        UIExchangeShopItem[] goods = shop.m_ListWrap.GetComponentsInChildren<UIExchangeShopItem>();
+        Assert.Equal("兑换商店", shop.m_NameLab.text);
+        Assert.Equal("体验券", goods[0].m_Item.nameLab.text);
+        Assert.Equal("已兑换0/2", goods[0].m_Limit.text);
+
+        int stones = pack.GetItemCountByDataId(10002), tickets = pack.GetItemCountByDataId(10003);
+        goods[0].SendMessage("OnClick");
+        shop.m_WindowTips.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1 && goods[0].m_Limit.text == "已兑换1/2", 10), "the exchange");
+        Assert.Equal(stones - 1, pack.GetItemCountByDataId(10002));
+
+        goods[1].SendMessage("OnClick");
+        shop.m_WindowTips.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Notice() == "兑换所需的货币不足", 5), "the notice");
+        Assert.Equal(stones - 1, pack.GetItemCountByDataId(10002));
+        shop.OnCloseClick();
+        UIManager.CloseUI(UIInfo.MonthActivity);
+        Assert.True(LobbyFixture.RunFrames(() => MonthActivityController.Instance == null, 2), "the month's events close");
     }
 }

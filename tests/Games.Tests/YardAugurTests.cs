@@ -50,7 +50,7 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
             buy.OnRightClick();
             buy.OnBuyClick();
             RechargeTipContorller tip = Open<RechargeTipContorller>(UIInfo.RechargeTipMessageBox);
-            Assert.Equal("还差10钻石", tip.m_ContentLabel.text);
+            Assert.Equal("还差10绑定钻石，是否充值？", tip.m_ContentLabel.text);
             tip.OnBuyCancelClick();
             buy.Close();
             LobbyFixture.RunFrames(() => false, 0.3);
