@@ -291,7 +291,7 @@ public class AdventureController : MonoBehaviour
 
         Name.text = pAttr.Name;
         Desc.text = pTable.BossDesc;
-        bossLevel.text = StrDictionary.GetClientDictionaryString("{#9831}", GetBossLevel().ToString());
+        bossLevel.text = StrDictionary.GetClientDictionaryString("#{9831}", GetBossLevel().ToString());
 
         SingleTiLi.text = Utils.GetPriceStr(30, copySceneRuleTab.Stamina);
         TeamTiLi.text = Utils.GetPriceStr(30, copySceneRuleTab.Stamina);
