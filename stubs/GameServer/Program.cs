@@ -385,6 +385,7 @@ namespace GameServer
             void EnterScene()
             {
                 _User user = m_player.User;
+                SendOwnYard();
                 GC_ENTER_CONTAINER container = new GC_ENTER_CONTAINER();
                 container.sceneid = user.scene;
                 container.containerType = 0;

@@ -23,7 +23,8 @@ namespace GameServer
 
         partial class Connection
         {
-            void SyncOwnYard()
+            // sent before the entry into the main scene, as the login's data: the main window reads it from its first frame
+            void SendOwnYard()
             {
                 GC_YARD_SYNC yard = new GC_YARD_SYNC();
                 yard.YardData = new _Yard();

@@ -118,7 +118,9 @@ namespace UnityEngine
             if (t == typeof(bool)) return e.ValueKind == JsonValueKind.True || (e.ValueKind != JsonValueKind.False && current != null && (bool)current);
             if (t.IsEnum) return e.ValueKind == JsonValueKind.Number ? Enum.ToObject(t, e.GetInt64()) : current;
             if (t.IsPrimitive || t == typeof(decimal))
-                return e.ValueKind == JsonValueKind.Number ? Convert.ChangeType(e.GetDouble(), t, CultureInfo.InvariantCulture) : current;
+                // whole numbers through decimal, which holds every 64-bit value (a guid near ulong's end) exactly
+                return e.ValueKind != JsonValueKind.Number ? current : t == typeof(float) || t == typeof(double)
+                    ? Convert.ChangeType(e.GetDouble(), t, CultureInfo.InvariantCulture) : Convert.ChangeType(e.GetDecimal(), t, CultureInfo.InvariantCulture);
             if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
                 if (e.ValueKind != JsonValueKind.Array) return current;
