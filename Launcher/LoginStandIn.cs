@@ -11,11 +11,26 @@ public class LoginStandIn : MonoBehaviour
     // the windows already pressed, so that each button is pressed once while its window stays up
     Object m_Entered;
     Object m_Created;
+    bool m_SawMainUI;
 
     void Update()
     {
         if (!Plays || GameManager.LoadingScene)
             return;
+        // the main scene (this stand-in on its root): what the player sees there, the main window, filled with the role's
+        // name, level and gold
+        if (name == "Lobby")
+        {
+            CurrencyShowItem gold = MainUI.Ins == null ? null : MainUI.Ins.GetComponentInChildren<CurrencyShowItem>();
+            if (!m_SawMainUI && gold != null && MainUI.Ins.gameObject.activeInHierarchy && !string.IsNullOrEmpty(gold.Num.text)
+                && PlayerFrameController.Instance() != null)
+            {
+                m_SawMainUI = true;
+                Debug.Log("main scene: MainUI open: " + PlayerFrameController.Instance().m_NameLabel.text + ", level "
+                    + PlayerFrameController.Instance().m_LevelLabel.text + ", gold " + gold.Num.text);
+            }
+            return;
+        }
         // the opening story of a new account, in its scene: its skip (the story's own button is in the game's scripts)
         if (BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.storyManager != null && GameManager.storyManager.StoryMode)
         {

@@ -99,8 +99,8 @@ public static class Scenes
                 login.rolePositions[i] = new GameObject("RolePos" + i).transform;
             root.AddComponent<LoginStandIn>();
         }
-        // the opening story of a new account: the player at its skip
-        if (name == "BeforeLogin")
+        // the opening story of a new account: the player at its skip; the main scene: the player who looks at its main window
+        if (name == "BeforeLogin" || name == "Lobby")
             root.AddComponent<LoginStandIn>();
     }
 
