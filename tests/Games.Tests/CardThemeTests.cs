@@ -1,6 +1,7 @@
 using Xunit;
 
-// Job 5, cards, third pass (GameServer.txt cardTheme=1, CardThemeDayRule row 1, one CardThemeHire row): the card theme day.
+// Job 5, cards, third pass: the card theme day (GameServer.txt cardTheme=1, CardThemeDayRule row 1, one CardThemeHire row)
+// and the craft cards.
 [Collection("EngineLoop")]
 public class CardThemeTests : IClassFixture<LobbyFixture>
 {
@@ -30,5 +31,48 @@ public class CardThemeTests : IClassFixture<LobbyFixture>
         Assert.Equal(1, CardThemeTool.Data().HireCount);
         day.OnCloseClick();
         Assert.True(LobbyFixture.RunFrames(() => CardThemeDayConroller.Ins == null, 5));
+    }
+
+    // the craft cards' list (CraftCard rows 1, 2; GameServer.txt craftCardQuests1): a craft started from its quests'
+    // view, then the compose window with its quests' progress, and the completed quest's award taken
+    [Fact]
+    public void ACraftCardStartedShowsItsQuestsAndItsCompletedQuestGivesItsAward()
+    {
+        MainUI.Ins.OnClickCraftCard();
+        CraftCardList list = null;
+        Assert.True(LobbyFixture.RunFrames(() => (list = CraftCardList.Ins) != null, 5));
+        CraftCardEntryItem[] entries = list.listRoot.GetComponentsInChildren<CraftCardEntryItem>();
+        Assert.Equal(2, entries.Length);
+        Assert.Equal("小岚", entries[0].nameLb.text);
+        entries[0].OnClick();
+        Assert.Equal("战斗三次", list.questWindow.questListRoot.GetComponentsInChildren<CraftCardQuestItem>()[0].questName.text);
+
+        // the start: the server's craft and quests, the list closed and the compose window on the craft
+        list.questWindow.OnClickStart();
+        CraftCardQuestWindow window = null;
+        Assert.True(LobbyFixture.RunFrames(() => (window = CraftCardQuestWindow.Ins) != null && window.questProgressLb.text == "66.67%", 5));
+        Assert.Equal(1, GameManager.PlayerDataPool.m_CraftCardData.goingCraftCardId);
+        Assert.Null(CraftCardList.Ins);
+        CraftCardQuestItem quest = window.questListRoot.GetComponentsInChildren<CraftCardQuestItem>()[0];
+        Assert.Equal("3/3", quest.questProgressLb.text);
+        Assert.True(GameManager.PlayerDataPool.m_CraftCardData.HasAwardNotGet(1));
+
+        // the completed quest's award: the quest is finished
+        quest.OnClickGetAward();
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.PlayerDataPool.m_CraftCardData.HasAwardNotGet(1), 5));
+        Assert.Equal(2, quest.questData.quest.status);
+
+        // another craft while this one goes: the question first, and a no starts nothing
+        window.OnClickChangeCard();
+        Assert.True(LobbyFixture.RunFrames(() => (list = CraftCardList.Ins) != null && !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.CRAFT_CARD_START), 5));
+        list.listRoot.GetComponentsInChildren<CraftCardEntryItem>()[1].OnClick();
+        list.questWindow.OnClickStart();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "已有进行中的符灵制作，是否更换？", 5));
+        MessageBoxController.Instance.OnCancelBtnClick();
+        LobbyFixture.RunFrames(() => false, 0.5f);
+        Assert.Equal(1, GameManager.PlayerDataPool.m_CraftCardData.goingCraftCardId);
+        list.OnClickClose();
+        window.OnClicClose();
+        Assert.True(LobbyFixture.RunFrames(() => CraftCardQuestWindow.Ins == null, 5));
     }
 }

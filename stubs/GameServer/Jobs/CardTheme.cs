@@ -1,5 +1,8 @@
-// The server stand-in's answers for the card theme day: the day's theme on the player's entry (GameServer.txt cardTheme),
-// a hire of the theme's card counted, with the battles that it gives (cardThemeBattles).
+// The server stand-in's answers for the card theme day and the craft cards: the day's theme on the player's entry
+// (GameServer.txt cardTheme), a hire of the theme's card counted, with the battles that it gives (cardThemeBattles); a
+// craft card's quests started (craftCardQuests<id>) and a quest's award taken.
+using System;
+using System.Collections.Generic;
 using ProtobufPacket;
 
 namespace GameServer
@@ -8,11 +11,13 @@ namespace GameServer
     partial class Player
     {
         public int ThemeHires;
+        // the quests that the craft cards started gave
+        public List<_CommonQuest> CraftQuests = new List<_CommonQuest>();
     }
 
     public partial class Server
     {
-        public const int GC_SYNC_CRAFT_CARD_ID = 1067, GC_CARD_THEME_OPEN_ID = 1068, GC_UPDATE_CARD_THEME_DAY_ID = 1076;
+        public const int GC_SYNC_COMMON_QUEST_ID = 1041, GC_SYNC_CRAFT_CARD_ID = 1067, GC_CARD_THEME_OPEN_ID = 1068, GC_UPDATE_CARD_THEME_DAY_ID = 1076;
 
         partial class Connection
         {
@@ -41,6 +46,35 @@ namespace GameServer
                 update.hireCount = m_player.ThemeHires;
                 update.battleCount = m_player.ThemeHires * m_server.m_settings.GetInt("cardThemeBattles", 0);
                 Send(GC_UPDATE_CARD_THEME_DAY_ID, Serialize(update));
+            }
+
+            // the craft card goes, with its quests of GameServer.txt (those that the player has keep their state)
+            void On_CG_START_CRAFT_CARD_QUEST(CG_START_CRAFT_CARD_QUEST request)
+            {
+                Send(GC_SYNC_CRAFT_CARD_ID, Serialize(new GC_SYNC_CRAFT_CARD { goingCraftCardId = request.craftCardId }));
+                GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
+                foreach (string q in m_server.m_settings.Get("craftCardQuests" + request.craftCardId, string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] f = q.Split(':');
+                    if (m_player.CraftQuests.Exists(c => c.quest.id == int.Parse(f[0])))
+                        continue;
+                    _CommonQuest quest = new _CommonQuest { quest = new _Quest { id = int.Parse(f[0]), status = int.Parse(f[1]), progress = int.Parse(f[2]) } };
+                    m_player.CraftQuests.Add(quest);
+                    sync.quests.Add(quest);
+                }
+                Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
+            }
+
+            // a completed quest's award taken: the quest is finished
+            void On_CG_GET_CRAFT_QUEST_AWARD(CG_GET_CRAFT_QUEST_AWARD request)
+            {
+                _CommonQuest quest = m_player.CraftQuests.Find(c => c.quest.id == request.questId);
+                if (quest == null || quest.quest.status != 1)
+                    return;
+                quest.quest.status = 2;
+                GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
+                sync.quests.Add(quest);
+                Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
             }
         }
     }
