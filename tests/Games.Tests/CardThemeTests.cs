@@ -55,12 +55,13 @@ public class CardThemeTests : IClassFixture<LobbyFixture>
         Assert.Null(CraftCardList.Ins);
         CraftCardQuestItem quest = window.questListRoot.GetComponentsInChildren<CraftCardQuestItem>()[0];
         Assert.Equal("3/3", quest.questProgressLb.text);
+        Assert.Equal(2, quest.btnToggle.Index);     // the award button
         Assert.True(GameManager.PlayerDataPool.m_CraftCardData.HasAwardNotGet(1));
 
         // the completed quest's award: the quest is finished
         quest.OnClickGetAward();
         Assert.True(LobbyFixture.RunFrames(() => !GameManager.PlayerDataPool.m_CraftCardData.HasAwardNotGet(1), 5));
-        Assert.Equal(2, quest.questData.quest.status);
+        Assert.Equal(1, quest.btnToggle.Index);     // finished
 
         // another craft while this one goes: the question first, and a no starts nothing
         window.OnClickChangeCard();

@@ -65,13 +65,13 @@ namespace GameServer
                 Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
             }
 
-            // a completed quest's award taken: the quest is finished
+            // a completed quest's award taken (status 2): the quest is finished (3)
             void On_CG_GET_CRAFT_QUEST_AWARD(CG_GET_CRAFT_QUEST_AWARD request)
             {
                 _CommonQuest quest = m_player.CraftQuests.Find(c => c.quest.id == request.questId);
-                if (quest == null || quest.quest.status != 1)
+                if (quest == null || quest.quest.status != 2)
                     return;
-                quest.quest.status = 2;
+                quest.quest.status = 3;
                 GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
                 sync.quests.Add(quest);
                 Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));

@@ -1,8 +1,9 @@
 namespace Games.GlobeDefine
 {
+    // a common quest's status, numbered as QuestStatus (Going, Award, Finish) that the craft card's quest rows read
     public enum CommonQuestStatus
     {
-        ACCEPTED = 0,
+        ACCEPTED = 1,
         COMPLETED,
         FINISHED,
     }
