@@ -1,12 +1,12 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, a gift given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp).
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised.
 [Collection("EngineLoop")]
 public class CardLoveTests : IClassFixture<LobbyFixture>
 {
     [Fact]
-    public void AGiftGivenToTheCardRaisesItsIntimacy()
+    public void GiftsGivenToTheCardRaiseItsIntimacyAndItsLevel()
     {
         MainUI.Ins.OpenCardBag();
         Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
@@ -26,12 +26,23 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab05-Intimacy").OnTabClick();
         IntimacyController intimacy = IntimacyController.Instance();
         Assert.Equal("欢聚度1级", intimacy.m_Level[0].text);
-        int exp = card.GetIntimacyExp();
-        Assert.Equal(exp + "/20", intimacy.m_ExpNUm.text);
+        Assert.Equal("0/20", intimacy.m_ExpNUm.text);
         Assert.Equal(new[] { "5", "1" }, intimacy.m_GiftItem.Select(g => g.m_NumLbl.text));
         intimacy.m_GiftItem[0].OnGiveItemClick();
-        Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyExp() == exp + 10 && intimacy.m_ExpNUm.text == (exp + 10) + "/20", 5));
+        Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyExp() == 10 && intimacy.m_ExpNUm.text == "10/20", 5));
         Assert.Equal("4", intimacy.m_GiftItem[0].m_NumLbl.text);
+        Assert.False(intimacy.m_UpLevel.activeSelf);
+
+        // a second gift, once the gifts' cool-down is over, fills the level: the level raised, and the window that tells it
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.CARD_INTIMACY), 3));
+        intimacy.m_GiftItem[0].OnGiveItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => intimacy.m_UpLevel.activeSelf, 5));
+        intimacy.OnUpLvClick();
+        Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyLevel() == 2 && intimacy.m_UpWindowLogic.gameObject.activeSelf, 5));
+        Assert.Equal("欢聚度提升至2级", intimacy.m_UpWindowLogic.m_LevelLabel.text);
+        Assert.Equal("欢聚度2级", intimacy.m_Level[0].text);
+        intimacy.m_UpWindowLogic.OnCloseClick();
+        Assert.False(intimacy.m_PopWindowRoot.activeSelf);
         bag.OnCloseClick();
         bag.OnCloseClick();
     }

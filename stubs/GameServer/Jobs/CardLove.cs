@@ -1,4 +1,5 @@
-// The server stand-in's answers for a card's intimacy: a gift given to a card.
+// The server stand-in's answers for a card's intimacy: a gift given to a card, its intimacy's level raised.
+using System;
 using ProtobufPacket;
 
 namespace GameServer
@@ -21,6 +22,22 @@ namespace GameServer
                 GC_CARD_UPDATE update = new GC_CARD_UPDATE();
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.INTIMACY;
+                Send(GC_CARD_UPDATE_ID, Serialize(update));
+            }
+
+            // the card's intimacy rises a level where its exp reaches the next level's REQUIRE (the CardIntimacyLevel table)
+            void On_CG_CARDINTIMACY_LEVELUP(CG_CARDINTIMACY_LEVELUP request, GC_CARDINTIMACY_LEVELUP reply)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
+                int level = card == null ? 0 : Math.Max(card.IntimacyLevel, 1);
+                string[] row = card == null ? null : TableRow("CardIntimacyLevel", level + 1);
+                int require;
+                if (row == null || !int.TryParse(row[2], out require) || card.IntimacyExp < require)
+                    return;
+                card.IntimacyLevel = level + 1;
+                GC_CARD_UPDATE update = new GC_CARD_UPDATE();
+                update.CardInfo.Add(card);
+                update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.INTIMACYLEVEL;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
         }
