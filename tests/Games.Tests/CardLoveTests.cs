@@ -46,4 +46,43 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
         bag.OnCloseClick();
     }
+
+    // the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
+    // other players' two (GameServer.txt cardStoryEvaluates), one typed too long cut, the player's posted
+    [Fact]
+    public void AnEvaluationPostedJoinsTheCardStorysEvaluations()
+    {
+        CardStoryController.Show();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null, 5));
+        CardStoryController story = CardStoryController.Instance;
+        story.m_TotalTab.GetTabButton("MainStory").OnTabClick();
+        CardStoryMainItem item = story.m_MainStoryGrid.GetComponentsInChildren<CardStoryMainItem>().Single();
+        Assert.Equal(1, item.Id);
+        story.OnItemClick(item);
+        Assert.True(LobbyFixture.RunFrames(() => story.m_MainStoryDetail.gameObject.activeSelf, 5));
+
+        story.m_MainStoryDetail.OnClickEvaluate();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryEvaluateController.Ins != null && CardStoryEvaluateController.Ins.EvaluateNum.text == "2", 5));
+        CardStoryEvaluateController evaluate = CardStoryEvaluateController.Ins;
+        Assert.Equal(new[] { "Alice", "Bob" }, Labels(evaluate, "Name").OrderBy(n => n));
+
+        // typed too long: the notice, and the input cut to fifty
+        evaluate.input.value = new string('好', 51);
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "评论不能超过50字", 5));
+        Assert.Equal(50, evaluate.input.value.Length);
+
+        evaluate.input.value = "我也喜欢";
+        evaluate.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => evaluate.EvaluateNum.text == "3", 5));
+        Assert.Contains("我也喜欢", Labels(evaluate, "word"));
+        Assert.Contains(LoginData.user.name, Labels(evaluate, "Name"));
+        evaluate.OnClose();
+        story.Close();
+    }
+
+    // the texts of the evaluation items' labels of that field
+    static string[] Labels(CardStoryEvaluateController evaluate, string field)
+    {
+        return evaluate.WrapController.GetComponentsInChildren<UILabel>().Where(l => l.name == field && l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
+    }
 }

@@ -1,11 +1,21 @@
-// The server stand-in's answers for a card's intimacy: a gift given to a card, its intimacy's level raised.
+// The server stand-in's answers for a card's intimacy (a gift given to a card, its intimacy's level raised) and for the
+// evaluations of a card's story (the list, one posted, one liked).
 using System;
+using System.Collections.Generic;
 using ProtobufPacket;
 
 namespace GameServer
 {
+    // the evaluations of each card's story that the player has seen
+    partial class Player
+    {
+        public Dictionary<int, List<_CardStoryEvaluate>> CardStoryEvaluates = new Dictionary<int, List<_CardStoryEvaluate>>();
+    }
+
     public partial class Server
     {
+        public const int GC_CARD_STORY_EVALUATE_SYNC_ID = 806;
+
         partial class Connection
         {
             // the gift's items go from the bag and the card's intimacy rises by GameServer.txt's intimacyGiftExp for each
@@ -39,6 +49,79 @@ namespace GameServer
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.INTIMACYLEVEL;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
+            }
+        
+            // a card's evaluations: other players' (GameServer.txt cardStoryEvaluates, "name text" comma-separated) and the player's
+            List<_CardStoryEvaluate> CardStoryEvaluates(int cardId)
+            {
+                List<_CardStoryEvaluate> list;
+                if (!m_player.CardStoryEvaluates.TryGetValue(cardId, out list))
+                {
+                    list = new List<_CardStoryEvaluate>();
+                    foreach (string entry in m_server.m_settings.Get("cardStoryEvaluates", string.Empty).Split(','))
+                    {
+                        string[] parts = entry.Split(new[] { ' ' }, 2);
+                        if (parts.Length == 2)
+                            list.Add(NewEvaluate(0, parts[0], parts[1]));
+                    }
+                    m_player.CardStoryEvaluates[cardId] = list;
+                }
+                return list;
+            }
+
+            _CardStoryEvaluate NewEvaluate(ulong playerGuid, string playerName, string content)
+            {
+                _CardStoryEvaluate evaluate = new _CardStoryEvaluate();
+                lock (m_server.m_lock)
+                {
+                    evaluate.guid = m_server.m_nextGuid++;
+                }
+                evaluate.playerGuid = playerGuid;
+                evaluate.playerName = playerName;
+                evaluate.content = content;
+                evaluate.time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                return evaluate;
+            }
+
+            void SendCardStoryEvaluates(int cardId, GC_CARD_STORY_EVALUATE_SYNC.SYNC_TYPE type, List<_CardStoryEvaluate> evaluates)
+            {
+                GC_CARD_STORY_EVALUATE_SYNC sync = new GC_CARD_STORY_EVALUATE_SYNC();
+                sync.opType = type;
+                sync.data = new _DBCardStoryEvaluates();
+                sync.data.cardId = cardId;
+                sync.data.data.AddRange(evaluates);
+                Send(GC_CARD_STORY_EVALUATE_SYNC_ID, Serialize(sync));
+            }
+
+            void On_CG_CARD_STORY_EVALUATE_REQ(CG_CARD_STORY_EVALUATE_REQ request)
+            {
+                SendCardStoryEvaluates(request.cardId, GC_CARD_STORY_EVALUATE_SYNC.SYNC_TYPE.SYNC, CardStoryEvaluates(request.cardId));
+            }
+
+            // the player's evaluation joins the card's, with its name, level and the time
+            void On_CG_CARD_STORY_EVALUATE_ADD(CG_CARD_STORY_EVALUATE_ADD request)
+            {
+                if (request.data == null || string.IsNullOrEmpty(request.data.content))
+                    return;
+                _CardStoryEvaluate evaluate = NewEvaluate(m_player.User.guid, m_player.User.name, request.data.content);
+                evaluate.playerLv = m_player.User.level;
+                if (request.data.has_beAnsweredName)
+                {
+                    evaluate.beAnsweredName = request.data.beAnsweredName;
+                    evaluate.beAnsweredContent = request.data.beAnsweredContent;
+                }
+                CardStoryEvaluates(request.cardId).Add(evaluate);
+                SendCardStoryEvaluates(request.cardId, GC_CARD_STORY_EVALUATE_SYNC.SYNC_TYPE.ADD, new List<_CardStoryEvaluate> { evaluate });
+            }
+
+            // the player's like, once an evaluation
+            void On_CG_CARD_STORY_EVALUATE_LIKE(CG_CARD_STORY_EVALUATE_LIKE request)
+            {
+                _CardStoryEvaluate evaluate = CardStoryEvaluates(request.cardId).Find(e => e.guid == (ulong)request.evaluateGuid);
+                if (evaluate == null || evaluate.likePlayer.Contains((long)m_player.User.guid))
+                    return;
+                evaluate.likePlayer.Add((long)m_player.User.guid);
+                SendCardStoryEvaluates(request.cardId, GC_CARD_STORY_EVALUATE_SYNC.SYNC_TYPE.UPDATE, new List<_CardStoryEvaluate> { evaluate });
             }
         }
     }
