@@ -1,0 +1,88 @@
+using System.Linq;
+using Xunit;
+
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised.
+[Collection("EngineLoop")]
+public class CardLoveTests : IClassFixture<LobbyFixture>
+{
+    [Fact]
+    public void GiftsGivenToTheCardRaiseItsIntimacyAndItsLevel()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        CardBagItemLogic[] items = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>();
+
+        // the other card has no intimacy: its tab gives the notice
+        items.Single(i => i.Card.CardId == 7).OnItemClick();
+        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab05-Intimacy").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "小岚没有欢聚度", 5));
+        Assert.Null(IntimacyController.Instance());
+        bag.OnCloseClick();
+
+        // the first card's intimacy and its two gifts; the first given
+        Card card = items.Single(i => i.Card.CardId == 1).Card;
+        items.Single(i => i.Card.CardId == 1).OnItemClick();
+        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab05-Intimacy").OnTabClick();
+        IntimacyController intimacy = IntimacyController.Instance();
+        Assert.Equal("欢聚度1级", intimacy.m_Level[0].text);
+        Assert.Equal("0/20", intimacy.m_ExpNUm.text);
+        Assert.Equal(new[] { "5", "1" }, intimacy.m_GiftItem.Select(g => g.m_NumLbl.text));
+        intimacy.m_GiftItem[0].OnGiveItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyExp() == 10 && intimacy.m_ExpNUm.text == "10/20", 5));
+        Assert.Equal("4", intimacy.m_GiftItem[0].m_NumLbl.text);
+        Assert.False(intimacy.m_UpLevel.activeSelf);
+
+        // a second gift, once the gifts' cool-down is over, fills the level: the level raised, and the window that tells it
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.CARD_INTIMACY), 3));
+        intimacy.m_GiftItem[0].OnGiveItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => intimacy.m_UpLevel.activeSelf, 5));
+        intimacy.OnUpLvClick();
+        Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyLevel() == 2 && intimacy.m_UpWindowLogic.gameObject.activeSelf, 5));
+        Assert.Equal("欢聚度提升至2级", intimacy.m_UpWindowLogic.m_LevelLabel.text);
+        Assert.Equal("欢聚度2级", intimacy.m_Level[0].text);
+        intimacy.m_UpWindowLogic.OnCloseClick();
+        Assert.False(intimacy.m_PopWindowRoot.activeSelf);
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+    }
+
+    // the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
+    // other players' two (GameServer.txt cardStoryEvaluates), one typed too long cut, the player's posted
+    [Fact]
+    public void AnEvaluationPostedJoinsTheCardStorysEvaluations()
+    {
+        CardStoryController.Show();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null, 5));
+        CardStoryController story = CardStoryController.Instance;
+        story.m_TotalTab.GetTabButton("MainStory").OnTabClick();
+        CardStoryMainItem item = story.m_MainStoryGrid.GetComponentsInChildren<CardStoryMainItem>().Single();
+        Assert.Equal(1, item.Id);
+        story.OnItemClick(item);
+        Assert.True(LobbyFixture.RunFrames(() => story.m_MainStoryDetail.gameObject.activeSelf, 5));
+
+        story.m_MainStoryDetail.OnClickEvaluate();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryEvaluateController.Ins != null && CardStoryEvaluateController.Ins.EvaluateNum.text == "2", 5));
+        CardStoryEvaluateController evaluate = CardStoryEvaluateController.Ins;
+        Assert.Equal(new[] { "Alice", "Bob" }, Labels(evaluate, "Name").OrderBy(n => n));
+
+        // typed too long: the notice, and the input cut to fifty
+        evaluate.input.value = new string('好', 51);
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "评论不能超过50字", 5));
+        Assert.Equal(50, evaluate.input.value.Length);
+
+        evaluate.input.value = "我也喜欢";
+        evaluate.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => evaluate.EvaluateNum.text == "3", 5));
+        Assert.Contains("我也喜欢", Labels(evaluate, "word"));
+        Assert.Contains(LoginData.user.name, Labels(evaluate, "Name"));
+        evaluate.OnClose();
+        story.Close();
+    }
+
+    // the texts of the evaluation items' labels of that field
+    static string[] Labels(CardStoryEvaluateController evaluate, string field)
+    {
+        return evaluate.WrapController.GetComponentsInChildren<UILabel>().Where(l => l.name == field && l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
+    }
+}
