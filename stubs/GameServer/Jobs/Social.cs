@@ -1,4 +1,4 @@
-// The server stand-in's answers for mail, friends and chat: the player's mail box and bag, and the other players kept as small records from GameServer.txt.
+// The server stand-in's answers for mail, friends and chat: the player's mail box, and the other players kept as small records from GameServer.txt.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -7,9 +7,8 @@ namespace GameServer
 {
     partial class Player
     {
-        // the mails that the player holds, and the bag's items by slot
+        // the mails that the player holds
         public List<_Mail> MailBox;
-        public readonly List<_ITEM> Bag = new List<_ITEM>();
         // the other players that are the player's friends, and those that the player blocked
         public List<_DBRelation> Friends;
         public readonly List<_DBRelation> BlackList = new List<_DBRelation>();
@@ -100,7 +99,7 @@ namespace GameServer
                             continue;
                         mail.privateData.receivedTime = now;
                         foreach (_MailAttachment item in mail.publicData.attachment)
-                            GiveItem(item.tableId, item.num);
+                            SendItemSlot(AddItem(item.tableId, item.num));
                         break;
                     }
                     reply.MailGuids.Add(mail.publicData.guid);
@@ -249,27 +248,6 @@ namespace GameServer
                 reply.chat.sendername = m_player.User.name;
                 reply.chat.sendericon = m_player.User.icon;
                 reply.chat.time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            }
-
-            // an item into the bag: onto the slot that holds it, else a new slot
-            void GiveItem(int dataId, int count)
-            {
-                int slot = m_player.Bag.FindIndex(i => i.dataid == dataId);
-                if (slot < 0)
-                {
-                    _ITEM item = new _ITEM { dataid = dataId, createtime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
-                    lock (m_server.m_lock)
-                    {
-                        item.guid = m_server.m_nextGuid++;
-                    }
-                    m_player.Bag.Add(item);
-                    slot = m_player.Bag.Count - 1;
-                }
-                m_player.Bag[slot].stackcount += count;
-                GC_ITEM_UPDATE update = new GC_ITEM_UPDATE();
-                update.packindex.Add(slot);
-                update.item.Add(m_player.Bag[slot]);
-                Send(GC_ITEM_UPDATE_ID, Serialize(update));
             }
         }
     }
