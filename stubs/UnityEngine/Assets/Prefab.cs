@@ -106,24 +106,26 @@ namespace UnityEngine
                 else if (v.Value.StartsWith("/"))
                     s_Refs.Add(new KeyValuePair<KeyValuePair<Component, FieldInfo>, string>(new KeyValuePair<Component, FieldInfo>(c, f), v.Value));
                 else if (f.FieldType.IsArray)
-                    f.SetValue(c, Refs(go.transform, f.FieldType.GetElementType(), v.Value.Split('|')));
+                    f.SetValue(c, Values(f.FieldType.GetElementType(), v.Value.Split('|')));
                 else
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
             return c;
         }
 
-        // an array of the values given (or of the objects at those paths from the prefab's root)
-        static Array Refs(Transform at, Type type, string[] values)
+        // an array of the values given
+        static Array Values(Type type, string[] values)
         {
-            Array refs = Array.CreateInstance(type, values.Length);
+            Array array = Array.CreateInstance(type, values.Length);
             for (int i = 0; i < values.Length; i++)
-            {
-                Transform t = typeof(Object).IsAssignableFrom(type) ? at.root.Find(values[i]) : null;
-                refs.SetValue(!typeof(Object).IsAssignableFrom(type) ? Convert.ChangeType(values[i], type, System.Globalization.CultureInfo.InvariantCulture)
-                    : t == null ? null : type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? (object)t : t.GetComponent(type), i);
-            }
-            return refs;
+                array.SetValue(Convert.ChangeType(values[i], type, System.Globalization.CultureInfo.InvariantCulture), i);
+            return array;
+        }
+
+        // what a field of that type refers to on the object: the object, its transform, or its script of that type
+        static object ObjectAt(Transform t, Type type)
+        {
+            return type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? (object)t : t.gameObject.GetComponent(type);
         }
 
         static Type FindType(string name)
@@ -171,7 +173,7 @@ namespace UnityEngine
                 {
                     Transform t = root.transform.Find(at[i]);
                     if (t == null) Debug.LogError("prefab " + name + ": no object at " + at[i]);
-                    else refs.SetValue(element == typeof(GameObject) ? t.gameObject : element == typeof(Transform) ? (object)t : t.gameObject.GetComponent(element), i);
+                    else refs.SetValue(ObjectAt(t, element), i);
                 }
                 f.SetValue(r.Key.Key, f.FieldType.IsArray ? refs : refs.GetValue(0));
             }
@@ -249,10 +251,7 @@ namespace UnityEngine
                 return Array.CreateInstance(et, 0);
             Array entries = Array.CreateInstance(et, at.m_Children.Count);
             for (int i = 0; i < entries.Length; i++)
-            {
-                GameObject go = at.m_Children[i].gameObject;
-                entries.SetValue(et == typeof(GameObject) ? go : et == typeof(Transform) ? (object)go.transform : go.GetComponent(et), i);
-            }
+                entries.SetValue(ObjectAt(at.m_Children[i], et), i);
             return entries;
         }
 
