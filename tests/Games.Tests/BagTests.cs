@@ -6,12 +6,6 @@ using Xunit;
 [Collection("EngineLoop")]
 public class BagTests : IClassFixture<LobbyFixture>
 {
-    static T Window<T>(UIPathData path) where T : Component
-    {
-        GameObject ui = UIManager.Instance().GetUILayer(path.uiType).GetUI(path.path);
-        return ui != null && ui.activeInHierarchy ? ui.GetComponent<T>() : null;
-    }
-
     static BagRootItem Cell(BagRoot bag, int dataId)
     {
         foreach (BagRootItem cell in bag.m_ItemListWrap.GetComponentsInChildren<BagRootItem>())
@@ -26,7 +20,7 @@ public class BagTests : IClassFixture<LobbyFixture>
         ItemPack pack = GameManager.PlayerDataPool.CommonPack;
         MainUI.Ins.OnBagBtnClick();
         BagRoot bag = null;
-        Assert.True(LobbyFixture.RunFrames(() => (bag = Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
+        Assert.True(LobbyFixture.RunFrames(() => (bag = CardStarTests.Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
         LobbyFixture.RunFrames(() => false, 0.2);
 
         // the items (three and the two draw tickets), the usable one first and chosen; the arena and guild tokens are currencies, not listed
