@@ -1,4 +1,4 @@
-// Stand-in for the player at the login windows (and the account that the platform's sign-in gives): presses, as each window comes up, the button that a player presses there.
+// Stand-in for the player at the login windows (and the account that the platform's sign-in gives): presses, as each window comes up, the button that a player presses there; in the main scene, logs what its main window shows.
 using UnityEngine;
 
 public class LoginStandIn : MonoBehaviour
