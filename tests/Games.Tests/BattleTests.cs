@@ -43,10 +43,10 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
         Assert.Equal(0, UIBattleEnd.Ins.winLoseToggle.Index);
         atResults?.Invoke();
-        // the background's click, and the end of the closing tween (whose call the view file can't wire)
+        // the background's clicks through the results; the closing tween's end leaves the battle
         Assert.True(LobbyFixture.RunFrames(() =>
         {
-            if (UIBattleEnd.Ins != null) { UIBattleEnd.Ins.ClickBg(); UIBattleEnd.Ins.OnBattleEndComplete(); }
+            if (UIBattleEnd.Ins != null) UIBattleEnd.Ins.ClickBg();
             return !(GameManager.CurScene is BattleScene) && !GameManager.LoadingScene;
         }, 20), "out of the battle");
         PlayerPreferenceData.IsAuto = false;

@@ -64,8 +64,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
 
         MapUI.Ins.OnClickTowerCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
-        UITowerCopyScene.Instance.OnTweenOver();
-        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 3), 5), "step 3");
+        Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 3), 5), "step 3 at the end of the window's tween");
         Assert.True(TutorialManager.IsTutorialComplete(TutorialGroup.TowerCopyScene, 2));
 
         UIControllerBase<TutorialRoot>.Instance().OnMaskClick();

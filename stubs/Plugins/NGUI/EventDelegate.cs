@@ -1,10 +1,14 @@
-// Stand-in for NGUI's EventDelegate: a small working replacement; lists of callbacks that Execute really calls, one-shot entries removed after their call.
+// Stand-in for NGUI's EventDelegate: a small working replacement; lists of callbacks (or a view's script and method) that Execute really calls, one-shot entries removed after their call.
 using System.Collections.Generic;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
+    // what a view file names: a script's method without parameters, found when first called
+    [UnityEngine.SerializeField] private UnityEngine.MonoBehaviour mTarget;
+    [UnityEngine.SerializeField] private string mMethodName;
     private Callback m_callback;
     private bool m_oneShot;
 
@@ -13,8 +17,17 @@ public class EventDelegate
         m_callback = call;
     }
 
+    public EventDelegate(UnityEngine.MonoBehaviour target, string methodName)
+    {
+        mTarget = target;
+        mMethodName = methodName;
+    }
+
     internal bool Execute()
     {
+        if (m_callback == null && mTarget != null)
+            m_callback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, mTarget.GetType().GetMethod(mMethodName,
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null));
         if (m_callback == null)
             return false;
         m_callback();

@@ -477,20 +477,34 @@ public class UIPlayTween : MonoBehaviour
 {
     public int tweenGroup;
     public Direction playDirection = Direction.Forward;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
 
-    // Plays this object's tweens of the group in playDirection (forward) or against it.
+    // the tweens of the last play that have not reached their end
+    private int mPlaying;
+
+    // Plays this object's tweens of the group in playDirection (forward) or against it; onFinished runs once they
+    // have all reached their end (at once if the group has none).
     public void Play(bool forward)
     {
         bool dirForward = forward ? playDirection != Direction.Reverse : playDirection == Direction.Reverse;
-        foreach (UITweener tw in GetComponents<UITweener>())
+        List<UITweener> tweens = new List<UITweener>(GetComponents<UITweener>());
+        tweens.RemoveAll(tw => tw.tweenGroup != tweenGroup);
+        mPlaying = tweens.Count + 1;
+        foreach (UITweener tw in tweens)
         {
-            if (tw.tweenGroup != tweenGroup)
-                continue;
+            EventDelegate.Add(tw.onFinished, OnTweenFinished, true);
             if (playDirection == Direction.Toggle)
                 tw.Toggle();
             else
                 tw.Play(dirForward);
         }
+        OnTweenFinished();
+    }
+
+    private void OnTweenFinished()
+    {
+        if (--mPlaying == 0)
+            EventDelegate.Execute(onFinished);
     }
 
     void OnClick()

@@ -18,6 +18,7 @@ namespace UnityEngine
     //   m_Items: HeroItem HeroItem  an array of scripts: one entry for each script named, each on its own object
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
     //   /m_Nodes/0: PlayerNode  an array field's entries are the children that path lines make under its name
+    //   /Tween: UIPlayTween onFinished=/.OnClose  an event list: the method of a script at that path ('/' the root)
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -166,6 +167,11 @@ namespace UnityEngine
             foreach (KeyValuePair<KeyValuePair<Component, FieldInfo>, string> r in s_Refs)
             {
                 FieldInfo f = r.Key.Value;
+                if (f.FieldType.IsGenericType && typeof(IList).IsAssignableFrom(f.FieldType))
+                {
+                    f.SetValue(r.Key.Key, Calls(root.transform, f.FieldType, r.Value.Split('|')));
+                    continue;
+                }
                 Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
                 string[] at = r.Value.Split('|');
                 Array refs = Array.CreateInstance(element, at.Length);
@@ -178,6 +184,26 @@ namespace UnityEngine
                 f.SetValue(r.Key.Key, f.FieldType.IsArray ? refs : refs.GetValue(0));
             }
             return root;
+        }
+
+        // an event list (NGUI's EventDelegate, serialized as a script and a method's name): each /path.Method calls
+        // that method of the script at that path that has it
+        static IList Calls(Transform root, Type listType, string[] calls)
+        {
+            IList list = (IList)Activator.CreateInstance(listType);
+            ConstructorInfo make = listType.GetGenericArguments()[0].GetConstructor(new[] { typeof(MonoBehaviour), typeof(string) });
+            foreach (string call in calls)
+            {
+                int dot = call.LastIndexOf('.');
+                Transform t = dot < 0 ? null : root.Find(call.Substring(0, dot));
+                string method = call.Substring(dot + 1);
+                Component target = null;
+                if (t != null && make != null)
+                    target = t.gameObject.m_Components.Find(c => c is MonoBehaviour && c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
+                if (target == null) Debug.LogError("prefab " + root.name + ": no method at " + call);
+                else list.Add(make.Invoke(new object[] { target, method }));
+            }
+            return list;
         }
 
         static GameObject Child(Transform parent, string name)
