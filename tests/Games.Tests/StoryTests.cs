@@ -46,8 +46,10 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
-    // The tower copy's point on the map opens the month's two floors, the first open; its fight is won, and the
-    // map brings the window back with the first floor passed and the second open.
+    // The tower copy's point on the map opens its window over the map's, which is hidden until the window, closed
+    // without a fight, gives the map back (the point no longer in focus); opened again, it shows the month's two
+    // floors, the first open; its fight is won, and the map brings the window back with the first floor passed and
+    // the second open.
     [Fact]
     public void TowerCopyFloorIsFoughtAndPassed()
     {
@@ -56,6 +58,12 @@ public class StoryTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
         MapUI.Ins.OnClickTowerCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
+        Assert.False(MapUI.Ins.gameObject.activeSelf);
+        UITowerCopyScene.Instance.Close();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance == null && MapUI.Ins.gameObject.activeSelf, 5), "the map's window again");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickTowerCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy again");
         UITowerItem[] floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
         Assert.Equal(new[] { "第一层", "第二层" }, floors.Select(f => f.levelNameLab.text));
         Assert.True(floors[0].newOpenObj.activeSelf);

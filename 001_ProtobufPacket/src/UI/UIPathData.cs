@@ -33,7 +33,8 @@ public class UIPathData
     public DestroyType destroyType;
     /// <summary>
     /// False for windows that play an opening effect: opening one again while it is shown must not
-    /// push the same window twice.
+    /// push the same window twice. A pop window with false (the battle's results) leaves the base
+    /// windows under it shown.
     /// </summary>
     public bool isSinglePush;
     /// <summary>

@@ -11,7 +11,8 @@ using UnityEngine;
 /// then the caller's delegate is told whether the window opened. A window whose prefab can't be
 /// loaded is logged as missing and the delegate gets false. A window opened with
 /// StackType.PushAndPop hides the open windows of its layer on a stack, and they come back when it
-/// closes.
+/// closes. A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
+/// windows while it is open; they are shown again when the last such pop window closes.
 /// </summary>
 public class UIManager : MonoBehaviour
 {
@@ -82,6 +83,8 @@ public class UIManager : MonoBehaviour
     private UIStack m_UIStack = new UIStack();
     private HashSet<MAINCAMERA_HIDE_UI> m_MainCameraHiders = new HashSet<MAINCAMERA_HIDE_UI>();
     private HashSet<HEADBOARD_HIDE_UI> m_HeadBoardHiders = new HashSet<HEADBOARD_HIDE_UI>();
+    // the base windows that the open pop windows hide
+    private List<GameObject> m_HiddenBaseUIs = new List<GameObject>();
 
     public static UIManager Instance()
     {
@@ -119,6 +122,7 @@ public class UIManager : MonoBehaviour
         if (null != m_Instance)
         {
             m_Instance.DoCloseUI(pathData, bRestoreStack, false);
+            m_Instance.ShowBaseUIs();
         }
     }
 
@@ -139,6 +143,7 @@ public class UIManager : MonoBehaviour
         if (null != ui)
         {
             PushStack(pathData, stackType);
+            HideBaseUIs(pathData);
             ui.SetActive(true);
             ui.SendMessage("OnUIOpen", SendMessageOptions.DontRequireReceiver);
             if (null != delOpenUI)
@@ -173,6 +178,7 @@ public class UIManager : MonoBehaviour
             yield break;
         }
         PushStack(pathData, stackType);
+        HideBaseUIs(pathData);
         layer.AddUI(pathData.path, ui);
         m_PathDatas[pathData.path] = pathData;
         ui.SetActive(true);
@@ -220,6 +226,51 @@ public class UIManager : MonoBehaviour
         m_UIStack.SetUIPopStack(pathData.path, true);
     }
 
+    private static bool HidesBaseUIs(UIPathData pathData)
+    {
+        return pathData.uiType == UIPathData.UIType.TYPE_POP && pathData.isSinglePush;
+    }
+
+    // a pop window that opens hides the shown base windows
+    private void HideBaseUIs(UIPathData pathData)
+    {
+        if (!HidesBaseUIs(pathData))
+        {
+            return;
+        }
+        foreach (UIPathData.UIType type in new UIPathData.UIType[] { UIPathData.UIType.TYPE_BASE, UIPathData.UIType.TYPE_BASE_DESTROY })
+        {
+            UILayer layer = GetUILayer(type);
+            foreach (string path in layer.GetShownUIs())
+            {
+                layer.GetUI(path).SetActive(false);
+                m_HiddenBaseUIs.Add(layer.GetUI(path));
+            }
+        }
+    }
+
+    // once no pop window that hides them is open, the hidden base windows are shown again
+    private void ShowBaseUIs()
+    {
+        UILayer pops = GetUILayer(UIPathData.UIType.TYPE_POP);
+        foreach (KeyValuePair<string, UIPathData> open in m_PathDatas)
+        {
+            if (HidesBaseUIs(open.Value) && null != pops.GetUI(open.Key) && pops.GetUI(open.Key).activeSelf)
+            {
+                return;
+            }
+        }
+        List<GameObject> hidden = new List<GameObject>(m_HiddenBaseUIs);
+        m_HiddenBaseUIs.Clear();
+        foreach (GameObject ui in hidden)
+        {
+            if (null != ui)
+            {
+                ui.SetActive(true);
+            }
+        }
+    }
+
     private void DoCloseUI(UIPathData pathData, bool bRestoreStack, bool fromChangeScene)
     {
         if (null == pathData)
@@ -254,6 +305,7 @@ public class UIManager : MonoBehaviour
             DoCloseUI(pathData, false, true);
         }
         m_UIStack.ClearStack();
+        m_HiddenBaseUIs.Clear();
         m_MainCameraHiders.Clear();
         m_HeadBoardHiders.Clear();
     }
