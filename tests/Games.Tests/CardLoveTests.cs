@@ -47,7 +47,7 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
     }
 
-    // the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
+    // the card stories open on the main cards' tab, which their code chooses; the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
     // other players' two (GameServer.txt cardStoryEvaluates), one typed too long cut, the player's posted
     [Fact]
     public void AnEvaluationPostedJoinsTheCardStorysEvaluations()
@@ -55,7 +55,8 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         CardStoryController.Show();
         Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null, 5));
         CardStoryController story = CardStoryController.Instance;
-        story.m_TotalTab.GetTabButton("MainStory").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => story.m_TotalTab.GetHighlightTab() != null, 5), "the tab that the window opens on");
+        Assert.Equal("MainStory", story.m_TotalTab.GetHighlightTab().name);
         CardStoryMainItem item = story.m_MainStoryGrid.GetComponentsInChildren<CardStoryMainItem>().Single();
         Assert.Equal(1, item.Id);
         story.OnItemClick(item);

@@ -18,6 +18,8 @@ public class TabController : MonoBehaviour
     /// The tab InitData opens; -1 opens none.
     /// </summary>
     public int startSelectTab = 0;
+    // the tab open now: chosen by the code, never by the view
+    [System.NonSerialized]
     public TabButton curHighLightTab = null;
 
     private List<TabButton> m_TabButtons = new List<TabButton>();
