@@ -355,6 +355,9 @@ namespace GameServer
                     hero.Unlocked = true;
                     hero.Activated = player.Heroes.Count == 0;
                     hero.CurTalismanSkin = new List<int> { -1, -1, -1 };  // no talisman skin chosen in each of the three elements
+                    string[] heroRow = TableRow("Hero", hero.HeroId);      // each skill of the hero's role at level 1
+                    if (heroRow != null)
+                        hero.SkillLevel.AddRange(Skills(int.Parse(heroRow[3])).ConvertAll(skill => 1));
                     player.Heroes.Add(hero);
                 }
                 player.Card = player.Cards[0];

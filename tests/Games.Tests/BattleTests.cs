@@ -40,8 +40,15 @@ public class BattleTests : IClassFixture<LobbyFixture>
     public static void WinByAuto(System.Action atResults = null)
     {
         UIBattle.Ins.ToogleAuto();
+        LeaveResults(true, atResults);
+    }
+
+    // the results window shows the win or the loss, is clicked through and closes by itself
+    public static void LeaveResults(bool win, System.Action atResults = null)
+    {
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
-        Assert.Equal(0, UIBattleEnd.Ins.winLoseToggle.Index);
+        Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.winLoseToggle.targets[win ? 0 : 1].activeSelf, 5), "the results' look");
+        Assert.False(UIBattleEnd.Ins.winLoseToggle.targets[win ? 1 : 0].activeSelf);
         atResults?.Invoke();
         // the background's clicks through the results; the closing tween's end leaves the battle
         Assert.True(LobbyFixture.RunFrames(() =>
@@ -53,8 +60,10 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // The fight with a monster enters the battle with the player's card against the enemy; the locked speed
-    // button gives its notice; auto plays the round, the enemy falls, the results window shows the win, and
-    // back in the level the monster is gone and the level has its stars.
+    // button gives its notice; the round shows the card's two skills: the second chosen, the card itself is no
+    // target of it, the enemy is, and the server's round falls it with that skill; the results window shows the win
+    // and the rows of the hero and the card, and closes by itself; back in the level the monster is gone and the
+    // level has its stars.
     [Fact]
     public void StoryFightIsPlayedFromTheServersRoundsToTheResults()
     {
@@ -75,7 +84,21 @@ public class BattleTests : IClassFixture<LobbyFixture>
             .SequenceEqual(new[] { "受到的伤害减少", "每回合失去生命" }), 5), "the battle help's buffs");
         BattleHelpController.Close();
 
-        WinByAuto();
+        SkillListUI skills = UIBattle.Ins.SkillList;
+        Assert.True(LobbyFixture.RunFrames(() => skills.GetSkillItem(1).gameObject.activeSelf, 5), "the card's skills");
+        Assert.Equal(new[] { "普通攻击", "剑气斩" }, new[] { 0, 1 }.Select(i => skills.GetSkillItem(i).BaseTab.Name));
+        Assert.False(skills.GetSkillItem(2).gameObject.activeSelf);
+        skills.GetSkillItem(1).SendMessage("OnClick");
+        Games.LogicObj.Obj_Char card = battle.GetAllObjs().Single(o => o.BattleRoleData.Side == battle.OurSide);
+        Games.LogicObj.Obj_Char enemy = battle.GetAllObjs().Single(o => o.BattleRoleData.Side != battle.OurSide);
+        battle.OnClickTarget(card);
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.True(enemy.IsAlive());
+        Assert.Equal(BattleController.ClientBattleState.RoundBegin, battle.State);
+        battle.OnClickTarget(enemy);
+        Assert.True(LobbyFixture.RunFrames(() => !enemy.IsAlive(), 15), "the enemy's fall");
+        LeaveResults(true, () => Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.cardsRoot.GetComponentsInChildren<LvUpCardItem>()
+            .Select(c => c.lvlb.text).SequenceEqual(new[] { "1", "1" }), 5), "the rows of the hero and the card"));
         Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
         Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));
@@ -110,6 +133,27 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => replay.GetAllObjs().Count(o => o.IsAlive()) == 1, 15), "the enemy's fall");
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 20), "back in the lobby after the replay");
         System.IO.File.Delete(BattleController.GetRecordPath("story_fight"));
+    }
+
+    // The quit button's confirmed leave loses the fight: the results window shows the lose look, and closes by itself
+    // back on the level, whose monster is still there.
+    [Fact]
+    public void FightLeftByItsQuitButtonIsLost()
+    {
+        StoryCopyScene level = EnterStoryLevel();
+        Fight(level, 1);
+        UIBattleWidget.Ins.OnQuit();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy, 5), "the quit's question");
+        MessageBoxController.Instance.OnOKBtnClick();
+        LeaveResults(false);
+        Assert.False(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
+        Assert.IsType<StoryCopyScene>(GameManager.CurScene);
+        Assert.Equal(2, GameManager.PlayerDataPool.m_StoryLevelData.currMonsters.Count);
+
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
     // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and

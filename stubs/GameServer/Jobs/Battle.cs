@@ -186,7 +186,20 @@ namespace GameServer
 
             RoleSync Role(int role, int side, int baseId, int userObj)
             {
-                return new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
+                RoleSync sync = new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
+                sync.skills.AddRange(Skills(baseId));
+                return sync;
+            }
+
+            // a role's skills: the SKILL_* cells of its RoleBaseAttr row that hold one
+            List<int> Skills(int baseId)
+            {
+                List<int> skills = new List<int>();
+                string[] row = TableRow("RoleBaseAttr", baseId);
+                for (int i = 6; row != null && i <= 11; i++)
+                    if (row[i] != "-1" && row[i] != string.Empty)
+                        skills.Add(int.Parse(row[i]));
+                return skills;
             }
 
             void SendEvents(BattleMsg msg)
@@ -196,17 +209,27 @@ namespace GameServer
                 Send(GC_BATTLE_EVENTS_ID, Serialize(events));
             }
 
-            // the player's input of the round (a skill, or a skip of auto): the card strikes the enemy down, and the player wins
+            // the player's input of the round: the card uses the skill chosen on the target chosen (a skip of auto: its first
+            // skill on the enemy); the target falls, and the side left standing wins
             void On_CG_SEND_BATTLE_INPUT(CG_SEND_BATTLE_INPUT request)
             {
                 if (request.cmd == null || request.cmd.type == (int)BattleCmdType.SetAuto || request.id != m_player.LastBattle || !m_player.InBattle)
                     return;
+                PlayerUseSkillCmd chosen = request.cmd.useSkillCmd;
+                int target = chosen != null ? chosen.targetSelected : ENEMY_ROLE;
+                List<int> skills = Skills(m_player.Card.CardId);
+                int index = chosen != null ? chosen.skillSelected : 0;
+                HitResult result = new HitResult { targetID = target };
+                result.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = target, hitType = 0, val = 100 } });
+                result.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = target } });
+                UseSkillEvent use = new UseSkillEvent { casterID = OUR_ROLE, targetID = target, usedSkillID = index >= 0 && index < skills.Count ? skills[index] : -1 };
+                use.hits.Add(new Hit { isAnimHit = false });
+                use.hits[0].hitResults.Add(result);
                 BattleMsg msg = new BattleMsg();
                 msg.events.Add(new BattleEvent { type = 13, roundEvent = new RoundEvent { roundRoleID = OUR_ROLE, roundCount = 1, totalRoundCount = 1 } });
-                msg.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = ENEMY_ROLE, hitType = 0, val = 100 } });
-                msg.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = ENEMY_ROLE } });
+                msg.events.Add(new BattleEvent { type = 2, skillEvent = use });
                 SendEvents(msg);
-                Finish((int)Games.GlobeDefine.BattleSide.bs_Blue);
+                Finish((int)(target == ENEMY_ROLE ? Games.GlobeDefine.BattleSide.bs_Blue : Games.GlobeDefine.BattleSide.bs_Red));
             }
 
             // leaving a running battle loses it

@@ -805,10 +805,29 @@ namespace Games.LogicObj
             skill.SkillID = skillId;
             skill.SkillExTab = skillEx;
             skill.TargetSelectId = targetId;
-            skill.HitInfos = hits;
+            // the skill empties its list of hits once they are done; the message's own list stays for the battle's record
+            skill.HitInfos = new List<Hit>(hits);
+            skill.processHit = ProcessSkillHit;
             m_CurSkill = skill;
             skill.Cast();
             return true;
+        }
+
+        // a hit of the skill that reaches its targets: the events of its results (all, or the one of that index) run in the battle
+        void ProcessSkillHit(Hit hit, int index)
+        {
+            BattleController battle = BattleController.CurBattleController;
+            if (battle == null || hit == null)
+            {
+                return;
+            }
+            for (int i = 0; i < hit.hitResults.Count; i++)
+            {
+                if (index == -1 || index == i)
+                {
+                    battle.ExcuteBattleEventsImm(hit.hitResults[i].events);
+                }
+            }
         }
 
         /// <summary>
