@@ -278,6 +278,9 @@ public class LobbyScene : Scene
             }
         }       
 
+        // the scene's NPCs of the scene table, as the environment gives them
+        RefreshCommonNPC();
+
         // Runs in both branches, after the environment has been set.
         UpdateTutorialOnEnterScene();
     }

@@ -70,6 +70,22 @@ public class ArenaTests : IClassFixture<LobbyFixture>
             .FirstOrDefault(i => i.m_entInfo != null && i.m_entInfo.m_tabEnt.Id == entryId);
     }
 
+    // The entry's go button, pressed once the keeper that it walks to stands in the scene (its NPCs come one a frame).
+    public static void Go(FunctionEntItem entry)
+    {
+        int keeper = int.Parse(entry.m_entInfo.m_tabEnt.GetDatabyIndex(0));
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
+        entry.OnClickGo();
+    }
+
+    // The keeper's dialog, as the keeper opens it once the player stands by it: its first option pressed.
+    public static void Talk(int dialogId)
+    {
+        string keeper = TableManager.GetNpcDialogByID(dialogId, 0).NpcName;
+        Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == keeper, 10), "the dialog of " + keeper);
+        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
+    }
+
     // The option of a mode's NPC dialog, in the dialog window as the NPC opens it once the player stands by it.
     public static void TalkTo(int dialogId)
     {
@@ -88,9 +104,8 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal("竞技场", entry.m_name.text);
         Assert.Equal(ArenaTool.IsInOpenTime() ? "进行中" : "每日12:00-13:00、20:00-21:00开放", entry.m_entInfo.m_openInfo[0]);
         Assert.True(entry.m_goBtn.activeSelf);
-        FunctionEntController.instance.Close();
-
-        TalkTo(2101);
+        Go(entry);
+        Talk(2101);
         Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena");
         ArenaController arena = ArenaController.Instance;
         Assert.Equal("白银", arena.m_LevelLabel.text);
@@ -128,9 +143,8 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPvP, 0);
         Assert.Equal("冠军试炼", entry.m_name.text);
         Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        TalkTo(1500);
+        Go(entry);
+        Talk(1500);
         Assert.True(LobbyFixture.RunFrames(() => AsyncPVPController.Ins != null && AsyncPVPController.Ins.Tockens.text != "" && Stands("Rival 2"), 15), "the trial");
         AsyncPVPController pvp = AsyncPVPController.Ins;
         Assert.Equal("试炼币：120", pvp.Tockens.text);
@@ -157,9 +171,8 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPVPRobotState, 0);
         Assert.Equal("试炼演武", entry.m_name.text);
         Assert.Equal("可挑战", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        TalkTo(1501);
+        Go(entry);
+        Talk(1501);
         Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && Stands("演武机器人乙"), 15), "the robots");
         Assert.True(Stands("演武机器人甲"));
         Assert.False(Stands("演武机器人丙"));

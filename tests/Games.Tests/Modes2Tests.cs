@@ -170,7 +170,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     {
         Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
 
-        DialogCore.ProcessDialog(new DialogOption(Games.Table.TableManager.GetNpcDialogByID(2801, 0), 0));
+        ArenaTests.Go(ArenaTests.Entry((int)FunctionEntryId.SpotDiff));
+        ArenaTests.Talk(2801);
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffEnterController.Ins != null, 5));
         SpotDiffEnterController enter = SpotDiffEnterController.Ins;
         Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);

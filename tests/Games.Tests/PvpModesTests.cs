@@ -23,9 +23,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Bomb);
         Assert.Equal("烟花大会", entry.m_name.text);
         Assert.Equal("进行中", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        ArenaTests.TalkTo(2251);
+        ArenaTests.Go(entry);
+        ArenaTests.Talk(2251);
         Assert.True(LobbyFixture.RunFrames(() => UIBombEnter.Ins != null, 5), "the fireworks' entry window");
         UIBombEnter enter = UIBombEnter.Ins;
         Assert.Equal("1/2", Field<UILabel>(enter, "mLeftCount").text);
@@ -76,9 +75,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Fair);
         Assert.Equal("嘉年华", entry.m_name.text);
         Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        ArenaTests.TalkTo(2300);
+        ArenaTests.Go(entry);
+        ArenaTests.Talk(2300);
         Assert.True(LobbyFixture.RunFrames(() => FairController.Instance != null && FairModeController._instance != null && !FairController.Instance.m_PreferCardObject.activeSelf, 5), "the fair");
         FairController fair = FairController.Instance;
         Assert.True(fair.m_ModeChoose.activeSelf);
@@ -107,9 +105,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Melee);
         Assert.Equal("比武大会", entry.m_name.text);
         Assert.Equal("进行中", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        ArenaTests.TalkTo(2200);
+        ArenaTests.Go(entry);
+        ArenaTests.Talk(2200);
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null
             && Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "150", 15), "the melee");
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();

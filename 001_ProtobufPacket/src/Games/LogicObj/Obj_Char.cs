@@ -474,7 +474,18 @@ namespace Games.LogicObj
             {
                 return;
             }
+            Obj_NPC npc = target as Obj_NPC;
+            bool bToNpc = null != npc && this == ObjManager.MainPlayer;
+            if (bToNpc)
+            {
+                ClearMoveOverNotify();
+            }
             MoveTo(target.Position, target.gameObject, stopRange < 0f ? 1.0f : stopRange, animId);
+            // the main player's walk to an NPC ends at the NPC: its misc logic or its dialog takes over
+            if (bToNpc)
+            {
+                AddMoveOverNotify(npc.OnMoveToNpcDone);
+            }
         }
 
         public void StopMove(bool bPlayDefault = true)

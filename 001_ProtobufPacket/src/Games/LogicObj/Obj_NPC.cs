@@ -132,6 +132,29 @@ namespace Games.LogicObj
             if (CommonDialogController.Instance() != null)
             {
                 CommonDialogController.Instance().Init(tabDialog);
+                return;
+            }
+            // the dialog window opens with the dialog, or the window that the dialog names
+            if (string.IsNullOrEmpty(tabDialog.OpenDialog))
+            {
+                UIManager.ShowUI(UIInfo.StoryTalk, OnShowDialogOver, tabDialog);
+            }
+            else
+            {
+                UIPathData uiPathData = Utils.GetUIPathDataByMemberName(tabDialog.OpenDialog);
+                if (uiPathData != null)
+                {
+                    UIManager.ShowUI(uiPathData, OnShowDialogOver, tabDialog, UIStack.StackType.PushAndPop);
+                }
+            }
+        }
+
+        private static void OnShowDialogOver(bool bSuccess, object param)
+        {
+            Tab_NpcDialog tabDialog = param as Tab_NpcDialog;
+            if (bSuccess && tabDialog != null && CommonDialogController.Instance() != null)
+            {
+                CommonDialogController.Instance().Init(tabDialog);
             }
         }
 
