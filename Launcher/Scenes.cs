@@ -75,13 +75,14 @@ public static class Scenes
             Debug.LogError("scene " + name + ": its Scene class is not in the build");
             return;
         }
-        // the map's points (scene art), which its scene's Awake looks for: the story chapter 1, the tower, awakening and soul star copies
+        // the map's points (scene art), which its scene's Awake looks for: the story chapter 1, the tower, awakening and soul star copies, the roguelike
         if (name == "Map")
         {
             MapPoint(GlobeVar.MapNPCHandlerType.StoryLevel, 1);
             MapPoint(GlobeVar.MapNPCHandlerType.TowerCopyScene, -1);
             MapPoint(GlobeVar.MapNPCHandlerType.AwakenMatCS, -1);
             MapPoint(GlobeVar.MapNPCHandlerType.SoulStar, -1);
+            MapPoint(GlobeVar.MapNPCHandlerType.Roguelike, -1);
         }
         GameObject root = Prefab.BuildRoot(name, logic);
         // the battle scene's root of the battle's places

@@ -135,13 +135,15 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
-    // The roguelike's window, as the map's roguelike NPC opens it: the player's cards of SR and up, a rarity
-    // the player lacks refused, and the run started with the chosen card.
+    // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
+    // up, a rarity the player lacks refused, and the run started with the chosen card.
     [Fact]
     public void RoguelikeStartsARunWithTheChosenCard()
     {
-        new MapNPC_Roguelike().ShowUI(false);
-        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 5));
+        ArenaTests.Entry((int)FunctionEntryId.Roguelike, 0).OnClickGo();
+        Assert.True(MessageBoxShows("是否前往地图？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 15));
         RoguelikeReadyWindow ready = RoguelikeReadyWindow.Instance;
         Assert.Equal(1, ready.m_CardListWrap.ItemCount);
         RoguelikeChooseCardItem card = ready.m_CardListWrap.GetComponentInChildren<RoguelikeChooseCardItem>();
@@ -161,6 +163,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.False(window.m_ReadyWindow.activeSelf);
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
         window.OnCloseClick();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
     // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
