@@ -95,10 +95,11 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
     }
 
-    // The arena's entry shows whether it is open; its keeper's dialog takes the player into the arena, whose
-    // window shows the player's tier, score and place; the match button starts and cancels the matching.
+    // The arena's entry shows whether it is open; its go button walks to the keeper, whose dialog takes the player
+    // into the arena, whose window shows the player's tier, score and place; the match button starts and cancels
+    // the matching; a match finds the rival and is fought.
     [Fact]
-    public void ArenaShowsTheRecordAndMatches()
+    public void ArenaShowsTheRecordAndAMatchIsFought()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.Arena);
         Assert.Equal("竞技场", entry.m_name.text);
@@ -118,6 +119,13 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         arena.OnMatchClick();
         Assert.True(LobbyFixture.RunFrames(() => !arena.m_MatchTimeObejct.activeSelf, 5), "the matching cancelled");
         Assert.Equal("ArenaPvP_01", arena.m_MatchBtnIcon.spriteName);
+
+        // a match finds the rival and is fought; the player is back in the arena
+        BattleController battle = BattleTests.Fight(() => arena.OnMatchClick());
+        Assert.Equal((int)BattleRetType.Arena, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena again");
+        arena = ArenaController.Instance;
 
         arena.OnCloseClick();
         Assert.True(BackInLobby(), "back in the lobby");

@@ -10,11 +10,12 @@ namespace GameServer
     {
         public _ArenaData Arena;
         public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
+        public bool ArenaMatching;                                          // the player waits for an arena match
     }
 
     public partial class Server
     {
-        public const int GC_ARENA_SYNC_ID = 358, GC_ASYNC_PVP_SYNC_ID = 1817, GC_ASYNC_PVP_ROBOT_ID = 708;
+        public const int GC_ARENA_SYNC_ID = 358, GC_ASYNC_PVP_SYNC_ID = 1817, GC_ASYNC_PVP_ROBOT_ID = 708, GC_ARENA_MATCH_OK_ID = 363;
 
         partial class Connection
         {
@@ -92,6 +93,26 @@ namespace GameServer
                 }
                 robots.curBattleNpcId = -1;
                 Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(robots));
+            }
+
+            // the matching: the rival is found after arenaMatchSeconds (GameServer.txt) unless the player cancels first,
+            // and the match is fought as a story level's fight is
+            void On_CG_ARENA_MATCH_ENTER(CG_ARENA_MATCH_ENTER request, GC_ARENA_MATCH_ENTER reply)
+            {
+                m_player.ArenaMatching = true;
+                System.Threading.Tasks.Task.Delay(m_server.m_settings.GetInt("arenaMatchSeconds", 2) * 1000).ContinueWith(_ =>
+                {
+                    if (!m_player.ArenaMatching)
+                        return;
+                    m_player.ArenaMatching = false;
+                    Send(GC_ARENA_MATCH_OK_ID, Serialize(new GC_ARENA_MATCH_OK()));
+                    StartBattle((int)Games.GlobeDefine.BattleRetType.Arena);
+                });
+            }
+
+            void On_CG_ARENA_MATCH_CANCEL(CG_ARENA_MATCH_CANCEL request, GC_ARENA_MATCH_CANCEL reply)
+            {
+                m_player.ArenaMatching = false;
             }
 
             // the player and the rival, by score
