@@ -142,11 +142,12 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         return ObjManager.ObjPools.Values.OfType<Obj_NPC>().Any(n => n.RoleName == npcName);
     }
 
-    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose
-    // window shows the tokens and the week's tier, the two opponents standing in the scene; a confirmed refresh
-    // brings two new ones.
+    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose window
+    // shows the tokens and the week's tier, the two opponents standing in the scene; the first opponent's buff (of
+    // the same grade, the later one first) walks to it, and its fight, won, beats it; a confirmed refresh brings two
+    // new ones.
     [Fact]
-    public void AsyncPVPShowsTheOpponentsAndRefreshesThem()
+    public void AsyncPVPShowsTheOpponentsFightsOneAndRefreshesThem()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPvP, 0);
         Assert.Equal("冠军试炼", entry.m_name.text);
@@ -159,22 +160,35 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal("本周段位：白银段", pvp.Rank.text);
         Assert.True(Stands("Rival 1"));
 
+        AsyncPVPBuffItem2 first = pvp.BuffRoot.GetComponentsInChildren<AsyncPVPBuffItem2>()[0];
+        BattleController battle = BattleTests.Fight(() => first.OnClickItem());
+        Assert.Equal((int)BattleRetType.AsyncPVPType, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is AsyncPVPScene && AsyncPVPController.Ins != null && Stands("Rival 1"), 15), "back in the trial");
+        Assert.False(Stands("Rival 2"));
+
+        pvp = AsyncPVPController.Ins;
         pvp.OnClickRefreshData();
         LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => Stands("Rival 4"), 10), "the new opponents");
         Assert.True(Stands("Rival 3"));
-        Assert.False(Stands("Rival 1"));
 
         pvp.OnClickClose();
         Assert.True(BackInLobby(), "back in the lobby");
     }
 
+    // a robot's head in the robots' window: ready, cooling or not open
+    static UnityEngine.GameObject Head(AsyncPVPRobotController robots, string state, int robot)
+    {
+        return robots.transform.Find(state + "/" + robot).gameObject;
+    }
+
     // The robots' entry tells that one is ready; the robot keeper's dialog takes the player to them: the robots
-    // of the player's level stand there, the window tells which is ready; a cooling robot, or one above the
-    // player's level, gives its notice and the player stays; the ready one is walked to.
+    // of the player's level stand there, the window's heads tell which is ready; a cooling robot, or one above the
+    // player's level, gives its notice and the player stays; the ready one is walked to and fought.
     [Fact]
-    public void AsyncPVPRobotsShowWhichIsReady()
+    public void AsyncPVPRobotsShowWhichIsReadyAndTheReadyOneIsFought()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPVPRobotState, 0);
         Assert.Equal("试炼演武", entry.m_name.text);
@@ -185,16 +199,20 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.True(Stands("演武机器人甲"));
         Assert.False(Stands("演武机器人丙"));
         AsyncPVPRobotController robots = AsyncPVPRobotController.Ins;
+        Assert.True(LobbyFixture.RunFrames(() => !Head(robots, "normal", 1).activeSelf, 3), "the heads");
+        Assert.True(Head(robots, "normal", 0).activeSelf && Head(robots, "cooling", 1).activeSelf && Head(robots, "notOpen", 2).activeSelf);
 
-        robots.OnItemClick(new UnityEngine.GameObject("1"));
+        robots.OnItemClick(Head(robots, "cooling", 1));
         Assert.True(LobbyFixture.RunFrames(() => Noticed(8698), 5), "the cooling notice");
-        robots.OnItemClick(new UnityEngine.GameObject("2"));
+        robots.OnItemClick(Head(robots, "notOpen", 2));
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "10级开放"), 5), "the level notice");
         Assert.False(ObjManager.MainPlayer.IsMoving);
 
-        robots.OnItemClick(new UnityEngine.GameObject("0"));
-        Assert.True(ObjManager.MainPlayer.IsMoving);
+        BattleController battle = BattleTests.Fight(() => robots.OnItemClick(Head(robots, "normal", 0)));
+        Assert.Equal((int)BattleRetType.ASYNC_PVPROBOT, battle.BattleRetType);
         Assert.Equal(0, GameManager.PlayerDataPool.m_AsyncPVPRobot.CurIndex);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && GameManager.CurScene is AsyncPVPSceneRobot, 15), "back at the robots");
 
         GameManager.EnterMainLobby();
         Assert.True(BackInLobby(), "back in the lobby");

@@ -11,6 +11,7 @@ namespace GameServer
         public _ArenaData Arena;
         public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
         public bool ArenaMatching;                                          // the player waits for an arena match
+        public int AsyncPVPFight = -1;                                      // the trial's opponent of a fight
     }
 
     public partial class Server
@@ -75,6 +76,29 @@ namespace GameServer
                 m_player.AsyncPVP.otherInfo.refreshTimes++;
                 AsyncPVPOpponents();
                 SendAsyncPVP(true);
+            }
+
+            // the walk to an opponent, or to a robot, starts the fight with it; a won fight marks the opponent beaten
+            void On_CG_ASYNC_PVP_ENTER_BATTLE(CG_ASYNC_PVP_ENTER_BATTLE request)
+            {
+                m_player.AsyncPVPFight = request.index;
+                StartBattle((int)Games.GlobeDefine.BattleRetType.AsyncPVPType);
+            }
+
+            void On_CG_ASYNC_PVP_ROBOT_ENTER_BATTLE(CG_ASYNC_PVP_ROBOT_ENTER_BATTLE request)
+            {
+                StartBattle((int)Games.GlobeDefine.BattleRetType.ASYNC_PVPROBOT);
+            }
+
+            void FinishAsyncPVP(int winSide)
+            {
+                int index = m_player.AsyncPVPFight;
+                m_player.AsyncPVPFight = -1;
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && index < m_player.AsyncPVP.players.Count)
+                {
+                    m_player.AsyncPVP.players[index].isWin = true;
+                    SendAsyncPVP(false);
+                }
             }
 
             // the robots of the trial: the first one ready, the second cooling for an hour; their times are the

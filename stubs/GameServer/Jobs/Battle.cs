@@ -250,6 +250,8 @@ namespace GameServer
                 }
                 if (m_player.TrailFight > 0)
                     FinishTrail(winSide);
+                if (m_player.AsyncPVPFight >= 0)
+                    FinishAsyncPVP(winSide);
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)
                 {
                     GC_UPDATE_AWAKEN_COPY_SCENE progress = new GC_UPDATE_AWAKEN_COPY_SCENE();

@@ -17,12 +17,13 @@ namespace UnityEngine
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
     //   m_Items: HeroItem HeroItem  an array of scripts: one entry for each script named, each on its own object
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
-    //   /m_Nodes/0: PlayerNode  an array field's entries are the children that path lines make under its name
+    //   /m_Nodes/0: PlayerNode  an array's (or a list's) entries are the children that path lines make under its name
+    //   /P/points/0: UnityEngine.Transform m_LocalPosition=1|0|2   the place of an object (a Vector3 is given as x|y|z)
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
-    // lists are empty (a pre-sized array keeps its size, each slot a blank object), strings empty. Art (textures,
-    // materials, sounds, animations, atlases) stays null.
+    // lists that no path line gives entries are empty (a pre-sized array keeps its size, each slot a blank object),
+    // strings empty. Art (textures, materials, sounds, animations, atlases) stays null.
     public static class Prefab
     {
         const int MaxDepth = 4;
@@ -93,7 +94,7 @@ namespace UnityEngine
         // a script on an object of the prefab, with the values that the view file gives its fields
         static Component Add(GameObject go, Script script)
         {
-            Component c = go.AddComponentNoAwake(script.Type);
+            Component c = script.Type == typeof(Transform) ? go.transform : go.AddComponentNoAwake(script.Type);
             // a renderer's material is art: a blank placeholder
             Renderer renderer = c as Renderer;
             if (renderer != null)
@@ -107,6 +108,11 @@ namespace UnityEngine
                     s_Refs.Add(new KeyValuePair<KeyValuePair<Component, FieldInfo>, string>(new KeyValuePair<Component, FieldInfo>(c, f), v.Value));
                 else if (f.FieldType.IsArray)
                     f.SetValue(c, Values(f.FieldType.GetElementType(), v.Value.Split('|')));
+                else if (f.FieldType == typeof(Vector3))
+                {
+                    float[] xyz = (float[])Values(typeof(float), v.Value.Split('|'));
+                    f.SetValue(c, new Vector3(xyz[0], xyz[1], xyz[2]));
+                }
                 else
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
@@ -259,7 +265,12 @@ namespace UnityEngine
         {
             if (ft == typeof(string)) return string.Empty;
             if (ft.IsArray) return Entries(ft.GetElementType(), name, owner, fields, building, depth);
-            if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
+            if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft))
+            {
+                IList list = (IList)Activator.CreateInstance(ft);
+                foreach (object entry in Entries(ft.GetGenericArguments()[0], name, owner, fields, building, depth)) list.Add(entry);
+                return list;
+            }
             if (!typeof(Object).IsAssignableFrom(ft))
             {
                 // a serializable class of the game's: made and filled, as the serializer makes it
