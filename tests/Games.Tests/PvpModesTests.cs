@@ -98,9 +98,10 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
-    // card pool and the player's score; starting without a team gives its notice and no match is asked for.
+    // card pool, the team of five that the server keeps and the player's score; starting with the cards' suits
+    // not complete asks first, and going on makes the match, which is fought.
     [Fact]
-    public void MeleeShowsThePoolAndTheScore()
+    public void MeleeTeamIsMatchedAndFought()
     {
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Melee);
         Assert.Equal("比武大会", entry.m_name.text);
@@ -110,11 +111,16 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null
             && Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "150", 15), "the melee");
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
-        Assert.Equal(2, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+        Assert.Equal(5, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+        Assert.True(Field<MeleeTeam>(melee, "mTeam").AllReady());
 
         melee.OnStartClicked();
-        Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(6689), 5), "the notice");
-        Assert.False(Field<bool>(melee, "mMatching"));
+        Assert.True(Field<UnityEngine.Transform>(melee, "m_popWindowTrans").gameObject.activeSelf, "the suits' question");
+        BattleController battle = BattleTests.Fight(() => Field<UIButton>(melee, "m_popWindowRetryBtn").SendMessage("OnClick"));
+        Assert.Equal((int)BattleRetType.Melee, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null, 15), "back in the melee");
+        melee = UIControllerBase<MeleeFulingDualController>.Instance();
 
         melee.OnClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");

@@ -10,7 +10,7 @@ namespace GameServer
     {
         public _ArenaData Arena;
         public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
-        public bool ArenaMatching;                                          // the player waits for an arena match
+        public bool Matching;                                               // the player waits for a match (arena, melee)
         public int AsyncPVPFight = -1;                                      // the trial's opponent of a fight
     }
 
@@ -119,24 +119,29 @@ namespace GameServer
                 Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(robots));
             }
 
-            // the matching: the rival is found after arenaMatchSeconds (GameServer.txt) unless the player cancels first,
-            // and the match is fought as a story level's fight is
+            // a match: the rival is found after matchSeconds (GameServer.txt) unless the player cancels first, and the
+            // match is fought as a story level's fight is
+            void Match(int retType, System.Action found)
+            {
+                m_player.Matching = true;
+                System.Threading.Tasks.Task.Delay(m_server.m_settings.GetInt("matchSeconds", 2) * 1000).ContinueWith(_ =>
+                {
+                    if (!m_player.Matching)
+                        return;
+                    m_player.Matching = false;
+                    found();
+                    StartBattle(retType);
+                });
+            }
+
             void On_CG_ARENA_MATCH_ENTER(CG_ARENA_MATCH_ENTER request, GC_ARENA_MATCH_ENTER reply)
             {
-                m_player.ArenaMatching = true;
-                System.Threading.Tasks.Task.Delay(m_server.m_settings.GetInt("arenaMatchSeconds", 2) * 1000).ContinueWith(_ =>
-                {
-                    if (!m_player.ArenaMatching)
-                        return;
-                    m_player.ArenaMatching = false;
-                    Send(GC_ARENA_MATCH_OK_ID, Serialize(new GC_ARENA_MATCH_OK()));
-                    StartBattle((int)Games.GlobeDefine.BattleRetType.Arena);
-                });
+                Match((int)Games.GlobeDefine.BattleRetType.Arena, () => Send(GC_ARENA_MATCH_OK_ID, Serialize(new GC_ARENA_MATCH_OK())));
             }
 
             void On_CG_ARENA_MATCH_CANCEL(CG_ARENA_MATCH_CANCEL request, GC_ARENA_MATCH_CANCEL reply)
             {
-                m_player.ArenaMatching = false;
+                m_player.Matching = false;
             }
 
             // the player and the rival, by score

@@ -7,7 +7,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
-        public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308;
+        public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308, GC_MELEE_TEAM_DATA_ID = 751;
 
         partial class Connection
         {
@@ -57,7 +57,8 @@ namespace GameServer
                 Send(GC_FAIR_PREFERCARD_ID, Serialize(prefer));
             }
 
-            // this season's melee (GameServer.txt: meleeTab, its card pool meleeCardPool) and the player's score in it
+            // this season's melee (GameServer.txt: meleeTab, its card pool meleeCardPool, whose first five make the
+            // player's team) and the player's score in it
             void SyncMelee()
             {
                 GC_MELEE_INFO info = new GC_MELEE_INFO();
@@ -71,6 +72,23 @@ namespace GameServer
                 GC_MELEE_STATE state = new GC_MELEE_STATE();
                 state.Score = m_server.m_settings.GetInt("meleeScore", 0);
                 Send(GC_MELEE_STATE_ID, Serialize(state));
+                GC_MELEE_TEAM_DATA team = new GC_MELEE_TEAM_DATA();
+                team.userGuid = m_player.User.guid;
+                for (int i = 0; i < pool.Length && i < 5; i++)
+                    team.info.Add(new _MeleeTeamData { cardID = ulong.Parse(pool[i]) });
+                Send(GC_MELEE_TEAM_DATA_ID, Serialize(team));
+            }
+
+            // the team's match is made (as the arena's is) and fought
+            void On_CG_MELEE_MATCH(CG_MELEE_MATCH request, GC_MELEE_MATCH reply)
+            {
+                reply.Success = true;
+                Match((int)Games.GlobeDefine.BattleRetType.Melee, () => { });
+            }
+
+            void On_CG_MELEE_CANCEL_MATCH(CG_MELEE_CANCEL_MATCH request)
+            {
+                m_player.Matching = false;
             }
         }
     }
