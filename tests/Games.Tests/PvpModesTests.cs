@@ -68,9 +68,10 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fair's entry is open all day; its keeper opens the fair at the mode choice; entering without a ticket
-    // brings the favourite cards to choose from; choosing none gives its notice; leaving asks first.
+    // brings the favourite cards to choose from; choosing none gives its notice, a chosen one starts the session;
+    // leaving asks first and ends it: its results show.
     [Fact]
-    public void FairOffersTheFavouriteCards()
+    public void FairSessionStartsWithTheChosenCardAndEndsOnLeaving()
     {
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Fair);
         Assert.Equal("嘉年华", entry.m_name.text);
@@ -89,12 +90,19 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
 
         fair.OnChoosePreferClick();
         Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(9922), 5), "the notice");
+        fair.m_PreferCard[1].OnItemClick();
+        fair.OnChoosePreferClick();
+        Assert.True(LobbyFixture.RunFrames(() => fair.m_GoingInfoObject.activeSelf, 5), "the session");
+        Assert.False(fair.m_PreferCardObject.activeSelf);
 
         fair.OnCloseClick();
         LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
         MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => FairEndController.Instance != null, 10), "the results");
+        Assert.Equal("0", FairEndController.Instance.m_ScoreLabel.text);
+        Assert.True(FairEndController.Instance.m_FailLabel.activeSelf);
+        UIManager.CloseUI(UIInfo.FairEnd);
         UIManager.CloseUI(UIInfo.FairRoot);
-        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
     }
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's

@@ -4,9 +4,15 @@ using ProtobufPacket;
 
 namespace GameServer
 {
+    partial class Player
+    {
+        public int FairMode;                                                // the mode of the fair's session
+    }
+
     public partial class Server
     {
         public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
+        public const int GC_FAIR_START_ID = 731, GC_FAIR_FINISH_ID = 733;
         public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308, GC_MELEE_TEAM_DATA_ID = 751;
 
         partial class Connection
@@ -53,8 +59,28 @@ namespace GameServer
                     if (int.TryParse(card, out id))
                         prefer.PreferCardRange.Add(id);
                 }
-                prefer.FairMode = request.EnterMode;
+                prefer.FairMode = m_player.FairMode = request.EnterMode;
                 Send(GC_FAIR_PREFERCARD_ID, Serialize(prefer));
+            }
+
+            // the favourite card chosen, the session starts
+            void On_CG_FAIR_PREFERCARD_CHOOSE(CG_FAIR_PREFERCARD_CHOOSE request)
+            {
+                GC_FAIR_START start = new GC_FAIR_START();
+                start.PlayData = new _FairPlayData();
+                start.PlayData.PreferCardId = request.PreferCardId;
+                start.FairMode = m_player.FairMode;
+                Send(GC_FAIR_START_ID, Serialize(start));
+            }
+
+            // leaving ends the session with no score: the award of a fair left (GameServer.txt: fairLeaveAward)
+            void On_CG_FAIR_LEAVE(CG_FAIR_LEAVE request)
+            {
+                GC_FAIR_FINISH finish = new GC_FAIR_FINISH();
+                finish.AwardId = m_server.m_settings.GetInt("fairLeaveAward", -1);
+                finish.Score = 0;
+                finish.IsNewRecord = false;
+                Send(GC_FAIR_FINISH_ID, Serialize(finish));
             }
 
             // this season's melee (GameServer.txt: meleeTab, its card pool meleeCardPool, whose first five make the
