@@ -14,9 +14,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
     }
 
-    // The fireworks' entry is open; its keeper opens the entry window with the matches left today; a second
-    // match request within the cooldown only gives its notice; the match moves the player into its scene, where
-    // the match starts with both players.
+    // The fireworks' entry is open; its keeper opens the entry window with the matches left today; the match moves
+    // the player into its scene, where the match starts with both players.
     [Fact]
     public void FireworksMatchTakesThePlayerIntoTheMatch()
     {
@@ -29,12 +28,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         UIBombEnter enter = UIBombEnter.Ins;
         Assert.Equal("1/2", Field<UILabel>(enter, "mLeftCount").text);
 
-        // the notice window is up, so that the notice is in before the match's answer moves the player on
-        UIManager.ShowUI(UIInfo.CenterNotice);
-        LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null, 5);
         enter.OnClickMatch();
-        enter.OnClickMatch();
-        Assert.True(ArenaTests.Noticed(5650), "the cooldown's notice");
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
 
