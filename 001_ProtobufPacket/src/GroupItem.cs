@@ -28,4 +28,27 @@ public class GroupItem : MonoBehaviour
             m_MemberCount.text = chat.members.Count.ToString();
         }
     }
+
+    /// <summary>
+    /// The row's click: the group's menu opens with this group; its click opens the group's conversation.
+    /// </summary>
+    public void OnClick()
+    {
+        if (m_GroupChat == null)
+        {
+            return;
+        }
+        UIManager.ShowUI(UIInfo.SI_GroupWindowItem, OnOpenGroupWindow);
+    }
+
+    void OnOpenGroupWindow(bool bSuccess, object param)
+    {
+        SI_GroupWindowItem window = SI_GroupWindowItem.Instance();
+        if (!bSuccess || window == null || m_GroupChat == null)
+        {
+            return;
+        }
+        window.groupChat = m_GroupChat;
+        window.Name.text = m_GroupChat.name;
+    }
 }

@@ -12,8 +12,11 @@ public class MyFriend_RecentlyPeopleItem : MonoBehaviour
     public GameObject m_OfflineMask;
     public UISprite m_Favorite;
 
+    private Relation m_Relation;
+
     public void Init(Relation relation, SocialIntercourseFriendsNode node, SocialController.RELATION_TYPE relationType)
     {
+        m_Relation = relation;
         if (relation == null)
         {
             return;
@@ -31,6 +34,31 @@ public class MyFriend_RecentlyPeopleItem : MonoBehaviour
             m_OfflineMask.SetActive(!relation.State);
         }
         UpdateFavorite(m_Favorite, relation);
+    }
+
+    /// <summary>
+    /// The row's click: the friend's menu (talk, delete, blacklist) opens with this friend.
+    /// </summary>
+    public void OnClick()
+    {
+        if (m_Relation == null)
+        {
+            return;
+        }
+        UIManager.ShowUI(UIInfo.SI_FriendWindowItem, OnOpenFriendWindow);
+    }
+
+    void OnOpenFriendWindow(bool bSuccess, object param)
+    {
+        SI_FriendWindowItem window = SI_FriendWindowItem.Instance();
+        if (!bSuccess || window == null || m_Relation == null)
+        {
+            return;
+        }
+        window.info = m_Relation;
+        window.Name.text = m_Relation.Name;
+        window.level.text = m_Relation.Level.ToString();
+        window.LoadIcon(m_Relation.Icon);
     }
 
     /// <summary>

@@ -130,15 +130,14 @@ public class RelationList
         OnChanged();
     }
 
-    // only a relation already in the list is updated
+    // only a relation already in the list is updated, in place: the windows that hold it show the new info
     public void UpdateRelationUserInfo(GC_SYC_FRIEND_INFO packet)
     {
         if (packet.info == null || !IsExist(packet.info.guid))
             return;
-        Relation relation = new Relation();
+        Relation relation = m_RelationDataList[packet.info.guid];
         relation.Init(packet.info);
         relation.State = packet.State;
-        m_RelationDataList[relation.Guid] = relation;
         OnChanged();
     }
 

@@ -105,6 +105,15 @@ public class SocialTests : IClassFixture<LobbyFixture>
         return string.Join(",", names);
     }
 
+    // the friends page's row of that friend
+    static MyFriend_RecentlyPeopleItem FriendRow(string name)
+    {
+        foreach (Transform row in SocialIntercourseFriendsNode.Ins.MyFriend_RecentlyPeopleItemWrap.m_WrapContent.transform)
+            if (row.gameObject.activeSelf && row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text == name)
+                return row.GetComponent<MyFriend_RecentlyPeopleItem>();
+        throw new InvalidOperationException("no row of " + name);
+    }
+
     // Friends: the two friends that the server syncs, the player recommended, one found by name and added through
     // the friend request, then deleted from the head menu and blocked there. A search without a name gives its
     // notice and sends nothing.
@@ -202,6 +211,33 @@ public class SocialTests : IClassFixture<LobbyFixture>
         CloseQuickChat();
     }
 
+    // The friends page: a friend's row opens her menu, whose talk opens the conversation with her; the group's row opens
+    // its menu, whose click opens the group's conversation.
+    [Fact]
+    public void FriendAndGroupRowsOpenTheirConversations()
+    {
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => SocialIntercourseFriendsNode.Ins != null && SocialController.Instance() != null, 5), "the friends page");
+        SocialController chat = SocialController.Instance();
+        Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
+        FriendRow("Alice").OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SI_FriendWindowItem.Instance() != null, 5), "the friend's menu");
+        Assert.Equal("Alice", SI_FriendWindowItem.Instance().Name.text);
+        SI_FriendWindowItem.Instance().OnClickTalk();
+        Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
+        Assert.True(LobbyFixture.RunFrames(() => SI_FriendWindowItem.Instance() == null, 5), "the menu closed");
+
+        GroupItem row = SocialIntercourseFriendsNode.Ins.groupGrid.GetComponentsInChildren<GroupItem>().Single();
+        Assert.Equal("3", row.m_MemberCount.text);
+        row.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SI_GroupWindowItem.Instance() != null, 5), "the group's menu");
+        Assert.Equal("Friends", SI_GroupWindowItem.Instance().Name.text);
+        SI_GroupWindowItem.Instance().OnClick();
+        Assert.Equal("Friends", chat.m_TargetNameLabel.text);
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
+    }
+
     // Guild chat, as the chat window asks it before each guild line: a second line within the guild's cooldown is
     // refused with its notice, and allowed once the cooldown has passed.
     [Fact]
@@ -225,7 +261,8 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // Favourites: from the chat with a friend, the friendship window shows the points against the rewards; the reward
-    // reached is claimed and the friend's info comes again with it; a reward not reached sends nothing.
+    // reached is claimed and the friend's info comes again with it, into the window; a reward not reached, or taken,
+    // sends nothing.
     [Fact]
     public void FriendshipRewardReachedIsClaimedFromTheChat()
     {
@@ -245,6 +282,10 @@ public class SocialTests : IClassFixture<LobbyFixture>
         rewards[0].Click();
         Assert.True(LobbyFixture.RunFrames(() => friends.GetTargetFriendInfo(bob.Guid).favoriteAward.Contains(0), 5), "claimed");
         Assert.False(SocialFriendFavoriteRoot.Ins.Effect.activeSelf);
+        // the window shows the reward taken, and a second tap claims nothing
+        Assert.True(rewards[0].Finish.activeSelf);
+        Assert.False(rewards[0].Effect.activeSelf);
+        Assert.DoesNotContain("CG_FAVORITECAN", Answered(rewards[0].Click));
         love.OnClose();
         CloseQuickChat();
     }
