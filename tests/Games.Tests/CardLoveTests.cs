@@ -1,7 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised.
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised;
+// the collection hub and its pages, the card stories among them.
 [Collection("EngineLoop")]
 public class CardLoveTests : IClassFixture<LobbyFixture>
 {
@@ -52,7 +53,8 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
     [Fact]
     public void AnEvaluationPostedJoinsTheCardStorysEvaluations()
     {
-        CardStoryController.Show();
+        CollectionRoot hub = OpenCollection();
+        hub.OnClickCardStory();
         Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null, 5));
         CardStoryController story = CardStoryController.Instance;
         story.m_TotalTab.GetTabButton("MainStory").OnTabClick();
@@ -78,6 +80,43 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.Contains(LoginData.user.name, Labels(evaluate, "Name"));
         evaluate.OnClose();
         story.Close();
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && CollectionRoot._Ins == null, 5), "closed");
+    }
+
+    // the main window's collection button opens the hub
+    static CollectionRoot OpenCollection()
+    {
+        MainUI.Ins.OnClickOpenCollection();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins != null, 5), "the collection");
+        return CollectionRoot._Ins;
+    }
+
+    // The collection hub leads to its pages: the talismans (TalismanSkin's one, not owned), the legends (none), the cards
+    // and the intimacy; the hub does not open again over a page.
+    [Fact]
+    public void TheCollectionLeadsToItsPages()
+    {
+        CollectionRoot hub = OpenCollection();
+        hub.OnClickTalisman();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionTalismanController._Ins != null && CollectionTalismanController._Ins.m_UnLockCountLabel.text == "0/1", 5), "the talismans");
+        Assert.True(CollectionRoot.mutex);
+        CollectionTalismanController.ForceClose();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionTalismanController._Ins == null && !CollectionRoot.mutex, 5), "closed");
+
+        hub.OnClickLegend();
+        Assert.True(LobbyFixture.RunFrames(() => CardStarTests.Window<CollectionLegendController>(UIInfo.CollectionLegendRoot) != null
+            && CardStarTests.Window<CollectionLegendController>(UIInfo.CollectionLegendRoot).m_GetCountLabel.text == "0/0", 5), "the legends");
+        UIManager.CloseUI(UIInfo.CollectionLegendRoot);
+
+        hub.OnClickCard();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionFulingController.Instance != null, 5), "the cards");
+        UIManager.CloseUI(UIInfo.CollectionCardRoot);
+        hub.OnClickIntimacy();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionIntimacyController.Instance != null, 5), "the intimacy");
+        UIManager.CloseUI(UIInfo.CollectionIntimacyRoot);
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins == null, 5), "the hub closed");
     }
 
     // the texts of the evaluation items' labels of that field

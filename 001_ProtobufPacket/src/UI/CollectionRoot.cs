@@ -66,6 +66,37 @@ public class CollectionRoot : MonoBehaviour
         }
     }
 
+    // the hub's buttons: each opens its page over the hub
+    public void OnClickCardStory()
+    {
+        CardStoryController.Show();
+    }
+
+    public void OnClickCard()
+    {
+        UIManager.ShowUI(UIInfo.CollectionCardRoot);
+    }
+
+    public void OnClickIntimacy()
+    {
+        UIManager.ShowUI(UIInfo.CollectionIntimacyRoot);
+    }
+
+    public void OnClickTalisman()
+    {
+        CollectionTalismanController.Show();
+    }
+
+    public void OnClickLegend()
+    {
+        CollectionLegendController.Show();
+    }
+
+    public void OnClickClose()
+    {
+        UIManager.CloseUI(UIInfo.Collection);
+    }
+
     public void RefreshRedPoint()
     {
         if (m_LegendRedPoint == null)
