@@ -19,6 +19,12 @@ public class QuartzBag
         m_QuartzList.Clear();
     }
 
+    // the quartz in the bag, in the order they came
+    public List<Quartz> QuartzList
+    {
+        get { return m_QuartzList; }
+    }
+
     public Quartz GetQuartz(ulong guid)
     {
         for (int i = 0; i < m_QuartzList.Count; i++)

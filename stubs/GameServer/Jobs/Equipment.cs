@@ -1,5 +1,6 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
 // strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// a single quartz taken off into the bag, put on from it, and sold from it for its star's base coin (QuartzSell.txt);
 // the hang pieces (GameServer.txt "hangPieces") and the ornament effects (GameServer.txt "ornaments") a new player has, put
 // on and taken off the hero.
 using System.Collections.Generic;
@@ -13,7 +14,7 @@ namespace GameServer
         public Dictionary<int, int> Ornaments;
         public int HeroOrnament = -1;
         public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
-        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
+        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the quartz taken off the card: the quartz bag
         public List<int> HangPieces;                 // the hang pieces the player has
     }
 
@@ -95,6 +96,51 @@ namespace GameServer
                     m_player.Card.Orbment.QuartzSlot.Insert(System.Math.Min(slot, m_player.Card.Orbment.QuartzSlot.Count), quartz);
                     Send(GC_QUARTZ_EQUIP_ID, Serialize(new GC_QUARTZ_EQUIP { CardGuid = request.cardGuid, Quartz = quartz, SlotIndex = slot }));
                 }
+            }
+
+            // a quartz of the card comes off into the bag
+            void On_CG_QUARTZ_UNEQUIP(CG_QUARTZ_UNEQUIP request, GC_QUARTZ_UNEQUIP reply)
+            {
+                _QUARTZ quartz = m_player.Card.Orbment == null ? null : m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == request.QuartzGuid);
+                if (quartz == null || m_player.Card.Guid != request.CardGuid)
+                    throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " on card " + request.CardGuid);
+                m_player.Card.Orbment.QuartzSlot.Remove(quartz);
+                m_player.QuartzOff.Add(quartz);
+                reply.Quartz = quartz;
+            }
+
+            // a quartz of the bag goes into the card's slot; the one there comes back to the bag
+            void On_CG_QUARTZ_EQUIP(CG_QUARTZ_EQUIP request, GC_QUARTZ_EQUIP reply)
+            {
+                _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == request.QuartzGuid);
+                if (quartz == null || m_player.Card.Guid != request.CardGuid || m_player.Card.Orbment == null)
+                    throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " in the bag for card " + request.CardGuid);
+                List<_QUARTZ> slots = m_player.Card.Orbment.QuartzSlot;
+                m_player.QuartzOff.Remove(quartz);
+                if (request.SlotIndex < slots.Count)
+                {
+                    reply.OldQuartz = slots[request.SlotIndex];
+                    m_player.QuartzOff.Add(slots[request.SlotIndex]);
+                    slots[request.SlotIndex] = quartz;
+                }
+                else
+                    slots.Add(quartz);
+                reply.Quartz = quartz;
+            }
+
+            // the bag's quartz sold, each for its star's base coin
+            void On_CG_QUARTZ_SELL(CG_QUARTZ_SELL request, GC_QUARTZ_SELL reply)
+            {
+                List<_QUARTZ> sold = m_player.QuartzOff.FindAll(q => request.QuartzGuid.Contains(q.Guid));
+                if (sold.Count != request.QuartzGuid.Count)
+                    throw new System.InvalidOperationException("quartz to sell not in the bag");
+                foreach (_QUARTZ quartz in sold)
+                {
+                    string[] row = TableRow("QuartzSell", quartz.Star);
+                    m_player.QuartzOff.Remove(quartz);
+                    m_player.Gold += row == null ? 0 : int.Parse(row[2]);
+                }
+                SendPurse();
             }
 
             // each try succeeds: the quartz goes one level up

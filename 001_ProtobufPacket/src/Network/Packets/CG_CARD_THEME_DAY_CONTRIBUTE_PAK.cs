@@ -9,7 +9,7 @@ public class CG_CARD_THEME_DAY_CONTRIBUTE_PAK: ProtoPacket
 	}
 	public override short GetMessageID()
 	{
-		return 164;
+		return 1900;
 	}
 	public override byte[] GetPacketArray()
 	{
