@@ -14,9 +14,26 @@ public class PicCloud : MonoBehaviour
 {
     public static PicCloud _instance;
 
-    public const string PICAPI_CGI_URL = "http://sh.file.myqcloud.com/files/v2/";
-    public const string DETECTIONAPI_CGI_URL = "http://service.image.myqcloud.com/detection/porn_detect";
+    // the cloud's addresses: Assets/StreamingAssets/PicCloud.txt ("upload=", "detection=") points them at this machine
+    public static readonly string PICAPI_CGI_URL = Setting("upload", "http://sh.file.myqcloud.com/files/v2/");
+    public static readonly string DETECTIONAPI_CGI_URL = Setting("detection", "http://service.image.myqcloud.com/detection/porn_detect");
     public static int timeOut = 5; // connection timeout 
+
+    static string Setting(string key, string def)
+    {
+        string path = Application.streamingAssetsPath + "/PicCloud.txt";
+        if (File.Exists(path))
+        {
+            foreach (string line in File.ReadAllLines(path))
+            {
+                if (line.StartsWith(key + "="))
+                {
+                    return line.Substring(key.Length + 1).Trim();
+                }
+            }
+        }
+        return def;
+    }
 
     void Awake()
     {

@@ -83,6 +83,7 @@ namespace GameServer
 
         readonly Settings m_settings;
         readonly TcpListener m_listener;
+        readonly PicCloud m_picCloud;
         readonly Dictionary<string, Player> m_players = new Dictionary<string, Player>();
         readonly object m_lock = new object();
         readonly Dictionary<int, Type> m_requestTypes = new Dictionary<int, Type>();
@@ -97,6 +98,7 @@ namespace GameServer
         {
             m_settings = settings;
             m_listener = new TcpListener(IPAddress.Parse(settings.Get("ip", "127.0.0.1")), settings.GetInt("port", 17001));
+            m_picCloud = new PicCloud(settings.Get("ip", "127.0.0.1"), settings.GetInt("picCloudPort", 17002));
             FindRequests();
         }
 
@@ -159,12 +161,14 @@ namespace GameServer
             m_listener.Start();
             Thread accept = new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer.Accept" };
             accept.Start();
+            m_picCloud.Start();
         }
 
         public void Stop()
         {
             m_stopped = true;
             m_listener.Stop();
+            m_picCloud.Stop();
         }
 
         void AcceptLoop()

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using Games.Table;
 
@@ -88,6 +89,11 @@ public class ShareWindowControllor : MonoBehaviour
     /// Set while the picture of a share to the world chat is uploading; the upload's end sends it.
     /// </summary>
     public bool IsWaitingForPicSend = false;
+
+    /// <summary>
+    /// The picture that the SCREEN camera took once the board was filled; empty until then.
+    /// </summary>
+    public string PicPath = string.Empty;
 
     /// <summary>
     /// The log of the share made from this window: its start is filled when the window opens, and
@@ -203,6 +209,36 @@ public class ShareWindowControllor : MonoBehaviour
         {
             param.delOnShow();
         }
+        if (currCameraType == SHARECAMERA.SCREEN)
+        {
+            StartCoroutine(TakePicture());
+        }
+    }
+
+    /// <summary>
+    /// The screen, with the opener's hidden parts and the board, once the board is filled and the
+    /// frame drawn; kept as the one local screen photo.
+    /// </summary>
+    IEnumerator TakePicture()
+    {
+        while (!m_ShareBoardInfoPrepareEnd)
+        {
+            yield return null;
+        }
+        yield return new WaitForEndOfFrame();
+        Texture2D picture = new Texture2D(Screen.width, Screen.height, TextureFormat.ARGB32, false);
+        picture.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
+        picture.Apply();
+        LoadTextureController.SaveToLocal(picture);
+        PicPath = LoadTextureController.ImagePath();
+    }
+
+    /// <summary>
+    /// The world chat button: the picture taken goes to the world chat.
+    /// </summary>
+    public void OnClickShareWorldChat()
+    {
+        ShareToWorldChat(PicPath);
     }
 
     public void SetOnShareSuccessDelegate(OnShareSuccess del)

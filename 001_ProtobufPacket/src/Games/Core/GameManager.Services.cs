@@ -17,6 +17,9 @@ public static partial class GameManager
         // counts the server time on and watches the connection
         m_DeviceStatusWindow = host.AddComponent<DeviceStatusWindow>();
         m_LocationService = host.AddComponent<TencentLocationService>();
+        // the pictures of chat and shares: their upload to the picture cloud
+        host.AddComponent<UploadImageManager>();
+        host.AddComponent<PicCloud>();
         L = new XLua.LuaEnv();
     }
 
