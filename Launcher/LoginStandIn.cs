@@ -1,9 +1,8 @@
-// Stand-in for the player at the login windows (and the account that the platform's sign-in gives): presses, as each window comes up, the button that a player presses there; in the main scene, logs what its main window shows.
+// Stand-in for the player at the login windows: presses, as each window comes up, the button that a player presses there; in the main scene, logs what its main window shows.
 using UnityEngine;
 
 public class LoginStandIn : MonoBehaviour
 {
-    public const string DefaultAccount = "local_player";
     public const string DefaultRoleName = "Player";
     // off while a test presses the buttons itself
     public static bool Plays = true;
@@ -37,12 +36,9 @@ public class LoginStandIn : MonoBehaviour
             StoryHandler.ReqSkipTo(GameManager.PlayerDataPool.m_nStoryLine, -1, true);
             return;
         }
-        if (!(GameManager.CurScene is LoginSceneLogic))
+        // (the chapter screen after the opening story covers the login windows until it opens the role choice)
+        if (!(GameManager.CurScene is LoginSceneLogic) || UIManager.IsStoryUIShow())
             return;
-        // the account that the platform's sign-in (not in this code base) gives the game
-        if (string.IsNullOrEmpty(PlayerPreferenceData.LastAccount))
-            PlayerPreferenceData.LastAccount = DefaultAccount;
-
         LoginController login = LoginController.Instance();
         ServerChooseWindow server = ServerChooseWindow.Instance();
         if (login == null || server == null)

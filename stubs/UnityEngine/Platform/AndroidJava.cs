@@ -1,5 +1,6 @@
 // Stand-in for the engine's Java bridge: there is no Java VM on this machine, so calls do nothing; a call answers what the
-// device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string or the type's default; the SDK proxy's class is SdkProxyJava.
+// device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string, a Java object whose calls do the same (the device's activity, a
+// service's instance) or the type's default; the SDK proxy's class is SdkProxyJava.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,14 +21,14 @@ namespace UnityEngine
                 SdkProxyJava.CallStatic(methodName, args);
         }
         public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName, new object[0]); }
 
         public void Dispose() { }
 
         // "method firstArgument=value" or "method=value" lines
         static Dictionary<string, string> s_Answers;
 
-        static T Answer<T>(string methodName, object[] args)
+        internal static T Answer<T>(string methodName, object[] args)
         {
             if (s_Answers == null)
             {
@@ -46,7 +47,8 @@ namespace UnityEngine
             }
             string value;
             if (!(args.Length > 0 && s_Answers.TryGetValue(methodName + " " + args[0], out value)) && !s_Answers.TryGetValue(methodName, out value))
-                return typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
+                return typeof(T) == typeof(string) ? (T)(object)string.Empty
+                    : typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(methodName) : default(T);
             return (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
         }
     }

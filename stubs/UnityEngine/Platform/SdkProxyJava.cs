@@ -1,9 +1,11 @@
-// Stand-in for the device's SDK proxy (the Java class com.GF.framework.SDKProxyManager, the game's pay and sign-in SDK): no SDK on this machine; a payment is always answered unpaid.
+// Stand-in for the device's SDK proxy (the Java class com.GF.framework.SDKProxyManager, the game's pay and sign-in SDK): no SDK on this machine; a sign-in
+// answers with the account of the device settings (AndroidJava.txt "doLogin userId") and a new token; a payment is always answered unpaid.
+using System;
 using System.Text.Json;
 
 namespace UnityEngine
 {
-    static class SdkProxyJava
+    public static class SdkProxyJava
     {
         public const string ClassName = "com.GF.framework.SDKProxyManager";
 
@@ -11,7 +13,15 @@ namespace UnityEngine
         const string ProxyObject = "SDKProxyManager", ProxyMethod = "OnMsgFromSDKProxy";
         const string Unpaid = "{\"eventName\":\"doPay\",\"eventData\":{\"code\":\"101\",\"msg\":\"unpaid\"}}";
 
-        public static void CallStatic(string methodName, object[] args)
+        // the account that the SDK's sign-in gives (a test may sign in another)
+        static string s_Account;
+        public static string Account
+        {
+            get { return s_Account ?? (s_Account = AndroidJavaObject.Answer<string>("doLogin", new object[] { "userId" })); }
+            set { s_Account = value; }
+        }
+
+        internal static void CallStatic(string methodName, object[] args)
         {
             if (methodName != "SendToSDKProxy" || args.Length == 0 || !(args[0] is string))
                 return;
@@ -19,11 +29,18 @@ namespace UnityEngine
             try { message = JsonDocument.Parse((string)args[0]).RootElement; }
             catch (JsonException) { return; }
             JsonElement eventName;
-            if (message.ValueKind != JsonValueKind.Object || !message.TryGetProperty("eventName", out eventName) || eventName.GetString() != "doPay")
+            if (message.ValueKind != JsonValueKind.Object || !message.TryGetProperty("eventName", out eventName))
                 return;
+            string answer = null;
+            if (eventName.GetString() == "doPay")
+                answer = Unpaid;
+            else if (eventName.GetString() == "doLogin")
+                answer = JsonSerializer.Serialize(new { eventName = "doLogin", eventData = string.IsNullOrEmpty(Account)
+                    ? (object)new { code = "101", msg = "no account" }
+                    : new { code = "100", msg = "signed in", obj = new { userId = Account, token = Guid.NewGuid().ToString("N") } } });
             GameObject proxy = GameObject.Find(ProxyObject);
-            if (proxy != null)
-                proxy.SendMessage(ProxyMethod, Unpaid, SendMessageOptions.DontRequireReceiver);
+            if (answer != null && proxy != null)
+                proxy.SendMessage(ProxyMethod, answer, SendMessageOptions.DontRequireReceiver);
         }
     }
 }
