@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
@@ -50,13 +51,15 @@ public class LoginTests : IClassFixture<LobbyFixture>
         ServerChooseWindow server = BackToLogin();
         try
         {
-            // the launch read the server list; the window shows the server chosen last, and the list offers the other
+            // the launch read the server list; the window shows the server chosen last, and the list's rows offer both
             Assert.Equal(2, LoginData.dicServerList.Count);
             Assert.Equal(LoginData.selectedServer.serverName, server.labelSelServerName.text);
             LoginData.ServerListData other = LoginData.dicServerList[LoginData.selectedServer.worldID == 1 ? 2 : 1];
             server.OnClickOpenServerList();
             Assert.True(server.serverListWindow.activeSelf);
-            server.OnListItemClick(other);
+            ServerListItem[] rows = server.m_ServerListWrap.GetComponentsInChildren<ServerListItem>();
+            Assert.Equal(new[] { "Local 2", "Local" }, rows.Select(r => r.labelName.text));
+            rows.First(r => r.labelName.text == other.serverName).SendMessage("OnClick");
             Assert.True(server.firstWindow.activeSelf);
             Assert.Equal(other.serverName, server.labelSelServerName.text);
 
@@ -91,11 +94,13 @@ public class LoginTests : IClassFixture<LobbyFixture>
     [Fact]
     public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesARoleWithARandomName()
     {
-        string account = PlayerPreferenceData.LastAccount;
-        PlayerPreferenceData.LastAccount = "new_player_" + Guid.NewGuid().ToString("N");
+        // the SDK signs in another account, which the login windows take from its answer
+        string account = SdkProxyJava.Account;
+        SdkProxyJava.Account = "new_player_" + Guid.NewGuid().ToString("N");
         try
         {
             ServerChooseWindow server = BackToLogin();
+            Assert.Equal(SdkProxyJava.Account, PlayerPreferenceData.LastAccount);
             // (a story entered within a second of another waits for its cooldown)
             LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.STORY), 2);
             EnterTheGame(server);
@@ -106,10 +111,10 @@ public class LoginTests : IClassFixture<LobbyFixture>
             StoryHandler.ReqSkipTo(42, -1, true);
             Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());
 
-            // back at the login, entering again opens the role choice; the first role opens the creation
-            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene && ServerChooseWindow.Instance() != null
-                && ServerChooseWindow.Instance().labelSelServerName.text.Length > 0, 10), "the login windows");
-            EnterTheGame(ServerChooseWindow.Instance());
+            // back at the login, the chapter screen shows its title, then opens the role choice on the same link; the first
+            // role opens the creation
+            ChapterLoadingUI chapter = null;
+            Assert.True(LobbyFixture.RunFrames(() => (chapter = UIManager.Instance().GetUILayer(UIInfo.StoryLoading.uiType).GetUI(UIInfo.StoryLoading.path)?.GetComponent<ChapterLoadingUI>()) != null && chapter.m_labelStory.text == "第一章", 5), "the chapter screen");
             SelectRoleItemUIData role = null;
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.RoleSelectWindow.uiType).GetUI(UIInfo.RoleSelectWindow.path) != null
                 && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(0, out role) && LoginSceneLogic.loginScene.objFakes[0] != null, 10), "the role choice");
@@ -135,7 +140,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
         }
         finally
         {
-            PlayerPreferenceData.LastAccount = account;
+            SdkProxyJava.Account = account;
             LoginStandIn.Plays = true;
         }
     }

@@ -9,6 +9,8 @@ public static partial class GameManager
     public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
     public static TencentLocationService m_LocationService { get; private set; }
     public static XLua.LuaEnv L { get; private set; }
+    // the loading screen of the scene changes (LoadingController.Ins is set only while it shows)
+    private static LoadingController m_Loading;
 
     static partial void InitServices(GameObject host)
     {
@@ -18,6 +20,13 @@ public static partial class GameManager
         m_DeviceStatusWindow = host.AddComponent<DeviceStatusWindow>();
         m_LocationService = host.AddComponent<TencentLocationService>();
         L = new XLua.LuaEnv();
+        // the loading screen, with its own camera (Camera-Loading), kept across the scenes
+        GameObject loading = Games.AssetManager.LoadObj("UI/LoadingRoot");
+        if (null != loading)
+        {
+            GameObject.DontDestroyOnLoad(loading);
+            m_Loading = loading.GetComponent<LoadingController>();
+        }
     }
 
     static partial void ResetPlayerData()
@@ -27,9 +36,9 @@ public static partial class GameManager
 
     static partial void ShowLoading(bool bShow, int sceneId)
     {
-        if (null != LoadingController.Ins)
+        if (null != m_Loading)
         {
-            LoadingController.Ins.ShowLoading(bShow, bShow ? 0f : 1f, sceneId);
+            m_Loading.ShowLoading(bShow, bShow ? 0f : 1f, sceneId);
         }
     }
 }
