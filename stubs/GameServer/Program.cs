@@ -386,6 +386,7 @@ namespace GameServer
             {
                 _User user = m_player.User;
                 SendOwnYard();
+                SendTutorial();
                 GC_ENTER_CONTAINER container = new GC_ENTER_CONTAINER();
                 container.sceneid = user.scene;
                 container.containerType = 0;
@@ -472,7 +473,9 @@ namespace GameServer
                 {
                     if (answer != null)
                         answer.Invoke(this, new[] { request, reply });
-                    Send(id + 1, Serialize(reply));
+                    // under its case in PacketDispatcher: the request's number plus one, unless a job names it (GC_X_ID)
+                    FieldInfo replyId = typeof(Server).GetField(replyType.Name + "_ID");
+                    Send(replyId != null ? (int)replyId.GetValue(null) : id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);
                 }
                 catch (TargetInvocationException e)

@@ -45,14 +45,20 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
-    // The tower copy's tutorial, from the quest ball's entry on the main window: its first step points at the
-    // map button, whose click completes it; the map points at the tower button, whose click completes that;
-    // the tower window points at its time, and the tutorial's own mask and bottom text end the group.
+    // The tower copy's tutorial, from its quest on the quest ball (the server's, beside a branch quest): its first step
+    // points at the map button, whose click completes it; the map points at the tower button, whose click completes that;
+    // the tower window points at its time, and the tutorial's own mask and bottom text end it: each step goes to the
+    // server, which finishes the group with its last.
     [Fact]
     public void TowerTutorialLeadsStepByStepIntoTheTowerCopy()
     {
         TutorialRoot tutorial = null;
-        MainUI.Ins.HandleQuestBallContentClick((int)TutorialGroup.TowerCopyScene);
+        Assert.True(LobbyFixture.RunFrames(() => QuestBallWindow.Instance != null, 5), "the quest ball");
+        TutorialQuestBallItem[] balls = QuestBallWindow.Instance.m_QuestBallItem;
+        Assert.Equal(new[] { "试炼场", "整理卡牌" }, balls.Take(2).Select(b => b.m_NameLabel.text));
+        Assert.Equal("前往试炼场(0/1)", balls[0].m_QuestLabel.text);
+        Assert.False(TutorialManager.IsGroupFinish(TutorialGroup.TowerCopyScene));
+        balls[0].OnQuestClick();
         Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 1), 5), "step 1");
         tutorial = UIControllerBase<TutorialRoot>.Instance();
         Assert.Equal("点击云游", tutorial.m_SmallTextLabel.text);
@@ -71,7 +77,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         UIControllerBase<TutorialRoot>.Instance().OnMaskClick();
         Assert.True(LobbyFixture.RunFrames(() => TutorialRoot.IsGroupStep(TutorialGroup.TowerCopyScene, 4), 5), "step 4");
         UIControllerBase<TutorialRoot>.Instance().OnBottomDescClick();
-        Assert.True(LobbyFixture.RunFrames(() => TutorialManager.IsTutorialComplete(TutorialGroup.TowerCopyScene, 4), 5), "the last step done");
+        Assert.True(LobbyFixture.RunFrames(() => TutorialManager.IsGroupFinish(TutorialGroup.TowerCopyScene), 5), "the group finished by the server");
 
         UITowerCopyScene.Instance.Close();
         ((MapScene)GameManager.CurScene).Quit();

@@ -6,8 +6,9 @@ using ProtobufPacket;
 
 /// <summary>
 /// The tutorial's progress and the functions that it unlocks. The server sends the finished steps
-/// (their Tab_TutorialGroup ids) and groups at login and each finished group after; a step shown
-/// here is recorded at once. A function of Tab_FunctionUnlock is open when the player's level, the
+/// (their Tab_TutorialGroup ids) and groups at login and each finished group after; a step done
+/// here is recorded at once and sent to the server (CG_TUTORIAL_COMPLETE), which tells when its
+/// group is finished. A function of Tab_FunctionUnlock is open when the player's level, the
 /// story line, the tutorial step and the function that it asks for are reached; a function that
 /// the table does not name is open.
 /// </summary>
@@ -87,6 +88,9 @@ public class TutorialManager
         if (stepId >= 0)
         {
             m_CompleteSteps.Add(stepId);
+            CG_TUTORIAL_COMPLETE_PAK pak = new CG_TUTORIAL_COMPLETE_PAK();
+            pak.data.ID = stepId;
+            pak.SendPacket();
         }
     }
 
