@@ -33,7 +33,8 @@ public class HeroesTests : IClassFixture<LobbyFixture>
 }
 
 // Job 6, heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
-// heroSkins), its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held).
+// heroSkins), its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held),
+// its relax animation (RelaxAnim rows 1-2).
 [Collection("EngineLoop")]
 public class HeroInUseTests : IClassFixture<LobbyFixture>
 {
@@ -91,5 +92,24 @@ public class HeroInUseTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "灵石不足，无法提升特性", 5));
         Assert.Equal(1, window.Hero.GetTraitSkillLevel(0));
         window.OnCloseClick();
+    }
+
+    // the relax panel from the player frame: the hero's two animations, and the places of a card's and a player's; the card's
+    // without the called card chosen gives its notice; an animation goes to the server, whose answer plays it
+    [Fact]
+    public void TheHeroPlaysARelaxAnimationThatTheServerAnswers()
+    {
+        PlayerFrameController.Instance().OnOpenRelaxAnimWindowClick();
+        Assert.True(LobbyFixture.RunFrames(() => RelaxAnimController.Instance != null, 5), "the relax panel");
+        RelaxAnimItem[] items = RelaxAnimController.Instance.m_ItemWrap.GetComponentsInChildren<RelaxAnimItem>();
+        Assert.Equal(new[] { "挥手", "行礼" }, items.Take(2).Select(i => i.m_NameLabel.text));
+        items.First(i => i.m_NameLabel.text == "选择召唤的卡牌后可互动").OnPlayRelaxAnim();
+        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "请先选择召唤的卡牌", 5));
+
+        Games.LogicObj.Obj_Player player = Games.LogicObj.ObjManager.MainPlayer;
+        items[1].OnPlayRelaxAnim();
+        Assert.False(player.IsInRelaxAnim());
+        Assert.True(LobbyFixture.RunFrames(() => player.IsInRelaxAnim() && player.RelaxWithId == 2, 5), "the server's answer");
+        RelaxAnimController.CloseRelaxAnim();
     }
 }

@@ -7,6 +7,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_HERO_SKIN_ADD_ID = 174;
+        public const int GC_HERO_RELAXANIM_ID = 397, GC_RELAXANIM_WITHCARD_ID = 403;
 
         partial class Connection
         {
@@ -48,6 +49,17 @@ namespace GameServer
                 hero.TraitSkillLv[request.TraitSkillId % 10] = request.TraitSkillLevel;
                 reply.HeroId = hero.HeroId;
                 reply.TraitSkillType = request.TraitSkillId % 10;
+            }
+
+            // a relax animation, alone or with the called card, played by the player who asks (no other player is in the scene)
+            void On_CG_HERO_RELAXANIM(CG_HERO_RELAXANIM request, GC_HERO_RELAXANIM reply)
+            {
+                reply.PlayerGuid = m_player.User.guid;
+            }
+
+            void On_CG_RELAXANIM_WITHCARD(CG_RELAXANIM_WITHCARD request, GC_RELAXANIM_WITHCARD reply)
+            {
+                reply.PlayerGuid = m_player.User.guid;
             }
         }
     }

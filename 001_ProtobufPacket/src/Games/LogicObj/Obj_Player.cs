@@ -336,13 +336,17 @@ namespace Games.LogicObj
             BeginRelax(relaxAnimId, relaxAnimId);
         }
 
+        // the server plays it for the player and those around (GC_HERO_RELAXANIM)
         public void ReqHeroPlayRelaxAnim(int relaxAnimId)
         {
             if (!IsCanOperate_Move())
             {
                 return;
             }
-            HeroPlayRelaxAnim(relaxAnimId, false);
+            CG_HERO_RELAXANIM_PAK pak = new CG_HERO_RELAXANIM_PAK();
+            pak.data.HeroId = GetCurHeroId();
+            pak.data.RelaxAnimId = relaxAnimId;
+            pak.SendPacket();
         }
 
         public void CallCardPlayRelaxAnim(int relaxAnimId, int soundIndex)
@@ -363,13 +367,18 @@ namespace Games.LogicObj
             }
         }
 
+        // with the called card; the server plays it (GC_RELAXANIM_WITHCARD)
         public void ReqPlayRelaxAnimWithCard(int relaxAnimId)
         {
-            if (CallCard == null || !IsCanOperate_Move())
+            Card card = GameManager.PlayerDataPool.PlayerCardBag.GetCallCard();
+            if (CallCard == null || card == null || !IsCanOperate_Move())
             {
                 return;
             }
-            PlayRelaxAnimWithCard(relaxAnimId, true, false);
+            CG_RELAXANIM_WITHCARD_PAK pak = new CG_RELAXANIM_WITHCARD_PAK();
+            pak.data.CardGuid = card.Guid;
+            pak.data.RelaxAnimId = relaxAnimId;
+            pak.SendPacket();
         }
 
         public void StopRelaxAnimWithCard()
