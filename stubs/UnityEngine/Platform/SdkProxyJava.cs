@@ -35,9 +35,8 @@ namespace UnityEngine
             if (eventName.GetString() == "doPay")
                 answer = Unpaid;
             else if (eventName.GetString() == "doLogin")
-                answer = JsonSerializer.Serialize(new { eventName = "doLogin", eventData = string.IsNullOrEmpty(Account)
-                    ? (object)new { code = "101", msg = "no account" }
-                    : new { code = "100", msg = "signed in", obj = new { userId = Account, token = Guid.NewGuid().ToString("N") } } });
+                answer = JsonSerializer.Serialize(new { eventName = "doLogin",
+                    eventData = new { code = "100", msg = "signed in", obj = new { userId = Account, token = Guid.NewGuid().ToString("N") } } });
             GameObject proxy = GameObject.Find(ProxyObject);
             if (answer != null && proxy != null)
                 proxy.SendMessage(ProxyMethod, answer, SendMessageOptions.DontRequireReceiver);
