@@ -42,6 +42,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     {
         MailList mails = GameManager.PlayerDataPool.Mails;
         Assert.True(LobbyFixture.RunFrames(() => mails.Mails.Count == 2, 10), "two mails");
+        Assert.Equal(2, mails.UnReadNum);
         MainUI.Ins.OpenMailRoot();
         Assert.True(LobbyFixture.RunFrames(() => MailController.Instance() != null, 5), "the mail box");
         MailController box = MailController.Instance();
@@ -52,6 +53,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Click(rows.GetChild(0));
         Assert.Equal("A first mail from the local server.", box.m_ContentLabel.text);
         Assert.True(LobbyFixture.RunFrames(() => mails.Mails[0].privateData.readTime > 0, 5), "read");
+        Assert.Equal(1, mails.UnReadNum);
         Assert.False(box.m_GetItemBtn.activeSelf);
         Assert.DoesNotContain("CG_MAIL_OPERATION", Answered(box.OnClickGetItem));
 

@@ -46,7 +46,7 @@ namespace GameServer
 
         partial class Connection
         {
-            // the second mail of a new player, with its item (mail2* of GameServer.txt); the mails besides the first at each entry
+            // the second mail of a new player, with its item (mail2* of GameServer.txt), kept as long as the first; the mails besides the first at each entry
             void SyncMail()
             {
                 if (m_player.MailBox == null)
@@ -57,6 +57,7 @@ namespace GameServer
                     gift.publicData.title = s.Get("mail2Title", string.Empty);
                     gift.publicData.content = s.Get("mail2Content", string.Empty);
                     gift.publicData.tableId = -1;
+                    gift.publicData.overdueTime = s.GetInt("mailOverdue", 0);
                     gift.publicData.attachment.Add(new _MailAttachment { tableId = s.GetInt("mail2Item", 1), num = s.GetInt("mail2ItemNum", 1) });
                     gift.privateData = new _MailPrivateData();
                     lock (m_server.m_lock)
