@@ -85,13 +85,13 @@ public class DailySignActivityController : MonoBehaviour
     private void Init()
     {
         long actBegin = GlobeVar._GameConfig.m_DailySignActivityBeginTime;
-        int yearBegin = (int)(actBegin / 100000000L % 100L);
-        int monthBegin = (int)(actBegin / 1000000L % 100L);
-        int dayBegin = (int)(actBegin / 10000L % 100L);	                //时间结构
+        int yearBegin = (int)(actBegin / 10000000000L % 100L);
+        int monthBegin = (int)(actBegin / 100000000L % 100L);
+        int dayBegin = (int)(actBegin / 1000000L % 100L);	                //时间结构
         long actEnd = GlobeVar._GameConfig.m_DailySignActivityEndTime;
-        int yearEnd = (int)(actEnd / 100000000L % 100L);
-        int monthEnd = (int)(actEnd / 1000000L % 100L);
-        int dayEnd = (int)(actEnd / 10000L % 100L);	                    //时间结构
+        int yearEnd = (int)(actEnd / 10000000000L % 100L);
+        int monthEnd = (int)(actEnd / 100000000L % 100L);
+        int dayEnd = (int)(actEnd / 1000000L % 100L);	                    //时间结构
         activityTimeLabel.text = StrDictionary.GetClientDictionaryString("#{9240}", yearBegin, monthBegin, dayBegin) + "—" + 
                                     StrDictionary.GetClientDictionaryString("#{9240}", yearEnd, monthEnd, dayEnd);
         int index = 0;

@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 21-25 through their windows: the daily sign, an achievement's award, the yard's rabbit, the augur's draw and
+// Jobs 21-25 through their windows: the daily sign, the month's daily sign, an achievement's award, the yard's rabbit, the augur's draw and
 // a system setting. The program starts once for the class; each test starts and ends in the main scene.
 [Collection("EngineLoop")]
 public class ActivityTests : IClassFixture<LobbyFixture>
@@ -86,6 +86,32 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         window.OnCloseClick();
     }
 
+    // The month's daily sign, from the month activities: its days are the rows'; today, its second day, is signed for
+    // its row's item and shows done, and the month's red point goes.
+    [Fact]
+    public void MonthDailySignGivesTodaysItem()
+    {
+        var pack = GameManager.PlayerDataPool.CommonPack;
+        MainUI.Ins.OnMonthActivityClick();
+        MonthActivityController month = Open<MonthActivityController>(UIInfo.MonthActivity);
+        Assert.True(month.m_DailySign_Name.activeSelf);
+        Assert.True(month.m_DailySign_Red.activeSelf);
+        month.OnDailySignClick();
+        DailySignActivityController sign = Open<DailySignActivityController>(UIInfo.DailySignActivity);
+        DailySignActivityItem today = sign.m_itemList[1];
+        Assert.Equal("2", today.m_dayLabel.text);
+        Assert.True(today.highLightSprite.activeSelf);
+        Assert.False(sign.m_itemList[2].highLightSprite.activeSelf);
+
+        int stones = pack.GetItemCountByDataId(10002);
+        today.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => today.m_FinishTips.activeSelf, 5), "signed");
+        Assert.Equal(stones + 2, pack.GetItemCountByDataId(10002));
+        sign.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => !month.m_DailySign_Red.activeSelf, 5), "no red point");
+        month.OnCloseClick();
+    }
+
     [Fact]
     public void YardRabbitIsFedFromTheYardsWindow()
     {
@@ -102,10 +128,17 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal("剩余喂食次数：2", feed.m_LeftFeedTimes.text);
             Assert.Equal("剩余精粮次数：2", feed.m_LeftFineFoodFeedTimes.text);
 
+            // a fine food bought, then fed: it leaves the bag, the meters rise, the day's feeds count down
+            feed.OnBuyBtnClick();
+            Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy).OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             feed.OnFineFoodClick();
             Assert.True(LobbyFixture.RunFrames(() => feed.m_LeftFeedTimes.text == "剩余喂食次数：1", 5), "the feed");
             Assert.Equal("剩余精粮次数：1", feed.m_LeftFineFoodFeedTimes.text);
             Assert.Equal(1, Yard.Instance.OwnerFeedRabbitTimes);
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 0, 5), "the food fed");
+            Assert.Equal("10/100", feed.m_CurrSatietyItem.m_CurrLabel.text);
+            Assert.Equal("10/100", feed.m_CurrMoodValueItem.m_CurrLabel.text);
             feed.Close();
         }
         finally

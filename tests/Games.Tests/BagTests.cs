@@ -32,9 +32,11 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.Equal("5", bag.currPitchOnItemCount.text);
         Assert.True(bag.useBtn.activeSelf);
 
-        // use one: the server takes it, the count shown follows
+        // use one: the server takes it, the count shown follows, and the stamina of its row comes
+        int stamina = GameManager.PlayerDataPool.BaseAttr.Stamina;
         bag.OnUseBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10001) == 4, 10), "the use");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BaseAttr.Stamina == stamina + 20, 5), "the stamina");
         Assert.Equal("4", bag.currPitchOnItemCount.text);
 
         // sell one spirit stone for its price in gold

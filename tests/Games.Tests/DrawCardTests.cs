@@ -36,10 +36,11 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
     }
 
-    // The advanced draw: one ticket (195) gives the card's own window; the ten-pull takes ten and shows the ten cards;
-    // with no ticket left, the advanced draw offers the tickets to buy and sends nothing.
+    // The advanced draw: one ticket (195) gives the card's own window; so does the UP event's draw, from its button; the
+    // ten-pull takes ten and shows the ten cards; with no ticket left, the advanced draw offers the tickets to buy and
+    // sends nothing. While the UP event runs, an advanced draw first tells of it, and the notice's cancel draws on.
     [Fact]
-    public void AdvancedDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
+    public void AdvancedDrawUPDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
     {
         MainUI.Ins.OpenDrawCard();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardController.Instance != null && !GameManager.LoadingScene, 10));
@@ -49,32 +50,47 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         ItemPack pack = GameManager.PlayerDataPool.CommonPack;
         int cards = GameManager.PlayerDataPool.PlayerCardBag.CardList.Count;
 
+        Assert.True(draw._drawCardUpObj.activeSelf);
         draw.OnAdvanceEnterClick();
+        Assert.True(draw._drawCardNoticeWndObj.activeSelf);
+        draw.OnDrawCardNoticeCancelClick();
         painter.OnBegin2();
         painter.m_state = MeshAndRTTexturePainter.OverState;
         Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance != null && DrawCardAdvanceWindow.Instance.m_NameLabel.text == "小岚", 10), "the card");
-        Assert.Equal("太牢：10", DrawCardAdvanceWindow.Instance.m_MaterialLabel.text);
+        Assert.Equal("太牢：11", DrawCardAdvanceWindow.Instance.m_MaterialLabel.text);
         Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
         DrawCardAdvanceWindow.Instance.OnCloseBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance == null, 5));
 
         LobbyFixture.RunFrames(() => false, 2.1);
+        draw.OnWeigetBtnClick();
+        draw.OnWeightSingleEnterClick();
+        painter.OnBegin2();
+        painter.m_state = MeshAndRTTexturePainter.OverState;
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance != null && DrawCardAdvanceWindow.Instance.m_MaterialLabel.text == "太牢：10", 10), "the UP draw's card");
+        Assert.Equal(cards + 2, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        DrawCardAdvanceWindow.Instance.OnCloseBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance == null, 5));
+
+        LobbyFixture.RunFrames(() => false, 2.1);
         draw.OnAdvanceComboEnterClick();
+        draw.OnDrawCardNoticeCancelClick();
         painter.OnBegin2();
         painter.m_state = MeshAndRTTexturePainter.OverState;
         // the meteors' flight needs the scene's art (its curve's points, its camera): the skip button shows the cards
         Assert.True(LobbyFixture.RunFrames(() => draw._jumpComboAnimObj.activeSelf, 10), "the skip button");
         draw.JumpComboAnimation();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance != null && DrawCardComboWindow.Instance._xingYaoCount.text == "(0/10)", 10), "the ten cards");
-        Assert.Equal(cards + 11, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Equal(cards + 12, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
 
 
         // no ticket left: the offer to buy them, and nothing sent
         LobbyFixture.RunFrames(() => false, 2.1);
         draw.OnAdvanceEnterClick();
+        draw.OnDrawCardNoticeCancelClick();
         Assert.True(LobbyFixture.RunFrames(() => UIRechargeTipEx.Instance() != null && UIRechargeTipEx.Instance().m_ContentLabel.text == "太牢不足，是否用钻石购买？", 5), "the offer");
         UIRechargeTipEx.Instance().OnClickCancle();
-        Assert.Equal(cards + 11, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Equal(cards + 12, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
 
         GameManager.LeaveJiSiScene();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));

@@ -60,8 +60,8 @@ public class GuildTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
     }
 
-    // Create: the form shows the player's city; an empty name is refused; the new guild is the player's, with the
-    // server's applicants, who join when the owner agrees and leave when the owner kicks them out.
+    // Create: the form shows the player's city and the price; an empty name is refused; the new guild, paid for, is the
+    // player's, with the server's applicants, who join when the owner agrees and leave when the owner kicks them out.
     [Fact]
     public void CreateAGuildThenTakeInAndKickOutAnApplicant()
     {
@@ -70,6 +70,8 @@ public class GuildTests : IClassFixture<LobbyFixture>
         brief.OnCreateGuildClick();
         UIGuildCreate create = Open<UIGuildCreate>(UIInfo.GuildCreatRoot);
         Assert.Equal("北京市", create.m_Province.text);
+        Assert.Equal("20", create.m_lblPrice.text);
+        long bound = GameManager.PlayerDataPool.GetBindYuanBao();
 
         create.m_iptName.value = string.Empty;
         create.OnClickCreate();
@@ -87,6 +89,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal("晨星", Field<UILabel>(detail, "m_lblGuildName").text);
         Assert.Equal(LoginStandIn.DefaultRoleName, Field<UILabel>(detail, "m_lblOwner").text);
         Assert.Equal("北京市", Field<UILabel>(detail, "m_lblLoc").text);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == bound - 20, 5), "the price paid");
 
         // the owner agrees to Carol's application
         detail.OnClickApplyInfo();
@@ -95,6 +98,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "Carol joins");
         Assert.Single(MyGuild.ApplyMembers);
         Assert.Equal("在线2/2", Field<UILabel>(detail, "m_lblMemberCount").text);
+        Assert.Equal("2/30", detail.m_lblMemberCountAll.text);
 
         // a member's menu gives the owner the kick, and the kick takes Carol out
         UIGuildMember row = detail.GetComponentsInChildren<UIGuildMember>().First(m => !(m is UIGuildApplyListItem) && m.MemberRef != null && m.MemberRef.Name == "Carol");

@@ -106,7 +106,8 @@ public class StoryTests : IClassFixture<LobbyFixture>
     }
 
     // The soul star copy's point on the map opens its attack stages, the first open; the second, not passed, gives its
-    // notice. The first is fought and won through the server stand-in, and the window has it passed and the second open.
+    // notice. The first is fought and won through the server stand-in, its quartz comes, and the window has it passed and
+    // the second open.
     [Fact]
     public void SoulStarCopyStageIsFoughtAndPassed()
     {
@@ -121,11 +122,15 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关上一难度"), 5), "the notice of the stage not open");
 
         stages[0].SendMessage("OnClick");
+        System.Collections.IList quartzBag = (System.Collections.IList)typeof(QuartzBag).GetField("m_QuartzList", System.Reflection.BindingFlags.NonPublic
+            | System.Reflection.BindingFlags.Instance).GetValue(GameManager.PlayerDataPool.PlayerQuartzBag);
+        int quartz = quartzBag.Count;
         BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
         Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
         Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.IsLevelPass(0, 0));
+        Assert.Equal(quartz + 1, quartzBag.Count);
         if (StarFuBenRootController.Instance == null)
             MapUI.Ins.OnClickSouleStarCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null, 10), "the soul star copy again");

@@ -13,7 +13,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
     }
 
     // The pre-unlock window names the battle speed, a level away; in a fight the speed button is locked; the
-    // won fight gives level 2, which opens it: in the next fight the button speeds the battle up.
+    // won fight's exp (60 of level 1's 50) gives level 2, which opens it: in the next fight the button speeds the battle up.
     [Fact]
     public void BattleSpeedOpensWithTheLevelThatAWonFightGives()
     {
@@ -29,6 +29,7 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         Assert.Equal(0, battle.SpeedLv);
         BattleTests.WinByAuto();
         Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.Level);
+        Assert.Equal(10, GameManager.PlayerDataPool.PlayerHeroData.Exp);
         Assert.True(TutorialManager.IsFunctionUnlock((int)FunctionUnlockId.BattleSpeed));
         Assert.Equal(-1, GameManager.PlayerDataPool.CurPreId);
 

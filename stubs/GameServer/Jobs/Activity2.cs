@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the quest's points; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the points of the quest's row; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -52,14 +52,14 @@ namespace GameServer
                 Send(GC_INCUBATION_SYNC_ID, Serialize(sync));
             }
 
-            // a quest whose award waits is taken: its points are added
+            // a quest whose award waits is taken: the points of its Incubation row are added
             void On_CG_INCUBATION_AWARD(CG_INCUBATION_AWARD request)
             {
                 _Incubation quest = m_player.SevenDay.IncubationList.Find(q => q.IncubationId == request.IncubationId);
                 if (quest == null || quest.CurStatus != SevenDayAward)
                     return;
                 quest.CurStatus = SevenDayTaken;
-                m_player.SevenDay.IncubationPoint += m_server.m_settings.GetInt("sevenDayQuestPoint", 0);
+                m_player.SevenDay.IncubationPoint += int.Parse(TableRow("Incubation", quest.IncubationId)[4]);
                 GC_INCUBATION_UPDATE update = new GC_INCUBATION_UPDATE();
                 update.IncubationPoint = m_player.SevenDay.IncubationPoint;
                 update.IncubationList.Add(quest);

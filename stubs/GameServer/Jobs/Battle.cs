@@ -216,8 +216,8 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
-            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a
-            // level; a won tower floor or copy level is passed
+            // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
+            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
@@ -234,13 +234,9 @@ namespace GameServer
                 {
                     m_player.Monsters.RemoveAll(m => m.Id == monster);
                     m_player.Stars[m_player.StoryLevel] = m_server.m_settings.GetInt("storyWinStars", 3);
-                    m_player.User.level++;
                     SendMonsters();
                     SendStars(false);
-                    GC_HERO_ADDEXP exp = new GC_HERO_ADDEXP();
-                    exp.Exp = 0;
-                    exp.Level = m_player.User.level;
-                    Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                    AddHeroExp();
                 }
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
                 {
@@ -263,6 +259,7 @@ namespace GameServer
                     foreach (KeyValuePair<int, int> passed in Pass(m_player.SoulStarPassed))
                         progress.progress.Add(new _CopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
                     Send(GC_UPDATE_SOULSTAR_COPY_SCENE_ID, Serialize(progress));
+                    AddQuartz();
                 }
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }

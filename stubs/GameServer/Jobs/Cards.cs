@@ -92,11 +92,15 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
-            // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin)
+            // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin); the UP
+            // draw's event (drawCardUp), on from yesterday for a month
             void SyncCardStarCost()
             {
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.CardStarPerCoin = m_server.m_settings.GetInt("cardStarPerCoin", 0);
+                config.IsDrawCardOpen_Advance_UP = m_server.m_settings.Get("drawCardUp", "false") == "true";
+                config.DrawCardAdvanceUpBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
+                config.DrawCardAdvanceUpEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd000000"));
                 Send(153, Serialize(config));
             }
 
@@ -154,7 +158,7 @@ namespace GameServer
                     m_player.Hero = hero;
             }
 
-            // a draw takes its tickets (the normal draw one of item 194; the advanced draws one or ten of item 195) and
+            // a draw takes its tickets (the normal draw one of item 194; the advanced and UP draws one or ten of item 195) and
             // gives as many cards of GameServer.txt (drawCard); the draws of rooms and teams are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {

@@ -1,5 +1,6 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
-// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// strengthening; the quartz that a soul star copy's win gives (GameServer.txt "soulStarQuartz"); the card's quartz scheme
+// (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
 // the hang pieces (GameServer.txt "hangPieces") and the ornament effects (GameServer.txt "ornaments") a new player has, put
 // on and taken off the hero.
 using System.Collections.Generic;
@@ -13,13 +14,13 @@ namespace GameServer
         public Dictionary<int, int> Ornaments;
         public int HeroOrnament = -1;
         public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
-        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
+        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the quartz off the card: the scheme's taken off, those won
         public List<int> HangPieces;                 // the hang pieces the player has
     }
 
     public partial class Server
     {
-        public const int GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
+        public const int GC_QUARTZ_ADD_ID = 155, GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
         public const int GC_HANGPIECE_INFO_ID = 645, GC_HANGPIECE_EQUIP_ID = 650, GC_HANGPIECE_UNLOAD_ID = 652;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
@@ -95,6 +96,18 @@ namespace GameServer
                     m_player.Card.Orbment.QuartzSlot.Insert(System.Math.Min(slot, m_player.Card.Orbment.QuartzSlot.Count), quartz);
                     Send(GC_QUARTZ_EQUIP_ID, Serialize(new GC_QUARTZ_EQUIP { CardGuid = request.cardGuid, Quartz = quartz, SlotIndex = slot }));
                 }
+            }
+
+            // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz), into the bag off the card
+            void AddQuartz()
+            {
+                _QUARTZ quartz = new _QUARTZ { QuartzId = m_server.m_settings.GetInt("soulStarQuartz", 1), Star = 1, Strengthen = 0 };
+                lock (m_server.m_lock)
+                    quartz.Guid = m_server.m_nextGuid++;
+                m_player.QuartzOff.Add(quartz);
+                GC_QUARTZ_ADD add = new GC_QUARTZ_ADD();
+                add.NewQuartz.Add(quartz);
+                Send(GC_QUARTZ_ADD_ID, Serialize(add));
             }
 
             // each try succeeds: the quartz goes one level up

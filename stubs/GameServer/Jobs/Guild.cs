@@ -46,6 +46,15 @@ namespace GameServer
 
             static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
 
+            // a guild's price in bound diamonds and its places (the game config; GameServer.txt guildCreatePrice, guildMemberCnt)
+            void SyncGuildConfig()
+            {
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.GuildCreatePrice = m_server.m_settings.GetInt("guildCreatePrice", 0);
+                config.GuildMemberCnt = m_server.m_settings.GetInt("guildMemberCnt", 0);
+                Send(153, Serialize(config));
+            }
+
             _GuildMember Member(ulong guildId, ulong guid, string name, int level, int job)
             {
                 _GuildMember m = new _GuildMember();
@@ -143,9 +152,11 @@ namespace GameServer
                 Send(GC_GUILD_BRIEF_LIST_ID, Serialize(list));
             }
 
-            // the player founds a guild and owns it; the players of the settings apply to it; the members go with the guild
+            // the player founds a guild for its price and owns it; the players of the settings apply to it; the members go with the guild
             void On_CG_CREATE_GUILD(CG_CREATE_GUILD request, GC_CREATE_GUILD reply)
             {
+                m_player.BindYuanBao -= m_server.m_settings.GetInt("guildCreatePrice", 0);
+                Send(GC_SYN_ATTR_ID, Serialize(new GC_SYN_ATTR { BindYuanBao = m_player.BindYuanBao }));
                 _Guild g = new _Guild();
                 lock (m_server.m_lock)
                 {

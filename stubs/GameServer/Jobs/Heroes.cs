@@ -1,9 +1,14 @@
 // The server stand-in's answers for the heroes, second pass: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on,
-// a trait skill's level.
+// a trait skill's level; the exp of a won fight, which fills the hero's levels.
 using ProtobufPacket;
 
 namespace GameServer
 {
+    partial class Player
+    {
+        public int HeroExp;     // the exp that the hero has of its level
+    }
+
     public partial class Server
     {
         public const int GC_HERO_SKIN_ADD_ID = 174;
@@ -20,6 +25,19 @@ namespace GameServer
                     m_player.Hero.SkinList.Add(int.Parse(id));
                     Send(GC_HERO_SKIN_ADD_ID, Serialize(new GC_HERO_SKIN_ADD { HeroId = m_player.Hero.HeroId, SkinId = int.Parse(id) }));
                 }
+            }
+
+            // a won fight's exp (GameServer.txt storyWinExp): the hero goes up a level while its exp fills the EXPNEED of its
+            // level's HeroLevel row
+            void AddHeroExp()
+            {
+                m_player.HeroExp += m_server.m_settings.GetInt("storyWinExp", 0);
+                for (string[] row; (row = TableRow("HeroLevel", m_player.User.level)) != null && m_player.HeroExp >= int.Parse(row[2]); m_player.User.level++)
+                    m_player.HeroExp -= int.Parse(row[2]);
+                GC_HERO_ADDEXP exp = new GC_HERO_ADDEXP();
+                exp.Exp = m_player.HeroExp;
+                exp.Level = m_player.User.level;
+                Send(GC_HERO_ADDEXP_ID, Serialize(exp));
             }
 
             // the hero that holds the skin puts it on (the server keeps no skin table)

@@ -1,4 +1,4 @@
-// The server stand-in's answers for the bag: the items a new player starts with (GameServer.txt "items"), using and selling them.
+// The server stand-in's answers for the bag: the items a new player starts with (GameServer.txt "items"), using them for what their rows give, and selling them.
 using System.Collections.Generic;
 using System.IO;
 using ProtobufPacket;
@@ -114,12 +114,28 @@ namespace GameServer
                 Send(GC_SYN_ATTR_ID, Serialize(attr));
             }
 
-            // a used item is gone; what it gives is the game server's rule, not kept here
+            // a used item is gone and gives, for each one used, what its GiftItemPreview row's DropPreview row lists (item 30
+            // the stamina)
             void On_CG_ITEM_USE(CG_ITEM_USE request)
             {
-                int slot = TakeItem(request.itemguid, request.itemNum);
-                if (slot >= 0)
-                    SendItemSlot(slot);
+                int slot = m_player.Items.FindIndex(it => it.guid == request.itemguid);
+                string[] gift = slot >= 0 ? TableRow("GiftItemPreview", m_player.Items[slot].dataid) : null;
+                slot = TakeItem(request.itemguid, request.itemNum);
+                if (slot < 0)
+                    return;
+                SendItemSlot(slot);
+                string[] drop = gift == null ? null : TableRow("DropPreview", int.Parse(gift[2]));
+                for (int i = 2; drop != null && i < 8 && drop[i] != "-1"; i++)
+                {
+                    int count = int.Parse(drop[i + 6]) * request.itemNum;
+                    if (drop[i] != "30")
+                    {
+                        SendItemSlot(AddItem(int.Parse(drop[i]), count));
+                        continue;
+                    }
+                    m_player.Stamina += count;
+                    Send(GC_STAMINA_ID, Serialize(new GC_STAMINA { stamina = m_player.Stamina }));
+                }
             }
 
             // a sold item gives its price in gold (the Item table's SELLPRICE)

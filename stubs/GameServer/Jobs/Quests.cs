@@ -1,4 +1,4 @@
-// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on.
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of its DailyStaminaGet row; the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -100,13 +100,13 @@ namespace GameServer
                 Send(GC_STAMINA_ID, Serialize(stamina));
             }
 
-            // the day's stamina of that row: taken, with its stamina
+            // the day's stamina of that row: taken, with its row's STAMINA
             void On_CG_DAILY_STAMINA_GET(CG_DAILY_STAMINA_GET request, GC_DAILY_STAMINA_GET reply)
             {
                 if (!m_player.DailyStaminas.Contains(request.flag))
                 {
                     m_player.DailyStaminas.Add(request.flag);
-                    m_player.Stamina += m_server.m_settings.GetInt("dailyStamina", 0);
+                    m_player.Stamina += int.Parse(TableRow("DailyStaminaGet", request.flag)[5]);
                 }
                 reply.flags = new List<int>(m_player.DailyStaminas);
                 reply.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();

@@ -1,4 +1,4 @@
-// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened by the game config (GameServer.txt yardRabbitOpen, yardRabbitLevel, yardRabbitFeeds), a feed, which the rabbit and the player's feeding record count, and fine food bought.
+// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened and measured by the game config (GameServer.txt yardRabbit*, yardFoodValue), a feed, which takes its food from the bag, raises the rabbit's meters and counts, and fine food bought.
 using ProtobufPacket;
 
 namespace GameServer
@@ -22,6 +22,8 @@ namespace GameServer
                 config.IsYardFeedRabbitOpen = s.Get("yardRabbitOpen", "false") == "true";
                 config.OpenFeedRabbitNeedYardMinLevel = s.GetInt("yardRabbitLevel", 1);
                 config.TodayYardRabbitOwnerFeedMaxTimes = s.GetInt("yardRabbitFeeds", 2);
+                config.YardRabbitSatietyMaxValue = config.YardRabbitNutritionMaxValue = config.YardRabbitMoodMaxValue = s.GetInt("yardRabbitMeterMax", 100);
+                config.YardPerFineFoodAddValue = s.GetInt("yardFoodValue", 0);
                 Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
 
                 if (m_player.Rabbit == null)
@@ -46,15 +48,29 @@ namespace GameServer
                 Send(GC_SYNC_YARD_FEEDRABBIT_USERINFO_ID, Serialize(user));
             }
 
-            // the owner feeds the rabbit of the own yard
+            // the owner feeds the rabbit of the own yard a food of the bag: grass, vegetable or fruit (items 1366-1368) raises
+            // its satiety, nutrition or mood by yardFoodValue, fine food (1369) all three
             void On_CG_YARD_FEEDRABBIT(CG_YARD_FEEDRABBIT request)
             {
                 if (request.Op != CG_YARD_FEEDRABBIT.OpType.FeedRabbit)
                     return;
-                m_player.Rabbit.OwnerFeedRabbitTimes += 1;
+                int food = 1365 + (int)request.Food, value = m_server.m_settings.GetInt("yardFoodValue", 0);
+                _ITEM item = m_player.Items.Find(it => it.dataid == food);
+                int slot = item == null ? -1 : TakeItem(item.guid, 1);
+                if (slot < 0)
+                    return;
+                _YardFeedRabbit rabbit = m_player.Rabbit;
+                if (food == 1366 || food == 1369)
+                    rabbit.CurrSatiety += value;
+                if (food == 1367 || food == 1369)
+                    rabbit.CurrNutrition += value;
+                if (food == 1368 || food == 1369)
+                    rabbit.CurrMoodValue += value;
+                rabbit.OwnerFeedRabbitTimes += 1;
                 if (request.Food == CG_YARD_FEEDRABBIT.FoodType.FineFood)
-                    m_player.Rabbit.CurrFeedFineFoodTimes += 1;
+                    rabbit.CurrFeedFineFoodTimes += 1;
                 SendRabbit();
+                SendItemSlot(slot);
             }
 
             // fine food bought with bound diamonds at its price of the CardIntimacyGiftItem table

@@ -15,7 +15,7 @@ namespace UnityEngine
     //   /Top/Gold: CurrencyShowItem type=Gold   a value for a serialized field of the script before it
     //   /P: ScenePosList points=1|2             an array field of values
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
-    //   m_Items: HeroItem HeroItem  an array of scripts: one entry for each script named, each on its own object
+    //   m_Items: HeroItem HeroItem  an array (or a list) of scripts: one entry for each script named, each on its own object
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
     //   /m_Nodes/0: PlayerNode  an array field's entries are the children that path lines make under its name
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
@@ -259,7 +259,13 @@ namespace UnityEngine
         {
             if (ft == typeof(string)) return string.Empty;
             if (ft.IsArray) return Entries(ft.GetElementType(), name, owner, fields, building, depth);
-            if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft)) return Activator.CreateInstance(ft);
+            if (ft.IsGenericType && typeof(IList).IsAssignableFrom(ft))
+            {
+                // a list's entries, as an array's
+                IList list = (IList)Activator.CreateInstance(ft);
+                foreach (object entry in Entries(ft.GetGenericArguments()[0], name, owner, fields, building, depth)) list.Add(entry);
+                return list;
+            }
             if (!typeof(Object).IsAssignableFrom(ft))
             {
                 // a serializable class of the game's: made and filled, as the serializer makes it
