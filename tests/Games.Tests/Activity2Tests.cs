@@ -221,6 +221,41 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         }
     }
 
+    // The festival's quests, under their tab of the festival's page: the done one is taken for the items of its row and
+    // shows taken; the one going shows its progress.
+    [Fact]
+    public void FestivalQuestIsTakenForItsItems()
+    {
+        ItemPack pack = GameManager.PlayerDataPool.CommonPack;
+        int stones = pack.GetItemCountByDataId(10002);
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton tab = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 2301)) != null, 5), "the festival's tab");
+        try
+        {
+            tab.OnTabClick();
+            Assert.True(LobbyFixture.RunFrames(() => FestivalActivityWindow.Instance != null, 5), "the festival's page");
+            FestivalActivityWindow.Instance.m_FestivalTab.GetTabButton("Task").OnTabClick();
+            FestivalQuestItem[] quests = null;
+            Assert.True(LobbyFixture.RunFrames(() => FestivalQuestWindow.Instance != null
+                && (quests = FestivalQuestWindow.Instance.m_QuestWrap.GetComponentsInChildren<FestivalQuestItem>()).Length == 2, 5), "the quests");
+            Assert.Equal("节日登录1/1", quests[0].m_DescLabel.text);
+            Assert.Equal("领取", quests[0].m_QuestBtnLabel.text);
+            Assert.Equal("1/3", quests[1].m_ProgressLabel.text);
+            Assert.Equal("进行中", quests[1].m_QuestBtnLabel.text);
+
+            quests[0].OnAwardClick();
+            Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10002) == stones + 2, 5), "the quest's items");
+            Assert.True(LobbyFixture.RunFrames(() => FestivalQuestWindow.Instance.m_QuestWrap.GetComponentsInChildren<FestivalQuestItem>()
+                .Any(q => q.m_DescLabel.text == "节日登录1/1" && q.m_QuestBtnLabel.text == "已领取"), 5), "taken");
+        }
+        finally
+        {
+            CloseEvents();
+        }
+    }
+
     // The lottery's page of the events window: a closed cell opened for a ticket shows its number; with no ticket
     // left another cell stays closed and nothing is drawn.
     [Fact]

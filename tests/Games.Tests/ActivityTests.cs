@@ -159,6 +159,7 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal(1, AugurTool.GetLeftTimes());
             Assert.Null(AugurTool.GetMainAugur());
 
+            int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
             entry.OnOpenAugurClick();
             AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
             Assert.True(bag.m_DrawRoot.gameObject.activeSelf);
@@ -171,6 +172,12 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal(1, AugurTool.GetMainAugur().Id);
             Assert.Equal(0, AugurTool.GetLeftTimes());
             Assert.False(bag.m_DrawRoot.IsLockForDrawAugur);
+            // and the common augurs, and the day's luck with its reward in its window
+            Assert.Equal(new[] { 2, 3 }, AugurTool.GetProtoAugurList().Select(a => a.Id));
+            Assert.True(LobbyFixture.RunFrames(() => AugurBuffRewardRoot.Instance != null && AugurBuffRewardRoot.Instance.m_GoodLabel.text == "宜出行", 5), "the luck's reward");
+            Assert.Equal("忌远游", AugurBuffRewardRoot.Instance.m_BadLabel.text);
+            Assert.Equal(stones + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002));
+            AugurBuffRewardRoot.Instance.OnCloseClick();
 
             // no draw left: holding the stick gives the notice
             stick.SendMessage("OnPress", true);

@@ -96,7 +96,8 @@ public class CardStarTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 5, cards, with a program of its own (GameServer.txt cardPieces: ten pieces of card 7): the pieces made into a card.
+// Job 5, cards, with a program of its own (GameServer.txt cardPieces: ten pieces of card 7): the pieces made into a card,
+// which, fed to the other card 7, raises its skill (RoleBaseAttr row 3: one skill, SkillEx rows 7001 and 7002 its levels).
 [Collection("EngineLoop")]
 public class CardPieceTests : IClassFixture<LobbyFixture>
 {
@@ -120,6 +121,23 @@ public class CardPieceTests : IClassFixture<LobbyFixture>
         Assert.Equal(3, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
         Assert.Empty(GameManager.PlayerDataPool.PlayerCardBag.CardPieceList);
         UIManager.CloseUI(UIInfo.CardMakeResult);
+
+        // the card made, fed to the first of its kind, raises its skill: the skill-up window
+        bag.m_CardPieceTab.GetTabButton("Tab-Card").OnTabClick();
+        LobbyFixture.RunFrames(() => false, 0.2);
+        CardBagItemLogic first = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().First(i => i.Card.CardId == 7);
+        Card card = first.Card;
+        first.OnItemClick();
+        bag.m_CardInfoWindow.OnGrowthClick();
+        LobbyFixture.RunFrames(() => false, 0.2);
+        bag.m_GrowthWindow.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single(i => i.Card.CardId == 7).OnItemClick();
+        CardLevelWindow.Instance.OnLevelUpClick();
+        CardSkillUpWindow skillUp = null;
+        Assert.True(LobbyFixture.RunFrames(() => (skillUp = CardStarTests.Window<CardSkillUpWindow>(UIInfo.CardSkillUp)) != null, 5), "the skill up");
+        Assert.Equal(2, card.SkillLevel[0]);
+        Assert.Equal("霜刃", skillUp.m_SkillUpItem[0].m_NameLabel.text);
+        Assert.Equal(2, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        UIManager.CloseUI(UIInfo.CardSkillUp);
         bag.OnCloseClick();
         bag.OnCloseClick();
     }

@@ -188,16 +188,20 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         enter.OnCloseClick();
     }
 
-    // The treasure hunt of the story levels: on the server's word that a hunt is on, the level opens with the
-    // assistant's dialog; leaving asks first, taking it up brings the hunt's guide with its time, giving up ends it.
+    // The treasure hunt of the story levels: the second level, entered once the first is passed, opens with the hunt
+    // that the server offers and the assistant's dialog; leaving asks first, taking it up brings the hunt's guide with
+    // its time, giving up ends it.
     [Fact]
     public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
     {
         MainUI.Ins.OnClickMap();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        using (MemoryStream body = new MemoryStream(GC_TREASUREHUNT_HUNT.SerializeToBytes(new GC_TREASUREHUNT_HUNT())))
-            PacketDispatcher.ReceivePacket(326, body);
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+        BattleTests.WinByAuto();
+        Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(2);
         Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
             && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
 

@@ -2,7 +2,8 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23, 24 and 19, second pass: the yard's fine food bought, the drawn augur switched on in the augur's backpack. The program starts once for the class; each test starts
+// Jobs 23, 24 and 19, second pass: the yard's fine food bought, the drawn augur switched on in the augur's backpack, and
+// its surprise reward after a won fight, whose results list the augurs. The program starts once for the class; each test starts
 // and ends in the main scene.
 [Collection("EngineLoop")]
 public class YardAugurTests : IClassFixture<LobbyFixture>
@@ -65,7 +66,7 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
     }
 
     [Fact]
-    public void DrawnAugurIsSwitchedOnInTheBackpack()
+    public void DrawnAugurIsSwitchedOnInTheBackpackAndAWonFightBringsItsSurprise()
     {
         GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_AUGUR);
         try
@@ -86,6 +87,24 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
             Assert.True(main.m_Backpack_MainBuff_ActivateOkObj.activeSelf);
             Assert.False(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
             bag.m_backpackWindow.OnCloseClick();
+
+            // a fight won with the main augur on brings its surprise reward, in its window
+            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
+            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
+            int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
+            BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+            BattleTests.WinByAuto(() =>
+            {
+                Assert.True(LobbyFixture.RunFrames(() => AugurDropWindow.Instance != null, 5), "the surprise reward");
+                AugurDropWindow.Instance.OnCloseClick();
+                // the results' buffs list the main augur and the two common augurs of the draw
+                UIBattleEnd.Ins.OnShowBuffWindowClick();
+                Assert.True(LobbyFixture.RunFrames(() => BuffWindowRoot.Ins != null && BuffWindowRoot.Ins.m_BuffListWrap.GetComponentsInChildren<BuffWindowItem>().Length == 3, 5), "the augurs listed");
+                BuffWindowRoot.Ins.OnCloseClick();
+            });
+            Assert.Equal(potions + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001));
+            GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+            Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         }
         finally
         {

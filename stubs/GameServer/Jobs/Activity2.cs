@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the points of the quest's row; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
+// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the points of the quest's row; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day, and its quests (festivalQuests), a done quest's award taken for the items of its row; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -10,6 +10,7 @@ namespace GameServer
         public _IncubationData SevenDay;
         public _DBMonthPoemData MonthPoem;
         public Dictionary<int, int> FestivalExchanges = new Dictionary<int, int>();
+        public List<_CommonQuest> FestivalQuests;
         // the lottery's cells opened: a digit a cell, the first cell the units
         public int LotteryOpen;
         public List<int> CelebrationAwards = new List<int>();
@@ -149,6 +150,36 @@ namespace GameServer
 
         partial class Connection
         {
+            // the festival's quests of GameServer.txt (festivalQuests=id:status:progress,..., status 1 done, 0 going)
+            void SyncFestivalQuests()
+            {
+                if (m_player.FestivalQuests == null)
+                {
+                    m_player.FestivalQuests = new List<_CommonQuest>();
+                    foreach (string q in m_server.m_settings.Get("festivalQuests", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] f = q.Split(':');
+                        m_player.FestivalQuests.Add(new _CommonQuest { questType = (int)Games.GlobeDefine.CommonQuestFinType.CFT_Festival, quest = new _Quest { id = int.Parse(f[0]), status = int.Parse(f[1]), progress = int.Parse(f[2]) } });
+                    }
+                }
+                GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
+                sync.quests.AddRange(m_player.FestivalQuests);
+                Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
+            }
+
+            // a done quest's award taken: the items of its CommonQuest row's DropPreview row, and the quest awarded (2)
+            void On_CG_FESTIVAL_QUEST_AWARD(CG_FESTIVAL_QUEST_AWARD request, GC_FESTIVAL_QUEST_AWARD reply)
+            {
+                _CommonQuest quest = m_player.FestivalQuests.Find(q => q.quest.id == request.CommonQuestId);
+                if (quest == null || quest.quest.status != 1)
+                    return;
+                quest.quest.status = 2;
+                GiveDropPreview(int.Parse(TableRow("CommonQuest", quest.quest.id)[14]), 1);
+                GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
+                sync.quests.Add(quest);
+                Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
+            }
+
             // an exchange of the festival: the row's materials (columns 5.., id and count) for its item, within its daily limit
             void On_CG_FESTIVAL_EXCHANGE(CG_FESTIVAL_EXCHANGE request, GC_FESTIVAL_EXCHANGE reply)
             {

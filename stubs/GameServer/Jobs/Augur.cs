@@ -1,4 +1,6 @@
 // The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
+// The draw also gives the common augurs (augurCommon) and the day's luck (augurLuck) with its reward (augurLuckDrop, drop channel 61); a won fight with the main augur switched on gives its surprise drop (augurDrop, channel 53).
+using System;
 using ProtobufPacket;
 
 namespace GameServer
@@ -57,6 +59,34 @@ namespace GameServer
                 got.Guid = main.Guid;
                 got.Effect = main.Id;
                 Send(GC_AUGUR_NEW_GET_ID, Serialize(got));
+
+                // the common augurs of the draw, and its luck: the LuckAugur rows of the poem, the good (in effect) and the bad
+                augur.Augur.Clear();
+                foreach (string id in m_server.m_settings.Get("augurCommon", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    lock (m_server.m_lock)
+                        augur.Augur.Add(new _Augur { Guid = m_server.m_nextGuid++, Id = int.Parse(id), Valid = true, Open = false });
+                string[] luck = m_server.m_settings.Get("augurLuck", "-1,-1,-1").Split(',');
+                augur.LuckAugur = new _DBLuckAugur { PoemId = int.Parse(luck[0]), GoodId = int.Parse(luck[1]), BadId = int.Parse(luck[2]) };
+                augur.Effect = augur.LuckAugur.GoodId;
+                Send(GC_AUGUR_SYNC_ID, Serialize(new GC_AUGUR_SYNC { SyncType = AUGUR_SYNC_TYPE.AUGUR_DATA, AugurData = augur }));
+                SendAugurDrop(61, "augurLuckDrop");
+            }
+
+            // the item of GameServer.txt (id:count) into the bag, told on the drop list's channel
+            void SendAugurDrop(int channel, string setting)
+            {
+                string[] item = m_server.m_settings.Get(setting, "0:0").Split(':');
+                SendItemSlot(AddItem(int.Parse(item[0]), int.Parse(item[1])));
+                GC_DROP_LIST drop = new GC_DROP_LIST { dropchannel = channel, drop = new _DROP_LIST() };
+                drop.drop.drops.Add(new _DROP_ITEM { droptype = (int)DROPITEMTYPE.DROP_ITEM_ITEM, dropid = int.Parse(item[0]), dropcount = int.Parse(item[1]) });
+                Send(GC_DROP_LIST_ID, Serialize(drop));
+            }
+
+            // a won fight: the main augur switched on gives its surprise drop
+            void AugurSurprise()
+            {
+                if (m_player.Augur != null && m_player.Augur.MainAugur != null && m_player.Augur.MainAugur.Open)
+                    SendAugurDrop(53, "augurDrop");
             }
 
             // an augur of the player's switched on or off

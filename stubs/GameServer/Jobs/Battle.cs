@@ -68,7 +68,8 @@ namespace GameServer
                 reply.sceneId = m_player.User.scene;
             }
 
-            // the level's monsters (the waves that the settings name, one monster each), sent before the reply enters the level
+            // the level's monsters (the waves that the settings name, one monster each), and a treasure hunt that it offers,
+            // sent before the reply enters the level
             void On_CG_REQ_NEW_STORY_LEVEL(CG_REQ_NEW_STORY_LEVEL request, GC_RET_NEW_STORY_LEVEL reply)
             {
                 m_player.Monsters.Clear();
@@ -76,6 +77,7 @@ namespace GameServer
                     m_player.Monsters.Add(new _StoryLevelMonster { Id = m_player.Monsters.Count + 1, WaveId = int.Parse(wave), IsBoss = false });
                 m_player.StoryLevel = request.LevelId;
                 SendMonsters();
+                OfferTreasureHunt(request.LevelId);
             }
 
             void SendMonsters()
@@ -217,7 +219,8 @@ namespace GameServer
             }
 
             // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
-            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz
+            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
+            // the augur's surprise
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
@@ -246,6 +249,8 @@ namespace GameServer
                 }
                 if (m_player.TrailFight > 0)
                     FinishTrail(winSide);
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    AugurSurprise();
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)
                 {
                     GC_UPDATE_AWAKEN_COPY_SCENE progress = new GC_UPDATE_AWAKEN_COPY_SCENE();

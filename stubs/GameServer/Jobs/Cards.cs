@@ -1,6 +1,8 @@
-// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw, the draws' lucky gifts.
+// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star, a copy its skill), its
+// awakening skill changed, or made of its pieces, a hero activated or switched, a draw, the draws' lucky gifts.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ProtobufPacket;
 
 namespace GameServer
@@ -20,7 +22,7 @@ namespace GameServer
         partial class Connection
         {
             // the card takes its materials and rises one level, or one star (the server keeps no level or star table); the
-            // materials go
+            // materials go; a copy of the card among them raises a skill
             void On_CG_CARD_EXP(CG_CARD_EXP request)
             {
                 Feed(request.Guid, request.MaterialGuid, GC_CARD_UPDATE.UPDATETYPE.EXP);
@@ -36,6 +38,7 @@ namespace GameServer
                 _CARD card = m_player.Cards.Find(c => c.Guid == guid);
                 if (card == null)
                     return;
+                bool copy = m_player.Cards.Exists(c => c.Guid != guid && c.CardId == card.CardId && materials.Contains(c.Guid));
                 GC_CARD_DELETE deleted = new GC_CARD_DELETE();
                 foreach (ulong material in materials)
                 {
@@ -51,6 +54,32 @@ namespace GameServer
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)type;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
+                if (copy && RaiseSkill(card))
+                    Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.SKILLLEVEL }));
+            }
+
+            // the card's skill levels (level 1 for each skill of its first RoleBaseAttr row), the lowest raised; false for a
+            // card without skills
+            bool RaiseSkill(_CARD card)
+            {
+                string[] role = card.SkillLevel.Count > 0 ? null : TableRow("RoleBaseAttr", int.Parse(TableRow("Card", card.CardId)[7]));
+                for (int i = 6; role != null && i < 12 && role[i] != "-1"; i++)
+                    card.SkillLevel.Add(1);
+                if (card.SkillLevel.Count == 0)
+                    return false;
+                card.SkillLevel[card.SkillLevel.IndexOf(card.SkillLevel.Min())]++;
+                return true;
+            }
+
+            // a fully awakened card's awakening skill changes to the other of its Card row (AWAKENINGSKILL1, 2)
+            void On_CG_CARD_AWAKENING_CHANGESKILL(CG_CARD_AWAKENING_CHANGESKILL request)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.Guid);
+                string[] row = card == null ? null : TableRow("Card", card.CardId);
+                if (row == null)
+                    return;
+                card.AwakeningSkill = card.AwakeningSkill == int.Parse(row[36]) ? int.Parse(row[37]) : int.Parse(row[36]);
+                Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.AWAKENINGSKILL }));
             }
 
             // the card's next awakening for the item of GameServer.txt (awakeningItem=id:count; the server keeps no awakening

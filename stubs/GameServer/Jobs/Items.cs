@@ -124,10 +124,17 @@ namespace GameServer
                 if (slot < 0)
                     return;
                 SendItemSlot(slot);
-                string[] drop = gift == null ? null : TableRow("DropPreview", int.Parse(gift[2]));
+                if (gift != null)
+                    GiveDropPreview(int.Parse(gift[2]), request.itemNum);
+            }
+
+            // the items of a DropPreview row, times over (item 30 the stamina)
+            void GiveDropPreview(int id, int times)
+            {
+                string[] drop = TableRow("DropPreview", id);
                 for (int i = 2; drop != null && i < 8 && drop[i] != "-1"; i++)
                 {
-                    int count = int.Parse(drop[i + 6]) * request.itemNum;
+                    int count = int.Parse(drop[i + 6]) * times;
                     if (drop[i] != "30")
                     {
                         SendItemSlot(AddItem(int.Parse(drop[i]), count));

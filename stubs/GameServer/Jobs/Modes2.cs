@@ -20,7 +20,7 @@ namespace GameServer
     {
         public const int GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
         public const int GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
-        public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
+        public const int GC_TREASUREHUNT_HUNT_ID = 326, GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
         public const int GC_RICHMAN_SYNC_ID = 945;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
@@ -187,6 +187,13 @@ namespace GameServer
                 reply.PlayerPos = 1;
             }
         
+            // the story level of GameServer.txt (treasureHuntLevel), as it is entered, offers the treasure hunt
+            void OfferTreasureHunt(int level)
+            {
+                if (level == m_server.m_settings.GetInt("treasureHuntLevel", -1))
+                    Send(GC_TREASUREHUNT_HUNT_ID, Serialize(new GC_TREASUREHUNT_HUNT()));
+            }
+
             // the treasure hunt taken up: its guide counts down the settings' time
             void On_CG_TREASUREHUNT_CONFIRM(CG_TREASUREHUNT_CONFIRM request)
             {
