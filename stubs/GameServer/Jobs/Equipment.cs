@@ -1,5 +1,7 @@
 // The server stand-in's answers for equipment: the quartz on a new player's card (GameServer.txt "cardQuartz"), and its
-// strengthening; the card's quartz scheme (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// strengthening; the quartz that a soul star copy's win gives (GameServer.txt "soulStarQuartz"); the card's quartz scheme
+// (GameServer.txt "quartzScheme"), whose quartz come off the card and go back on;
+// a single quartz taken off into the bag, put on from it, and sold from it for its star's base coin (QuartzSell.txt);
 // the hang pieces (GameServer.txt "hangPieces") and the ornament effects (GameServer.txt "ornaments") a new player has, put
 // on and taken off the hero.
 using System.Collections.Generic;
@@ -13,13 +15,13 @@ namespace GameServer
         public Dictionary<int, int> Ornaments;
         public int HeroOrnament = -1;
         public _QuartzScheme Scheme;                 // the quartz scheme of the card's quartz
-        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the scheme's quartz taken off the card
+        public List<_QUARTZ> QuartzOff = new List<_QUARTZ>();   // the quartz off the card (the bag): the scheme's taken off, those won
         public List<int> HangPieces;                 // the hang pieces the player has
     }
 
     public partial class Server
     {
-        public const int GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
+        public const int GC_QUARTZ_ADD_ID = 155, GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
         public const int GC_HANGPIECE_INFO_ID = 645, GC_HANGPIECE_EQUIP_ID = 650, GC_HANGPIECE_UNLOAD_ID = 652;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
@@ -95,6 +97,63 @@ namespace GameServer
                     m_player.Card.Orbment.QuartzSlot.Insert(System.Math.Min(slot, m_player.Card.Orbment.QuartzSlot.Count), quartz);
                     Send(GC_QUARTZ_EQUIP_ID, Serialize(new GC_QUARTZ_EQUIP { CardGuid = request.cardGuid, Quartz = quartz, SlotIndex = slot }));
                 }
+            }
+
+            // a quartz of the card comes off into the bag
+            void On_CG_QUARTZ_UNEQUIP(CG_QUARTZ_UNEQUIP request, GC_QUARTZ_UNEQUIP reply)
+            {
+                _QUARTZ quartz = m_player.Card.Orbment == null ? null : m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == request.QuartzGuid);
+                if (quartz == null || m_player.Card.Guid != request.CardGuid)
+                    throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " on card " + request.CardGuid);
+                m_player.Card.Orbment.QuartzSlot.Remove(quartz);
+                m_player.QuartzOff.Add(quartz);
+                reply.Quartz = quartz;
+            }
+
+            // a quartz of the bag goes into the card's slot; the one there comes back to the bag
+            void On_CG_QUARTZ_EQUIP(CG_QUARTZ_EQUIP request, GC_QUARTZ_EQUIP reply)
+            {
+                _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == request.QuartzGuid);
+                if (quartz == null || m_player.Card.Guid != request.CardGuid || m_player.Card.Orbment == null)
+                    throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " in the bag for card " + request.CardGuid);
+                List<_QUARTZ> slots = m_player.Card.Orbment.QuartzSlot;
+                m_player.QuartzOff.Remove(quartz);
+                if (request.SlotIndex < slots.Count)
+                {
+                    reply.OldQuartz = slots[request.SlotIndex];
+                    m_player.QuartzOff.Add(slots[request.SlotIndex]);
+                    slots[request.SlotIndex] = quartz;
+                }
+                else
+                    slots.Add(quartz);
+                reply.Quartz = quartz;
+            }
+
+            // the bag's quartz sold, each for its star's base coin
+            void On_CG_QUARTZ_SELL(CG_QUARTZ_SELL request, GC_QUARTZ_SELL reply)
+            {
+                List<_QUARTZ> sold = m_player.QuartzOff.FindAll(q => request.QuartzGuid.Contains(q.Guid));
+                if (sold.Count != request.QuartzGuid.Count)
+                    throw new System.InvalidOperationException("quartz to sell not in the bag");
+                foreach (_QUARTZ quartz in sold)
+                {
+                    string[] row = TableRow("QuartzSell", quartz.Star);
+                    m_player.QuartzOff.Remove(quartz);
+                    m_player.Gold += row == null ? 0 : int.Parse(row[2]);
+                }
+                SendPurse();
+            }
+
+            // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz), into the bag off the card
+            void AddQuartz()
+            {
+                _QUARTZ quartz = new _QUARTZ { QuartzId = m_server.m_settings.GetInt("soulStarQuartz", 1), Star = 1, Strengthen = 0 };
+                lock (m_server.m_lock)
+                    quartz.Guid = m_server.m_nextGuid++;
+                m_player.QuartzOff.Add(quartz);
+                GC_QUARTZ_ADD add = new GC_QUARTZ_ADD();
+                add.NewQuartz.Add(quartz);
+                Send(GC_QUARTZ_ADD_ID, Serialize(add));
             }
 
             // each try succeeds: the quartz goes one level up
