@@ -78,8 +78,9 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => UILuckEmperorAward.m_Ins.m_itemObj.activeSelf, 10));
         Assert.Equal("Item_5601", UILuckEmperorAward.m_Ins.m_item.m_Icon.spriteName);
         Assert.Equal("10", UILuckEmperorAward.m_Ins.m_item.m_Number.text);
-        Assert.True(LobbyFixture.RunFrames(() => !button.m_LuckEmperorBtn.activeSelf, 3));
         UILuckEmperorAward.m_Ins.OnCloseBtnClick();
+        // the main window, hidden under the red bag's window, comes back without the draw's button
+        Assert.True(LobbyFixture.RunFrames(() => button.gameObject.activeInHierarchy && !button.m_LuckEmperorBtn.activeSelf, 3));
         QuickChatController.Active(false);
         Assert.True(LobbyFixture.RunFrames(() => !QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf, 5));
 
