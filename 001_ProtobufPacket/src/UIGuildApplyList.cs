@@ -68,12 +68,12 @@ public class UIGuildApplyList : MonoBehaviour
             m_List.Add(pair.Value);
         }
 
-        // The first call builds the wrapped list with its item callback; later calls only change
-        // the count and reuse that callback.
+        // The first call builds the wrapped list with its item callback; later calls change the
+        // count and redraw every row, since the applicants behind the rows may have moved.
         if (bFirst)
             m_ListWrapper.InitList(m_List.Count, UpdateItem);
         else
-            m_ListWrapper.UpdateItemCount(m_List.Count);
+            m_ListWrapper.UpdateItemCount(m_List.Count, true);
 
         m_QuickJoinObj.SetActive(GameManager.PlayerDataPool.GuildData.QuickJoin);
         GuildPrivilege myPriv = GameManager.PlayerDataPool.GuildData.MyPriv;

@@ -30,10 +30,13 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => RankController.Instance() != null, 5), "the rank lists");
         RankController rank = RankController.Instance();
         RankListItem first = rank.m_RankListWrap.m_WrapContent.transform.GetChild(0).GetComponent<RankListItem>();
+        RankListItem second = rank.m_RankListWrap.m_WrapContent.transform.GetChild(1).GetComponent<RankListItem>();
         Assert.True(LobbyFixture.RunFrames(() => first.m_NameUpLabel.text == LoginData.user.name, 10), "the arena rank");
         Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
         Assert.Equal(2, rank.m_RankListWrap.ItemCount);
         Assert.Equal("积分 1200", first.m_LabelFloor.text);
+        Assert.Equal("Rival", second.m_NameUpLabel.text);
+        Assert.Equal("积分 1000", second.m_LabelFloor.text);
         Assert.Equal("我的排名：1", rank.m_SelfRank.text);
 
         RankUniteEntryGroupItem master = Group(rank, RANK_TYPE.MASTER);
@@ -57,6 +60,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal(2, rank.m_RankListWrap.ItemCount);
         Assert.Equal("第2层", first.m_LabelFloor.text);
         Assert.Equal("Rival", first.m_PlayerNode[0].m_PlayerName.text);
+        Assert.Equal(LoginData.user.name, second.m_PlayerNode[0].m_PlayerName.text);
         rank.OnClose();
     }
 
@@ -96,6 +100,18 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal("白银", arena.m_LevelLabel.text);
         Assert.Equal("积分：1200", arena.m_ScoreLabel.text);
         Assert.True(LobbyFixture.RunFrames(() => arena.m_RankLabel.text == "排名：第1名", 5), "the place");
+
+        // the arena's rank: the player and the rival, the player's own score, tier and place under them
+        arena.OnRankClick();
+        Assert.True(LobbyFixture.RunFrames(() => ArenaRankController.Instance != null && ArenaRankController.Instance.m_MyRankPosLabel.text != "", 5), "the arena's rank");
+        ArenaRankController rank = ArenaRankController.Instance;
+        ArenaRankItem[] rows = rank.m_RankListWrap.GetComponentsInChildren<ArenaRankItem>();
+        Assert.Equal(new[] { LoginData.user.name, "Rival" }, rows.Select(r => r.m_NameLabel.text));
+        Assert.Equal(new[] { "积分：1200", "积分：1000" }, rows.Select(r => r.m_ScoreLabel.text));
+        Assert.Equal("我的积分：1200", rank.m_MyScoreLabel.text);
+        Assert.Equal("我的段位：白银", rank.m_MyArenaLvLabel.text);
+        Assert.Equal("我的排名：1", rank.m_MyRankPosLabel.text);
+        rank.OnCloseClick();
 
         arena.OnMatchClick();
         Assert.True(LobbyFixture.RunFrames(() => arena.m_MatchTimeObejct.activeSelf, 5), "matching");

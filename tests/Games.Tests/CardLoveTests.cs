@@ -60,6 +60,7 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.Equal(1, item.Id);
         story.OnItemClick(item);
         Assert.True(LobbyFixture.RunFrames(() => story.m_MainStoryDetail.gameObject.activeSelf, 5));
+        Assert.Equal("初入江湖", story.m_MainStoryDetail.m_StoryLineItem[0].m_TitleLabel.text);
 
         story.m_MainStoryDetail.OnClickEvaluate();
         Assert.True(LobbyFixture.RunFrames(() => CardStoryEvaluateController.Ins != null && CardStoryEvaluateController.Ins.EvaluateNum.text == "2", 5));

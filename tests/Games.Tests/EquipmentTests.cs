@@ -30,7 +30,10 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     {
         Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
         OpenHeroWindow();
-        Assert.True(LobbyFixture.RunFrames(() => HeroTalismanWindow.Instance != null && HeroController.Instance != null, 10), "the hero window");
+        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 10), "the hero window");
+        Assert.Null(HeroTalismanWindow.Instance);
+        HeroController.Instance.m_TabController.GetTabButton("Tab-Talisman").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroTalismanWindow.Instance != null, 5), "the talisman tab");
 
         // the day element's talismans, none owned
         HeroTalismanWindow.Instance.m_EnvItem_Ren.OnActiveClick();
@@ -177,7 +180,11 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     {
         Hero hero = GameManager.PlayerDataPool.PlayerHeroData.GetCurHero();
         OpenHeroWindow();
-        Assert.True(LobbyFixture.RunFrames(() => HeroOrnamentWindows.mInstance != null, 10), "the ornament page");
+        Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 10), "the hero window");
+        HeroController.Instance.m_TabController.GetTabButton("Tab-Appearance").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroAppearanceWindow.Instance != null, 5), "the appearance tab");
+        HeroAppearanceWindow.Instance.m_AppearanceTab.GetTabButton("Effect").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroOrnamentWindows.mInstance != null, 5), "the ornament page");
         HeroOrnamentWindows page = HeroOrnamentWindows.mInstance;
         HeroOrnamentItem[] cells = page.listwrapController.GetComponentsInChildren<HeroOrnamentItem>();
         Assert.Equal("光环", cells[0].nameLabel_UnLock.text);

@@ -88,12 +88,14 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal(LoginStandIn.DefaultRoleName, Field<UILabel>(detail, "m_lblOwner").text);
         Assert.Equal("北京市", Field<UILabel>(detail, "m_lblLoc").text);
 
-        // the owner agrees to Carol's application
+        // the two applications listed; the owner agrees to Carol's, and Dave's is the one left in the list
         detail.OnClickApplyInfo();
-        UIGuildApplyListItem carol = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().First(i => i.MemberRef.Name == "Carol");
-        carol.OnClickAgree();
+        UIGuildApplyListItem[] rows = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>();
+        Assert.Equal(new[] { "Carol", "Dave" }, rows.Select(i => i.MemberRef.Name).OrderBy(n => n));
+        rows.First(i => i.MemberRef.Name == "Carol").OnClickAgree();
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "Carol joins");
         Assert.Single(MyGuild.ApplyMembers);
+        Assert.Equal(new[] { "Dave" }, detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().Select(i => i.MemberRef.Name));
         Assert.Equal("在线2/2", Field<UILabel>(detail, "m_lblMemberCount").text);
 
         // a member's menu gives the owner the kick, and the kick takes Carol out

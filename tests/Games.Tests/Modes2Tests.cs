@@ -224,20 +224,34 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
-    // The richman board, from its page of the events window: the player's score and dice; no dice gives the
-    // notice, and of the score awards the one reached is taken while the other asks for more score.
+    // The richman board, from its page of the events window: the player's score and dice; the compass, pressed and let
+    // go, stops on one of its ranges, and the dice thrown takes the player forward a step within it; with no dice
+    // left, the notice; of the score awards the one reached is taken while the other asks for more score.
     [Fact]
-    public void RichmanOpensFromItsEventPageAndGivesTheScoreAwardReached()
+    public void RichmanThrowsTheDiceAndGivesTheScoreAwardReached()
     {
         MainUI.Ins.OnClickLevelFund();
         RichmanActivityWindow page = null;
         Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
             && (page = ActivityRootController.Instance.m_TargetParent.GetComponentInChildren<RichmanActivityWindow>()) != null, 5));
-        Assert.Equal("0", page.m_DiceCountLabel.text);
+        Assert.Equal("1", page.m_DiceCountLabel.text);
 
         page.OnRichmanClick();
         Assert.True(LobbyFixture.RunFrames(() => RichmanController.Instance != null && RichmanController.Instance.m_ScoreLabel.text == "120", 5));
         RichmanController board = RichmanController.Instance;
+        board.OnDicePress();
+        LobbyFixture.RunFrames(() => false, 0.5);
+        board.OnDiceRelease();
+        RichmanDiceRangeItem range = null;
+        Assert.True(LobbyFixture.RunFrames(() => (range = board.m_DiceRangeItem.FirstOrDefault(r => r.m_ChooseIcon.activeSelf)) != null, 8), "the compass stops");
+        RichmanData data = GameManager.PlayerDataPool.RichmanData;
+        Assert.True(LobbyFixture.RunFrames(() => data.ProRichmanData.CellId != 1, 5), "the dice thrown");
+        int step = data.ProRichmanData.CellId - 1;
+        Assert.InRange(step, range.m_StepMin, range.m_StepMax);
+        // the cells stand 100 apart (RichmanCellPos)
+        Assert.True(LobbyFixture.RunFrames(() => board.m_PlayerTrans.localPosition.x == step * 100, 5), "the walk to the cell");
+        Assert.Equal("0", board.m_DiceCountLabel.text);
+        LobbyFixture.RunFrames(() => false, 0.1);
         board.OnDicePress();
         Assert.True(Noticed("没有司南了"));
 
@@ -250,6 +264,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         // the award taken goes last
         Assert.True(LobbyFixture.RunFrames(() => awards[1].m_AwardBtnLabel.text == "1/1" && awards[1].m_ScoreLabel.text == "100积分", 5));
         Assert.Null(GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(2));
+        // the close waits out its lock after the throw
+        LobbyFixture.RunFrames(() => false, board.m_CloseBtnLockTime);
         board.OnCloseClick();
         ActivityRootController.Instance.Close();
     }

@@ -29,6 +29,14 @@ public class StoryTests : IClassFixture<LobbyFixture>
         UIStoryLevelItem[] sections = StoryLevelUI.Ins.sectionRoot.GetComponentsInChildren<UIStoryLevelItem>();
         Assert.Equal(new[] { "第一节", "第二节" }, sections.Select(s => s.m_NameLab.text));
 
+        // the chapter's drop preview: a row a level, the first level's drops (DropPreview 1) in its row
+        StoryLevelUI.Ins.OnClickDropPreview();
+        Assert.True(LobbyFixture.RunFrames(() => DropPreviewAllWindow.Instance != null, 5), "the drop preview");
+        DropPreviewAllItem[] rows = DropPreviewAllWindow.Instance.list.GetComponentsInChildren<DropPreviewAllItem>();
+        Assert.Equal(new[] { "第一节", "第二节" }, rows.Select(r => r.m_TitleLabel.text));
+        Assert.Equal(new[] { "2", "3" }, rows[0].m_DropGrid.GetComponentsInChildren<DropPreviewItem>().Select(d => d.itemNumLable.text));
+        DropPreviewAllWindow.Instance.OnClickClose();
+
         sections[1].OnClick();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关第一章第一节"), 5), "the notice of the level not passed");
         LobbyFixture.RunFrames(() => false, 0.3);

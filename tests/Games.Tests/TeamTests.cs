@@ -30,6 +30,14 @@ public class TeamTests : IClassFixture<LobbyFixture>
         Assert.Equal(new[] { "Erin", LoginStandIn.DefaultRoleName }, GameManager.PlayerDataPool.TeamData.TeamData.member.Select(m => m.name));
         Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && !GameManager.LoadingScene, 10), "the city");
 
+        // the quest balls' team tab lists the members, the leader first, and a free place
+        Assert.True(LobbyFixture.RunFrames(() => QuestBallWindow.Instance != null, 5), "the quest balls");
+        QuestBallWindow.Instance.m_PageController.GetTabButton("tab_Team").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => TeamBriefList.Ins != null, 5), "the team tab");
+        TeamBriefMember[] members = TeamBriefList.Ins.BriefMembers;
+        Assert.Equal(new[] { "Erin（队长）", LoginStandIn.DefaultRoleName }, members.Where(m => m.FullNode.activeSelf).Select(m => m.My_Name.text));
+        Assert.True(members[2].EmptyNode.activeSelf);
+
         TeamHandler.ReqLeaveTeam();
         Assert.False(TeamHandler.IsHaveTeam());
     }

@@ -223,6 +223,22 @@ namespace GameServer
                 Send(GC_RICHMAN_SYNC_ID, Serialize(sync));
             }
 
+            // a dice thrown: one of the player's dice (9999, the game config's dice item) taken, and the player walks forward
+            // a step within the compass's range, on to the next lap past the final cell (40, as the game config has it);
+            // without a dice the player stays
+            void On_CG_RICHMAN_DICE(CG_RICHMAN_DICE request, GC_RICHMAN_DICE reply)
+            {
+                reply.CellId = m_player.Richman.CellId;
+                reply.IsForward = true;
+                int slot = m_player.Items.FindIndex(it => it.dataid == 9999 && it.guid != ulong.MaxValue);
+                if (slot < 0 || request.StepMin < 1 || request.StepMax < request.StepMin)
+                    return;
+                SendItemSlot(TakeItem(m_player.Items[slot].guid, 1));
+                reply.DiceNum = new Random().Next(request.StepMin, request.StepMax + 1);
+                m_player.Richman.CellId = (reply.CellId + reply.DiceNum - 1) % 40 + 1;
+                reply.CellId = m_player.Richman.CellId;
+            }
+
             // a score award taken once more
             void On_CG_RICHMAN_SCOREAWARD(CG_RICHMAN_SCOREAWARD request, GC_RICHMAN_SCOREAWARD reply)
             {
