@@ -137,7 +137,10 @@ public class ShopTests : IClassFixture<LobbyFixture>
     public void StickerShopSellsAPackForBoundDiamonds()
     {
         PlayerData data = GameManager.PlayerDataPool;
-        EmojShopController.ToogleShowEmojShop();
+        SocialTests.OpenQuickChat();
+        Talk_ListWindow.Ins.OnClickEmoj();
+        Assert.True(LobbyFixture.RunFrames(() => ChatEmotionPage.Ins != null && ChatEmotionPage.Ins.OpenEmojShopBtn.activeSelf, 5), "the emotion page");
+        ChatEmotionPage.Ins.OpenEmojShop();
         Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() != null && EmojShopController.Instance().m_Price.text != string.Empty, 10), "the sticker shop opens");
         EmojShopController shop = EmojShopController.Instance();
         EmojiShopItem[] packs = shop.m_ItemGrid.GetComponentsInChildren<EmojiShopItem>();
@@ -161,8 +164,9 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.Equal("还差" + (80 - data.GetBindYuanBao()) + "绑定钻石，是否充值？", UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<RechargeTipContorller>().m_ContentLabel.text);
         Assert.False(data.Emojs.HasEmoj(3));
         UIManager.CloseUI(tip);
-        EmojShopController.CloseEmojShop();
+        shop.OnBtnCloseShop();
         Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() == null, 2), "the shop closes");
+        SocialTests.CloseQuickChat();
     }
 
     // The shop's appearance page, its ornaments' tab: the stardust ornament for 30 diamonds; bought, it is the player's

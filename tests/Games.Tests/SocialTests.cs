@@ -73,7 +73,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // the main window's quick chat button
-    static SocialController OpenQuickChat()
+    public static SocialController OpenQuickChat()
     {
         MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
@@ -89,10 +89,25 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // closed by the end of the frame
-    static void CloseQuickChat()
+    public static void CloseQuickChat()
     {
         QuickChatController.Ins.CloseQuickRoot();
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
+    // the emoji of a pack of the chat's emotion page, once its button is pressed
+    static UISprite[] Emoji(ChatEmotionPage emotions, EmojiExpressionEquip pack)
+    {
+        pack.SendMessage("OnClick");
+        return emotions.m_ElemGrid.GetComponentsInChildren<LittleEmotionPage>().SelectMany(p => p.Root.GetComponentsInChildren<UISprite>())
+            .Where(e => e.spriteName != string.Empty).ToArray();
+    }
+
+    // an emoji touched: the touch on it, and its page's handler
+    static void Choose(UISprite emoji)
+    {
+        UICamera.currentTouch = new UICamera.MouseOrTouch { current = emoji.gameObject };
+        emoji.GetComponentInParent<LittleEmotionPage>().ChooseBigEmoj(emoji);
     }
 
     static string Names(ListWrapController list)
@@ -166,14 +181,20 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Talk_ListWindow input = Talk_ListWindow.Ins;
         Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
 
+        // the emotion page: the little emoji's pack and the big pack that the player has put in it; a little emoji chosen
         input.input.value = "hi 笨蛋";
-        UISprite emoji = new GameObject("emoji").AddComponent<UISprite>();
-        emoji.spriteName = "cg2";
-        input.OnClickLittleEmoj(emoji);
+        input.OnClickEmoj();
+        ChatEmotionPage emotions = ChatEmotionPage.Ins;
+        EmojiExpressionEquip[] packs = null;
+        Assert.True(LobbyFixture.RunFrames(() => (packs = emotions.m_EquipExpGrid.GetComponentsInChildren<EmojiExpressionEquip>()).Length == 2, 5), "the packs");
+        Assert.Equal(new[] { 1, 1602 }, packs.Select(p => p.m_PackID));
+        UISprite[] little = Emoji(emotions, packs[0]);
+        Assert.Equal(new[] { "cg1", "smile1" }, little.Select(e => e.spriteName));
+        Choose(little[1]);
         long since = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&cg2", since), 5), "sent");
-        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&smile1", since), 5), "sent");
+        Assert.Equal("hi &cg1&smile1", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
         Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
 
         input.input.value = "again";
@@ -186,10 +207,9 @@ public class SocialTests : IClassFixture<LobbyFixture>
         input.OnClickSend();
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello Alice", since), 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
-        UISprite wave = new GameObject("big emoji").AddComponent<UISprite>();
-        wave.spriteName = "wave1";
-        UICamera.currentTouch = new UICamera.MouseOrTouch { current = wave.gameObject };
-        input.ChooseEmoj();
+        UISprite[] big = Emoji(emotions, packs[1]);
+        Assert.Equal(new[] { "wave1", "clap1" }, big.Select(e => e.spriteName));
+        Choose(big[0]);
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "&wave1", since), 5), "the big emoji");
 
         GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();

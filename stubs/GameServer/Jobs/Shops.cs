@@ -1,6 +1,8 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop.
+// the sticker packs in the chat's emotion page and a pack bought with bound diamonds; an ornament bought in the appearance
+// shop; an exchange of the exchange shop.
+using System;
 using ProtobufPacket;
 
 namespace GameServer
@@ -179,6 +181,18 @@ namespace GameServer
                 }
                 SendItemSlot(AddItem(int.Parse(row[3]), int.Parse(row[4]) * request.BuyNum));
                 m_player.ExchangeBought[request.CommodityId] = reply.BoughtNum = bought + request.BuyNum;
+            }
+
+            // the sticker packs that the player owns, and those put in the chat's emotion page (GameServer.txt "emojEquip",
+            // their EmojShop ids)
+            void SyncEmoj()
+            {
+                GC_EMOJ_RESULT sync = new GC_EMOJ_RESULT();
+                sync.OpTypeRet = EMOJ_SHOP_OP.SYNC;
+                sync.EmojOwn = m_player.EmojOwn;
+                foreach (string id in m_server.m_settings.Get("emojEquip", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    sync.EmojEquipList.Add(int.Parse(id));
+                Send(GC_EMOJ_RESULT_ID, Serialize(sync));
             }
 
             // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's
