@@ -266,8 +266,11 @@ public class GuildTests : IClassFixture<LobbyFixture>
         box.OnCancelBtnClick();
         Assert.False(GameManager.PlayerDataPool.GVGData.IsJoin);
 
-        gvg.ChooseMember(LoginData.user.guid);
+        GVGDefendMemberItem owner = gvg.m_DefendWrap.GetComponentsInChildren<GVGDefendMemberItem>().Single();
+        Assert.Equal(LoginData.user.name, owner.m_PlayerName.text);
+        owner.OnClickChoose();
         Assert.Equal("1/30", gvg.m_ChooseNum.text);
+        Assert.True(owner.m_IsChooseObj.activeSelf);
         gvg.OnClickCommitChoose();
         Assert.True(LobbyFixture.RunFrames(() => gvg.m_DefendTips.text == "已选防守成员：1", 5), "committed");
         Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using Games.GlobeDefine;
 using Xunit;
@@ -61,6 +62,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+        Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
 
         DefenderController.Instance.OnCloseClick();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is GuildRoomScene && !GameManager.LoadingScene, 15), "the guild's room");
@@ -114,6 +116,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
             && Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "150", 15), "the melee");
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
         Assert.Equal(2, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+        Assert.Equal(2, Field<ListWrapController>(melee, "mCardPoolListWrap").GetComponentsInChildren<BattleCardItem>().Count(c => c.ItemCard != null));
 
         melee.OnStartClicked();
         Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(6689), 5), "the notice");
