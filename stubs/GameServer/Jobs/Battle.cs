@@ -249,6 +249,8 @@ namespace GameServer
                 }
                 if (m_player.TrailFight > 0)
                     FinishTrail(winSide);
+                if (m_player.AsyncPVPFight >= 0)
+                    FinishAsyncPVP(winSide);
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
                     AugurSurprise();
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)

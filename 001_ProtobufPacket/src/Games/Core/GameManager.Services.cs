@@ -19,6 +19,9 @@ public static partial class GameManager
         // counts the server time on and watches the connection
         m_DeviceStatusWindow = host.AddComponent<DeviceStatusWindow>();
         m_LocationService = host.AddComponent<TencentLocationService>();
+        // the pictures of chat and shares: their upload to the picture cloud
+        host.AddComponent<UploadImageManager>();
+        host.AddComponent<PicCloud>();
         L = new XLua.LuaEnv();
         // the loading screen, with its own camera (Camera-Loading), kept across the scenes
         GameObject loading = Games.AssetManager.LoadObj("UI/LoadingRoot");
