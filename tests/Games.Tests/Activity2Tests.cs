@@ -249,8 +249,10 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
             Assert.True(cells[4].m_OpenObj.activeSelf);
             Assert.Equal(0, pack.GetItemCountByDataId(10003));
 
-            // no ticket left: another cell stays closed
+            // no ticket left: the offer to buy one, and another cell stays closed
             cells[0].OnClick();
+            Assert.True(LobbyFixture.RunFrames(() => UIRechargeTipEx.Instance() != null && UIRechargeTipEx.Instance().m_ContentLabel.text == "体验券不足，是否用竞技币兑换？", 5), "the offer");
+            UIRechargeTipEx.Instance().OnClickCancle();
             Assert.False(LobbyFixture.RunFrames(() => data.IsLotteryDraw(0), 1.5));
             Assert.False(cells[0].m_OpenObj.activeSelf);
         }

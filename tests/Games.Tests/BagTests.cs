@@ -27,6 +27,8 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.Equal(7, pack.GetItemCount());
         Assert.NotNull(Cell(bag, 10002));
         Assert.NotNull(Cell(bag, 10003));
+        Assert.NotNull(Cell(bag, 194));
+        Assert.NotNull(Cell(bag, 195));
         Assert.Null(Cell(bag, 610));
         Assert.Equal("体力药水", bag.currPitchOnItemName.text);
         Assert.Equal("5", bag.currPitchOnItemCount.text);
