@@ -249,7 +249,8 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
             Assert.True(cells[4].m_OpenObj.activeSelf);
             Assert.Equal(0, pack.GetItemCountByDataId(10003));
 
-            // no ticket left: the offer to buy one, and another cell stays closed
+            // no ticket left, once the cell's opening has played: the offer to buy one, and another cell stays closed
+            Assert.True(LobbyFixture.RunFrames(() => !lottery.m_MaskObj.activeSelf, 5), "the opening played");
             cells[0].OnClick();
             Assert.True(LobbyFixture.RunFrames(() => UIRechargeTipEx.Instance() != null && UIRechargeTipEx.Instance().m_ContentLabel.text == "体验券不足，是否用竞技币兑换？", 5), "the offer");
             UIRechargeTipEx.Instance().OnClickCancle();

@@ -38,9 +38,16 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         Assert.Equal("已签到0天", sign.signDays.text);
         Assert.All(sign.boxList, box => Assert.Equal(0, box.openClose.Index));
 
-        // the server opens the first closed box: after the draw's spin the box shows open and the button signed
+        // a box shows what it holds
+        sign.boxList[1].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ItemTipsController.Instance() != null && ItemTipsController.Instance().m_ItemName.text == "灵石", 5), "the box's item");
+        UIManager.CloseUI(UIInfo.ItemTips);
+
+        // the server opens the first closed box: after the draw's spin the box shows open and the button signed; its potion comes
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
         sign.OnClickSignBtn();
         Assert.True(LobbyFixture.RunFrames(() => sign.signBtn.Index == 1 && sign.boxList[0].openClose.Index == 1, 10), "the signed box");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001) == potions + 1, 5), "the box's potion");
         Assert.True(GameManager.PlayerDataPool.DailySignData.info.isSign);
         Assert.Equal("已签到1天", sign.signDays.text);
         Assert.True(sign.signBtn.targets[1].activeSelf && !sign.signBtn.targets[0].activeSelf);
@@ -283,6 +290,8 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         long diamonds = data.GetBindYuanBao();
 
         buy.OnClickBuyStaminaBtn();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买钻石吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 60, 5), "the stamina bought");
         Assert.Equal(diamonds - 20, data.GetBindYuanBao());
         Assert.Equal(1, data.StaminaBuyTimes);

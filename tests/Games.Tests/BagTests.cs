@@ -23,8 +23,8 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => (bag = CardStarTests.Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
         LobbyFixture.RunFrames(() => false, 0.2);
 
-        // the items (three and the two draw tickets), the usable one first and chosen; the arena and guild tokens are currencies, not listed
-        Assert.Equal(7, pack.GetItemCount());
+        // the items (three and the two draw tickets), the usable one first and chosen; the arena and guild tokens and the skin tickets are currencies, not listed
+        Assert.Equal(8, pack.GetItemCount());
         Assert.NotNull(Cell(bag, 10002));
         Assert.NotNull(Cell(bag, 10003));
         Assert.NotNull(Cell(bag, 194));

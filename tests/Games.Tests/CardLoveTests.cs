@@ -13,13 +13,6 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         CardBagController bag = CardBagController.Instance;
         CardBagItemLogic[] items = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>();
 
-        // the other card has no intimacy: its tab gives the notice
-        items.Single(i => i.Card.CardId == 7).OnItemClick();
-        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab05-Intimacy").OnTabClick();
-        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "小岚没有欢聚度", 5));
-        Assert.Null(IntimacyController.Instance());
-        bag.OnCloseClick();
-
         // the first card's intimacy and its two gifts; the first given
         Card card = items.Single(i => i.Card.CardId == 1).Card;
         items.Single(i => i.Card.CardId == 1).OnItemClick();
@@ -32,6 +25,10 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyExp() == 10 && intimacy.m_ExpNUm.text == "10/20", 5));
         Assert.Equal("4", intimacy.m_GiftItem[0].m_NumLbl.text);
         Assert.False(intimacy.m_UpLevel.activeSelf);
+
+        // a gift at once, within the gifts' cool-down, is not given
+        intimacy.m_GiftItem[0].OnGiveItemClick();
+        Assert.False(LobbyFixture.RunFrames(() => card.GetIntimacyExp() != 10, 0.3));
 
         // a second gift, once the gifts' cool-down is over, fills the level: the level raised, and the window that tells it
         Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.CARD_INTIMACY), 3));

@@ -33,6 +33,37 @@ public class CardThemeTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => CardThemeDayConroller.Ins == null, 5));
     }
 
+    // the card's story (CardStory, CardExtend and CardIntimacyAward rows 7): the card info's story panel, and the theme day's
+    // story tab, whose card's story hangs off the new player's finished story line and opens among the others' stories
+    [Fact]
+    public void TheCardsStoryShowsInItsInfoAndOpensFromTheThemeDay()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        System.Linq.Enumerable.Single(bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>(), i => i.Card.CardId == 7).OnItemClick();
+        bag.m_CardInfoWindow.OnShowStoryInfoClick();
+        Assert.True(bag.m_CardInfoWindow.m_StoryInfo.activeSelf);
+        Assert.Equal("山岚起处是归途", bag.m_CardInfoWindow.m_Poetry.text);
+        Assert.Equal("适合放在后排。\n修炼用灵石和体力药水。", bag.m_CardInfoWindow.m_RecommendLabel.text);
+        bag.m_CardInfoWindow.OnCloseStoryInfoClick();
+        bag.OnCloseClick();
+        bag.OnCloseClick();
+
+        Assert.True(LobbyFixture.RunFrames(() => CardThemeTool.CurrentTheme() == 1, 5));
+        MainUI.Ins.OnCardThemeDayClick();
+        Assert.True(LobbyFixture.RunFrames(() => CardThemeDayConroller.Ins != null, 5));
+        CardThemeDayConroller day = CardThemeDayConroller.Ins;
+        day.m_TabController.GetTabButton("Story").OnTabClick();
+        CardThemeDayStory story = day.m_SubWnd[0].GetComponent<CardThemeDayStory>();
+        Assert.Equal("住在山间的少女，喜欢雾气和清晨。", story.m_Intro.text);
+        story.OnCardStoryClick();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null && CardStoryController.Instance.NowDetailCardId == 7, 5), "the card's story");
+        CardStoryController.Instance.Close();
+        day.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => CardThemeDayConroller.Ins == null, 5));
+    }
+
     // the craft cards' list (CraftCard rows 1, 2; GameServer.txt craftCardQuests1): a craft started from its quests'
     // view, then the compose window with its quests' progress, and the completed quest's award taken
     [Fact]

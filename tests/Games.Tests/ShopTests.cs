@@ -1,9 +1,10 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
-// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornaments; the exchange shop.
+// (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornament, hang piece and skins; the exchange shop.
 [Collection("EngineLoop")]
 public class ShopTests : IClassFixture<LobbyFixture>
 {
@@ -168,7 +169,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
     // The shop's appearance page, its ornaments' tab: the stardust ornament for 30 diamonds; bought, it is the player's
     // and the good is sold out, whose buy button then opens nothing.
     [Fact]
-    public void AppearanceShopSellsAnOrnament()
+    public void AppearanceShopSellsAnOrnamentAHangPieceAndSkins()
     {
         PlayerData data = GameManager.PlayerDataPool;
         MainUI.Ins.OnStoreBtnClick();
@@ -192,6 +193,32 @@ public class ShopTests : IClassFixture<LobbyFixture>
         shop.CloseWindow();
         window.OnClickBuy();
         Assert.False(shop.Window.activeSelf);
+
+        // the hang pieces' page: the wings for diamonds become the player's
+        diamonds = data.BaseAttr.CurYuanBao;
+        window.PageController.OnTabClicked(window.PageController.GetTabButton(1));
+        Assert.True(LobbyFixture.RunFrames(() => window.m_NameLabel.text == "羽翼", 5), "the hang piece");
+        window.OnClickBuy();
+        shop.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.HangPieceBag.IsHasHangPiece(302) && data.BaseAttr.CurYuanBao == diamonds - 20, 10), "the hang piece bought");
+
+        // the skins' page: the hero's robe for skin tickets from the bag, after the question, becomes the hero's
+        ItemPack pack = data.CommonPack;
+        window.PageController.OnTabClicked(window.PageController.GetTabButton(0));
+        AppearanceShopItem[] skins = window.ListWrapBig.GetComponentsInChildren<AppearanceShopItem>(true);
+        skins.Single(i => i.Name.text == "玄袍").SendMessage("OnClick");
+        Assert.Equal("玄袍", window.m_NameLabel.text);
+        window.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20张装束券购买玄袍吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.PlayerHeroData.GetHero(1).SkinList.Contains(3) && pack.GetItemCountByDataId(10206) == 10, 10), "the hero's skin bought");
+
+        // and the first card's dress, for the last tickets, becomes the cards'
+        skins.Single(i => i.Name.text == "春衫").SendMessage("OnClick");
+        window.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费10张装束券购买春衫吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.PlayerCardBag.IsHaveCardSkin(6) && pack.GetItemCountByDataId(10206) == 0, 10), "the card's skin bought");
         CloseShop();
     }
 

@@ -1,4 +1,5 @@
-// The activities' answers of the game server stand-in (job 21): the daily sign's boxes (GameServer.txt signBoxes), and the sign, which opens the first box still closed.
+// The activities' answers of the game server stand-in (job 21): the daily sign's boxes (GameServer.txt signBoxes, each
+// showing the item of its DailySign row), and the sign, which opens the first box still closed and gives the row's first drop item.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -27,7 +28,8 @@ namespace GameServer
                     {
                         _DAILY_SIGN_PRIZE prize = new _DAILY_SIGN_PRIZE();
                         prize.isGot = false;
-                        prize.previewItemId = -1;
+                        string[] row = TableRow("DailySign", i + 1);
+                        prize.previewItemId = row == null ? -1 : int.Parse(row[2]);
                         m_player.DailySign.prizeList.Add(prize);
                     }
                 }
@@ -48,7 +50,12 @@ namespace GameServer
                     return;
                 _DAILY_SIGN_PRIZE box = sign.prizeList.Find(p => !p.isGot);
                 if (box != null)
+                {
                     box.isGot = true;
+                    string[] row = TableRow("DailySign", sign.prizeList.IndexOf(box) + 1);
+                    if (row != null && int.Parse(row[3]) >= 0)
+                        SendItemSlot(AddItem(int.Parse(row[3]), 1));
+                }
                 sign.isSign = true;
                 sign.signDays += 1;
                 SendDailySign();

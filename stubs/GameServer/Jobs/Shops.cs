@@ -1,6 +1,7 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop.
+// a sticker pack bought with bound diamonds; an ornament, a hero or card skin or a hang piece bought in the appearance shop; an
+// exchange of the exchange shop.
 using ProtobufPacket;
 
 namespace GameServer
@@ -22,6 +23,7 @@ namespace GameServer
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
         public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401, GC_SYN_APPEARANCESHOP_INOF_ID = 651;
         const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10, APPEARANCE_ORNAMENT = 2;
+        const int APPEARANCE_HERO_SKIN = 0, APPEARANCE_HANG = 1, APPEARANCE_CARD_SKIN = 3, GC_HANGPIECE_BUY_ID = 653;
 
         partial class Connection
         {
@@ -126,21 +128,42 @@ namespace GameServer
                 Send(GC_SYN_APPEARANCESHOP_INOF_ID, Serialize(info));
             }
 
-            // an ornament of the AppearanceShop table, paid from the purse (gold or diamonds), becomes the player's; the
-            // skins and hang pieces, whose ownership the server stand-in does not keep, are not sold
+            // a good of the AppearanceShop table, paid from the purse (gold or diamonds) or the bag, becomes the player's: an ornament,
+            // a hero skin (given to the hero of its HeroSkinData row), a hang piece or a card skin
             void BuyAppearance(int commodityId)
             {
                 string[] row = TableRow("AppearanceShop", commodityId);
-                if (row == null || int.Parse(row[12]) != APPEARANCE_ORNAMENT)
+                if (row == null)
                     return;
-                int cost = int.Parse(row[14]), priceType = int.Parse(row[13]), ornament = int.Parse(row[5]), count;
-                if (priceType == GOLD_ITEM_ID ? m_player.Gold < cost : priceType != DIAMOND_ITEM_ID || m_player.YuanBao < cost)
+                int cost = int.Parse(row[14]), priceType = int.Parse(row[13]), ornament = int.Parse(row[5]), count, type = int.Parse(row[12]);
+                string[] skin = type == APPEARANCE_HERO_SKIN ? TableRow("HeroSkinData", ornament) : null;
+                _HERO hero = skin == null ? null : m_player.Heroes.Find(h => h.HeroId == int.Parse(skin[2]));
+                if (type == APPEARANCE_HERO_SKIN ? hero == null : type != APPEARANCE_ORNAMENT && type != APPEARANCE_HANG && type != APPEARANCE_CARD_SKIN)
+                    return;
+                // the skins are paid in the items of their price's data id (skin tickets) from the bag
+                _ITEM tickets = m_player.Items.Find(it => it.dataid == priceType && it.guid != ulong.MaxValue);
+                if (priceType == GOLD_ITEM_ID ? m_player.Gold < cost : priceType == DIAMOND_ITEM_ID ? m_player.YuanBao < cost : tickets == null || tickets.stackcount < cost)
                     return;
                 if (priceType == GOLD_ITEM_ID)
                     m_player.Gold -= cost;
-                else
+                else if (priceType == DIAMOND_ITEM_ID)
                     m_player.YuanBao -= cost;
-                m_player.Ornaments[ornament] = m_player.Ornaments.TryGetValue(ornament, out count) ? count + 1 : 1;
+                else
+                    SendItemSlot(TakeItem(tickets.guid, cost));
+                if (type == APPEARANCE_ORNAMENT)
+                    m_player.Ornaments[ornament] = m_player.Ornaments.TryGetValue(ornament, out count) ? count + 1 : 1;
+                else if (type == APPEARANCE_HERO_SKIN)
+                {
+                    hero.SkinList.Add(ornament);
+                    Send(GC_HERO_SKIN_ADD_ID, Serialize(new GC_HERO_SKIN_ADD { HeroId = hero.HeroId, SkinId = ornament }));
+                }
+                else if (type == APPEARANCE_HANG)
+                {
+                    m_player.HangPieces.Add(ornament);
+                    Send(GC_HANGPIECE_BUY_ID, Serialize(new GC_HANGPIECE_BUY { hangpiece = new _HANGPIECE { itemid = ornament, CreatTime = 0 } }));
+                }
+                else
+                    Send(GC_CARD_SKIN_ADD_ID, Serialize(new GC_CARD_SKIN_ADD { SkinId = ornament }));
                 _DBAppearanceShop shop = m_player.AppearanceShop;
                 int index = shop.commodityId.IndexOf(commodityId);
                 if (index < 0)
@@ -151,7 +174,8 @@ namespace GameServer
                 else
                     shop.times[index]++;
                 SendPurse();
-                SyncOrnamentEffects();
+                if (type == APPEARANCE_ORNAMENT)
+                    SyncOrnamentEffects();
                 SyncAppearanceShop();
             }
 
