@@ -359,6 +359,15 @@ namespace GameServer
                 }
                 player.Card = player.Cards[0];
                 player.Hero = player.Heroes[0];
+                // the role chosen: the hero of the skin that the creation names (its HeroSkinData row) is the one in use
+                string[] skin = TableRow("HeroSkinData", create.skin);
+                _HERO chosen = skin == null ? null : player.Heroes.Find(h => h.HeroId == int.Parse(skin[2]));
+                if (chosen != null)
+                {
+                    player.Hero.Activated = false;
+                    chosen.Activated = true;
+                    player.Hero = chosen;
+                }
                 player.Mail = new _Mail();
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);

@@ -89,7 +89,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
     }
 
     [Fact]
-    public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesARoleWithARandomName()
+    public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesTheSecondRoleWithARandomName()
     {
         string account = PlayerPreferenceData.LastAccount;
         PlayerPreferenceData.LastAccount = "new_player_" + Guid.NewGuid().ToString("N");
@@ -106,13 +106,14 @@ public class LoginTests : IClassFixture<LobbyFixture>
             StoryHandler.ReqSkipTo(42, -1, true);
             Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());
 
-            // back at the login, entering again opens the role choice; the first role opens the creation
+            // back at the login, entering again opens the role choice of two roles; the second opens the creation
             Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LoginSceneLogic && !GameManager.LoadingScene && ServerChooseWindow.Instance() != null
                 && ServerChooseWindow.Instance().labelSelServerName.text.Length > 0, 10), "the login windows");
             EnterTheGame(ServerChooseWindow.Instance());
             SelectRoleItemUIData role = null;
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.RoleSelectWindow.uiType).GetUI(UIInfo.RoleSelectWindow.path) != null
-                && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(0, out role) && LoginSceneLogic.loginScene.objFakes[0] != null, 10), "the role choice");
+                && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(1, out role) && LoginSceneLogic.loginScene.objFakes[1] != null, 10), "the role choice");
+            Assert.Equal(2, LoginSceneLogic.loginScene.roleItemUIDataDic.Count);
             role.OnSelectRole();
             RoleCreateWindow create = LoginController.Instance().roleCreateWindow;
             Assert.True(LobbyFixture.RunFrames(() => LoginSceneLogic.loginScene.m_CameraState == LoginSceneLogic.CameraState.Create, 5));
@@ -132,6 +133,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
             create.OnClickCreatePlayer();
             Assert.True(LobbyFixture.RunFrames(InLobby, 20), "the main scene");
             Assert.Equal(name, LoginData.user.name);
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.PlayerHeroData.GetCurHero() != null && GameManager.PlayerDataPool.PlayerHeroData.GetCurHero().HeroId == 2, 5), "the second role's hero");
         }
         finally
         {
