@@ -263,6 +263,48 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         }
     }
 
+    // The bless bag, the welfare share and the regression (a returning player, GameServer.txt regressionReturns), each from
+    // its tab of the events window: the bags and their progress, the pictures and their stages, the day's quests.
+    [Fact]
+    public void BlessBagWelfareShareAndRegressionPagesShowTheirData()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null, 5), "the events window");
+        try
+        {
+            ActivityTabButton Tab(int id) => ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == id);
+            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab(27) != null && Tab(3001) != null, 5), "the tabs");
+
+            Tab(1701).OnTabClick();
+            BlessBagItem[] bags = null;
+            Assert.True(LobbyFixture.RunFrames(() => BlessBagController.Ins != null
+                && (bags = BlessBagController.Ins.m_BlessBagListWrap.GetComponentsInChildren<BlessBagItem>()).Length == 2 && bags[1].m_NameLabel.text != string.Empty, 5), "the bless bag's page");
+            Assert.Equal(new[] { "祈灵有缘", "初战告捷" }, bags.Select(b => b.m_NameLabel.text));
+            Assert.Equal("2/3", bags[1].m_ProgressLabel.text);
+            Assert.True(bags[0].m_CanShareObj.activeSelf);
+            Assert.Equal("已分享0/2", BlessBagController.Ins.m_ShareLabel.text);
+            // a bag still going cannot be shared
+            bags[1].OnShareClick();
+            Assert.True(Notice("完成任务后才能分享"));
+
+            Tab(27).OnTabClick();
+            Assert.True(LobbyFixture.RunFrames(() => WelfareShareController.Inst != null && WelfareShareController.Inst.gameObject.activeInHierarchy, 5), "the welfare share's page");
+            WelfareShareItem[] pictures = WelfareShareController.Inst.mainUI.m_listWrapScoll.GetComponentsInChildren<WelfareShareItem>();
+            Assert.Equal(new[] { "山水图", "花鸟图" }, pictures.Select(p => p.lbTitle.text));
+            Assert.True(pictures[0].goBtnRepair.activeSelf);
+            Assert.Equal("请先完成前一幅图", pictures[1].lbInfo.text);
+
+            Tab(3001).OnTabClick();
+            Assert.True(LobbyFixture.RunFrames(() => UIRegression.Ins != null, 5), "the regression's page");
+            UIRegressionItem[] quests = UIRegression.Ins._listWrapCom.GetComponentsInChildren<UIRegressionItem>();
+            Assert.Equal(2, quests.Length);
+        }
+        finally
+        {
+            CloseEvents();
+        }
+    }
+
     // The celebration: a personal goal whose items are held gives its award for them; another, its items lacking,
     // shows what it needs and sends nothing.
     [Fact]
