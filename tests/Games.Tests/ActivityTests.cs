@@ -279,6 +279,24 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         set.OnClose();
     }
 
+    // the settings' announcements: downloaded from the device's CDN (AndroidJava.txt, a local folder), a tab each, the first
+    // shown, another on its tab's click
+    [Fact]
+    public void AnnouncementsOfTheCdnShowFromTheSettings()
+    {
+        PlayerFrameController.Instance().OnClickPlayerFrame();
+        SystemSetController set = Open<SystemSetController>(UIInfo.SystemSet);
+        set.OnOpenAnnounceWindow();
+        AnnounceItemLogic[] tabs = null;
+        Assert.True(LobbyFixture.RunFrames(() => AnnounceRoot.Ins != null && (tabs = AnnounceRoot.Ins.m_AnnounceItemContainer.GetComponentsInChildren<AnnounceItemLogic>()).Length == 2, 5), "the announcements");
+        Assert.Equal(new[] { "更新公告", "维护公告" }, tabs.Select(i => i.name));
+        Assert.Equal("本次更新加入了福袋、福利分享和回归有礼。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        tabs[1].GetComponent<TabButton>().OnTabClick();
+        Assert.Equal("每周一早上六点到八点停机维护。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        AnnounceRoot.Ins.OnClose();
+        set.OnClose();
+    }
+
     [Fact]
     public void StaminaIsBoughtWithBoundDiamondsUntilTheDaysBuysAreUsed()
     {

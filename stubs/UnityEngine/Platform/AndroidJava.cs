@@ -1,5 +1,6 @@
 // Stand-in for the engine's Java bridge: there is no Java VM on this machine, so calls do nothing; a call answers what the
 // device settings (Assets/StreamingAssets/AndroidJava.txt) give for it, else an empty string or the type's default; the SDK proxy's class is SdkProxyJava.
+// A value's {streamingAssetsPath} stands for the device's folder of the build's streaming assets.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,7 +40,7 @@ namespace UnityEngine
                     {
                         int eq = line.IndexOf('=');
                         if (eq > 0 && !line.StartsWith("#"))
-                            answers[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                            answers[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim().Replace("{streamingAssetsPath}", Application.streamingAssetsPath);
                     }
                 }
                 s_Answers = answers;
