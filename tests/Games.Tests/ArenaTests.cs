@@ -70,6 +70,22 @@ public class ArenaTests : IClassFixture<LobbyFixture>
             .FirstOrDefault(i => i.m_entInfo != null && i.m_entInfo.m_tabEnt.Id == entryId);
     }
 
+    // The entry's go button, pressed once the keeper that it walks to stands in the scene (its NPCs come one a frame).
+    public static void Go(FunctionEntItem entry)
+    {
+        int keeper = int.Parse(entry.m_entInfo.m_tabEnt.GetDatabyIndex(0));
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
+        entry.OnClickGo();
+    }
+
+    // The keeper's dialog, as the keeper opens it once the player stands by it: its first option pressed.
+    public static void Talk(int dialogId)
+    {
+        string keeper = TableManager.GetNpcDialogByID(dialogId, 0).NpcName;
+        Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == keeper, 10), "the dialog of " + keeper);
+        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
+    }
+
     // The option of a mode's NPC dialog, in the dialog window as the NPC opens it once the player stands by it.
     public static void TalkTo(int dialogId)
     {
@@ -79,18 +95,18 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
     }
 
-    // The arena's entry shows whether it is open; its keeper's dialog takes the player into the arena, whose
-    // window shows the player's tier, score and place; the match button starts and cancels the matching.
+    // The arena's entry shows whether it is open; its go button walks to the keeper, whose dialog takes the player
+    // into the arena, whose window shows the player's tier, score and place; the match button starts and cancels
+    // the matching; a match finds the rival and is fought.
     [Fact]
-    public void ArenaShowsTheRecordAndMatches()
+    public void ArenaShowsTheRecordAndAMatchIsFought()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.Arena);
         Assert.Equal("竞技场", entry.m_name.text);
         Assert.Equal(ArenaTool.IsInOpenTime() ? "进行中" : "每日12:00-13:00、20:00-21:00开放", entry.m_entInfo.m_openInfo[0]);
         Assert.True(entry.m_goBtn.activeSelf);
-        FunctionEntController.instance.Close();
-
-        TalkTo(2101);
+        Go(entry);
+        Talk(2101);
         Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena");
         ArenaController arena = ArenaController.Instance;
         Assert.Equal("白银", arena.m_LevelLabel.text);
@@ -103,6 +119,13 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         arena.OnMatchClick();
         Assert.True(LobbyFixture.RunFrames(() => !arena.m_MatchTimeObejct.activeSelf, 5), "the matching cancelled");
         Assert.Equal("ArenaPvP_01", arena.m_MatchBtnIcon.spriteName);
+
+        // a match finds the rival and is fought; the player is back in the arena
+        BattleController battle = BattleTests.Fight(() => arena.OnMatchClick());
+        Assert.Equal((int)BattleRetType.Arena, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena again");
+        arena = ArenaController.Instance;
 
         arena.OnCloseClick();
         Assert.True(BackInLobby(), "back in the lobby");
@@ -119,61 +142,77 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         return ObjManager.ObjPools.Values.OfType<Obj_NPC>().Any(n => n.RoleName == npcName);
     }
 
-    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose
-    // window shows the tokens and the week's tier, the two opponents standing in the scene; a confirmed refresh
-    // brings two new ones.
+    // The champion trial's entry is open all day; its keeper's dialog takes the player into the trial, whose window
+    // shows the tokens and the week's tier, the two opponents standing in the scene; the first opponent's buff (of
+    // the same grade, the later one first) walks to it, and its fight, won, beats it; a confirmed refresh brings two
+    // new ones.
     [Fact]
-    public void AsyncPVPShowsTheOpponentsAndRefreshesThem()
+    public void AsyncPVPShowsTheOpponentsFightsOneAndRefreshesThem()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPvP, 0);
         Assert.Equal("冠军试炼", entry.m_name.text);
         Assert.Equal("全天开放", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        TalkTo(1500);
+        Go(entry);
+        Talk(1500);
         Assert.True(LobbyFixture.RunFrames(() => AsyncPVPController.Ins != null && AsyncPVPController.Ins.Tockens.text != "" && Stands("Rival 2"), 15), "the trial");
         AsyncPVPController pvp = AsyncPVPController.Ins;
         Assert.Equal("试炼币：120", pvp.Tockens.text);
         Assert.Equal("本周段位：白银段", pvp.Rank.text);
         Assert.True(Stands("Rival 1"));
 
+        AsyncPVPBuffItem2 first = pvp.BuffRoot.GetComponentsInChildren<AsyncPVPBuffItem2>()[0];
+        BattleController battle = BattleTests.Fight(() => first.OnClickItem());
+        Assert.Equal((int)BattleRetType.AsyncPVPType, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is AsyncPVPScene && AsyncPVPController.Ins != null && Stands("Rival 1"), 15), "back in the trial");
+        Assert.False(Stands("Rival 2"));
+
+        pvp = AsyncPVPController.Ins;
         pvp.OnClickRefreshData();
         LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => Stands("Rival 4"), 10), "the new opponents");
         Assert.True(Stands("Rival 3"));
-        Assert.False(Stands("Rival 1"));
 
         pvp.OnClickClose();
         Assert.True(BackInLobby(), "back in the lobby");
     }
 
+    // a robot's head in the robots' window: ready, cooling or not open
+    static UnityEngine.GameObject Head(AsyncPVPRobotController robots, string state, int robot)
+    {
+        return robots.transform.Find(state + "/" + robot).gameObject;
+    }
+
     // The robots' entry tells that one is ready; the robot keeper's dialog takes the player to them: the robots
-    // of the player's level stand there, the window tells which is ready; a cooling robot, or one above the
-    // player's level, gives its notice and the player stays; the ready one is walked to.
+    // of the player's level stand there, the window's heads tell which is ready; a cooling robot, or one above the
+    // player's level, gives its notice and the player stays; the ready one is walked to and fought.
     [Fact]
-    public void AsyncPVPRobotsShowWhichIsReady()
+    public void AsyncPVPRobotsShowWhichIsReadyAndTheReadyOneIsFought()
     {
         FunctionEntItem entry = Entry((int)FunctionEntryId.AsyncPVPRobotState, 0);
         Assert.Equal("试炼演武", entry.m_name.text);
         Assert.Equal("可挑战", entry.m_entInfo.m_openInfo[0]);
-        FunctionEntController.instance.Close();
-
-        TalkTo(1501);
+        Go(entry);
+        Talk(1501);
         Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && Stands("演武机器人乙"), 15), "the robots");
         Assert.True(Stands("演武机器人甲"));
         Assert.False(Stands("演武机器人丙"));
         AsyncPVPRobotController robots = AsyncPVPRobotController.Ins;
+        Assert.True(LobbyFixture.RunFrames(() => !Head(robots, "normal", 1).activeSelf, 3), "the heads");
+        Assert.True(Head(robots, "normal", 0).activeSelf && Head(robots, "cooling", 1).activeSelf && Head(robots, "notOpen", 2).activeSelf);
 
-        robots.OnItemClick(new UnityEngine.GameObject("1"));
+        robots.OnItemClick(Head(robots, "cooling", 1));
         Assert.True(LobbyFixture.RunFrames(() => Noticed(8698), 5), "the cooling notice");
-        robots.OnItemClick(new UnityEngine.GameObject("2"));
+        robots.OnItemClick(Head(robots, "notOpen", 2));
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "10级开放"), 5), "the level notice");
         Assert.False(ObjManager.MainPlayer.IsMoving);
 
-        robots.OnItemClick(new UnityEngine.GameObject("0"));
-        Assert.True(ObjManager.MainPlayer.IsMoving);
+        BattleController battle = BattleTests.Fight(() => robots.OnItemClick(Head(robots, "normal", 0)));
+        Assert.Equal((int)BattleRetType.ASYNC_PVPROBOT, battle.BattleRetType);
         Assert.Equal(0, GameManager.PlayerDataPool.m_AsyncPVPRobot.CurIndex);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && GameManager.CurScene is AsyncPVPSceneRobot, 15), "back at the robots");
 
         GameManager.EnterMainLobby();
         Assert.True(BackInLobby(), "back in the lobby");

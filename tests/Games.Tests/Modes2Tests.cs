@@ -135,13 +135,15 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
-    // The roguelike's window, as the map's roguelike NPC opens it: the player's cards of SR and up, a rarity
-    // the player lacks refused, and the run started with the chosen card.
+    // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
+    // up, a rarity the player lacks refused, and the run started with the chosen card.
     [Fact]
     public void RoguelikeStartsARunWithTheChosenCard()
     {
-        new MapNPC_Roguelike().ShowUI(false);
-        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 5));
+        ArenaTests.Entry((int)FunctionEntryId.Roguelike, 0).OnClickGo();
+        Assert.True(MessageBoxShows("是否前往地图？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 15));
         RoguelikeReadyWindow ready = RoguelikeReadyWindow.Instance;
         Assert.Equal(1, ready.m_CardListWrap.ItemCount);
         RoguelikeChooseCardItem card = ready.m_CardListWrap.GetComponentInChildren<RoguelikeChooseCardItem>();
@@ -161,6 +163,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.False(window.m_ReadyWindow.activeSelf);
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
         window.OnCloseClick();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
     // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
@@ -170,7 +174,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     {
         Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
 
-        DialogCore.ProcessDialog(new DialogOption(Games.Table.TableManager.GetNpcDialogByID(2801, 0), 0));
+        ArenaTests.Go(ArenaTests.Entry((int)FunctionEntryId.SpotDiff));
+        ArenaTests.Talk(2801);
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffEnterController.Ins != null, 5));
         SpotDiffEnterController enter = SpotDiffEnterController.Ins;
         Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);
@@ -188,16 +193,20 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         enter.OnCloseClick();
     }
 
-    // The treasure hunt of the story levels: on the server's word that a hunt is on, the level opens with the
-    // assistant's dialog; leaving asks first, taking it up brings the hunt's guide with its time, giving up ends it.
+    // The treasure hunt of the story levels: the second level, entered once the first is passed, opens with the hunt
+    // that the server offers and the assistant's dialog; leaving asks first, taking it up brings the hunt's guide with
+    // its time, giving up ends it.
     [Fact]
     public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
     {
         MainUI.Ins.OnClickMap();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        using (MemoryStream body = new MemoryStream(GC_TREASUREHUNT_HUNT.SerializeToBytes(new GC_TREASUREHUNT_HUNT())))
-            PacketDispatcher.ReceivePacket(326, body);
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+        BattleTests.WinByAuto();
+        Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(2);
         Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
             && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
 
