@@ -138,6 +138,8 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             // a fine food bought, then fed: it leaves the bag, the meters rise, the day's feeds count down
             feed.OnBuyBtnClick();
             Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy).OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买精粮吗？", 5), "the question");
+            MessageBoxController.Instance.OnOKBtnClick();
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             feed.OnFineFoodClick();
             Assert.True(LobbyFixture.RunFrames(() => feed.m_LeftFeedTimes.text == "剩余喂食次数：1", 5), "the feed");

@@ -114,6 +114,8 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         int bags = data.CommonPack.GetItemCountByDataId(10004);
         gift.OnClickItem();
         gift.itemInfo.OnClickBy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费30绑定钻石购买新手礼包吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => data.CommonPack.GetItemCountByDataId(10004) == bags + 1 && data.GetBindYuanBao() == bound - 30, 10), "the gift bought");
         Assert.True(LobbyFixture.RunFrames(() => LuckyGiftController.Instance() == null && !MainUI.Ins.m_LuckyGift.m_LuckyGIft.activeSelf, 5), "no gift left");
     }

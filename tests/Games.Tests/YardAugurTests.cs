@@ -40,6 +40,8 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
             Assert.Equal("精粮", buy.m_GiftName.text);
             Assert.Equal("1", buy.m_CurNum.text);
             buy.OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买精粮吗？", 5), "the question");
+            MessageBoxController.Instance.OnOKBtnClick();
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == 30, 5), "the price paid");
             Assert.True(feed.m_GoBuyBtn_on.activeSelf);
