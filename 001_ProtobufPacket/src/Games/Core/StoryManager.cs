@@ -229,11 +229,11 @@ namespace Games.LogicObj
             return string.Empty;
         }
 
-        // a line that the player may enter and has not finished
+        // a line that the player may enter, has not finished and has not yet looked at (as Card's new stories count)
         public static bool IsNewStoryLine(int storyLineId, bool bCheckAvailable, ulong cardGuid = ulong.MaxValue)
         {
             PlayerData player = GameManager.PlayerDataPool;
-            if (null == player || player.IsStoryFin(storyLineId))
+            if (null == player || player.IsStoryFin(storyLineId) || PlayerPreferenceData.IsClickedCardStory(storyLineId))
             {
                 return false;
             }
