@@ -39,7 +39,8 @@ public class TabController : MonoBehaviour
 
     /// <summary>
     /// Collects the tab buttons and opens startSelectTab. Runs once; bReset runs it again, for a
-    /// tab bar whose buttons changed.
+    /// tab bar whose buttons changed: it collects the buttons shown, so a hidden template that the
+    /// code clones them from is no tab.
     /// </summary>
     public void InitData(bool bReset = false)
     {
@@ -49,7 +50,7 @@ public class TabController : MonoBehaviour
         }
         m_Inited = true;
 
-        CollectTabs();
+        CollectTabs(bReset);
         curHighLightTab = null;
         if (startSelectTab >= 0)
         {
@@ -58,13 +59,13 @@ public class TabController : MonoBehaviour
     }
 
     /// <summary>
-    /// Hidden buttons are collected too, so they keep their index.
+    /// Hidden buttons are collected too, so they keep their index, unless only the shown ones are asked for.
     /// </summary>
-    void CollectTabs()
+    void CollectTabs(bool bShownOnly = false)
     {
         m_Collected = true;
         m_TabButtons.Clear();
-        TabButton[] buttons = GetComponentsInChildren<TabButton>(true);
+        TabButton[] buttons = GetComponentsInChildren<TabButton>(!bShownOnly);
         for (int i = 0; i < buttons.Length; i++)
         {
             buttons[i].Index = i;

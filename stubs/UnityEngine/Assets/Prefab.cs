@@ -20,6 +20,7 @@ namespace UnityEngine
     //   /m_Nodes/0: PlayerNode  an array's (or a list's) entries are the children that path lines make under its name
     //   /P/points/0: UnityEngine.Transform m_LocalPosition=1|0|2   the place of an object (a Vector3 is given as x|y|z)
     //   /Tween: UIPlayTween onFinished=/.OnClose  an event list: the method of a script at that path ('/' the root)
+    //   /Tab: UnityEngine.GameObject m_ActiveSelf=False   an object saved hidden (a template that the code clones)
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
     // field's name, that child); a field of the type of a script that encloses it refers to that script; arrays and
@@ -85,7 +86,7 @@ namespace UnityEngine
                     continue;
                 }
                 Type t = FindType(name);
-                if (t == null || !typeof(Component).IsAssignableFrom(t))
+                if (t == null || !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
                     Debug.LogError("prefab " + Path.GetFileName(file) + ": no script " + name);
                 else
                     into.Add(new Script { Type = t });
@@ -95,7 +96,9 @@ namespace UnityEngine
         // a script on an object of the prefab, with the values that the view file gives its fields
         static Component Add(GameObject go, Script script)
         {
-            Component c = script.Type == typeof(Transform) ? go.transform : go.AddComponentNoAwake(script.Type);
+            Component c = script.Type == typeof(Transform) || script.Type == typeof(GameObject) ? go.transform : go.AddComponentNoAwake(script.Type);
+            // the object's own values (its active flag) are set on the object
+            object target = script.Type == typeof(GameObject) ? (object)go : c;
             // a renderer's material is art: a blank placeholder
             Renderer renderer = c as Renderer;
             if (renderer != null)
@@ -108,14 +111,14 @@ namespace UnityEngine
                 else if (v.Value.StartsWith("/"))
                     s_Refs.Add(new KeyValuePair<KeyValuePair<Component, FieldInfo>, string>(new KeyValuePair<Component, FieldInfo>(c, f), v.Value));
                 else if (f.FieldType.IsArray)
-                    f.SetValue(c, Values(f.FieldType.GetElementType(), v.Value.Split('|')));
+                    f.SetValue(target, Values(f.FieldType.GetElementType(), v.Value.Split('|')));
                 else if (f.FieldType == typeof(Vector3))
                 {
                     float[] xyz = (float[])Values(typeof(float), v.Value.Split('|'));
-                    f.SetValue(c, new Vector3(xyz[0], xyz[1], xyz[2]));
+                    f.SetValue(target, new Vector3(xyz[0], xyz[1], xyz[2]));
                 }
                 else
-                    f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    f.SetValue(target, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v.Value) : Convert.ChangeType(v.Value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
             return c;
         }
@@ -241,6 +244,8 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (!ObjectCloner.IsSerialized(f)) continue;
+                    // a field that the view file points at its objects is set once they are all made
+                    if (s_Refs.Exists(r => r.Key.Key == target && r.Key.Value == f)) continue;
                     Array slots = f.GetValue(target) as Array;
                     // a pre-sized array of objects (new UILabel[2]) keeps its size, each empty slot a blank object
                     if (slots != null && slots.Rank == 1 && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
