@@ -148,7 +148,7 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 10), "the hero window");
         HeroController.Instance.m_TabController.GetTabButton("Tab-Appearance").OnTabClick();
         Assert.True(LobbyFixture.RunFrames(() => HeroAppearanceWindow.Instance != null, 10), "the appearance page");
-        HeroAppearanceWindow.Instance.m_AppearanceTab.ChangeTab("Hang");
+        HeroAppearanceWindow.Instance.m_AppearanceTab.GetTabButton("Hang").OnTabClick();
         Assert.True(LobbyFixture.RunFrames(() => HangPieceController.Instance() != null, 5), "the hang piece page");
         HangPieceController page = HangPieceController.Instance();
         HangPieceItem[] items = page.m_HangePieceListWrap.GetComponentsInChildren<HangPieceItem>();

@@ -170,7 +170,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
         MapUI.Ins.OnClickSouleStarCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text != string.Empty, 10), "the soul star copy");
-        StarFuBenRootController.Instance.PageController.ChangeTab(1);
+        StarFuBenRootController.Instance.PageController.GetTabButton(1).OnTabClick();
         Assert.Equal("星魂·守", StarFuBenRootController.Instance.Name.text);
         StarFuBenRootController.Instance.OnClickOnHook();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
