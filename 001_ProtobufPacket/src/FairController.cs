@@ -1195,6 +1195,7 @@ public class FairController : MonoBehaviour
 		{
 		    FairEndController.Show(packet.AwardId, packet.Score, packet.IsNewRecord, -1, 0);
 		}
+		UIManager.CloseUI(UIInfo.FairRoot);
 	}
 	
 	public void HandleMagicBtnItemClick(int nMagicId)

@@ -208,6 +208,7 @@ public class FairEndController : MonoBehaviour
     // UI EVENT
     public void OnCloseClick()
     {
+        UIManager.CloseUI(UIInfo.FairEnd);
         FairController.ShowFair();
     }
 }

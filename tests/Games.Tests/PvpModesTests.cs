@@ -63,7 +63,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
 
     // The fair's entry is open all day; its keeper opens the fair at the mode choice; entering without a ticket
     // brings the favourite cards to choose from; choosing none gives its notice, a chosen one starts the session;
-    // leaving asks first and ends it: its results show.
+    // leaving asks first and ends it: its results show, and closing them opens the fair afresh.
     [Fact]
     public void FairSessionStartsWithTheChosenCardAndEndsOnLeaving()
     {
@@ -95,8 +95,13 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => FairEndController.Instance != null, 10), "the results");
         Assert.Equal("0", FairEndController.Instance.m_ScoreLabel.text);
         Assert.True(FairEndController.Instance.m_FailLabel.activeSelf);
-        UIManager.CloseUI(UIInfo.FairEnd);
-        UIManager.CloseUI(UIInfo.FairRoot);
+        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
+
+        FairEndController.Instance.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => FairEndController.Instance == null && FairController.Instance != null, 5), "the fair again");
+        Assert.True(FairController.Instance.m_ModeChoose.activeSelf);
+        FairController.Instance.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed again");
     }
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
