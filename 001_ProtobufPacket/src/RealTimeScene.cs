@@ -51,6 +51,7 @@ public class RealTimeScene : LobbyScene
             }
             StartCoroutine(SetFaceToOnEnterLuoYang());
             TryEnterInvite();
+            TeamWholeRoot.TryShowUI();
         }
         else
         {

@@ -168,9 +168,11 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     }
 
     // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
-    // dialog opens the entry window; with the rewarded plays used the match asks first, and the rank answers.
+    // dialog opens the entry window, and the rank answers; with the rewarded plays used the match asks first, then
+    // goes through the team window: a team of its copy scene made, its leader's match finds the rivals, and the
+    // first round starts.
     [Fact]
-    public void SpotTheDifferenceOpensFromItsHostShowsThePlaysAndTheRank()
+    public void SpotTheDifferenceGoesFromItsHostThroughATeamIntoTheFirstRound()
     {
         Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
 
@@ -180,17 +182,46 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         SpotDiffEnterController enter = SpotDiffEnterController.Ins;
         Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);
 
-        enter.OnMatchClick();
-        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
-        MessageBoxController.Instance.OnCancelBtnClick();
-        Assert.Null(TeamUniteEntryController.Ins);
-
         enter.OnRankClick();
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffRankController.Instance != null && SpotDiffRankController.Instance.m_RankWrap.ItemCount == 2, 10));
         Assert.Equal("1", SpotDiffRankController.Instance.m_MyPosLabel.text);
         Assert.Equal("30/30", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
         SpotDiffRankController.Instance.OnCloseClick();
-        enter.OnCloseClick();
+
+        enter.OnMatchClick();
+        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+
+        // the team window, at spot the difference: the player makes a team of its copy scene, and is its leader in the city
+        Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryController.Ins != null
+            && TeamUniteEntryController.Ins.GetComponentsInChildren<TeamUniteEntryGroupItem>().Any(g => g.GroupType == TeamUniteEntryGroupType.TUEGT_SpotDiff && g.Select), 5), "the team window");
+        TeamUniteEntryController.Ins.OnClickCreateTeam();
+        Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryCreateTeamController.Ins != null && TeamUniteEntryCreateTeamController.Ins.m_CenterOnChild2.centeredObject != null, 5), "the new team's window");
+        Assert.Equal(547, TeamUniteEntryCreateTeamController.TabCopyScene.Id);
+        TeamUniteEntryCreateTeamController.Ins.OnClickCreateTeam();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && TeamController.Instance() != null
+            && TeamController.Instance().gameObject.activeInHierarchy, 15), "the team in the city");
+        Assert.Equal(547, GameManager.PlayerDataPool.TeamData.TeamData.copysceneid);
+        Assert.True(GameManager.PlayerDataPool.TeamData.IsLeader());
+        Assert.Equal("进入匹配", TeamController.Instance().m_EnterBtnLabel.text);
+
+        // the leader's match finds the rival team, and the first round starts
+        TeamController.Instance().OnClickEnterCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance().m_SpotDiffMatching.activeSelf, 5), "matching");
+        Assert.Equal("退出匹配", TeamController.Instance().m_EnterBtnLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance != null && SpotDiffControlller.Instance.m_RoundLabel.text == "第1/6回合", 10), "the first round");
+        Assert.Null(TeamWholeRoot.Ins);
+        Assert.Equal(LoginStandIn.DefaultRoleName, SpotDiffControlller.Instance.m_MemberItem[0].m_NameLabel.text);
+        Assert.Equal(2, SpotDiffControlller.Instance.m_DiffItem.Count(d => d.gameObject.activeSelf));
+
+        // leaving the match, and the team; back to the lobby
+        SpotDiffControlller.Instance.OnCloseClick();
+        Assert.True(MessageBoxShows("确定离开吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance == null, 5), "left");
+        TeamHandler.ReqLeaveTeam();
+        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 
     // The treasure hunt of the story levels: the second level, entered once the first is passed, opens with the hunt

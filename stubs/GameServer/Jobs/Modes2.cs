@@ -22,6 +22,7 @@ namespace GameServer
         public const int GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
         public const int GC_TREASUREHUNT_HUNT_ID = 326, GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
         public const int GC_RICHMAN_SYNC_ID = 945;
+        public const int GC_SPOTDIFF_ROUND_START_ID = 701, GC_SPOTDIFF_MATCH_SUCCESS_ID = 785;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -185,6 +186,32 @@ namespace GameServer
                     reply.RankList.Add(item);
                 }
                 reply.PlayerPos = 1;
+            }
+
+            // the leader's match: the rival team is found after matchSeconds (GameServer.txt) unless the leader cancels first,
+            // and the first round starts, the leader acting, on the picture spotDiffPic (a SpotDiffPic row) with its
+            // differences spotDiffDiffs
+            void On_CG_SPOTDIFF_MATCH_ENTER(CG_SPOTDIFF_MATCH_ENTER request, GC_SPOTDIFF_MATCH_ENTER reply)
+            {
+                m_player.Matching = true;
+                System.Threading.Tasks.Task.Delay(m_server.m_settings.GetInt("matchSeconds", 2) * 1000).ContinueWith(_ =>
+                {
+                    if (!m_player.Matching || m_player.Team == null)
+                        return;
+                    m_player.Matching = false;
+                    Send(GC_SPOTDIFF_MATCH_SUCCESS_ID, Serialize(new GC_SPOTDIFF_MATCH_SUCCESS()));
+                    GC_SPOTDIFF_ROUND_START round = new GC_SPOTDIFF_ROUND_START { PicId = m_server.m_settings.GetInt("spotDiffPic", -1), ActorIndex = 0, TeamIndex = 0, RoundNum = 1 };
+                    foreach (_TEAMMEMBER member in m_player.Team.member)
+                        round.MemberList.Add(new _SpotDiffMember { PlayerGuid = member.guid, PlayerName = member.name, PlayerLevel = member.level, IsOnline = true });
+                    foreach (string diff in m_server.m_settings.Get("spotDiffDiffs", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                        round.DiffIndex.Add(int.Parse(diff));
+                    Send(GC_SPOTDIFF_ROUND_START_ID, Serialize(round));
+                });
+            }
+
+            void On_CG_SPOTDIFF_MATCH_CANCEL(CG_SPOTDIFF_MATCH_CANCEL request, GC_SPOTDIFF_MATCH_CANCEL reply)
+            {
+                m_player.Matching = false;
             }
         
             // the story level of GameServer.txt (treasureHuntLevel), as it is entered, offers the treasure hunt

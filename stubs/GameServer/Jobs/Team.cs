@@ -35,6 +35,14 @@ namespace GameServer
                 }
             }
 
+            // the player leads a new team of the copy scene, alone in it at first (its id the player's guid)
+            void On_CG_TEAM_ENTER_AUTOTEAM(CG_TEAM_ENTER_AUTOTEAM request)
+            {
+                m_player.Team = new _TEAMINFO { id = m_player.User.guid, copysceneid = request.copysceneid, reqDataEx = request.reqDataEx, downLevel = request.downLevel, upLevel = request.upLevel, JoinLimitType = request.JoinLimitType, battleTimes = request.battleTimes };
+                m_player.Team.member.Add(new _TEAMMEMBER { guid = m_player.User.guid, name = m_player.User.name, level = m_player.User.level, guildName = string.Empty });
+                Send(GC_TEAM_SYN_INFO_ID, Serialize(new GC_TEAM_SYN_INFO { info = m_player.Team }));
+            }
+
             void On_CG_TEAM_LIST(CG_TEAM_LIST request, GC_TEAM_LIST reply)
             {
                 reply.info.AddRange(Teams().Where(t => request.CopySceneIds == null || request.CopySceneIds.Count == 0 || request.CopySceneIds.Contains(t.copysceneid)));
