@@ -359,10 +359,22 @@ namespace GameServer
                     hero.Unlocked = true;
                     hero.Activated = player.Heroes.Count == 0;
                     hero.CurTalismanSkin = new List<int> { -1, -1, -1 };  // no talisman skin chosen in each of the three elements
+                    string[] heroRow = TableRow("Hero", hero.HeroId);      // each skill of the hero's role at level 1
+                    if (heroRow != null)
+                        hero.SkillLevel.AddRange(Skills(int.Parse(heroRow[3])).ConvertAll(skill => 1));
                     player.Heroes.Add(hero);
                 }
                 player.Card = player.Cards[0];
                 player.Hero = player.Heroes[0];
+                // the role chosen: the hero of the skin that the creation names (its HeroSkinData row) is the one in use
+                string[] skin = TableRow("HeroSkinData", create.skin);
+                _HERO chosen = skin == null ? null : player.Heroes.Find(h => h.HeroId == int.Parse(skin[2]));
+                if (chosen != null)
+                {
+                    player.Hero.Activated = false;
+                    chosen.Activated = true;
+                    player.Hero = chosen;
+                }
                 player.Mail = new _Mail();
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);

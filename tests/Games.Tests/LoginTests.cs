@@ -92,7 +92,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
     }
 
     [Fact]
-    public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesARoleWithARandomName()
+    public void NewPlayerPlaysTheOpeningStoryGetsTheEmptyNameNoticeAndCreatesTheSecondRoleWithARandomName()
     {
         // the SDK signs in another account, which the login windows take from its answer
         string account = SdkProxyJava.Account;
@@ -111,13 +111,14 @@ public class LoginTests : IClassFixture<LobbyFixture>
             StoryHandler.ReqSkipTo(42, -1, true);
             Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());
 
-            // back at the login, the chapter screen shows its title, then opens the role choice on the same link; the first
-            // role opens the creation
+            // back at the login, the chapter screen shows its title, then opens the role choice on the same link; the second
+            // of its two roles opens the creation
             ChapterLoadingUI chapter = null;
             Assert.True(LobbyFixture.RunFrames(() => (chapter = UIManager.Instance().GetUILayer(UIInfo.StoryLoading.uiType).GetUI(UIInfo.StoryLoading.path)?.GetComponent<ChapterLoadingUI>()) != null && chapter.m_labelStory.text == "第一章", 5), "the chapter screen");
             SelectRoleItemUIData role = null;
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.RoleSelectWindow.uiType).GetUI(UIInfo.RoleSelectWindow.path) != null
-                && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(0, out role) && LoginSceneLogic.loginScene.objFakes[0] != null, 10), "the role choice");
+                && LoginSceneLogic.loginScene.roleItemUIDataDic.TryGetValue(1, out role) && LoginSceneLogic.loginScene.objFakes[1] != null, 10), "the role choice");
+            Assert.Equal(2, LoginSceneLogic.loginScene.roleItemUIDataDic.Count);
             role.OnSelectRole();
             RoleCreateWindow create = LoginController.Instance().roleCreateWindow;
             Assert.True(LobbyFixture.RunFrames(() => LoginSceneLogic.loginScene.m_CameraState == LoginSceneLogic.CameraState.Create, 5));
@@ -137,6 +138,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
             create.OnClickCreatePlayer();
             Assert.True(LobbyFixture.RunFrames(InLobby, 20), "the main scene");
             Assert.Equal(name, LoginData.user.name);
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.PlayerHeroData.GetCurHero() != null && GameManager.PlayerDataPool.PlayerHeroData.GetCurHero().HeroId == 2, 5), "the second role's hero");
         }
         finally
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using Games.GlobeDefine;
 using Xunit;
@@ -54,6 +55,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+        Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
 
         DefenderController.Instance.OnCloseClick();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is GuildRoomScene && !GameManager.LoadingScene, 15), "the guild's room");
@@ -120,6 +122,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
         Assert.Equal(5, Field<System.Collections.IList>(melee, "mCardFilter").Count);
         Assert.True(Field<MeleeTeam>(melee, "mTeam").AllReady());
+        // the pool's first two cards in its two rows in view
+        Assert.Equal(2, Field<ListWrapController>(melee, "mCardPoolListWrap").GetComponentsInChildren<BattleCardItem>().Count(c => c.ItemCard != null));
 
         melee.OnStartClicked();
         Assert.True(Field<UnityEngine.Transform>(melee, "m_popWindowTrans").gameObject.activeSelf, "the suits' question");

@@ -173,7 +173,7 @@ namespace UnityEngine
             foreach (KeyValuePair<KeyValuePair<Component, FieldInfo>, string> r in s_Refs)
             {
                 FieldInfo f = r.Key.Value;
-                if (f.FieldType.IsGenericType && typeof(IList).IsAssignableFrom(f.FieldType))
+                if (f.FieldType.IsGenericType && typeof(IList).IsAssignableFrom(f.FieldType) && !typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
                 {
                     f.SetValue(r.Key.Key, Calls(root.transform, f.FieldType, r.Value.Split('|')));
                     continue;
