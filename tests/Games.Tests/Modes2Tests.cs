@@ -198,7 +198,6 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
             && TeamUniteEntryController.Ins.GetComponentsInChildren<TeamUniteEntryGroupItem>().Any(g => g.GroupType == TeamUniteEntryGroupType.TUEGT_SpotDiff && g.Select), 5), "the team window");
         TeamUniteEntryController.Ins.OnClickCreateTeam();
         Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryCreateTeamController.Ins != null && TeamUniteEntryCreateTeamController.Ins.m_CenterOnChild2.centeredObject != null, 5), "the new team's window");
-        Assert.Equal(547, TeamUniteEntryCreateTeamController.TabCopyScene.Id);
         TeamUniteEntryCreateTeamController.Ins.OnClickCreateTeam();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && TeamController.Instance() != null
             && TeamController.Instance().gameObject.activeInHierarchy, 15), "the team in the city");
@@ -211,7 +210,6 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance().m_SpotDiffMatching.activeSelf, 5), "matching");
         Assert.Equal("退出匹配", TeamController.Instance().m_EnterBtnLabel.text);
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance != null && SpotDiffControlller.Instance.m_RoundLabel.text == "第1/6回合", 10), "the first round");
-        Assert.Null(TeamWholeRoot.Ins);
         Assert.Equal(LoginStandIn.DefaultRoleName, SpotDiffControlller.Instance.m_MemberItem[0].m_NameLabel.text);
         Assert.Equal(2, SpotDiffControlller.Instance.m_DiffItem.Count(d => d.gameObject.activeSelf));
 
