@@ -149,12 +149,21 @@ public class GuildTests : IClassFixture<LobbyFixture>
         return Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
     }
 
+    // a button that walks to a keeper of the guild room (the room's, or the keeper's head board), pressed once the keeper stands in the room (its NPCs come
+    // one a frame); the keeper's dialog opens on the arrival, and its option is pressed
+    static void ToKeeper(int keeper, System.Action button)
+    {
+        Assert.True(LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null && GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
+        button();
+        ArenaTests.Talk(keeper);
+    }
+
     static bool InScene(SCENE_DEFINE scene)
     {
         return LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)scene && !GameManager.LoadingScene, 15);
     }
 
-    // Contribute: the guild window takes the member into the guild's room, where the pond keeper's dialog opens the
+    // Contribute: the guild window takes the member into the guild's room, whose contribute button walks to the pond keeper, whose dialog opens the
     // fish window with the fish left to feed and the guild's; a fish fed gives its award and counts for the guild; with
     // none left, the notice and the counts stay.
     [Fact]
@@ -164,7 +173,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
 
-        ArenaTests.TalkTo(3301);
+        ToKeeper(3301, () => GuildMainRoot.Ins.OnContributeClick());
         GuildContributeControllerFish fish = Open<GuildContributeControllerFish>(UIInfo.GuildContributeFish);
         Assert.True(LobbyFixture.RunFrames(() => fish.m_personCount.text == "今日还可喂鱼1次", 5), "the fish left");
         Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
@@ -207,7 +216,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
     }
 
-    // Boss trail: in the guild's room the trail keeper's dialog opens the trail with its boss's HP left and the
+    // Boss trail: the guild room's button walks to the trail keeper, whose dialog opens the trail with its boss's HP left and the
     // member's tickets; the fight takes a ticket into the battle, whose win takes the hit from the boss; with no
     // ticket left, the notice.
     [Fact]
@@ -216,7 +225,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ArenaTests.TalkTo(3302);
+        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
         GuildBossTrailController trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余60%", 5), "the boss");
         Assert.Equal("小岚", trail.m_uiBossNameLabel.text);
@@ -228,7 +237,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal(500, MyGuild.m_guildTrailLevelDataDic[1].bossBloodVolume);
 
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild room");
-        ArenaTests.TalkTo(3302);
+        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
         trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余50%", 5), "the boss hit");
         trail.OnFightClick();
@@ -236,7 +245,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         trail.OnClose();
     }
 
-    // GVG: the tournament keeper's dialog in the guild room shows the new guild's owner the defenders' tab; joining
+    // GVG: the guild room's button walks to the tournament keeper, whose dialog shows the new guild's owner the defenders' tab; joining
     // with too few defenders asks for them first and sends nothing; the owner chosen and committed defends.
     [Fact]
     public void ChooseTheGuildTournamentsDefenders()
@@ -250,7 +259,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Open<UIGuildDetail>(UIInfo.GuildWindowRoot).OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
 
-        ArenaTests.TalkTo(3309);
+        ToKeeper(3309, () => GuildMainRoot.Ins.OnGVGClick());
         GVGController gvg = Open<GVGController>(UIInfo.GVGRoot);
         Assert.True(LobbyFixture.RunFrames(() => gvg.GetCurTotolTabName == "Wode" && gvg.m_DefendTips.text == "已选防守成员：0", 5), "the defenders");
 
@@ -268,7 +277,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         gvg.OnClickClose();
     }
 
-    // The guild shop: the shopkeeper's dialog in the guild room opens the shop with the good and what is left of it;
+    // The guild shop: a tap on the shopkeeper's head board in the guild room walks to him, and his dialog opens the shop with the good and what is left of it;
     // the good bought is sold out, and a sold-out good opens nothing and sends nothing.
     [Fact]
     public void BuyFromTheGuildShopUntilSoldOut()
@@ -276,7 +285,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ArenaTests.TalkTo(3303);
+        ToKeeper(3303, () => GameManager.CurScene.GetCommonNpcBySceneNpcID(3303).NpcHeadInfoLogic.ShowDialog());
         GuildStoreRoot store = Open<GuildStoreRoot>(UIInfo.GuildStoreRoot);
         GuildStoreItem good = null;
         Assert.True(LobbyFixture.RunFrames(() => (good = store.GetComponentInChildren<GuildStoreItem>()) != null && Field<UILabel>(good, "mName").text == "新手礼包", 5), "the good");
