@@ -155,7 +155,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
     {
         Assert.True(LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null && GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
         button();
-        ArenaTests.Talk(keeper);
+        ArenaTests.Talk(GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper).DialogID);
     }
 
     static bool InScene(SCENE_DEFINE scene)
@@ -189,6 +189,59 @@ public class GuildTests : IClassFixture<LobbyFixture>
         fish.OnClickClose();
         GuildMainRoot.Ins.OnLeaveClick();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "the lobby");
+    }
+
+    // The city guard is the guild's: for a player without a guild its entry says so, and its go button opens the guild
+    // list; in the guild, the entry says whether a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
+    // gold, and then the days left this week to choose from (none on a Sunday evening: the keeper's dialog again); the
+    // day chosen is the guild's; then the keeper takes the player into the guard in its hour, whose window shows the
+    // stone and its defenders, and before it offers the day again.
+    [Fact]
+    public void OpenTheCityGuardAtItsKeeper()
+    {
+        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
+        Assert.Equal("加入商会后开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.False(entry.m_entInfo.m_isOpen);
+        entry.OnClickGo();
+        UIGuildDetail guild = JoinTheFirstGuild();
+        FunctionEntController.instance.Close();
+        entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
+        Assert.Equal(MyGuild.IsCanOpenDefender() ? "可开启" : "本周未开启", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+        guild.OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+
+        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
+        Assert.Equal("开启五谷争锋需要消耗商会资金1000", box.m_ContentLabel.text);
+        box.OnOKBtnClick();
+        System.Collections.Generic.List<int> days = MyGuild.GetCanOpenDefenderDateList();
+        if (days.Count == 0)
+        {
+            Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == "守城使者", 5), "the keeper again");
+            CommonDialogController.Instance().OnClose();
+            return;
+        }
+        DefenderDateWindow dates = Open<DefenderDateWindow>(UIInfo.DefenderDate);
+        DefenderDateItem day = dates.m_DateItem[days.Count - 1];
+        Assert.True(LobbyFixture.RunFrames(() => day.m_DateTimeLabel.text != "", 5), "the days");
+        Assert.Equal(days.Count, dates.m_DateItem.Count(d => d.gameObject.activeSelf));
+        Assert.EndsWith(" 19:30-20:00", day.m_DateTimeLabel.text);
+        day.OnItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.DefenderOpenDay == days[days.Count - 1] && day.m_ChooseIcon.activeSelf, 5), "the day chosen");
+        dates.OnCloseClick();
+
+        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        if (MyGuild.GetDefenderDialogStatus() != DefenderDialogStatus.InTime)
+        {
+            Open<DefenderDateWindow>(UIInfo.DefenderDate).OnCloseClick();
+            return;
+        }
+        Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
+        Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
+        Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+        DefenderController.Instance.OnCloseClick();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild's room");
     }
 
     // The quiz: its entry sends a player without a guild to the guild list; in the guild, the question asked in the

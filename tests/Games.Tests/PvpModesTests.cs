@@ -2,7 +2,7 @@ using System.Reflection;
 using Games.GlobeDefine;
 using Xunit;
 
-// Job 13, the timed modes melee, fair, bomb (fireworks) and defender: each from its function entry and its
+// Job 13, the timed modes melee, fair and bomb (fireworks; the defender is the guild's, GuildTests): each from its function entry and its
 // keeper's dialog (ArenaTests' helpers), its window's state, its join or play request and the answer of the
 // server stand-in (Jobs/Modes.cs).
 [Collection("EngineLoop")]
@@ -39,31 +39,6 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
 
         GameManager.EnterMainLobby();
-        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
-    }
-
-    // The city guard is a guild's: for a player without a guild its entry says so, and its go button opens the
-    // guild list instead; the guard's enter request (as its dialog sends it on the guild's open day) takes the
-    // player into the guard, whose window shows the stone and its defenders; leaving goes to the guild's room.
-    [Fact]
-    public void DefenderShowsTheStoneOfTheRoom()
-    {
-        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
-        Assert.Equal("加入商会后开放", entry.m_entInfo.m_openInfo[0]);
-        Assert.False(entry.m_entInfo.m_isOpen);
-        entry.OnClickGo();
-        Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(UIInfo.GuildBriefRoot.uiType).GetUI(UIInfo.GuildBriefRoot.path) != null, 5), "the guild list");
-        UIManager.CloseUI(UIInfo.GuildBriefRoot);
-        FunctionEntController.instance.Close();
-
-        new CG_DEFENDER_ENTER_PAK().SendPacket();
-        Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
-        Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
-        Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
-
-        DefenderController.Instance.OnCloseClick();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is GuildRoomScene && !GameManager.LoadingScene, 15), "the guild's room");
-        GameManager.LeaveGuildRoomScene();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 

@@ -1,4 +1,4 @@
-// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop, a member's day (the fish fed, the quiz, the boss trail's tickets and fight), the guild tournament's defenders.
+// The server stand-in's answers for the guild: the player's location, the guild list, the player's own guild (a small record with its members), applications, joining and leaving, the guild shop, a member's day (the fish fed, the quiz, the boss trail's tickets and fight), the guild tournament's defenders, the day of the city guard.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -227,6 +227,18 @@ namespace GameServer
                     return;
                 }
                 Console.WriteLine("guild operation " + request.OpType + " not kept");
+            }
+
+            // the day chosen for the guild's city guard: the guard expects to open on it (DefenderGuildStatus EXPECT_OPEN, 3)
+            void On_CG_DEFENDER_CHANGE_TIME(CG_DEFENDER_CHANGE_TIME request)
+            {
+                if (m_player.Guild == null)
+                    return;
+                m_player.Guild.DefenderData.Status = 3;
+                m_player.Guild.DefenderData.OpenDay = request.OpenDay;
+                _Guild alter = new _Guild();
+                alter.DefenderData = m_player.Guild.DefenderData;
+                SendGuild(GuildInfoSyncType.GIST_SYNC_ALTER, alter);
             }
 
             void On_CG_GUILD_APPLY_CANCLE(CG_GUILD_APPLY_CANCLE request)

@@ -1050,7 +1050,7 @@ namespace Games.GlobeDefine
         InTime = 2,
         Over = 3,
         NoOpen = Close,
-        No = 4,
+        No = Close,
     }
 
     public enum DefenderGuildStatus
