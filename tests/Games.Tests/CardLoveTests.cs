@@ -85,4 +85,26 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
     {
         return evaluate.WrapController.GetComponentsInChildren<UILabel>().Where(l => l.name == field && l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
     }
+    // the predestined love: the lobby's gate keeper takes the player to the city, where the matchmaker's dialog starts a
+    // bond; the server's start opens its window with the player on the left, to choose a card and invite a friend;
+    // leaving it ends the bond
+    [Fact]
+    public void APredestinedLoveStartsAtTheMatchmaker()
+    {
+        Keepers.ToCity();
+        Keepers.Tap(1063);
+        ArenaTests.Talk(614);
+        Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() != null, 5), "the predestined love");
+        CardLoveController love = CardLoveController.Instance();
+        Assert.Equal("1", love.m_HeadInfoLeft.m_UserLevel.text);
+        Assert.Equal("选择卡牌", love.m_StateLeft.text);
+        Assert.True(love.m_AddFriendObj.activeSelf);
+        Assert.True(love.m_BtnBondOff.activeSelf);
+        Assert.True(GameManager.PlayerDataPool.CardLoveBond.IsCreater);
+
+        love.OnReturnClick();
+        Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() == null, 5), "closed");
+        Assert.False(GameManager.PlayerDataPool.CardLoveBond.IsCreater);
+        GameManager.ReqTeleportScene((int)Games.GlobeDefine.SCENE_DEFINE.SCENE_GAMESCENE);
+    }
 }

@@ -338,7 +338,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ToKeeper(3303, () => GameManager.CurScene.GetCommonNpcBySceneNpcID(3303).NpcHeadInfoLogic.ShowDialog());
+        ToKeeper(3303, () => Keepers.Tap(3303));
         GuildStoreRoot store = Open<GuildStoreRoot>(UIInfo.GuildStoreRoot);
         GuildStoreItem good = null;
         Assert.True(LobbyFixture.RunFrames(() => (good = store.GetComponentInChildren<GuildStoreItem>()) != null && Field<UILabel>(good, "mName").text == "新手礼包", 5), "the good");

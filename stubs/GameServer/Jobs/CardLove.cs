@@ -1,5 +1,5 @@
 // The server stand-in's answers for a card's intimacy (a gift given to a card, its intimacy's level raised) and for the
-// evaluations of a card's story (the list, one posted, one liked).
+// evaluations of a card's story (the list, one posted, one liked); the start of a predestined love.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -51,6 +51,16 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
         
+            // the predestined love that the player starts (REQ_EXIST) begins at once: the answer is its start (REQ_START), without an error
+            void On_CG_CARD_PREDESTINED_LOVE(CG_CARD_PREDESTINED_LOVE request, GC_CARD_PREDESTINED_LOVE reply)
+            {
+                if (request.OPType == (int)CARD_LOVE_OPT.REQ_EXIST)
+                {
+                    reply.OPType = (int)CARD_LOVE_OPT.REQ_START;
+                    reply.Response = 0;
+                }
+            }
+
             // a card's evaluations: other players' (GameServer.txt cardStoryEvaluates, "name text" comma-separated) and the player's
             List<_CardStoryEvaluate> CardStoryEvaluates(int cardId)
             {

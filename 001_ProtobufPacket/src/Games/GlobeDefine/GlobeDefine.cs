@@ -931,7 +931,7 @@ namespace Games.GlobeDefine
         World = 30,
         KingCityTransfer,
         Dialog,
-        ConnmunityDialog,
+        ConnmunityDialog = CARDLOVE_BOND,
     }
 
     /// <summary>

@@ -1,0 +1,22 @@
+using Games.GlobeDefine;
+using Xunit;
+
+// The player at a scene's keepers: a tap on a keeper's head board walks to it, and its dialog opens on the arrival.
+public static class Keepers
+{
+    // the keeper's head board tapped, once the keeper stands in the scene (its NPCs come one a frame)
+    public static void Tap(int sceneNpc)
+    {
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.LoadingScene && GameManager.CurScene != null
+            && GameManager.CurScene.GetCommonNpcBySceneNpcID(sceneNpc) != null, 5), "the keeper " + sceneNpc);
+        GameManager.CurScene.GetCommonNpcBySceneNpcID(sceneNpc).NpcHeadInfoLogic.ShowDialog();
+    }
+
+    // the lobby's gate keeper takes the player to the city
+    public static void ToCity()
+    {
+        Tap(1150);
+        ArenaTests.Talk(1150);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && !GameManager.LoadingScene, 15), "the city");
+    }
+}
