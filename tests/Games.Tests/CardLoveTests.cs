@@ -105,6 +105,6 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         love.OnReturnClick();
         Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() == null, 5), "closed");
         Assert.False(GameManager.PlayerDataPool.CardLoveBond.IsCreater);
-        GameManager.ReqTeleportScene((int)Games.GlobeDefine.SCENE_DEFINE.SCENE_GAMESCENE);
+        Keepers.ToLobby();
     }
 }

@@ -12,11 +12,19 @@ public static class Keepers
         GameManager.CurScene.GetCommonNpcBySceneNpcID(sceneNpc).NpcHeadInfoLogic.ShowDialog();
     }
 
-    // the lobby's gate keeper takes the player to the city
+    // the lobby's gate keeper takes the player to the city (and its keeper there back)
     public static void ToCity()
     {
         Tap(1150);
         ArenaTests.Talk(1150);
         Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && !GameManager.LoadingScene, 15), "the city");
+    }
+
+    // the city's gate keeper takes the player back to the lobby
+    public static void ToLobby()
+    {
+        Tap(1151);
+        ArenaTests.Talk(1151);
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 }

@@ -224,4 +224,38 @@ public class ShopTests : IClassFixture<LobbyFixture>
         UIManager.CloseUI(UIInfo.MonthActivity);
         Assert.True(LobbyFixture.RunFrames(() => MonthActivityController.Instance == null, 2), "the month's events close");
     }
+    // The treasure shop: the lobby's gate keeper takes the player to the city, whose treasure keeper's dialog opens it
+    // with the goods on sale, what is left of each and the time that it stays open; a good bought is paid from the
+    // purse, goes into the bag and is sold out, and a sold-out good opens nothing.
+    [Fact]
+    public void TreasureShopSellsItsGoodsUntilSoldOut()
+    {
+        PlayerData data = GameManager.PlayerDataPool;
+        Keepers.ToCity();
+        Keepers.Tap(1160);
+        ArenaTests.Talk(1160);
+        TreasuresShopWindow shop = null;
+        System.Func<int, TreasuresShopItem> good = i => shop.ListWrap.GetComponentInChildren<GoodWrapItem>(true).Items[i].GetComponent<TreasuresShopItem>();
+        Assert.True(LobbyFixture.RunFrames(() => (shop = TreasuresShopWindow.mInstance) != null && good(0).Name.text != string.Empty, 10), "the treasure shop");
+        Assert.Equal("灵石x5", good(0).Name.text);
+        Assert.Equal("限购1次", good(0).LimitLabel.text);
+        Assert.Equal("新手礼包", good(1).Name.text);
+        Assert.Equal("限购2次", good(1).LimitLabel.text);
+        Assert.StartsWith("01:59:", shop.CountDownLabel.text);
+
+        long diamonds = data.BaseAttr.CurYuanBao;
+        int stones = data.CommonPack.GetItemCountByDataId(10002);
+        good(0).SendMessage("OnClick");
+        Assert.True(shop.tipsWindow.activeSelf && shop.ShopItemWindow1.gameObject.activeSelf);
+        shop.ShopItemWindow1.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => data.CommonPack.GetItemCountByDataId(10002) == stones + 5 && good(0).SellOut.activeSelf, 10), "the good");
+        Assert.Equal(diamonds - 20, data.BaseAttr.CurYuanBao);
+
+        shop.CloseWindow();
+        good(0).SendMessage("OnClick");
+        Assert.False(shop.tipsWindow.activeSelf);
+        shop.OnCloseBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => TreasuresShopWindow.mInstance == null, 5), "closed");
+        Keepers.ToLobby();
+    }
 }

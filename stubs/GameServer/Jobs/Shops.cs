@@ -1,6 +1,7 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop.
+// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop;
+// the treasure shop's goods on sale (GameServer.txt "treasuresShopGoods") and one bought, and the secret shop (no goods).
 using ProtobufPacket;
 
 namespace GameServer
@@ -13,6 +14,7 @@ namespace GameServer
         // the exchanges made of each good of the exchange shop
         public System.Collections.Generic.Dictionary<int, int> ExchangeBought = new System.Collections.Generic.Dictionary<int, int>();
         public _DBStaminaExpStore StaminaExpStore;
+        public _DBTreasuresShop TreasuresShop;
         // the sticker packs owned, a bit for each pack's id
         public uint EmojOwn;
     }
@@ -20,6 +22,7 @@ namespace GameServer
     public partial class Server
     {
         public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
+        public const int GC_SYN_SECRETSHOP_INOF_ID = 84, GC_SYN_TREASURESSHOP_INOF_ID = 621;
         public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401, GC_SYN_APPEARANCESHOP_INOF_ID = 651;
         const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10, APPEARANCE_ORNAMENT = 2;
 
@@ -31,6 +34,11 @@ namespace GameServer
                 if (request.shopType == SHOP_TYPE.SHOP_TYPE_APPEARANCE)
                 {
                     BuyAppearance(request.commodityId);
+                    return;
+                }
+                if (request.shopType == SHOP_TYPE.SHOP_TYPE_TREASURES)
+                {
+                    BuyTreasure(request.commodityId, request.buyCount);
                     return;
                 }
                 string[] row = request.shopType == SHOP_TYPE.SHOP_TYPE_COMMON ? TableRow("CommonShop", request.commodityId) : null;
@@ -153,6 +161,60 @@ namespace GameServer
                 SendPurse();
                 SyncOrnamentEffects();
                 SyncAppearanceShop();
+            }
+
+            // the treasure shop is open for its time (minutes, GameServer.txt "treasuresShopTime") with its goods on sale, none
+            // bought yet
+            void SyncTreasuresShop()
+            {
+                const int GC_SYNC_GAMECONFIG_ID = 153;
+                GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+                config.TreasuresShopDuration = m_server.m_settings.GetInt("treasuresShopTime", 0);
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));
+                if (m_player.TreasuresShop == null)
+                {
+                    m_player.TreasuresShop = new _DBTreasuresShop();
+                    foreach (string id in m_server.m_settings.Get("treasuresShopGoods", string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        m_player.TreasuresShop.commodityId.Add(int.Parse(id));
+                        m_player.TreasuresShop.times.Add(0);
+                    }
+                    m_player.TreasuresShop.refreshTime = Now();
+                    m_player.TreasuresShop.status = TreasuresShopStatus.TreasuresShopGoing;
+                }
+                GC_SYN_TREASURESSHOP_INOF info = new GC_SYN_TREASURESSHOP_INOF();
+                info.shop = m_player.TreasuresShop;
+                Send(GC_SYN_TREASURESSHOP_INOF_ID, Serialize(info));
+            }
+
+            // the secret shop, which the server stand-in sells nothing in
+            void SyncSecretShop()
+            {
+                GC_SYN_SECRETSHOP_INOF info = new GC_SYN_SECRETSHOP_INOF();
+                info.shop = new _DBSecretShop();
+                info.shop.refreshTime = Now();
+                Send(GC_SYN_SECRETSHOP_INOF_ID, Serialize(info));
+            }
+
+            // a good on sale in the treasure shop (its TreasuresShop row: item and count, price in gold or diamonds) paid from
+            // the purse goes into the bag
+            void BuyTreasure(int commodityId, int count)
+            {
+                string[] row = TableRow("TreasuresShop", commodityId);
+                int index = m_player.TreasuresShop == null ? -1 : m_player.TreasuresShop.commodityId.IndexOf(commodityId);
+                if (row == null || index < 0 || count <= 0)
+                    return;
+                int cost = int.Parse(row[10]) * count, priceType = int.Parse(row[9]);
+                if (priceType == GOLD_ITEM_ID ? m_player.Gold < cost : priceType != DIAMOND_ITEM_ID || m_player.YuanBao < cost)
+                    return;
+                if (priceType == GOLD_ITEM_ID)
+                    m_player.Gold -= cost;
+                else
+                    m_player.YuanBao -= cost;
+                SendItemSlot(AddItem(int.Parse(row[2]), int.Parse(row[3]) * count));
+                m_player.TreasuresShop.times[index] += count;
+                SendPurse();
+                SyncTreasuresShop();
             }
 
             // an exchange of the ExchangeShopItem table: its prices (up to three kinds of items) leave the bag, its item comes in
