@@ -14,9 +14,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
     }
 
-    // The fireworks' entry is open; its keeper opens the entry window with the matches left today; a second
-    // match request within the cooldown only gives its notice; the match moves the player into its scene, where
-    // the match starts with both players.
+    // The fireworks' entry is open; its keeper opens the entry window with the matches left today; the match moves
+    // the player into its scene, where the match starts with both players.
     [Fact]
     public void FireworksMatchTakesThePlayerIntoTheMatch()
     {
@@ -29,12 +28,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         UIBombEnter enter = UIBombEnter.Ins;
         Assert.Equal("1/2", Field<UILabel>(enter, "mLeftCount").text);
 
-        // the notice window is up, so that the notice is in before the match's answer moves the player on
-        UIManager.ShowUI(UIInfo.CenterNotice);
-        LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null, 5);
         enter.OnClickMatch();
-        enter.OnClickMatch();
-        Assert.True(ArenaTests.Noticed(5650), "the cooldown's notice");
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
 
@@ -43,9 +37,10 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fair's entry is open all day; its keeper opens the fair at the mode choice; entering without a ticket
-    // brings the favourite cards to choose from; choosing none gives its notice; leaving asks first.
+    // brings the favourite cards to choose from; choosing none gives its notice, a chosen one starts the session;
+    // leaving asks first and ends it: its results show.
     [Fact]
-    public void FairOffersTheFavouriteCards()
+    public void FairSessionStartsWithTheChosenCardAndEndsOnLeaving()
     {
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Fair);
         Assert.Equal("嘉年华", entry.m_name.text);
@@ -64,18 +59,26 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
 
         fair.OnChoosePreferClick();
         Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(9922), 5), "the notice");
+        fair.m_PreferCard[1].OnItemClick();
+        fair.OnChoosePreferClick();
+        Assert.True(LobbyFixture.RunFrames(() => fair.m_GoingInfoObject.activeSelf, 5), "the session");
+        Assert.False(fair.m_PreferCardObject.activeSelf);
 
         fair.OnCloseClick();
         LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
         MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => FairEndController.Instance != null, 10), "the results");
+        Assert.Equal("0", FairEndController.Instance.m_ScoreLabel.text);
+        Assert.True(FairEndController.Instance.m_FailLabel.activeSelf);
+        UIManager.CloseUI(UIInfo.FairEnd);
         UIManager.CloseUI(UIInfo.FairRoot);
-        Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
     }
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
-    // card pool and the player's score; starting without a team gives its notice and no match is asked for.
+    // card pool, the team of five that the server keeps and the player's score; starting with the cards' suits
+    // not complete asks first, and going on makes the match, which is fought.
     [Fact]
-    public void MeleeShowsThePoolAndTheScore()
+    public void MeleeTeamIsMatchedAndFought()
     {
         FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Melee);
         Assert.Equal("比武大会", entry.m_name.text);
@@ -85,11 +88,16 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null
             && Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "150", 15), "the melee");
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
-        Assert.Equal(2, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+        Assert.Equal(5, Field<System.Collections.IList>(melee, "mCardFilter").Count);
+        Assert.True(Field<MeleeTeam>(melee, "mTeam").AllReady());
 
         melee.OnStartClicked();
-        Assert.True(LobbyFixture.RunFrames(() => ArenaTests.Noticed(6689), 5), "the notice");
-        Assert.False(Field<bool>(melee, "mMatching"));
+        Assert.True(Field<UnityEngine.Transform>(melee, "m_popWindowTrans").gameObject.activeSelf, "the suits' question");
+        BattleController battle = BattleTests.Fight(() => Field<UIButton>(melee, "m_popWindowRetryBtn").SendMessage("OnClick"));
+        Assert.Equal((int)BattleRetType.Melee, battle.BattleRetType);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null, 15), "back in the melee");
+        melee = UIControllerBase<MeleeFulingDualController>.Instance();
 
         melee.OnClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");

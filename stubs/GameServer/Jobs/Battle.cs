@@ -68,7 +68,8 @@ namespace GameServer
                 reply.sceneId = m_player.User.scene;
             }
 
-            // the level's monsters (the waves that the settings name, one monster each), sent before the reply enters the level
+            // the level's monsters (the waves that the settings name, one monster each), and a treasure hunt that it offers,
+            // sent before the reply enters the level
             void On_CG_REQ_NEW_STORY_LEVEL(CG_REQ_NEW_STORY_LEVEL request, GC_RET_NEW_STORY_LEVEL reply)
             {
                 m_player.Monsters.Clear();
@@ -76,6 +77,7 @@ namespace GameServer
                     m_player.Monsters.Add(new _StoryLevelMonster { Id = m_player.Monsters.Count + 1, WaveId = int.Parse(wave), IsBoss = false });
                 m_player.StoryLevel = request.LevelId;
                 SendMonsters();
+                OfferTreasureHunt(request.LevelId);
             }
 
             void SendMonsters()
@@ -216,8 +218,9 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
-            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a
-            // level; a won tower floor or copy level is passed
+            // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
+            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
+            // the augur's surprise
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
@@ -234,13 +237,9 @@ namespace GameServer
                 {
                     m_player.Monsters.RemoveAll(m => m.Id == monster);
                     m_player.Stars[m_player.StoryLevel] = m_server.m_settings.GetInt("storyWinStars", 3);
-                    m_player.User.level++;
                     SendMonsters();
                     SendStars(false);
-                    GC_HERO_ADDEXP exp = new GC_HERO_ADDEXP();
-                    exp.Exp = 0;
-                    exp.Level = m_player.User.level;
-                    Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                    AddHeroExp();
                 }
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
                 {
@@ -250,6 +249,10 @@ namespace GameServer
                 }
                 if (m_player.TrailFight > 0)
                     FinishTrail(winSide);
+                if (m_player.AsyncPVPFight >= 0)
+                    FinishAsyncPVP(winSide);
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    AugurSurprise();
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)
                 {
                     GC_UPDATE_AWAKEN_COPY_SCENE progress = new GC_UPDATE_AWAKEN_COPY_SCENE();
@@ -263,6 +266,7 @@ namespace GameServer
                     foreach (KeyValuePair<int, int> passed in Pass(m_player.SoulStarPassed))
                         progress.progress.Add(new _CopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
                     Send(GC_UPDATE_SOULSTAR_COPY_SCENE_ID, Serialize(progress));
+                    AddQuartz();
                 }
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }

@@ -9,6 +9,8 @@ public static partial class GameManager
     public static DeviceStatusWindow m_DeviceStatusWindow { get; private set; }
     public static TencentLocationService m_LocationService { get; private set; }
     public static XLua.LuaEnv L { get; private set; }
+    // the loading screen of the scene changes (LoadingController.Ins is set only while it shows)
+    private static LoadingController m_Loading;
 
     static partial void InitServices(GameObject host)
     {
@@ -17,7 +19,17 @@ public static partial class GameManager
         // counts the server time on and watches the connection
         m_DeviceStatusWindow = host.AddComponent<DeviceStatusWindow>();
         m_LocationService = host.AddComponent<TencentLocationService>();
+        // the pictures of chat and shares: their upload to the picture cloud
+        host.AddComponent<UploadImageManager>();
+        host.AddComponent<PicCloud>();
         L = new XLua.LuaEnv();
+        // the loading screen, with its own camera (Camera-Loading), kept across the scenes
+        GameObject loading = Games.AssetManager.LoadObj("UI/LoadingRoot");
+        if (null != loading)
+        {
+            GameObject.DontDestroyOnLoad(loading);
+            m_Loading = loading.GetComponent<LoadingController>();
+        }
     }
 
     static partial void ResetPlayerData()
@@ -27,9 +39,9 @@ public static partial class GameManager
 
     static partial void ShowLoading(bool bShow, int sceneId)
     {
-        if (null != LoadingController.Ins)
+        if (null != m_Loading)
         {
-            LoadingController.Ins.ShowLoading(bShow, bShow ? 0f : 1f, sceneId);
+            m_Loading.ShowLoading(bShow, bShow ? 0f : 1f, sceneId);
         }
     }
 }
