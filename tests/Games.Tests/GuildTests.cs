@@ -91,12 +91,14 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal("北京市", Field<UILabel>(detail, "m_lblLoc").text);
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == bound - 20, 5), "the price paid");
 
-        // the owner agrees to Carol's application
+        // the two applications listed; the owner agrees to Carol's, and Dave's is the one left in the list
         detail.OnClickApplyInfo();
-        UIGuildApplyListItem carol = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().First(i => i.MemberRef.Name == "Carol");
-        carol.OnClickAgree();
+        UIGuildApplyListItem[] rows = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>();
+        Assert.Equal(new[] { "Carol", "Dave" }, rows.Select(i => i.MemberRef.Name).OrderBy(n => n));
+        rows.First(i => i.MemberRef.Name == "Carol").OnClickAgree();
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "Carol joins");
         Assert.Single(MyGuild.ApplyMembers);
+        Assert.Equal(new[] { "Dave" }, detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().Select(i => i.MemberRef.Name));
         Assert.Equal("在线2/2", Field<UILabel>(detail, "m_lblMemberCount").text);
         Assert.Equal("2/30", detail.m_lblMemberCountAll.text);
 
@@ -244,6 +246,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+        Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
         DefenderController.Instance.OnCloseClick();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild's room");
     }
@@ -326,8 +329,11 @@ public class GuildTests : IClassFixture<LobbyFixture>
         box.OnCancelBtnClick();
         Assert.False(GameManager.PlayerDataPool.GVGData.IsJoin);
 
-        gvg.ChooseMember(LoginData.user.guid);
+        GVGDefendMemberItem owner = gvg.m_DefendWrap.GetComponentsInChildren<GVGDefendMemberItem>().Single();
+        Assert.Equal(LoginData.user.name, owner.m_PlayerName.text);
+        owner.OnClickChoose();
         Assert.Equal("1/30", gvg.m_ChooseNum.text);
+        Assert.True(owner.m_IsChooseObj.activeSelf);
         gvg.OnClickCommitChoose();
         Assert.True(LobbyFixture.RunFrames(() => gvg.m_DefendTips.text == "已选防守成员：1", 5), "committed");
         Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);

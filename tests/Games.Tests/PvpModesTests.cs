@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using Games.GlobeDefine;
 using Xunit;
@@ -90,6 +91,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         MeleeFulingDualController melee = UIControllerBase<MeleeFulingDualController>.Instance();
         Assert.Equal(5, Field<System.Collections.IList>(melee, "mCardFilter").Count);
         Assert.True(Field<MeleeTeam>(melee, "mTeam").AllReady());
+        // the pool's first two cards in its two rows in view
+        Assert.Equal(2, Field<ListWrapController>(melee, "mCardPoolListWrap").GetComponentsInChildren<BattleCardItem>().Count(c => c.ItemCard != null));
 
         melee.OnStartClicked();
         Assert.True(Field<UnityEngine.Transform>(melee, "m_popWindowTrans").gameObject.activeSelf, "the suits' question");

@@ -29,6 +29,14 @@ public class StoryTests : IClassFixture<LobbyFixture>
         UIStoryLevelItem[] sections = StoryLevelUI.Ins.sectionRoot.GetComponentsInChildren<UIStoryLevelItem>();
         Assert.Equal(new[] { "第一节", "第二节" }, sections.Select(s => s.m_NameLab.text));
 
+        // the chapter's drop preview: a row a level, the first level's drops (DropPreview 1) in its row
+        StoryLevelUI.Ins.OnClickDropPreview();
+        Assert.True(LobbyFixture.RunFrames(() => DropPreviewAllWindow.Instance != null, 5), "the drop preview");
+        DropPreviewAllItem[] rows = DropPreviewAllWindow.Instance.list.GetComponentsInChildren<DropPreviewAllItem>();
+        Assert.Equal(new[] { "第一节", "第二节" }, rows.Select(r => r.m_TitleLabel.text));
+        Assert.Equal(new[] { "2", "3" }, rows[0].m_DropGrid.GetComponentsInChildren<DropPreviewItem>().Select(d => d.itemNumLable.text));
+        DropPreviewAllWindow.Instance.OnClickClose();
+
         sections[1].OnClick();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关第一章第一节"), 5), "the notice of the level not passed");
         LobbyFixture.RunFrames(() => false, 0.3);
@@ -46,8 +54,10 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
-    // The tower copy's point on the map opens the month's two floors, the first open; its fight is won, and the
-    // map brings the window back with the first floor passed and the second open.
+    // The tower copy's point on the map opens its window over the map's, which is hidden until the window, closed
+    // without a fight, gives the map back (the point no longer in focus); opened again, it shows the month's two
+    // floors, the first open; its fight is won, and the map brings the window back with the first floor passed and
+    // the second open.
     [Fact]
     public void TowerCopyFloorIsFoughtAndPassed()
     {
@@ -56,6 +66,12 @@ public class StoryTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
         MapUI.Ins.OnClickTowerCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy");
+        Assert.False(MapUI.Ins.gameObject.activeSelf);
+        UITowerCopyScene.Instance.Close();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance == null && MapUI.Ins.gameObject.activeSelf, 5), "the map's window again");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        MapUI.Ins.OnClickTowerCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => UITowerCopyScene.Instance != null, 5), "the tower copy again");
         UITowerItem[] floors = UITowerCopyScene.Instance.m_PageRoots[0].GetComponentsInChildren<UITowerItem>();
         Assert.Equal(new[] { "第一层", "第二层" }, floors.Select(f => f.levelNameLab.text));
         Assert.True(floors[0].newOpenObj.activeSelf);
