@@ -90,15 +90,6 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
     }
 
-    // The option of a mode's NPC dialog, in the dialog window as the NPC opens it once the player stands by it.
-    public static void TalkTo(int dialogId)
-    {
-        UIManager.ShowUI(UIInfo.StoryTalk);
-        LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null, 5);
-        CommonDialogController.Instance().Init(TableManager.GetNpcDialogByID(dialogId, 0));
-        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
-    }
-
     // The arena's entry shows whether it is open; its go button walks to the keeper, whose dialog takes the player
     // into the arena, whose window shows the player's tier, score and place; the match button starts and cancels
     // the matching; a match finds the rival and is fought.
