@@ -38,9 +38,16 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         Assert.Equal("已签到0天", sign.signDays.text);
         Assert.All(sign.boxList, box => Assert.Equal(0, box.openClose.Index));
 
-        // the server opens the first closed box: after the draw's spin the box shows open and the button signed
+        // a box shows what it holds
+        sign.boxList[1].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ItemTipsController.Instance() != null && ItemTipsController.Instance().m_ItemName.text == "灵石", 5), "the box's item");
+        UIManager.CloseUI(UIInfo.ItemTips);
+
+        // the server opens the first closed box: after the draw's spin the box shows open and the button signed; its potion comes
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
         sign.OnClickSignBtn();
         Assert.True(LobbyFixture.RunFrames(() => sign.signBtn.Index == 1 && sign.boxList[0].openClose.Index == 1, 10), "the signed box");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001) == potions + 1, 5), "the box's potion");
         Assert.True(GameManager.PlayerDataPool.DailySignData.info.isSign);
         Assert.Equal("已签到1天", sign.signDays.text);
         Assert.True(sign.signBtn.targets[1].activeSelf && !sign.signBtn.targets[0].activeSelf);
@@ -131,6 +138,8 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             // a fine food bought, then fed: it leaves the bag, the meters rise, the day's feeds count down
             feed.OnBuyBtnClick();
             Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy).OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买精粮吗？", 5), "the question");
+            MessageBoxController.Instance.OnOKBtnClick();
             Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             feed.OnFineFoodClick();
             Assert.True(LobbyFixture.RunFrames(() => feed.m_LeftFeedTimes.text == "剩余喂食次数：1", 5), "the feed");
@@ -312,6 +321,24 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         set.OnClose();
     }
 
+    // the settings' announcements: downloaded from the device's CDN (AndroidJava.txt, a local folder), a tab each, the first
+    // shown, another on its tab's click
+    [Fact]
+    public void AnnouncementsOfTheCdnShowFromTheSettings()
+    {
+        PlayerFrameController.Instance().OnClickPlayerFrame();
+        SystemSetController set = Open<SystemSetController>(UIInfo.SystemSet);
+        set.OnOpenAnnounceWindow();
+        AnnounceItemLogic[] tabs = null;
+        Assert.True(LobbyFixture.RunFrames(() => AnnounceRoot.Ins != null && (tabs = AnnounceRoot.Ins.m_AnnounceItemContainer.GetComponentsInChildren<AnnounceItemLogic>()).Length == 2, 5), "the announcements");
+        Assert.Equal(new[] { "更新公告", "维护公告" }, tabs.Select(i => i.name));
+        Assert.Equal("本次更新加入了福袋、福利分享和回归有礼。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        tabs[1].GetComponent<TabButton>().OnTabClick();
+        Assert.Equal("每周一早上六点到八点停机维护。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        AnnounceRoot.Ins.OnClose();
+        set.OnClose();
+    }
+
     [Fact]
     public void StaminaIsBoughtWithBoundDiamondsUntilTheDaysBuysAreUsed()
     {
@@ -323,6 +350,8 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         long diamonds = data.GetBindYuanBao();
 
         buy.OnClickBuyStaminaBtn();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买钻石吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 60, 5), "the stamina bought");
         Assert.Equal(diamonds - 20, data.GetBindYuanBao());
         Assert.Equal(1, data.StaminaBuyTimes);

@@ -212,7 +212,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         UIGuildDetail guild = JoinTheFirstGuild();
         FunctionEntController.instance.Close();
         entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
-        Assert.Equal(MyGuild.IsCanOpenDefender() ? "可开启" : "本周未开启", entry.m_entInfo.m_openInfo[0]);
+        Assert.Equal(MyGuild.IsCanOpenDefender() ? "可开启" : "未开放", entry.m_entInfo.m_openInfo[0]);
         FunctionEntController.instance.Close();
         guild.OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
