@@ -97,7 +97,7 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
     }
 
     // The card's quartz scheme in the orbment window: the card leaves it and the quartz comes off the card into the bag;
-    // the scheme list offers it again (a rename with no name gives its notice), and its use puts the quartz back on.
+    // the scheme list offers it again (a rename with no name gives its notice, one with a name renames it), and its use puts the quartz back on.
     [Fact]
     public void QuartzComesOffAndGoesBackOnWithTheCardsScheme()
     {
@@ -126,11 +126,15 @@ public class EquipmentTests : IClassFixture<LobbyFixture>
         schemes.input.value = string.Empty;
         schemes.OnClickSaveName();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请输入新的名字"), 5), "the empty name's notice");
+        schemes.input.value = "方案二";
+        schemes.OnClickSaveName();
+        Assert.True(LobbyFixture.RunFrames(() => schemes.list.GetComponentsInChildren<QuartzSchemeItem>()[0].schemeNameLb.text == "方案二", 5), "the new name");
+        item = schemes.list.GetComponentsInChildren<QuartzSchemeItem>()[0];
 
         item.OnClickUse();
         Assert.True(LobbyFixture.RunFrames(() => card.Orbment.QuartzSlot[0].Guid == quartz, 10), "back on the card");
         Assert.Null(GameManager.PlayerDataPool.PlayerQuartzBag.GetQuartz(quartz));
-        Assert.Equal("方案：方案一", trigger.schemeNamelb.text);
+        Assert.Equal("方案：方案二", trigger.schemeNamelb.text);
         Assert.False(schemes.gameObject.activeSelf);
         UIManager.CloseUI(UIInfo.OrbmentRoot);
     }

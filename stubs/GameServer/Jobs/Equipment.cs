@@ -97,6 +97,15 @@ namespace GameServer
                 }
             }
 
+            // the scheme takes its new name, and comes again
+            void On_CG_EDIT_QUARTZ_SCHEME(CG_EDIT_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.schemeId != request.schemeId)
+                    return;
+                m_player.Scheme.schemeName = request.schemeName;
+                SendScheme();
+            }
+
             // each try succeeds: the quartz goes one level up
             void On_CG_QUARTZ_STRENGTHEN(CG_QUARTZ_STRENGTHEN request, GC_QUARTZ_STRENGTHEN reply)
             {
