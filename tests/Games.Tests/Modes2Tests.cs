@@ -9,10 +9,18 @@ using Xunit;
 [Collection("EngineLoop")]
 public class Modes2Tests : IClassFixture<LobbyFixture>
 {
-    static bool MessageBoxShows(string text)
+    internal static bool MessageBoxShows(string text)
     {
         return LobbyFixture.RunFrames(() => MessageBoxController.Instance != null
             && MessageBoxController.Instance.gameObject.activeInHierarchy && MessageBoxController.Instance.m_ContentLabel.text == text, 5);
+    }
+
+    // the confirm box that is open, confirmed
+    public static bool Confirm()
+    {
+        if (MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy)
+            MessageBoxController.Instance.OnOKBtnClick();
+        return true;
     }
 
     static bool Noticed(string text)
@@ -22,46 +30,13 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     }
 
     [Fact]
-    public void WorldBossListsTheBossesMakesThePlayersOwnAndAsksToBuyEnergyWhenShort()
-    {
-        MainUI.Ins.OnWorldBossClick();
-        WorldBossItem[] items = null;
-        Assert.True(LobbyFixture.RunFrames(() => WorldBossController.Instance != null
-            && (items = WorldBossController.Instance.m_WorldBossWrap.GetComponentsInChildren<WorldBossItem>()).Length == 2, 10));
-        WorldBossController window = WorldBossController.Instance;
-        // the player's score (30) against the levels' table
-        Assert.Equal("青铜", window.m_LevelNameLabel.text);
-        Assert.Equal("30/100", window.m_ScoreLabel.text);
-        // no boss of the player's own yet: the offer to make one; then another player's boss
-        Assert.True(items[0].m_CreateBossObject.activeSelf);
-        Assert.Equal("Aria的BOSS", items[1].m_CreatorLabel.text);
-        Assert.Equal("赤焰龙", items[1].m_BossNameLabel.text);
-
-        // the player makes one: the server's boss takes the offer's place
-        items[0].OnCreateClick();
-        Assert.True(MessageBoxShows("是否消耗10张悬赏令召唤自己的BOSS？"));
-        MessageBoxController.Instance.OnOKBtnClick();
-        Assert.True(LobbyFixture.RunFrames(() => items[0].m_CreatorLabel.text == "我的BOSS", 10));
-        Assert.True(GameManager.PlayerDataPool.WorldBossData.IsHaveMyWorldBoss);
-        Assert.False(items[0].m_CreateBossObject.activeSelf);
-
-        // another player's boss chosen: the fight costs 10 energy; with 5 the window offers to buy energy
-        items[1].OnItemClick();
-        Assert.True(window.m_BattleBtn.activeSelf);
-        Assert.Equal("10", window.m_BattleCostLabel.text);
-        window.OnBattleClick();
-        Assert.True(MessageBoxShows("精力不足，是否花费100元宝购买100点精力？"));
-        MessageBoxController.Instance.OnCancelBtnClick();
-        window.OnCloseClick();
-    }
-
-    [Fact]
     public void LuckEmperorOpensTheWorldChatWithThePasswordWhoseAnswerGivesTheRedBag()
     {
         // the server's sync: the draw is on, and the main window shows its button
         LuckEmperorBtnOnMainUILogic button = MainUI.Ins.GetComponent<LuckEmperorBtnOnMainUILogic>();
         Assert.True(LobbyFixture.RunFrames(() => button.m_LuckEmperorBtn.activeSelf, 5));
         _LUCKEMPERORDATA data = GameManager.PlayerDataPool.LuckEmperorData.GetLuckEmperorData;
+        int energy = GameManager.PlayerDataPool.WorldBossData.ProWorldBossData.Energy;
 
         MainUI.Ins.OnLuckEmperorBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => LuckEmperor_QuickChat.mIns != null && LuckEmperor_QuickChat.mIns.m_luckEmperorRedTips.activeSelf, 10));
@@ -78,6 +53,9 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => UILuckEmperorAward.m_Ins.m_itemObj.activeSelf, 10));
         Assert.Equal("Item_5601", UILuckEmperorAward.m_Ins.m_item.m_Icon.spriteName);
         Assert.Equal("10", UILuckEmperorAward.m_Ins.m_item.m_Number.text);
+        // the red bag's energy: its items into the bag and its energy into the player's
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(5601) == 10
+            && GameManager.PlayerDataPool.WorldBossData.ProWorldBossData.Energy == energy + 10, 5), "the energy");
         Assert.True(LobbyFixture.RunFrames(() => !button.m_LuckEmperorBtn.activeSelf, 3));
         UILuckEmperorAward.m_Ins.OnCloseBtnClick();
         QuickChatController.Active(false);
@@ -252,5 +230,53 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Null(GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(2));
         board.OnCloseClick();
         ActivityRootController.Instance.Close();
+    }
+}
+
+// The world boss, with a program of its own, whose energy no red bag of the luck emperor has raised.
+[Collection("EngineLoop")]
+public class WorldBossTests : IClassFixture<LobbyFixture>
+{
+    static bool MessageBoxShows(string text) { return Modes2Tests.MessageBoxShows(text); }
+
+    [Fact]
+    public void WorldBossListsTheBossesMakesThePlayersOwnAndAsksToBuyEnergyWhenShort()
+    {
+        MainUI.Ins.OnWorldBossClick();
+        WorldBossItem[] items = null;
+        Assert.True(LobbyFixture.RunFrames(() => WorldBossController.Instance != null
+            && (items = WorldBossController.Instance.m_WorldBossWrap.GetComponentsInChildren<WorldBossItem>()).Length == 2, 10));
+        WorldBossController window = WorldBossController.Instance;
+        // the player's score (30) against the levels' table
+        Assert.Equal("青铜", window.m_LevelNameLabel.text);
+        Assert.Equal("30/100", window.m_ScoreLabel.text);
+        // no boss of the player's own yet: the offer to make one; then another player's boss
+        Assert.True(items[0].m_CreateBossObject.activeSelf);
+        Assert.Equal("Aria的BOSS", items[1].m_CreatorLabel.text);
+        Assert.Equal("赤焰龙", items[1].m_BossNameLabel.text);
+
+        // the player makes one: the server's boss takes the offer's place
+        items[0].OnCreateClick();
+        Assert.True(MessageBoxShows("是否消耗10张悬赏令召唤自己的BOSS？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => items[0].m_CreatorLabel.text == "我的BOSS", 10));
+        Assert.True(GameManager.PlayerDataPool.WorldBossData.IsHaveMyWorldBoss);
+        Assert.False(items[0].m_CreateBossObject.activeSelf);
+
+        // another player's boss chosen: the fight costs 10 energy; with 5 the window offers to buy energy, which the bound
+        // diamonds buy (its confirm boxes confirmed); then the fight takes its energy
+        items[1].OnItemClick();
+        Assert.True(window.m_BattleBtn.activeSelf);
+        Assert.Equal("10", window.m_BattleCostLabel.text);
+        WorldBossData boss = GameManager.PlayerDataPool.WorldBossData;
+        int energy = boss.ProWorldBossData.Energy;
+        window.OnBattleClick();
+        Assert.True(MessageBoxShows("精力不足，是否花费20元宝购买50点精力？"));
+        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && boss.ProWorldBossData.Energy == energy + 50, 5), "the energy bought");
+        BattleController battle = BattleTests.Fight(() => window.OnBattleClick());
+        Assert.Equal((int)BattleRetType.WorldBoss, battle.BattleRetType);
+        Assert.Equal(energy + 40, boss.ProWorldBossData.Energy);
+        BattleTests.WinByAuto();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null, 10), "back in the lobby");
     }
 }

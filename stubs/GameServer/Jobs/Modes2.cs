@@ -14,11 +14,12 @@ namespace GameServer
         public bool LuckEmperorFinished;
         public _WildTreasure WildTreasure;
         public _RichmanData Richman;
+        public int WorldBossEnergy = -1;             // the world boss energy (-1: the settings' still)
     }
 
     public partial class Server
     {
-        public const int GC_WORLDBOSS_SYNC_ID = 1056, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
+        public const int GC_WORLDBOSS_SYNC_ID = 1056, GC_WORLDBOSS_ENERGY_ID = 1058, GC_LUCKEMPEROR_DATA_SYNC_ID = 847;
         public const int GC_WILDTREASURE_INFO_ID = 424, GC_SPOTDIFF_SYNC_ID = 695;
         public const int GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
         public const int GC_RICHMAN_SYNC_ID = 945;
@@ -36,6 +37,8 @@ namespace GameServer
                 config.WorldBossBeginTime = long.Parse(s.Get("worldBossBegin", "0"));
                 config.WorldBossBattleEndTime = long.Parse(s.Get("worldBossBattleEnd", "0"));
                 config.WorldBossAllEndTime = long.Parse(s.Get("worldBossEnd", "0"));
+                config.EnergyBuyCostYuanBao = s.GetInt("worldBossEnergyCost", 0);
+                config.EnergyBuyInc = s.GetInt("worldBossEnergyBuy", 0);
                 Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
                 SendWorldBossData();
             }
@@ -45,10 +48,45 @@ namespace GameServer
                 GC_WORLDBOSS_SYNC sync = new GC_WORLDBOSS_SYNC();
                 sync.WorldBossData = new _WorldBossData();
                 sync.WorldBossData.Version = 1;
-                sync.WorldBossData.Energy = m_server.m_settings.GetInt("worldBossEnergy", 0);
+                sync.WorldBossData.Energy = Energy(0);
                 sync.WorldBossData.Score = m_server.m_settings.GetInt("worldBossScore", 0);
                 sync.IsHaveMyWorldBoss = WorldBosses().Exists(b => b.CreatorGuid == m_player.User.guid);
                 Send(GC_WORLDBOSS_SYNC_ID, Serialize(sync));
+            }
+
+            // the player's energy, after a change of it
+            int Energy(int change)
+            {
+                if (m_player.WorldBossEnergy < 0)
+                    m_player.WorldBossEnergy = m_server.m_settings.GetInt("worldBossEnergy", 0);
+                return m_player.WorldBossEnergy += change;
+            }
+
+            void SendEnergy(int change)
+            {
+                Send(GC_WORLDBOSS_ENERGY_ID, Serialize(new GC_WORLDBOSS_ENERGY { Energy = Energy(change), EnergyRecoverTime = 0 }));
+            }
+
+            // the energy bought for bound diamonds, at the game config's price
+            void On_CG_WORLDBOSS_BUYENERGY(CG_WORLDBOSS_BUYENERGY request)
+            {
+                int cost = m_server.m_settings.GetInt("worldBossEnergyCost", 0);
+                if (m_player.BindYuanBao < cost)
+                    return;
+                m_player.BindYuanBao -= cost;
+                Send(GC_SYN_ATTR_ID, Serialize(new GC_SYN_ATTR { BindYuanBao = m_player.BindYuanBao }));
+                SendEnergy(m_server.m_settings.GetInt("worldBossEnergyBuy", 0));
+            }
+
+            // a fight with a boss of the list takes the energy of its difficulty (WorldBoss, WorldBossDifficulty rows)
+            void On_CG_WORLDBOSS_BATTLE(CG_WORLDBOSS_BATTLE request)
+            {
+                _WorldBoss boss = WorldBosses().Find(b => b.BossGuid == request.BossGuid);
+                string[] difficulty = boss == null ? null : TableRow("WorldBossDifficulty", int.Parse(TableRow("WorldBoss", boss.BossId)[5]));
+                if (difficulty == null || Energy(0) < int.Parse(difficulty[2]))
+                    return;
+                SendEnergy(-int.Parse(difficulty[2]));
+                StartBattle((int)Games.GlobeDefine.BattleRetType.WorldBoss);
             }
 
             // the bosses alive: at first another player's, made from the settings
@@ -114,12 +152,16 @@ namespace GameServer
                 reply.bFinish = true;
             }
 
-            // the red bag of the settings
+            // the red bag of the settings: its item into the bag, and the energy that the item is into the player's energy
             void On_CG_LUCKEMPEROR_AWARD(CG_LUCKEMPEROR_AWARD request, GC_LUCKEMPEROR_AWARD reply)
             {
                 reply.awardType = 1;
                 reply.itemID = m_server.m_settings.GetInt("luckEmperorAwardItem", -1);
                 reply.itemCount = m_server.m_settings.GetInt("luckEmperorAwardCount", 0);
+                if (reply.itemID == -1)
+                    return;
+                SendItemSlot(AddItem(reply.itemID, reply.itemCount));
+                SendEnergy(reply.itemCount);
             }
         
             // the player's treasure map: its start question (GameServer.txt) until it is answered
