@@ -19,6 +19,7 @@ public class TeamTests : IClassFixture<LobbyFixture>
             && (teams = TeamUniteEntryController.Ins.GetComponentsInChildren<TeamUniteEntryDetailItem>()).Length == 2, 5), "the team list");
         Assert.Equal(new[] { "寻宝·初探", "寻宝·深入" }, teams.Select(t => t.CopyScenceName.text));
         Assert.False(TeamUniteEntryController.Ins.m_NoTeamObject.activeSelf);
+        Assert.Equal(3, GameManager.PlayerDataPool.JoinAdventureOtherTeamCount);
 
         teams[1].OnClickJoin();
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "等级不符合要求", 2));
@@ -32,11 +33,11 @@ public class TeamTests : IClassFixture<LobbyFixture>
 
         TeamHandler.ReqLeaveTeam();
         Assert.False(TeamHandler.IsHaveTeam());
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.TEAM_LIST), 5), "out of the team");
     }
 
     // The social space (circle): the circle window of the social window asks for the player's own space; the server's
-    // answer fills its numbers and gives the owner the gift button; sending flowers while the server keeps the social
-    // function closed gives the function notice.
+    // answer fills its numbers and gives the owner the gift button, not the flowers'.
     [Fact]
     public void VisitTheOwnSocialSpace()
     {
@@ -50,9 +51,32 @@ public class TeamTests : IClassFixture<LobbyFixture>
         Assert.Equal("2", circle.m_giftNumLabel.text);
         Assert.True(circle.m_giftAddBtn.activeSelf);
         Assert.False(circle.m_flowerAddBtn.activeSelf);
-
-        circle.OnZengSongFlowerBtnBuy();
-        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && System.Array.Exists(CenterNoticeController.Instance.m_NoticeLabel, l => l.text == "该功能尚未开放"), 2));
         UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+    }
+
+    // A friend's space, from the friend's head menu: an empty space, with the flowers' button; two roses (FlowerShop row 1)
+    // sent for bound diamonds add their charm to its flowers.
+    [Fact]
+    public void VisitAFriendsSpaceAndSendItFlowers()
+    {
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() != null, 5), "the social window");
+        Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Single(f => f.Name == "Alice");
+        HeadMenuController.Show(alice.Guid, alice.Name, alice.Icon, alice.Level, alice.HeadFrame, alice.Guild, alice.GuildName);
+        Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu");
+        HeadMenuController.Inst.OnClickVisitSpace();
+        SocialCircleWindow circle = SocialController.Instance().SocialCircleWindow;
+        Assert.True(LobbyFixture.RunFrames(() => circle.m_flowerNumLabel.text == "0", 5), "the friend's space");
+        Assert.True(circle.m_flowerAddBtn.activeSelf);
+        Assert.False(circle.m_giftAddBtn.activeSelf);
+
+        long bound = GameManager.PlayerDataPool.GetBindYuanBao();
+        circle.OnFlowerSetContainerClick();
+        circle.OnZengSongFlowerAdd();
+        circle.OnZengSongFlowerBtnBuy();
+        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && circle.m_flowerNumLabel.text == "4", 5), "the flowers");
+        Assert.Equal(bound - 10, GameManager.PlayerDataPool.GetBindYuanBao());
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
     }
 }

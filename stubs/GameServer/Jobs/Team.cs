@@ -1,4 +1,4 @@
-// The server stand-in's answers for teaming up (the teams of the settings, the player joining and leaving one) and for the social space (the player's own space).
+// The server stand-in's answers for teaming up (the teams of the settings, the player joining and leaving one) and for the social spaces (the player's own and the other players', the flowers sent to them).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,11 +10,13 @@ namespace GameServer
     {
         // the team the player is in (null: none)
         public _TEAMINFO Team;
+        // the social spaces seen, by their owner's guid
+        public Dictionary<ulong, _DBSocialSpace> Spaces = new Dictionary<ulong, _DBSocialSpace>();
     }
 
     public partial class Server
     {
-        public const int GC_TEAM_SYN_INFO_ID = 182;
+        public const int GC_TEAM_SYN_INFO_ID = 182, GC_TEAM_OP_ID = 180, GC_ADVENTURE_JOINCOUNT_RET_ID = 722, GC_SOCIALSPACE_VISIT_ID = 500;
 
         partial class Connection
         {
@@ -54,26 +56,76 @@ namespace GameServer
                 Send(GC_TEAM_SYN_INFO_ID, Serialize(sync));
             }
 
+            // the times the player may still join another's adventure team today (GameServer.txt adventureJoins)
+            void On_CG_ASK_ADVENTURE_JOINCOUNT(CG_ASK_ADVENTURE_JOINCOUNT request)
+            {
+                Send(GC_ADVENTURE_JOINCOUNT_RET_ID, Serialize(new GC_ADVENTURE_JOINCOUNT_RET { count = m_server.m_settings.GetInt("adventureJoins", 0) }));
+            }
+
+            // the player is out of the team (the team operation 0)
             void On_CG_TEAM_LEAVE(CG_TEAM_LEAVE request)
             {
                 m_player.Team = null;
+                Send(GC_TEAM_OP_ID, Serialize(new GC_TEAM_OP { optype = 0 }));
             }
 
-            // a visit to the player's own space: its popularity, flowers and gifts from the settings
+            // the social function is open (the game config; GameServer.txt socialOpen)
+            void SyncSocialOpen()
+            {
+                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsSocialOpen = m_server.m_settings.Get("socialOpen", "false") == "true" }));
+            }
+
+            // a visit to a space: the player's own (its popularity, flowers and gifts from the settings) or another player's
+            // of the server (an empty space at first)
             void On_CG_SOCIALSPACE_VISIT(CG_SOCIALSPACE_VISIT request, GC_SOCIALSPACE_VISIT reply)
             {
-                if (request.SpaceOwnerGuid != m_player.User.guid)
+                _DBSocialSpace space = Space(request.SpaceOwnerGuid);
+                if (space == null)
                 {
                     reply.SpaceOwnerGuid = ulong.MaxValue;
                     return;
                 }
-                reply.UserInfo = new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = (ulong)m_player.User.icon };
-                reply.SpaceInfo = new _DBSocialSpace();
-                reply.SpaceInfo.RenQi = m_server.m_settings.GetInt("spacePopularity", 0);
-                reply.SpaceInfo.MeiLiNum = m_server.m_settings.GetInt("spaceFlowers", 0);
-                reply.SpaceInfo.GiftNum = m_server.m_settings.GetInt("spaceGifts", 0);
+                _DBRelation other = m_server.Others().Find(o => o.guid == request.SpaceOwnerGuid);
+                reply.UserInfo = other == null ? new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = (ulong)m_player.User.icon }
+                    : new _DBSocialSpaceUserInfo { guid = other.guid, Name = other.name, Level = other.level, icon = other.icon };
+                reply.SpaceInfo = space;
                 reply.GiftDropPreviewID = -1;
                 reply.RefreshRecentVisit = 1;
+            }
+
+            // the spaces seen, by their owner's guid; null for a player that the server does not hold
+            _DBSocialSpace Space(ulong owner)
+            {
+                _DBSocialSpace space;
+                if (m_player.Spaces.TryGetValue(owner, out space))
+                    return space;
+                if (owner != m_player.User.guid && !m_server.Others().Exists(o => o.guid == owner))
+                    return null;
+                space = new _DBSocialSpace();
+                if (owner == m_player.User.guid)
+                {
+                    space.RenQi = m_server.m_settings.GetInt("spacePopularity", 0);
+                    space.MeiLiNum = m_server.m_settings.GetInt("spaceFlowers", 0);
+                    space.GiftNum = m_server.m_settings.GetInt("spaceGifts", 0);
+                }
+                return m_player.Spaces[owner] = space;
+            }
+
+            // flowers sent to a space for bound diamonds (the FlowerShop row's price each) add their charm (its MEILI each)
+            // to the space's flowers, which is shown again
+            void On_CG_SOCIALSPACE_FLOWERSEND(CG_SOCIALSPACE_FLOWERSEND request, GC_SOCIALSPACE_FLOWERSEND reply)
+            {
+                string[] row = TableRow("FlowerShop", request.ItemID);
+                _DBSocialSpace space = Space(request.SpaceOwnerGuid);
+                int cost = row == null ? 0 : int.Parse(row[8]) * request.ItemNum;
+                if (space == null || row == null || request.ItemNum <= 0 || m_player.BindYuanBao < cost)
+                    return;
+                m_player.BindYuanBao -= cost;
+                Send(GC_SYN_ATTR_ID, Serialize(new GC_SYN_ATTR { BindYuanBao = m_player.BindYuanBao }));
+                space.MeiLiNum += int.Parse(row[10]) * request.ItemNum;
+                GC_SOCIALSPACE_VISIT visit = new GC_SOCIALSPACE_VISIT { SpaceOwnerGuid = request.SpaceOwnerGuid };
+                On_CG_SOCIALSPACE_VISIT(new CG_SOCIALSPACE_VISIT { SpaceOwnerGuid = request.SpaceOwnerGuid }, visit);
+                Send(GC_SOCIALSPACE_VISIT_ID, Serialize(visit));
             }
         }
     }
