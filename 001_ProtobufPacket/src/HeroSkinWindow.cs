@@ -417,6 +417,9 @@ public class HeroSkinWindow : MonoBehaviour
     {
         m_CurShowSkin = !m_CurShowSkin;
         UpdateSkinColorShow();
+        // the colour page's panel shows the hero's colours
+        if ( !m_CurShowSkin && UIDyeColorPanel.Ins != null )
+            UIDyeColorPanel.Ins.InitForHero( m_Hero );
     }
 
     void UpdateSkinColorShow()

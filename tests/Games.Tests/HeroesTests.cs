@@ -33,7 +33,7 @@ public class HeroesTests : IClassFixture<LobbyFixture>
 }
 
 // Job 6, heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
-// heroSkins), its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held).
+// heroSkins) and dyed, its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held).
 [Collection("EngineLoop")]
 public class HeroInUseTests : IClassFixture<LobbyFixture>
 {
@@ -66,6 +66,21 @@ public class HeroInUseTests : IClassFixture<LobbyFixture>
         skins.OnReplaceClick();
         Assert.True(LobbyFixture.RunFrames(() => window.Hero.CurSkinId == 2 && skins.m_EquipedObject.activeSelf, 5));
         Assert.False(skins.m_ReplaceObject.activeSelf);
+
+        // its colours (DyeColor rows 1, 2): the first bought for its diamonds, and the hero takes it
+        skins.OnSkinColorClick();
+        Assert.True(skins.m_ColorContent.activeSelf);
+        UIDyeColorPanel dye = UIDyeColorPanel.Ins;
+        DyeColorItem[] colours = dye.list.GetComponentsInChildren<DyeColorItem>();
+        Assert.Equal("朱红", colours[1].m_Name.text);
+        colours[1].SendMessage("OnClick");
+        Assert.Equal(2, dye.btnToggle.Index);
+        long diamonds = GameManager.PlayerDataPool.GetYuanBao();
+        dye.OnClickBuy();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "是否花费30钻石解锁该颜色？", 5));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => window.Hero.DyeColorID == 1, 5), "the colour taken");
+        Assert.Equal(diamonds - 30, GameManager.PlayerDataPool.GetYuanBao());
         window.OnCloseClick();
     }
 

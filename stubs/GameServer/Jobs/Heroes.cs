@@ -1,12 +1,19 @@
 // The server stand-in's answers for the heroes, second pass: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on,
-// a trait skill's level.
+// a trait skill's level, a dye colour unlocked and taken.
+using System.Collections.Generic;
 using ProtobufPacket;
 
 namespace GameServer
 {
+    // the dye colours that the player unlocked
+    partial class Player
+    {
+        public List<int> DyeColors = new List<int>();
+    }
+
     public partial class Server
     {
-        public const int GC_HERO_SKIN_ADD_ID = 174;
+        public const int GC_HERO_SKIN_ADD_ID = 174, GC_UPDATE_UNLOCKED_COLOR_ITEM_ID = 483, GC_HERO_CHANGE_DYE_COLOR_ID = 488;
 
         partial class Connection
         {
@@ -30,6 +37,28 @@ namespace GameServer
                     return;
                 hero.CurSkinId = request.SkinId;
                 reply.HeroId = hero.HeroId;
+            }
+
+            // a dye colour unlocked for the diamonds of its DyeColor row's cost; the colours unlocked so far
+            void On_CG_REQ_UNLOCK_COLOR_ITEM(CG_REQ_UNLOCK_COLOR_ITEM request)
+            {
+                string[] row = TableRow("DyeColor", request.id);
+                if (row == null || m_player.DyeColors.Contains(request.id) || m_player.YuanBao < int.Parse(row[10]))
+                    return;
+                m_player.YuanBao -= int.Parse(row[10]);
+                SendPurse();
+                m_player.DyeColors.Add(request.id);
+                Send(GC_UPDATE_UNLOCKED_COLOR_ITEM_ID, Serialize(new GC_UPDATE_UNLOCKED_COLOR_ITEM { idList = new List<int>(m_player.DyeColors) }));
+            }
+
+            // the hero takes an unlocked colour, or its own (-1)
+            void On_CG_DYE_CHANGE_COLOR(CG_DYE_CHANGE_COLOR request)
+            {
+                _HERO hero = m_player.Heroes.Find(h => h.HeroId == request.heroId);
+                if (hero == null || request.id != -1 && !m_player.DyeColors.Contains(request.id))
+                    return;
+                hero.DyeColorID = request.id;
+                Send(GC_HERO_CHANGE_DYE_COLOR_ID, Serialize(new GC_HERO_CHANGE_DYE_COLOR { HeroId = hero.HeroId, dyeColorId = request.id }));
             }
 
             // a trait skill (hero id * 10 + its type) goes to the level asked for and takes the item of GameServer.txt
