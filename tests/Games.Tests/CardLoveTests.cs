@@ -1,7 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised.
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level
+// raised; the evaluations of its story and of the card.
 [Collection("EngineLoop")]
 public class CardLoveTests : IClassFixture<LobbyFixture>
 {
@@ -78,6 +79,30 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.Contains(LoginData.user.name, Labels(evaluate, "Name"));
         evaluate.OnClose();
         story.Close();
+    }
+
+    // the first card's board of evaluations, from its info window: empty at first, the player's posted joins it
+    [Fact]
+    public void AnEvaluationPostedJoinsTheCardsBoard()
+    {
+        MainUI.Ins.OpenCardBag();
+        Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
+        CardBagController bag = CardBagController.Instance;
+        bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single(i => i.Card.CardId == 1).OnItemClick();
+        bag.m_CardInfoWindow.OnCommentButtonClick();
+        Assert.True(LobbyFixture.RunFrames(() => EvaluateController.Ins != null && EvaluateController.Ins.EvaluateNum.text == "0", 5), "the board");
+        EvaluateController board = EvaluateController.Ins;
+        Assert.True(board.EmptyBg.activeSelf);
+
+        board.input.value = "好卡";
+        board.OnClickSend();
+        Assert.True(LobbyFixture.RunFrames(() => board.EvaluateNum.text == "1", 5), "posted");
+        Assert.False(board.EmptyBg.activeSelf);
+        HyperlinkBase item = board.WrapController.GetComponentsInChildren<HyperlinkBase>()[0];
+        Assert.Equal("好卡", item.word.text);
+        Assert.Equal(LoginData.user.name, item.GetComponentsInChildren<UILabel>().Single(l => l.name == "Name").text);
+        board.OnClose();
+        bag.OnCloseClick();
     }
 
     // the texts of the evaluation items' labels of that field

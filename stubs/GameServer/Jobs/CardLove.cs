@@ -1,5 +1,5 @@
-// The server stand-in's answers for a card's intimacy (a gift given to a card, its intimacy's level raised) and for the
-// evaluations of a card's story (the list, one posted, one liked).
+// The server stand-in's answers for a card's intimacy (a gift given to a card, its intimacy's level raised), for the
+// evaluations of a card's story (the list, one posted, one liked) and for a card's board of evaluations (the list, one posted).
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -10,11 +10,13 @@ namespace GameServer
     partial class Player
     {
         public Dictionary<int, List<_CardStoryEvaluate>> CardStoryEvaluates = new Dictionary<int, List<_CardStoryEvaluate>>();
+        // the evaluations posted on each card's board
+        public Dictionary<int, List<_DBEvaluate>> CardEvaluates = new Dictionary<int, List<_DBEvaluate>>();
     }
 
     public partial class Server
     {
-        public const int GC_CARD_STORY_EVALUATE_SYNC_ID = 806;
+        public const int GC_CARD_STORY_EVALUATE_SYNC_ID = 806, GC_CARD_EVALUATE_ID = 75;
 
         partial class Connection
         {
@@ -112,6 +114,41 @@ namespace GameServer
                 }
                 CardStoryEvaluates(request.cardId).Add(evaluate);
                 SendCardStoryEvaluates(request.cardId, GC_CARD_STORY_EVALUATE_SYNC.SYNC_TYPE.ADD, new List<_CardStoryEvaluate> { evaluate });
+            }
+
+            // a card's board: its evaluations, the oldest first
+            void On_CG_CARD_EVALUATE(CG_CARD_EVALUATE request, GC_CARD_EVALUATE reply)
+            {
+                List<_DBEvaluate> list;
+                if (!m_player.CardEvaluates.TryGetValue(request.cardId, out list))
+                    m_player.CardEvaluates[request.cardId] = list = new List<_DBEvaluate>();
+                reply.total = (uint)list.Count;
+                reply.allEvaluates.AddRange(list);
+                reply.evaluates.AddRange(list.ConvertAll(e => e.guid));
+            }
+
+            // the player's evaluation joins the card's board, with its name, level and the time; the board comes again
+            void On_CG_CARD_EVALUATE_ADD(CG_CARD_EVALUATE_ADD request)
+            {
+                if (request.evaluate == null || string.IsNullOrEmpty(request.evaluate.content))
+                    return;
+                _DBEvaluate evaluate = request.evaluate;
+                lock (m_server.m_lock)
+                {
+                    evaluate.guid = m_server.m_nextGuid++;
+                }
+                evaluate.playerGuid = m_player.User.guid;
+                evaluate.playerName = m_player.User.name;
+                evaluate.playerLv = m_player.User.level;
+                evaluate.playerIcon = (ulong)m_player.User.icon;
+                evaluate.time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                GC_CARD_EVALUATE board = new GC_CARD_EVALUATE { guid = m_player.User.guid, cardId = request.cardId };
+                On_CG_CARD_EVALUATE(new CG_CARD_EVALUATE { cardId = request.cardId }, board);
+                m_player.CardEvaluates[request.cardId].Add(evaluate);
+                board.total++;
+                board.allEvaluates.Add(evaluate);
+                board.evaluates.Add(evaluate.guid);
+                Send(GC_CARD_EVALUATE_ID, Serialize(board));
             }
 
             // the player's like, once an evaluation
