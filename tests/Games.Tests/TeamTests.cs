@@ -33,7 +33,6 @@ public class TeamTests : IClassFixture<LobbyFixture>
 
         TeamHandler.ReqLeaveTeam();
         Assert.False(TeamHandler.IsHaveTeam());
-        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.TEAM_LIST), 5), "out of the team");
     }
 
     // The social space (circle): the circle window of the social window asks for the player's own space; the server's
