@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // Job 5, cards, third pass: the card theme day (GameServer.txt cardTheme=1, CardThemeDayRule row 1, one CardThemeHire row)
@@ -75,5 +76,47 @@ public class CardThemeTests : IClassFixture<LobbyFixture>
         list.OnClickClose();
         window.OnClicClose();
         Assert.True(LobbyFixture.RunFrames(() => CraftCardQuestWindow.Ins == null, 5));
+    }
+}
+
+// The craft's final step, with a program of its own: the second craft (CraftCard row 2, its quest's award to take,
+// GameServer.txt craftCardQuests2) started and its award taken; in the craft's scene the selector takes the recipe's
+// card (card 7) and the craft makes the craft's card (card 1).
+[Collection("EngineLoop")]
+public class CraftCardFinalTests : IClassFixture<LobbyFixture>
+{
+    [Fact]
+    public void TheCraftsFinalStepTakesTheRecipesCardAndMakesTheCraftsCard()
+    {
+        CraftCardData craft = GameManager.PlayerDataPool.m_CraftCardData;
+        MainUI.Ins.OnClickCraftCard();
+        CraftCardList list = null;
+        Assert.True(LobbyFixture.RunFrames(() => (list = CraftCardList.Ins) != null, 5));
+        list.listRoot.GetComponentsInChildren<CraftCardEntryItem>()[1].OnClick();
+        list.questWindow.OnClickStart();
+        CraftCardQuestWindow window = null;
+        Assert.True(LobbyFixture.RunFrames(() => (window = CraftCardQuestWindow.Ins) != null && craft.goingCraftCardId == 2, 5), "the craft");
+        window.questListRoot.GetComponentsInChildren<CraftCardQuestItem>()[0].OnClickGetAward();
+        Assert.True(LobbyFixture.RunFrames(() => craft.IsGoingQusetAllFinish(), 5), "its quest done");
+
+        window.OnClickEnterFinal();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is CraftCardScene && !GameManager.LoadingScene
+            && UICraftCardFinal.Ins != null && UICraftCardFinal.Ins.craftBtn.activeSelf, 10), "the final step");
+        UICraftCardFinal final = UICraftCardFinal.Ins;
+        CardBag bag = GameManager.PlayerDataPool.PlayerCardBag;
+        Card material = bag.CardList.Single(c => c.CardId == 7);
+        final.selectors[0].OnClick();
+        Assert.True(final.cardSelectorWindow.activeSelf);
+        final.list.GetComponentsInChildren<CraftCardFilterItem>().Single(i => i.activeCard != null).OnSelected();
+        final.OnClickSelectOk();
+        Assert.Same(material, final.selectors[0].selectCard);
+
+        final.OnClickCraft();
+        Assert.True(LobbyFixture.RunFrames(() => CardGainShowController.s_Instance != null, 10), "the card made");
+        Assert.Null(bag.GetCard(material.Guid));
+        Assert.Equal(2, bag.CardList.Count(c => c.CardId == 1));
+        Assert.Equal(-1, craft.goingCraftCardId);
+        final.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10), "back in the lobby");
     }
 }

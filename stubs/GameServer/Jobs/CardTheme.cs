@@ -1,6 +1,6 @@
 // The server stand-in's answers for the card theme day and the craft cards: the day's theme on the player's entry
 // (GameServer.txt cardTheme), a hire of the theme's card counted, with the battles that it gives (cardThemeBattles); a
-// craft card's quests started (craftCardQuests<id>) and a quest's award taken.
+// craft card's quests started (craftCardQuests<id>) and a quest's award taken, the craft's final step.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -13,6 +13,8 @@ namespace GameServer
         public int ThemeHires;
         // the quests that the craft cards started gave
         public List<_CommonQuest> CraftQuests = new List<_CommonQuest>();
+        // the craft card going (-1: none)
+        public int GoingCraft = -1;
     }
 
     public partial class Server
@@ -51,6 +53,7 @@ namespace GameServer
             // the craft card goes, with its quests of GameServer.txt (those that the player has keep their state)
             void On_CG_START_CRAFT_CARD_QUEST(CG_START_CRAFT_CARD_QUEST request)
             {
+                m_player.GoingCraft = request.craftCardId;
                 Send(GC_SYNC_CRAFT_CARD_ID, Serialize(new GC_SYNC_CRAFT_CARD { goingCraftCardId = request.craftCardId }));
                 GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
                 foreach (string q in m_server.m_settings.Get("craftCardQuests" + request.craftCardId, string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -63,6 +66,21 @@ namespace GameServer
                     sync.quests.Add(quest);
                 }
                 Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));
+            }
+
+            // the craft's final step: the cards chosen for its recipe go, and the craft's card (its CraftCard row's CRAFTCARDID)
+            // comes; no craft goes then
+            void On_CG_CRAFT_CARD(CG_CRAFT_CARD request)
+            {
+                string[] row = TableRow("CraftCard", request.craftCardId);
+                if (row == null || request.craftCardId != m_player.GoingCraft || request.cardGuidList.Count == 0
+                    || !request.cardGuidList.TrueForAll(g => g != m_player.Card.Guid && m_player.Cards.Exists(c => c.Guid == g)))
+                    return;
+                m_player.Cards.RemoveAll(c => request.cardGuidList.Contains(c.Guid));
+                Send(GC_CARD_DELETE_ID, Serialize(new GC_CARD_DELETE { Guid = new List<ulong>(request.cardGuidList) }));
+                Send(GC_CARD_ADD_ID, Serialize(new GC_CARD_ADD { CardInfo = new List<_CARD> { NewCard(int.Parse(row[2])) } }));
+                m_player.GoingCraft = -1;
+                Send(GC_SYNC_CRAFT_CARD_ID, Serialize(new GC_SYNC_CRAFT_CARD { goingCraftCardId = -1 }));
             }
 
             // a completed quest's award taken (status 2): the quest is finished (3)
