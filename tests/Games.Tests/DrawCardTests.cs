@@ -102,3 +102,51 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => LuckyGiftController.Instance() == null && !MainUI.Ins.m_LuckyGift.m_LuckyGIft.activeSelf, 5), "no gift left");
     }
 }
+
+// The draw's rooms, with a program of its own, whose tickets (item 195, which a leader room takes) no draw has taken.
+[Collection("EngineLoop")]
+public class DrawRoomTests : IClassFixture<LobbyFixture>
+{
+    // From the leader draw: the list shows another player's room (GameServer.txt drawRoom1); a room made holds the player
+    // as its leader with two empty seats, and its paper button shows the papers of the player's draws (drawPapers); the
+    // leader leaves it after the question, and the listed room is joined, the player its second.
+    [Fact]
+    public void ARoomMadeHoldsThePlayerAndTheListedRoomIsJoined()
+    {
+        MainUI.Ins.OpenDrawCard();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardController.Instance != null && !GameManager.LoadingScene, 10));
+        LobbyFixture.RunFrames(() => false, 0.2);
+        DrawCardController.Instance.OnLeaderEnterClick();
+        DrawCardRoomListWindow list = null;
+        Assert.True(LobbyFixture.RunFrames(() => (list = DrawCardRoomListWindow.Instance) != null && list.m_RoomItemList[0].m_RoomIdLabel.text == "8001", 5), "the room list");
+        Assert.False(list.m_RoomItemList[1].m_NormalRoom.activeSelf);
+
+        list.OnCreateRoomClick();
+        list.m_CreateRoomWindow.m_EnterTypeTab.GetTabButton("Tab-Open").OnTabClick();
+        list.m_CreateRoomWindow.OnCreateRoomOKClick();
+        DrawCardMyRoomWindow room = null;
+        Assert.True(LobbyFixture.RunFrames(() => (room = DrawCardMyRoomWindow.Instance) != null && room.m_MemberItem[0].m_PlayerName.text == LoginData.user.name, 5), "the room made");
+        Assert.True(room.m_MemberItem[0].m_LeaderMask.activeSelf);
+        Assert.Equal("开始", room.m_DrawBtnLabel.text);
+        Assert.True(room.m_MemberItem[1].m_InviteBtn.activeSelf && room.m_MemberItem[2].m_InviteBtn.activeSelf);
+        Assert.Null(DrawCardRoomListWindow.Instance);
+        room.OnPaperClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardPaperWindow.Instance != null && DrawCardPaperWindow.Instance.m_PaperItem[0].m_CountLabel.text == "+2", 5), "the papers");
+        Assert.Equal("+1", DrawCardPaperWindow.Instance.m_PaperItem[1].m_CountLabel.text);
+        DrawCardPaperWindow.Instance.OnCloseClick();
+
+        room.HandleControllerClose();
+        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && (list = DrawCardRoomListWindow.Instance) != null && DrawCardMyRoomWindow.Instance == null
+            && list.m_RoomItemList[0].m_RoomIdLabel.text == "8001", 5), "left, the list again");
+        list.m_RoomItemList[0].OnJoinClick();
+        Assert.True(LobbyFixture.RunFrames(() => (room = DrawCardMyRoomWindow.Instance) != null && room.m_MemberItem[1].m_PlayerName.text == LoginData.user.name, 5), "the room joined");
+        Assert.Equal("Gina", room.m_MemberItem[0].m_PlayerName.text);
+        Assert.Equal("准备", room.m_DrawBtnLabel.text);
+        Assert.True(room.m_MemberItem[0].m_LeaderMask.activeSelf);
+        room.HandleControllerClose();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardMyRoomWindow.Instance == null && DrawCardRoomListWindow.Instance != null, 5), "left");
+
+        GameManager.LeaveJiSiScene();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
+    }
+}

@@ -1,4 +1,4 @@
-// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw, the draws' lucky gifts.
+// The server stand-in's answers for the cards, heroes and card drawing: a card fed with materials (level, star) or made of its pieces, a hero activated or switched, a draw, the draws' lucky gifts, the draw rooms (the list, one made, joined and left) and the papers of the player's draws.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -11,11 +11,15 @@ namespace GameServer
         public List<_CARDPIECE> CardPieces;
         // the lucky gifts that the draws offer
         public List<_JiSiGift> DrawGifts;
+        // the draw room that the player is in (null: none), and the papers that the player's draws were given
+        public _DrawCardRoom DrawRoom;
+        public List<int> DrawPapers;
     }
 
     public partial class Server
     {
         public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231, GC_CARD_SKIN_ADD_ID = 341, GC_JISIGIFT_RET_ID = 671;
+        public const int GC_DRAWCARD_SYNC_ID = 229, GC_DRAWCARD_ROOM_UPDATE_ID = 238;
 
         partial class Connection
         {
@@ -180,6 +184,99 @@ namespace GameServer
                 }
                 Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
+            }
+
+            // the papers that the player's draws were given (GameServer.txt drawPapers, a count for each kind)
+            void SyncDrawPapers()
+            {
+                if (m_player.DrawPapers == null)
+                    m_player.DrawPapers = new List<int>(Array.ConvertAll(m_server.m_settings.Get("drawPapers", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), int.Parse));
+                Send(GC_DRAWCARD_SYNC_ID, Serialize(new GC_DRAWCARD_SYNC { DrawCardInfo = new _DrawCard { PaperCount = new List<int>(m_player.DrawPapers) } }));
+            }
+
+            // the rooms of a kind: the other players' (GameServer.txt drawRoomN=id,kind,leader guid,leader name,leader level,
+            // a leader room each) and the player's own
+            List<_DrawCardRoom> DrawRooms(int type)
+            {
+                List<_DrawCardRoom> rooms = new List<_DrawCardRoom>();
+                for (int i = 1; m_server.m_settings.Values.ContainsKey("drawRoom" + i); i++)
+                {
+                    string[] row = m_server.m_settings.Get("drawRoom" + i, string.Empty).Split(',');
+                    _DrawCardRoom room = new _DrawCardRoom { RoomId = int.Parse(row[0]), RoomType = int.Parse(row[1]), EnterType = 0, Status = 0 };
+                    room.MemberList.Add(DrawMember(ulong.Parse(row[2]), row[3], int.Parse(row[4]), true, new List<int>()));
+                    if (room.RoomType == type)
+                        rooms.Add(room);
+                }
+                if (m_player.DrawRoom != null && m_player.DrawRoom.RoomType == type)
+                    rooms.RemoveAll(r => r.RoomId == m_player.DrawRoom.RoomId);
+                if (m_player.DrawRoom != null && m_player.DrawRoom.RoomType == type)
+                    rooms.Add(m_player.DrawRoom);
+                return rooms;
+            }
+
+            _DrawCardMember DrawMember(ulong guid, string name, int level, bool leader, List<int> papers)
+            {
+                return new _DrawCardMember { Guid = guid, Name = name, Level = level, Icon = 1, HeadFrame = -1, IsLeader = leader, IsReady = false, PaperCount = papers, LeaderAugurId = -1, LeaderAugurCount = 0, accountname = string.Empty };
+            }
+
+            // the player in a seat of a room of three (an empty seat: no guid, no account)
+            void Seat(_DrawCardRoom room, bool leader)
+            {
+                while (room.MemberList.Count < 3)
+                    room.MemberList.Add(new _DrawCardMember { Guid = ulong.MaxValue, Name = string.Empty, accountname = string.Empty });
+                room.MemberList[room.MemberList.FindIndex(m => m.Guid == ulong.MaxValue)] = DrawMember(m_player.User.guid, m_player.User.name, m_player.User.level, leader, m_player.DrawPapers);
+                m_player.DrawRoom = room;
+            }
+
+            void SendDrawRoom(GC_DRAWCARD_ROOM_UPDATE.UPDATETYPE type)
+            {
+                Send(GC_DRAWCARD_ROOM_UPDATE_ID, Serialize(new GC_DRAWCARD_ROOM_UPDATE { RoomUpdateType = (int)type, RoomInfo = m_player.DrawRoom }));
+            }
+
+            // a room of the player's own, the player its leader
+            void On_CG_DRAWCARD_ROOM_CREATE(CG_DRAWCARD_ROOM_CREATE request)
+            {
+                if (m_player.DrawRoom != null)
+                    return;
+                _DrawCardRoom room = new _DrawCardRoom { RoomType = request.RoomType, EnterType = request.EnterType, Status = 0 };
+                lock (m_server.m_lock)
+                {
+                    room.RoomId = (int)(m_server.m_nextGuid++ % 100000);
+                }
+                Seat(room, true);
+                SendDrawRoom(GC_DRAWCARD_ROOM_UPDATE.UPDATETYPE.Create);
+            }
+
+            // the rooms of the kind asked for, each with its leader, its seats taken and the leader's papers
+            void On_CG_DRAWCARD_ROOMLIST_SYNC(CG_DRAWCARD_ROOMLIST_SYNC request, GC_DRAWCARD_ROOMLIST_SYNC reply)
+            {
+                foreach (_DrawCardRoom room in DrawRooms(request.RoomType))
+                {
+                    _DrawCardMember leader = room.MemberList.Find(m => m.IsLeader);
+                    _DrawCardRoomPreview preview = new _DrawCardRoomPreview { RoomId = room.RoomId, EnterType = room.EnterType, LeaderGuid = leader.Guid, LeaderName = leader.Name, LeaderIcon = leader.Icon, LeaderHeadFrame = -1, LeaderAugurId = -1, LeaderAugurCount = 0 };
+                    preview.MemberCount = room.MemberList.FindAll(m => m.Guid != ulong.MaxValue).Count;
+                    preview.PaperCount.AddRange(leader.PaperCount);
+                    reply.RoomPreviewList.Add(preview);
+                }
+            }
+
+            // the player takes the first empty seat of a room of the list
+            void On_CG_DRAWCARD_ROOM_JOIN(CG_DRAWCARD_ROOM_JOIN request)
+            {
+                _DrawCardRoom room = DrawRooms(request.RoomType).Find(r => r.RoomId == request.RoomId);
+                if (room == null || m_player.DrawRoom != null)
+                    return;
+                Seat(room, false);
+                SendDrawRoom(GC_DRAWCARD_ROOM_UPDATE.UPDATETYPE.Join);
+            }
+
+            // the player leaves the room; a room of the player's own goes
+            void On_CG_DRAWCARD_ROOM_LEAVE(CG_DRAWCARD_ROOM_LEAVE request)
+            {
+                if (m_player.DrawRoom == null)
+                    return;
+                SendDrawRoom(GC_DRAWCARD_ROOM_UPDATE.UPDATETYPE.Leave);
+                m_player.DrawRoom = null;
             }
 
             // the lucky gifts offered: a new player's is the DrawCardGift row of GameServer.txt (drawGift) for drawGiftTime seconds

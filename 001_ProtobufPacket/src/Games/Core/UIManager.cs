@@ -275,11 +275,17 @@ public class UIManager : MonoBehaviour
         m_Instance.m_UIStack.ClearStack();
     }
 
-    // the draw card room closes the windows over the scene: the pop-ups and the main windows
+    // the draw card room closes the windows over the scene, all but the draw's own (DrawCard.DrawCardUI)
     public void CloseUIFromDrawCard()
     {
-        ClearStack(UIPathData.UIType.TYPE_POP);
-        ClearStack(UIPathData.UIType.TYPE_BASE_DESTROY);
+        List<UIPathData> open = new List<UIPathData>(m_PathDatas.Values);
+        foreach (UIPathData pathData in open)
+        {
+            if (!DrawCard.DrawCardUI.Contains(pathData.bundleName))
+            {
+                DoCloseUI(pathData, false, false);
+            }
+        }
     }
     #endregion
 
