@@ -69,7 +69,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fair's entry is open all day; its keeper opens the fair at the mode choice; entering without a ticket
-    // brings the favourite cards to choose from; choosing none gives its notice; leaving asks first.
+    // brings the favourite cards to choose from; choosing none gives its notice; leaving asks first and ends the fair.
     [Fact]
     public void FairOffersTheFavouriteCards()
     {
@@ -95,6 +95,9 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         fair.OnCloseClick();
         LobbyFixture.RunFrames(() => MessageBoxController.Instance != null, 5);
         MessageBoxController.Instance.OnOKBtnClick();
+        // the server's end of the fair: its notice, then its result
+        Assert.True(LobbyFixture.RunFrames(() => FairEndController.Instance != null, 5), "the fair's result");
+        FairEndController.Instance.OnCloseClick();
         UIManager.CloseUI(UIInfo.FairRoot);
         Assert.True(LobbyFixture.RunFrames(() => FairController.Instance == null, 5), "the fair closed");
     }

@@ -68,6 +68,17 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "支付未完成", 10), "the unpaid answer");
         LobbyFixture.RunFrames(() => false, 0.3);
         Assert.Equal(diamonds, data.BaseAttr.CurYuanBao);
+
+        // the long-term rebate of the recharge page: its levels (GameServer.txt longTimeRebate1, 2), none reached
+        RechargeShopWindow recharge = ShopController.Instance.GetComponentInChildren<RechargeShopWindow>(true);
+        Assert.True(recharge.LongTimeRebateObj.activeSelf);
+        recharge.OpenLongTimeRebate();
+        UILongTimeRebateItem[] levels = null;
+        Assert.True(LobbyFixture.RunFrames(() => UILongTimeRebate._instance != null
+            && (levels = UILongTimeRebate._instance.m_uiLevelScrollView.GetComponentsInChildren<UILongTimeRebateItem>()).Length == 2 && levels[1].m_uiLevelNameLabel.text == "知己", 5), "the rebate");
+        Assert.Equal("0/60", levels[0].m_uiAmtSliderLabel.text);
+        Assert.False(levels[0].m_uiGetAwardBtn.activeSelf);
+        UIManager.CloseUI(UIInfo.LongTimeRebateRoot);
         CloseShop();
     }
 

@@ -6,7 +6,7 @@ namespace GameServer
 {
     public partial class Server
     {
-        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
+        public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729, GC_FAIR_FINISH_ID = 733;
         public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308;
 
         partial class Connection
@@ -55,6 +55,12 @@ namespace GameServer
                 }
                 prefer.FairMode = request.EnterMode;
                 Send(GC_FAIR_PREFERCARD_ID, Serialize(prefer));
+            }
+
+            // the fair left before its end: its result, no score and no award
+            void On_CG_FAIR_LEAVE(CG_FAIR_LEAVE request)
+            {
+                Send(GC_FAIR_FINISH_ID, Serialize(new GC_FAIR_FINISH { AwardId = -1, Score = 0, IsNewRecord = false, CardPieceCount = 0 }));
             }
 
             // this season's melee (GameServer.txt: meleeTab, its card pool meleeCardPool) and the player's score in it

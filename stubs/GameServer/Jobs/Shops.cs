@@ -1,6 +1,7 @@
 // The server stand-in's answers for the shops: a good bought from the common shops, paid from the purse or in tokens from
 // the bag, goes into the bag and on the drop list; the stamina store gives back what it holds (GameServer.txt "storeStamina");
-// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop.
+// a sticker pack bought with bound diamonds; an ornament bought in the appearance shop; an exchange of the exchange shop; the
+// long-term rebate's levels.
 using ProtobufPacket;
 
 namespace GameServer
@@ -19,12 +20,32 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687;
+        public const int GC_SYN_COMMONSHOP_INOF_ID = 83, GC_STAMINAEXPSTORE_ID = 687, GC_SYNC_LONGTIME_REBATE_DATA_ID = 747;
         public const int GC_DROP_LIST_ID = 63, GC_EMOJ_RESULT_ID = 401, GC_SYN_APPEARANCESHOP_INOF_ID = 651;
         const int GOLD_ITEM_ID = 28, DIAMOND_ITEM_ID = 29, DROP_CHANNEL_COMMON = 10, APPEARANCE_ORNAMENT = 2;
 
         partial class Connection
         {
+            // the long-term rebate, open by the game config (GameServer.txt longTimeRebateOpen), and its levels
+            // (longTimeRebate<N>=the recharge it needs,its name) against the player's recharge: none, as billing answers unpaid
+            void SyncLongTimeRebate()
+            {
+                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsLongTimeRebateOpen = m_server.m_settings.Get("longTimeRebateOpen", "false") == "true" }));
+                On_CG_ASK_LONGTIME_REBATE_DATA(null);
+            }
+
+            void On_CG_ASK_LONGTIME_REBATE_DATA(CG_ASK_LONGTIME_REBATE_DATA request)
+            {
+                GC_SYNC_LONGTIME_REBATE_DATA data = new GC_SYNC_LONGTIME_REBATE_DATA { longTimeRebate = new _LongTimeRebate { totalAmt = 0, version = 1 } };
+                for (int level = 1; m_server.m_settings.Values.ContainsKey("longTimeRebate" + level); level++)
+                {
+                    string[] row = m_server.m_settings.Get("longTimeRebate" + level, string.Empty).Split(',');
+                    data.longTimeRebateTable.Add(new _LongTimeRebateTable { Id = level, Level = level, MinSum = int.Parse(row[0]), LevelName = row[1], PreviewId = -1,
+                        LevelInfo = string.Empty, LevelHouse = string.Empty, LevelMoneyName = string.Empty, DisplayName = string.Empty });
+                }
+                Send(GC_SYNC_LONGTIME_REBATE_DATA_ID, Serialize(data));
+            }
+
             // the good's row of the CommonShop table: its item and count, and its price in gold (item 28), diamonds (item 29) or other items
             void On_CG_SHOP_BUY(CG_SHOP_BUY request)
             {
