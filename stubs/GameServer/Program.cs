@@ -181,6 +181,7 @@ namespace GameServer
 
         // a job's own file (Jobs/*.cs) adds to a connection, found by name:
         //   void On_CG_X(CG_X request, GC_X reply)  changes the generic reply before it goes, and may send more;
+        //   int On_CG_X(CG_X request, GC_X reply)   the same, for a reply whose message (returned) is not the request's plus one;
         //   void On_CG_X(CG_X request)              answers a request that has no paired reply;
         //   void SyncX()                            sends what the player's entry into the main scene needs
         partial class Connection
@@ -470,9 +471,8 @@ namespace GameServer
                 }
                 try
                 {
-                    if (answer != null)
-                        answer.Invoke(this, new[] { request, reply });
-                    Send(id + 1, Serialize(reply));
+                    object replyId = answer != null ? answer.Invoke(this, new[] { request, reply }) : null;
+                    Send(replyId is int ? (int)replyId : id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);
                 }
                 catch (TargetInvocationException e)

@@ -140,7 +140,8 @@ public class StoryTests : IClassFixture<LobbyFixture>
     }
 
     // The soul star defence: the hook-up of its teams needs its first level passed, and says so; once that level is fought
-    // and passed, the hook-up shows the levels, the second (not passed) gives its notice, and a card set on the first defends it.
+    // and passed, the hook-up shows the levels, the second (not passed) gives its notice, and a card set on the first (the
+    // team saved first) defends it; the defence's fight gives its reward.
     [Fact]
     public void SoulStarDefenceTakesATeamOnItsPassedLevel()
     {
@@ -174,10 +175,22 @@ public class StoryTests : IClassFixture<LobbyFixture>
         levels[0].OnClickItem();
         Assert.True(LobbyFixture.RunFrames(() => StarOfflineTeampPeviewController.Instance != null
             && StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>().Any(c => c.ItemCard != null), 5), "the cards of the team");
-        StarOfflineTeampPeviewController.Instance.m_CardListWrap.GetComponentsInChildren<BattleCardItem>()[0].SendMessage("OnClick");
-        StarOfflineTeampPeviewController.Instance.OnClickStartDefenseButton();
+        StarOfflineTeampPeviewController preview = StarOfflineTeampPeviewController.Instance;
+        preview.m_CardListWrap.GetComponentsInChildren<BattleCardItem>()[0].SendMessage("OnClick");
+        // the team saved, and listed among the saved teams
+        preview.OnClickSave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.SoulStarCopyScene.SoulStarOfflineteam.Count == 1, 5), "the team saved");
+        Assert.Single(preview.TeamListWrap.GetComponentsInChildren<OnHookTeamItem>());
+        preview.OnClickStartDefenseButton();
         Assert.True(LobbyFixture.RunFrames(() => hook.TeamNum.text == "1/" + GlobeVar.StarSoulTeamMax, 10), "the level defended");
         Assert.True(levels[0].InBattle.activeSelf);
+
+        // its fight held (GameServer.txt soulStarDefenceFights): the reward taken, the won fight in the history
+        hook.OnClickGetAward();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.SoulStarCopyScene.SoulstarSceneCopyOfflineDefenceResults.Count == 1, 5), "the reward");
+        Assert.False(GameManager.PlayerDataPool.SoulStarCopyScene.ShowAward());
+        Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.SoulstarSceneCopyOfflineDefenceResults[0].isWin);
+        Assert.True(hook.AwardHistoryListGrid.GetComponentsInChildren<SoulStarCS_AwardHistory>()[0].gameObject.activeSelf);
 
         hook.OnClose();
         StarFuBenRootController.Instance.OnClose();

@@ -1,4 +1,4 @@
-// The server stand-in's answers of the story levels, the tower, awakening and soul star copies (and the soul star defence) and a server-run battle: the story line of a new player, a
+// The server stand-in's answers of the story levels, the tower, awakening and soul star copies (and the soul star defence: its fights' rewards, the teams saved) and a server-run battle: the story line of a new player, a
 // story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -15,6 +15,7 @@ namespace GameServer
         public int CopyFight = -1, CopyFightBase, CopyFightLevel;           // the awakening or soul star copy of a fight (its battle type), its level
         public Dictionary<int, int> AwakenPassed = new Dictionary<int, int>(), SoulStarPassed = new Dictionary<int, int>(); // copy -> the highest level passed
         public List<_DBSoulstarSceneCopyOfflineDefenceData> Defences = new List<_DBSoulstarSceneCopyOfflineDefenceData>(); // the soul star levels that teams defend
+        public List<_DBSoulStarOfflineteam> SoulStarTeams = new List<_DBSoulStarOfflineteam>(); // the teams saved for the defences
         public List<_StoryLevelMonster> Monsters = new List<_StoryLevelMonster>();
         public Dictionary<int, int> Stars = new Dictionary<int, int>();     // story level -> stars
     }
@@ -23,6 +24,7 @@ namespace GameServer
     {
         public const int GC_SYNC_STORY_DATA_ID = 28, GC_HERO_ADDEXP_ID = 171, GC_UPDATE_STORY_LEVEL_ID = 198, GC_UPDATE_STORY_LEVEL_FIN_ID = 202;
         public const int GC_UPDATE_TOWER_COPY_SCENE_ID = 368, GC_UPDATE_AWAKEN_COPY_SCENE_ID = 222, GC_UPDATE_SOULSTAR_COPY_SCENE_ID = 87;
+        public const int GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE_ID = 89, GC_SOULSTAR_COPY_OFFLLINE_BEGIN_ID = 92;
         public const int GC_ENTER_BATTLE_ID = 1802, GC_BATTLE_EVENTS_ID = 1810, GC_COMMON_BATTLE_FINISH_ID = 1812;
         // the battle's user object, and the role ids of the player's card and of the enemy
         const int USER_OBJ = 1, OUR_ROLE = 1, ENEMY_ROLE = 2;
@@ -121,9 +123,43 @@ namespace GameServer
                     && !m_player.Defences.Exists(d => d.level == request.data.level))
                 {
                     request.data.time = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    // the fights that its team has held by the player's next look (GameServer.txt soulStarDefenceFights: 1 won, 0 lost)
+                    foreach (string fight in m_server.m_settings.Get("soulStarDefenceFights", string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+                        request.data.results.Add(fight == "1");
                     m_player.Defences.Add(request.data);
                 }
                 reply.data.AddRange(m_player.Defences);
+            }
+
+            // the defences' fights are taken: each one into the history of results, and the levels' fights begin again
+            void On_CG_SOULSTAR_COPY_OFFLLINE_AWARD(CG_SOULSTAR_COPY_OFFLLINE_AWARD request, GC_SOULSTAR_COPY_OFFLLINE_AWARD reply)
+            {
+                reply.history = new _DBSoulstarSceneCopyOfflineDefenceResults();
+                foreach (_DBSoulstarSceneCopyOfflineDefenceData defence in m_player.Defences)
+                {
+                    foreach (bool won in defence.results)
+                        reply.history.results.Add(new _DBSoulstarSceneCopyOfflineDefenceResult { time = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(), level = defence.level, isWin = won, dropItem = -1 });
+                    defence.results.Clear();
+                }
+                GC_SOULSTAR_COPY_OFFLLINE_BEGIN defences = new GC_SOULSTAR_COPY_OFFLLINE_BEGIN();
+                defences.data.AddRange(m_player.Defences);
+                Send(GC_SOULSTAR_COPY_OFFLLINE_BEGIN_ID, Serialize(defences));
+            }
+
+            // a team saved for the defences, or the saved teams of the indexes deleted; the list comes back (its reply's
+            // message is not the request's plus one)
+            int On_CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE(CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE request, GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE reply)
+            {
+                List<int> deleted = new List<int>(request.DelIndex);
+                deleted.Sort();
+                deleted.Reverse();
+                foreach (int index in deleted)
+                    if (index >= 0 && index < m_player.SoulStarTeams.Count)
+                        m_player.SoulStarTeams.RemoveAt(index);
+                if (deleted.Count == 0 && request.team != null && request.team.guid.Count > 0)
+                    m_player.SoulStarTeams.Add(request.team);
+                reply.team = new List<_DBSoulStarOfflineteam>(m_player.SoulStarTeams);
+                return GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE_ID;
             }
 
             void CopyFight(int retType, int baseId, int level)
