@@ -207,6 +207,34 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
     }
 
+    // The daily circle in the guild: the quest chosen is shared there and listed among the player's shared quests; another
+    // member's shared quest (GameServer.txt circleShare1) is listed on the share page and taken.
+    [Fact]
+    public void ShareTheCircleQuestInTheGuildAndTakeAMembers()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickClose();
+        MainUI.Ins.OnDailyCircleBtnClick();
+        CircleQuestRoot circle = Open<CircleQuestRoot>(UIInfo.DailyCircleRoot);
+        CircleQuestItem quest = circle.m_QuestItem[0];
+        Assert.True(LobbyFixture.RunFrames(() => quest.m_DescLabel.text != string.Empty, 5), "the circle's quests");
+        quest.OnSelectClick();
+        Assert.True(LobbyFixture.RunFrames(() => quest.m_Share2GuildButton.activeSelf, 5), "the quest chosen");
+        quest.OnShareClick();
+        OKMessageBox();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.MyShareCircleQuests.Count == 1, 5), "shared");
+        Assert.Equal(1, MyGuild.MyShareCircleQuests[0].id);
+
+        circle.PageController.GetTabButton("Share").OnTabClick();
+        CircleQuestItem shared = null;
+        Assert.True(LobbyFixture.RunFrames(() => (shared = circle.CircleQuestGuildWindow.ListWrap.GetComponentsInChildren<CircleQuestItem>().FirstOrDefault()) != null, 5), "the member's shared quest");
+        Assert.Equal("积分+20", shared.m_PointLabel.text);
+        shared.OnSelectClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.AcceptShareCircleQuests.Count == 1, 5), "taken");
+        Assert.Equal(2, MyGuild.AcceptShareCircleQuests[0].quest.id);
+        circle.OnCloseClick();
+    }
+
     // Boss trail: in the guild's room the trail keeper's dialog opens the trail with its boss's HP left and the
     // member's tickets; the fight takes a ticket into the battle, whose win takes the hit from the boss; with no
     // ticket left, the notice.

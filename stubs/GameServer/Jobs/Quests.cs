@@ -1,4 +1,4 @@
-// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on.
+// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of GameServer.txt (dailyStamina); the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on; in a guild, the circle quests shared there (circleShareN) and by the player, and one taken.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -14,11 +14,15 @@ namespace GameServer
         public _ReputationData Reputation;
         public _TrainingQuest Trainings;
         public _CircleQuest Circle;
+        // the circle quests shared in the player's guild (the other members' of GameServer.txt, the player's own), and
+        // those that the player took
+        public List<_DBShareCircleQuest> CircleShares;
+        public List<_DBPlayerAcceptShareCircleQuest> CircleTaken = new List<_DBPlayerAcceptShareCircleQuest>();
     }
 
     public partial class Server
     {
-        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298, GC_REPUTATION_SYNC_ID = 577, GC_SYNC_TRAINING_QUEST_ID = 793, GC_UPDATE_TRAINING_QUEST_ID = 794, GC_CIRCLE_QUEST_SYNC_ID = 322;
+        public const int GC_ACHIEVEMENT_SYNC_ID = 188, GC_ACHIEVEMENT_UPDATE_ID = 189, GC_DAILY_STAMINA_GET_ID = 298, GC_REPUTATION_SYNC_ID = 577, GC_SYNC_TRAINING_QUEST_ID = 793, GC_UPDATE_TRAINING_QUEST_ID = 794, GC_CIRCLE_QUEST_SYNC_ID = 322, GC_SHARE_CIRCLE_QUEST_ID = 441;
         // the states of an achievement, as the client reads them (AchievementState)
         const int AchievementAward = 2, AchievementEnd = 3;
 
@@ -189,9 +193,12 @@ namespace GameServer
                 Send(GC_CIRCLE_QUEST_SYNC_ID, Serialize(sync));
             }
 
-            // a quest of the circle chosen: it goes on, not yet advanced
+            // a quest of the circle chosen: it goes on, not yet advanced; in a guild, the guild's shared quests listed, the
+            // player's going quest shared, another member's shared quest taken
             void On_CG_CIRCLE_QUEST_SELECT(CG_CIRCLE_QUEST_SELECT request)
             {
+                if (m_player.Guild != null && request.op != CircleQuestSelectType.CQST_Select && CircleShare(request))
+                    return;
                 if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != 1 || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
                     return;
                 m_player.Circle.status = 2;
@@ -200,6 +207,48 @@ namespace GameServer
                 m_player.Circle.quest.status = 1;
                 m_player.Circle.quest.progress = 0;
                 SyncCircleQuest();
+            }
+
+            // the guild's shared quests: the members' of GameServer.txt (circleShareN=quest id,its points,the member's name)
+            bool CircleShare(CG_CIRCLE_QUEST_SELECT request)
+            {
+                if (m_player.CircleShares == null)
+                {
+                    m_player.CircleShares = new List<_DBShareCircleQuest>();
+                    for (int i = 1; m_server.m_settings.Values.ContainsKey("circleShare" + i); i++)
+                    {
+                        string[] row = m_server.m_settings.Get("circleShare" + i, string.Empty).Split(',');
+                        lock (m_server.m_lock)
+                            m_player.CircleShares.Add(NewShare(int.Parse(row[0]), int.Parse(row[1]), m_server.m_nextGuid++, row[2]));
+                    }
+                }
+                _DBShareCircleQuest share = m_player.CircleShares.Find(q => q.shareId == request.id);
+                if (request.op == CircleQuestSelectType.CQST_Share && m_player.Circle.status == 2 && m_player.Circle.quest.id == request.id
+                    && !m_player.CircleShares.Exists(q => q.shareGuid == m_player.User.guid && q.id == request.id))
+                    m_player.CircleShares.Add(NewShare(request.id, m_player.Circle.randomQuest.Find(q => q.id == request.id).award, m_player.User.guid, m_player.User.name));
+                else if (request.op == CircleQuestSelectType.CQST_Accept_Share && share != null && share.shareGuid != m_player.User.guid && share.accptGuid == ulong.MaxValue)
+                {
+                    share.accptGuid = m_player.User.guid;
+                    share.acceptName = m_player.User.name;
+                    m_player.CircleTaken.Add(new _DBPlayerAcceptShareCircleQuest { shareId = share.shareId, quest = new _Quest { id = share.id, status = 2, progress = 0 }, point = share.point, shareGuid = share.shareGuid, fatherQuest = -1 });
+                }
+                else if (request.op != CircleQuestSelectType.CQST_Get_List)
+                    return false;
+                GC_SHARE_CIRCLE_QUEST shares = new GC_SHARE_CIRCLE_QUEST { isShareCircleQuests = true, isacceptShareCircleQuests = true, isMyShareCircleQuests = true };
+                shares.info.AddRange(m_player.CircleShares);
+                shares.acceptShareCircleQuests.AddRange(m_player.CircleTaken);
+                foreach (_DBShareCircleQuest mine in m_player.CircleShares.FindAll(q => q.shareGuid == m_player.User.guid))
+                    shares.myShareCircleQuests.Add(new _DBPlayerShareCircleQuest { shareId = mine.shareId, id = mine.id, guildGuid = m_player.Guild.Guid });
+                Send(GC_SHARE_CIRCLE_QUEST_ID, Serialize(shares));
+                return true;
+            }
+
+            _DBShareCircleQuest NewShare(int quest, int points, ulong sharer, string name)
+            {
+                _DBShareCircleQuest share = new _DBShareCircleQuest { id = quest, point = points, shareTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), shareGuid = sharer, shareName = name, accptGuid = ulong.MaxValue, acceptName = string.Empty, isFinish = false, fatherQuest = -1, fatherQuestFinish = false };
+                lock (m_server.m_lock)
+                    share.shareId = (int)(m_server.m_nextGuid++ % 100000);
+                return share;
             }
         }
     }
