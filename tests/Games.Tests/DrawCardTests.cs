@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // Job 7, drawing cards: the draw scene from the main window, a normal draw with the player's ticket, and one without;
@@ -148,5 +149,26 @@ public class DrawRoomTests : IClassFixture<LobbyFixture>
 
         GameManager.LeaveJiSiScene();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
+    }
+
+    // The cloud summon's page of the events window (Activity row 1901, open by the game config): its award (DrawCardCloudSummon
+    // row 1, the friends that its share calls come, GameServer.txt cloudSummonState) taken, its items into the bag.
+    [Fact]
+    public void TheCloudSummonsAwardIsTaken()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton tab = null;
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 1901)) != null, 5), "the cloud summon's tab");
+        tab.OnTabClick();
+        CloudSummon page = null;
+        Assert.True(LobbyFixture.RunFrames(() => (page = CloudSummon.Ins) != null && page._dropPreviewArray[0].nameLab.text == "灵石", 5), "its award");
+        Assert.True(page._getAwardButton.activeSelf && !page._finishedButton.activeSelf);
+        int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
+
+        page.OnClickAward();
+        Assert.True(LobbyFixture.RunFrames(() => page._finishedButton.activeSelf && !page._getAwardButton.activeSelf, 5), "taken");
+        Assert.Equal(stones + 2, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002));
+        ActivityRootController.Instance.Close();
     }
 }

@@ -14,12 +14,14 @@ namespace GameServer
         // the draw room that the player is in (null: none), and the papers that the player's draws were given
         public _DrawCardRoom DrawRoom;
         public List<int> DrawPapers;
+        // the state of the cloud summon's award (-1: the settings' still)
+        public int CloudSummonState = -1;
     }
 
     public partial class Server
     {
         public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231, GC_CARD_SKIN_ADD_ID = 341, GC_JISIGIFT_RET_ID = 671;
-        public const int GC_DRAWCARD_SYNC_ID = 229, GC_DRAWCARD_ROOM_UPDATE_ID = 238;
+        public const int GC_DRAWCARD_SYNC_ID = 229, GC_DRAWCARD_ROOM_UPDATE_ID = 238, GC_CLOUDSUMMON_AWARD_ID = 938;
 
         partial class Connection
         {
@@ -277,6 +279,32 @@ namespace GameServer
                     return;
                 SendDrawRoom(GC_DRAWCARD_ROOM_UPDATE.UPDATETYPE.Leave);
                 m_player.DrawRoom = null;
+            }
+
+            // the cloud summon, open by the game config between its times (GameServer.txt cloudSummonBegin, cloudSummonEnd), and
+            // its award's state (cloudSummonState: 0 while the friends that its share calls are still to come, 1 to take)
+            void SyncCloudSummon()
+            {
+                Settings s = m_server.m_settings;
+                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsOpenCloudSummon = s.Values.ContainsKey("cloudSummonBegin"), CloudSummonBeginTime = long.Parse(s.Get("cloudSummonBegin", "0")), CloudSummonEndTime = long.Parse(s.Get("cloudSummonEnd", "0")) }));
+                if (m_player.CloudSummonState < 0)
+                    m_player.CloudSummonState = s.GetInt("cloudSummonState", 0);
+                Send(GC_CLOUDSUMMON_AWARD_ID, Serialize(new GC_CLOUDSUMMON_AWARD { awardState = m_player.CloudSummonState }));
+            }
+
+            // the award to take: the items of its DrawCardCloudSummon row's preview (DropPreview) go into the bag, and it is taken
+            void On_CG_CLOUDSUMMON_AWARD(CG_CLOUDSUMMON_AWARD request, GC_CLOUDSUMMON_AWARD reply)
+            {
+                string[] row = TableRow("DrawCardCloudSummon", request.tableId);
+                string[] preview = row == null ? null : TableRow("DropPreview", int.Parse(row[7]));
+                if (m_player.CloudSummonState == 1 && preview != null)
+                {
+                    for (int i = 2; i < 8; i++)
+                        if (preview[i] != "-1")
+                            SendItemSlot(AddItem(int.Parse(preview[i]), int.Parse(preview[i + 6])));
+                    m_player.CloudSummonState = 2;
+                }
+                reply.awardState = m_player.CloudSummonState;
             }
 
             // the lucky gifts offered: a new player's is the DrawCardGift row of GameServer.txt (drawGift) for drawGiftTime seconds
