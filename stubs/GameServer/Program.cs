@@ -83,6 +83,7 @@ namespace GameServer
 
         readonly Settings m_settings;
         readonly TcpListener m_listener;
+        readonly PicCloud m_picCloud;
         readonly Dictionary<string, Player> m_players = new Dictionary<string, Player>();
         readonly object m_lock = new object();
         readonly Dictionary<int, Type> m_requestTypes = new Dictionary<int, Type>();
@@ -97,6 +98,7 @@ namespace GameServer
         {
             m_settings = settings;
             m_listener = new TcpListener(IPAddress.Parse(settings.Get("ip", "127.0.0.1")), settings.GetInt("port", 17001));
+            m_picCloud = new PicCloud(settings.Get("ip", "127.0.0.1"), settings.GetInt("picCloudPort", 17002));
             FindRequests();
         }
 
@@ -159,12 +161,14 @@ namespace GameServer
             m_listener.Start();
             Thread accept = new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer.Accept" };
             accept.Start();
+            m_picCloud.Start();
         }
 
         public void Stop()
         {
             m_stopped = true;
             m_listener.Stop();
+            m_picCloud.Stop();
         }
 
         void AcceptLoop()
@@ -181,7 +185,6 @@ namespace GameServer
 
         // a job's own file (Jobs/*.cs) adds to a connection, found by name:
         //   void On_CG_X(CG_X request, GC_X reply)  changes the generic reply before it goes, and may send more;
-        //   int On_CG_X(CG_X request, GC_X reply)   the same, for a reply whose message (returned) is not the request's plus one;
         //   void On_CG_X(CG_X request)              answers a request that has no paired reply;
         //   void SyncX()                            sends what the player's entry into the main scene needs
         partial class Connection
@@ -356,10 +359,22 @@ namespace GameServer
                     hero.Unlocked = true;
                     hero.Activated = player.Heroes.Count == 0;
                     hero.CurTalismanSkin = new List<int> { -1, -1, -1 };  // no talisman skin chosen in each of the three elements
+                    string[] heroRow = TableRow("Hero", hero.HeroId);      // each skill of the hero's role at level 1
+                    if (heroRow != null)
+                        hero.SkillLevel.AddRange(Skills(int.Parse(heroRow[3])).ConvertAll(skill => 1));
                     player.Heroes.Add(hero);
                 }
                 player.Card = player.Cards[0];
                 player.Hero = player.Heroes[0];
+                // the role chosen: the hero of the skin that the creation names (its HeroSkinData row) is the one in use
+                string[] skin = TableRow("HeroSkinData", create.skin);
+                _HERO chosen = skin == null ? null : player.Heroes.Find(h => h.HeroId == int.Parse(skin[2]));
+                if (chosen != null)
+                {
+                    player.Hero.Activated = false;
+                    chosen.Activated = true;
+                    player.Hero = chosen;
+                }
                 player.Mail = new _Mail();
                 player.Mail.publicData = new _MailPublicData();
                 player.Mail.publicData.title = s.Get("mailTitle", string.Empty);
@@ -387,6 +402,7 @@ namespace GameServer
             {
                 _User user = m_player.User;
                 SendOwnYard();
+                SendTutorial();
                 GC_ENTER_CONTAINER container = new GC_ENTER_CONTAINER();
                 container.sceneid = user.scene;
                 container.containerType = 0;
@@ -471,8 +487,11 @@ namespace GameServer
                 }
                 try
                 {
-                    object replyId = answer != null ? answer.Invoke(this, new[] { request, reply }) : null;
-                    Send(replyId is int ? (int)replyId : id + 1, Serialize(reply));
+                    if (answer != null)
+                        answer.Invoke(this, new[] { request, reply });
+                    // under its case in PacketDispatcher: the request's number plus one, unless a job names it (GC_X_ID)
+                    FieldInfo replyId = typeof(Server).GetField(replyType.Name + "_ID");
+                    Send(replyId != null ? (int)replyId.GetValue(null) : id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);
                 }
                 catch (TargetInvocationException e)

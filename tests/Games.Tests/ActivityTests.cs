@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 21-25 through their windows: the daily sign, an achievement's award, the yard's rabbit, the augur's draw and
+// Jobs 21-25 through their windows: the daily sign, the month's daily sign, an achievement's award, the yard's rabbit, the augur's draw and
 // a system setting. The program starts once for the class; each test starts and ends in the main scene.
 [Collection("EngineLoop")]
 public class ActivityTests : IClassFixture<LobbyFixture>
@@ -38,9 +38,16 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         Assert.Equal("已签到0天", sign.signDays.text);
         Assert.All(sign.boxList, box => Assert.Equal(0, box.openClose.Index));
 
-        // the server opens the first closed box: after the draw's spin the box shows open and the button signed
+        // a box shows what it holds
+        sign.boxList[1].OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ItemTipsController.Instance() != null && ItemTipsController.Instance().m_ItemName.text == "灵石", 5), "the box's item");
+        UIManager.CloseUI(UIInfo.ItemTips);
+
+        // the server opens the first closed box: after the draw's spin the box shows open and the button signed; its potion comes
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
         sign.OnClickSignBtn();
         Assert.True(LobbyFixture.RunFrames(() => sign.signBtn.Index == 1 && sign.boxList[0].openClose.Index == 1, 10), "the signed box");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001) == potions + 1, 5), "the box's potion");
         Assert.True(GameManager.PlayerDataPool.DailySignData.info.isSign);
         Assert.Equal("已签到1天", sign.signDays.text);
         Assert.True(sign.signBtn.targets[1].activeSelf && !sign.signBtn.targets[0].activeSelf);
@@ -86,6 +93,32 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         window.OnCloseClick();
     }
 
+    // The month's daily sign, from the month activities: its days are the rows'; today, its second day, is signed for
+    // its row's item and shows done, and the month's red point goes.
+    [Fact]
+    public void MonthDailySignGivesTodaysItem()
+    {
+        var pack = GameManager.PlayerDataPool.CommonPack;
+        MainUI.Ins.OnMonthActivityClick();
+        MonthActivityController month = Open<MonthActivityController>(UIInfo.MonthActivity);
+        Assert.True(month.m_DailySign_Name.activeSelf);
+        Assert.True(month.m_DailySign_Red.activeSelf);
+        month.OnDailySignClick();
+        DailySignActivityController sign = Open<DailySignActivityController>(UIInfo.DailySignActivity);
+        DailySignActivityItem today = sign.m_itemList[1];
+        Assert.Equal("2", today.m_dayLabel.text);
+        Assert.True(today.highLightSprite.activeSelf);
+        Assert.False(sign.m_itemList[2].highLightSprite.activeSelf);
+
+        int stones = pack.GetItemCountByDataId(10002);
+        today.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => today.m_FinishTips.activeSelf, 5), "signed");
+        Assert.Equal(stones + 2, pack.GetItemCountByDataId(10002));
+        sign.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => !month.m_DailySign_Red.activeSelf, 5), "no red point");
+        month.OnCloseClick();
+    }
+
     [Fact]
     public void YardRabbitIsFedFromTheYardsWindow()
     {
@@ -102,10 +135,19 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal("剩余喂食次数：2", feed.m_LeftFeedTimes.text);
             Assert.Equal("剩余精粮次数：2", feed.m_LeftFineFoodFeedTimes.text);
 
+            // a fine food bought, then fed: it leaves the bag, the meters rise, the day's feeds count down
+            feed.OnBuyBtnClick();
+            Open<HouseFineFoodBuy>(UIInfo.YardFineFoodBuy).OnBuyClick();
+            Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买精粮吗？", 5), "the question");
+            MessageBoxController.Instance.OnOKBtnClick();
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 1, 10), "the food bought");
             feed.OnFineFoodClick();
             Assert.True(LobbyFixture.RunFrames(() => feed.m_LeftFeedTimes.text == "剩余喂食次数：1", 5), "the feed");
             Assert.Equal("剩余精粮次数：1", feed.m_LeftFineFoodFeedTimes.text);
             Assert.Equal(1, Yard.Instance.OwnerFeedRabbitTimes);
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(1369) == 0, 5), "the food fed");
+            Assert.Equal("10/100", feed.m_CurrSatietyItem.m_CurrLabel.text);
+            Assert.Equal("10/100", feed.m_CurrMoodValueItem.m_CurrLabel.text);
             feed.Close();
         }
         finally
@@ -126,6 +168,7 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal(1, AugurTool.GetLeftTimes());
             Assert.Null(AugurTool.GetMainAugur());
 
+            int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
             entry.OnOpenAugurClick();
             AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
             Assert.True(bag.m_DrawRoot.gameObject.activeSelf);
@@ -138,6 +181,12 @@ public class ActivityTests : IClassFixture<LobbyFixture>
             Assert.Equal(1, AugurTool.GetMainAugur().Id);
             Assert.Equal(0, AugurTool.GetLeftTimes());
             Assert.False(bag.m_DrawRoot.IsLockForDrawAugur);
+            // and the common augurs, and the day's luck with its reward in its window
+            Assert.Equal(new[] { 2, 3 }, AugurTool.GetProtoAugurList().Select(a => a.Id));
+            Assert.True(LobbyFixture.RunFrames(() => AugurBuffRewardRoot.Instance != null && AugurBuffRewardRoot.Instance.m_GoodLabel.text == "宜出行", 5), "the luck's reward");
+            Assert.Equal("忌远游", AugurBuffRewardRoot.Instance.m_BadLabel.text);
+            Assert.Equal(stones + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002));
+            AugurBuffRewardRoot.Instance.OnCloseClick();
 
             // no draw left: holding the stick gives the notice
             stick.SendMessage("OnPress", true);
@@ -272,6 +321,24 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         set.OnClose();
     }
 
+    // the settings' announcements: downloaded from the device's CDN (AndroidJava.txt, a local folder), a tab each, the first
+    // shown, another on its tab's click
+    [Fact]
+    public void AnnouncementsOfTheCdnShowFromTheSettings()
+    {
+        PlayerFrameController.Instance().OnClickPlayerFrame();
+        SystemSetController set = Open<SystemSetController>(UIInfo.SystemSet);
+        set.OnOpenAnnounceWindow();
+        AnnounceItemLogic[] tabs = null;
+        Assert.True(LobbyFixture.RunFrames(() => AnnounceRoot.Ins != null && (tabs = AnnounceRoot.Ins.m_AnnounceItemContainer.GetComponentsInChildren<AnnounceItemLogic>()).Length == 2, 5), "the announcements");
+        Assert.Equal(new[] { "更新公告", "维护公告" }, tabs.Select(i => i.name));
+        Assert.Equal("本次更新加入了福袋、福利分享和回归有礼。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        tabs[1].GetComponent<TabButton>().OnTabClick();
+        Assert.Equal("每周一早上六点到八点停机维护。", AnnounceRoot.Ins.m_AnnounceContentLabel.text);
+        AnnounceRoot.Ins.OnClose();
+        set.OnClose();
+    }
+
     [Fact]
     public void StaminaIsBoughtWithBoundDiamondsUntilTheDaysBuysAreUsed()
     {
@@ -283,6 +350,8 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         long diamonds = data.GetBindYuanBao();
 
         buy.OnClickBuyStaminaBtn();
+        Assert.True(LobbyFixture.RunFrames(() => MessageBoxController.Instance != null && MessageBoxController.Instance.m_ContentLabel.text == "确定花费20绑定钻石购买钻石吗？", 5), "the question");
+        MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => data.BaseAttr.Stamina == stamina + 60, 5), "the stamina bought");
         Assert.Equal(diamonds - 20, data.GetBindYuanBao());
         Assert.Equal(1, data.StaminaBuyTimes);

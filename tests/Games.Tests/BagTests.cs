@@ -23,18 +23,22 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => (bag = CardStarTests.Window<BagRoot>(UIInfo.BagRoot)) != null, 10), "the bag opens");
         LobbyFixture.RunFrames(() => false, 0.2);
 
-        // the items (three and the two draw tickets), the usable one first and chosen; the arena and guild tokens are currencies, not listed
-        Assert.Equal(7, pack.GetItemCount());
+        // the items (three, the two draw tickets and the richman dice), the usable one first and chosen; the arena and guild tokens and the skin tickets are currencies, not listed
+        Assert.Equal(9, pack.GetItemCount());
         Assert.NotNull(Cell(bag, 10002));
         Assert.NotNull(Cell(bag, 10003));
+        Assert.NotNull(Cell(bag, 194));
+        Assert.NotNull(Cell(bag, 195));
         Assert.Null(Cell(bag, 610));
         Assert.Equal("体力药水", bag.currPitchOnItemName.text);
         Assert.Equal("5", bag.currPitchOnItemCount.text);
         Assert.True(bag.useBtn.activeSelf);
 
-        // use one: the server takes it, the count shown follows
+        // use one: the server takes it, the count shown follows, and the stamina of its row comes
+        int stamina = GameManager.PlayerDataPool.BaseAttr.Stamina;
         bag.OnUseBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10001) == 4, 10), "the use");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BaseAttr.Stamina == stamina + 20, 5), "the stamina");
         Assert.Equal("4", bag.currPitchOnItemCount.text);
 
         // sell one spirit stone for its price in gold

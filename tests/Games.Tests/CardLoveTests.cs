@@ -1,8 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level
-// raised; the evaluations of its story and of the card.
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised;
+// the collection hub and its pages, the card stories among them; the evaluations of a card's story and of the card.
 [Collection("EngineLoop")]
 public class CardLoveTests : IClassFixture<LobbyFixture>
 {
@@ -13,13 +13,6 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => CardBagController.Instance != null && CardBagController.Instance.CardList.Count == 2, 5));
         CardBagController bag = CardBagController.Instance;
         CardBagItemLogic[] items = bag.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>();
-
-        // the other card has no intimacy: its tab gives the notice
-        items.Single(i => i.Card.CardId == 7).OnItemClick();
-        bag.m_CardInfoWindow.m_InfoTab.GetTabButton("Tab05-Intimacy").OnTabClick();
-        Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "小岚没有欢聚度", 5));
-        Assert.Null(IntimacyController.Instance());
-        bag.OnCloseClick();
 
         // the first card's intimacy and its two gifts; the first given
         Card card = items.Single(i => i.Card.CardId == 1).Card;
@@ -33,6 +26,10 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => card.GetIntimacyExp() == 10 && intimacy.m_ExpNUm.text == "10/20", 5));
         Assert.Equal("4", intimacy.m_GiftItem[0].m_NumLbl.text);
         Assert.False(intimacy.m_UpLevel.activeSelf);
+
+        // a gift at once, within the gifts' cool-down, is not given
+        intimacy.m_GiftItem[0].OnGiveItemClick();
+        Assert.False(LobbyFixture.RunFrames(() => card.GetIntimacyExp() != 10, 0.3));
 
         // a second gift, once the gifts' cool-down is over, fills the level: the level raised, and the window that tells it
         Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.CARD_INTIMACY), 3));
@@ -48,19 +45,22 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         bag.OnCloseClick();
     }
 
-    // the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
+    // the card stories open on the main cards' tab, which their code chooses; the story of the first card (CardIntimacyAward row 1, its story lines the new player's finished one) and its evaluations:
     // other players' two (GameServer.txt cardStoryEvaluates), one typed too long cut, the player's posted
     [Fact]
     public void AnEvaluationPostedJoinsTheCardStorysEvaluations()
     {
-        CardStoryController.Show();
+        CollectionRoot hub = OpenCollection();
+        hub.OnClickCardStory();
         Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null, 5));
         CardStoryController story = CardStoryController.Instance;
-        story.m_TotalTab.GetTabButton("MainStory").OnTabClick();
+        Assert.True(LobbyFixture.RunFrames(() => story.m_TotalTab.GetHighlightTab() != null, 5), "the tab that the window opens on");
+        Assert.Equal("MainStory", story.m_TotalTab.GetHighlightTab().name);
         CardStoryMainItem item = story.m_MainStoryGrid.GetComponentsInChildren<CardStoryMainItem>().Single();
         Assert.Equal(1, item.Id);
         story.OnItemClick(item);
         Assert.True(LobbyFixture.RunFrames(() => story.m_MainStoryDetail.gameObject.activeSelf, 5));
+        Assert.Equal("初入江湖", story.m_MainStoryDetail.m_StoryLineItem[0].m_TitleLabel.text);
 
         story.m_MainStoryDetail.OnClickEvaluate();
         Assert.True(LobbyFixture.RunFrames(() => CardStoryEvaluateController.Ins != null && CardStoryEvaluateController.Ins.EvaluateNum.text == "2", 5));
@@ -79,6 +79,43 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.Contains(LoginData.user.name, Labels(evaluate, "Name"));
         evaluate.OnClose();
         story.Close();
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && CollectionRoot._Ins == null, 5), "closed");
+    }
+
+    // the main window's collection button opens the hub
+    static CollectionRoot OpenCollection()
+    {
+        MainUI.Ins.OnClickOpenCollection();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins != null, 5), "the collection");
+        return CollectionRoot._Ins;
+    }
+
+    // The collection hub leads to its pages: the talismans (TalismanSkin's one, not owned), the legends (none), the cards
+    // and the intimacy; the hub does not open again over a page.
+    [Fact]
+    public void TheCollectionLeadsToItsPages()
+    {
+        CollectionRoot hub = OpenCollection();
+        hub.OnClickTalisman();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionTalismanController._Ins != null && CollectionTalismanController._Ins.m_UnLockCountLabel.text == "0/1", 5), "the talismans");
+        Assert.True(CollectionRoot.mutex);
+        CollectionTalismanController.ForceClose();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionTalismanController._Ins == null && !CollectionRoot.mutex, 5), "closed");
+
+        hub.OnClickLegend();
+        Assert.True(LobbyFixture.RunFrames(() => CardStarTests.Window<CollectionLegendController>(UIInfo.CollectionLegendRoot) != null
+            && CardStarTests.Window<CollectionLegendController>(UIInfo.CollectionLegendRoot).m_GetCountLabel.text == "0/0", 5), "the legends");
+        UIManager.CloseUI(UIInfo.CollectionLegendRoot);
+
+        hub.OnClickCard();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionFulingController.Instance != null, 5), "the cards");
+        UIManager.CloseUI(UIInfo.CollectionCardRoot);
+        hub.OnClickIntimacy();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionIntimacyController.Instance != null, 5), "the intimacy");
+        UIManager.CloseUI(UIInfo.CollectionIntimacyRoot);
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins == null, 5), "the hub closed");
     }
 
     // the first card's board of evaluations, from its info window: empty at first, the player's posted joins it

@@ -60,8 +60,8 @@ public class GuildTests : IClassFixture<LobbyFixture>
         LobbyFixture.RunFrames(() => false, 0.2);
     }
 
-    // Create: the form shows the player's city; an empty name is refused; the new guild is the player's, with the
-    // server's applicants, who join when the owner agrees and leave when the owner kicks them out.
+    // Create: the form shows the player's city and the price; an empty name is refused; the new guild, paid for, is the
+    // player's, with the server's applicants, who join when the owner agrees and leave when the owner kicks them out.
     [Fact]
     public void CreateAGuildThenTakeInAndKickOutAnApplicant()
     {
@@ -70,6 +70,8 @@ public class GuildTests : IClassFixture<LobbyFixture>
         brief.OnCreateGuildClick();
         UIGuildCreate create = Open<UIGuildCreate>(UIInfo.GuildCreatRoot);
         Assert.Equal("北京市", create.m_Province.text);
+        Assert.Equal("20", create.m_lblPrice.text);
+        long bound = GameManager.PlayerDataPool.GetBindYuanBao();
 
         create.m_iptName.value = string.Empty;
         create.OnClickCreate();
@@ -87,14 +89,18 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal("晨星", Field<UILabel>(detail, "m_lblGuildName").text);
         Assert.Equal(LoginStandIn.DefaultRoleName, Field<UILabel>(detail, "m_lblOwner").text);
         Assert.Equal("北京市", Field<UILabel>(detail, "m_lblLoc").text);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.GetBindYuanBao() == bound - 20, 5), "the price paid");
 
-        // the owner agrees to Carol's application
+        // the two applications listed; the owner agrees to Carol's, and Dave's is the one left in the list
         detail.OnClickApplyInfo();
-        UIGuildApplyListItem carol = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().First(i => i.MemberRef.Name == "Carol");
-        carol.OnClickAgree();
+        UIGuildApplyListItem[] rows = detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>();
+        Assert.Equal(new[] { "Carol", "Dave" }, rows.Select(i => i.MemberRef.Name).OrderBy(n => n));
+        rows.First(i => i.MemberRef.Name == "Carol").OnClickAgree();
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.Members.Count == 2, 5), "Carol joins");
         Assert.Single(MyGuild.ApplyMembers);
+        Assert.Equal(new[] { "Dave" }, detail.m_WinApply.GetComponentsInChildren<UIGuildApplyListItem>().Select(i => i.MemberRef.Name));
         Assert.Equal("在线2/2", Field<UILabel>(detail, "m_lblMemberCount").text);
+        Assert.Equal("2/30", detail.m_lblMemberCountAll.text);
 
         // a member's menu gives the owner the kick, and the kick takes Carol out
         UIGuildMember row = detail.GetComponentsInChildren<UIGuildMember>().First(m => !(m is UIGuildApplyListItem) && m.MemberRef != null && m.MemberRef.Name == "Carol");
@@ -288,8 +294,11 @@ public class GuildTests : IClassFixture<LobbyFixture>
         box.OnCancelBtnClick();
         Assert.False(GameManager.PlayerDataPool.GVGData.IsJoin);
 
-        gvg.ChooseMember(LoginData.user.guid);
+        GVGDefendMemberItem owner = gvg.m_DefendWrap.GetComponentsInChildren<GVGDefendMemberItem>().Single();
+        Assert.Equal(LoginData.user.name, owner.m_PlayerName.text);
+        owner.OnClickChoose();
         Assert.Equal("1/30", gvg.m_ChooseNum.text);
+        Assert.True(owner.m_IsChooseObj.activeSelf);
         gvg.OnClickCommitChoose();
         Assert.True(LobbyFixture.RunFrames(() => gvg.m_DefendTips.text == "已选防守成员：1", 5), "committed");
         Assert.Equal(1, GameManager.PlayerDataPool.GVGData.GuildDefendMemberCount);

@@ -56,8 +56,9 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         // the red bag's energy: its items into the bag and its energy into the player's
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(5601) == 10
             && GameManager.PlayerDataPool.WorldBossData.ProWorldBossData.Energy == energy + 10, 5), "the energy");
-        Assert.True(LobbyFixture.RunFrames(() => !button.m_LuckEmperorBtn.activeSelf, 3));
         UILuckEmperorAward.m_Ins.OnCloseBtnClick();
+        // the main window, hidden under the red bag's window, comes back without the draw's button
+        Assert.True(LobbyFixture.RunFrames(() => button.gameObject.activeInHierarchy && !button.m_LuckEmperorBtn.activeSelf, 3));
         QuickChatController.Active(false);
         Assert.True(LobbyFixture.RunFrames(() => !QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf, 5));
 
@@ -113,13 +114,15 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
-    // The roguelike's window, as the map's roguelike NPC opens it: the player's cards of SR and up, a rarity
-    // the player lacks refused, and the run started with the chosen card.
+    // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
+    // up, a rarity the player lacks refused, and the run started with the chosen card.
     [Fact]
     public void RoguelikeStartsARunWithTheChosenCard()
     {
-        new MapNPC_Roguelike().ShowUI(false);
-        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 5));
+        ArenaTests.Entry((int)FunctionEntryId.Roguelike, 0).OnClickGo();
+        Assert.True(MessageBoxShows("是否前往地图？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => RoguelikeController.Instance != null && RoguelikeReadyWindow.Instance != null, 15));
         RoguelikeReadyWindow ready = RoguelikeReadyWindow.Instance;
         Assert.Equal(1, ready.m_CardListWrap.ItemCount);
         RoguelikeChooseCardItem card = ready.m_CardListWrap.GetComponentInChildren<RoguelikeChooseCardItem>();
@@ -139,43 +142,79 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.False(window.m_ReadyWindow.activeSelf);
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
         window.OnCloseClick();
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
     // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
-    // dialog opens the entry window; with the rewarded plays used the match asks first, and the rank answers.
+    // dialog opens the entry window, and the rank answers; with the rewarded plays used the match asks first, then
+    // goes through the team window: a team of its copy scene made, its leader's match finds the rivals, and the
+    // first round starts.
     [Fact]
-    public void SpotTheDifferenceOpensFromItsHostShowsThePlaysAndTheRank()
+    public void SpotTheDifferenceGoesFromItsHostThroughATeamIntoTheFirstRound()
     {
         Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
 
-        DialogCore.ProcessDialog(new DialogOption(Games.Table.TableManager.GetNpcDialogByID(2801, 0), 0));
+        ArenaTests.Go(ArenaTests.Entry((int)FunctionEntryId.SpotDiff));
+        ArenaTests.Talk(2801);
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffEnterController.Ins != null, 5));
         SpotDiffEnterController enter = SpotDiffEnterController.Ins;
         Assert.Equal("今日奖励次数：0/2", enter.m_PlayerCountLabel.text);
-
-        enter.OnMatchClick();
-        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
-        MessageBoxController.Instance.OnCancelBtnClick();
-        Assert.Null(TeamUniteEntryController.Ins);
 
         enter.OnRankClick();
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffRankController.Instance != null && SpotDiffRankController.Instance.m_RankWrap.ItemCount == 2, 10));
         Assert.Equal("1", SpotDiffRankController.Instance.m_MyPosLabel.text);
         Assert.Equal("30/30", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
         SpotDiffRankController.Instance.OnCloseClick();
-        enter.OnCloseClick();
+
+        enter.OnMatchClick();
+        Assert.True(MessageBoxShows("今日奖励次数已用完，仍要匹配吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+
+        // the team window, at spot the difference: the player makes a team of its copy scene, and is its leader in the city
+        Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryController.Ins != null
+            && TeamUniteEntryController.Ins.GetComponentsInChildren<TeamUniteEntryGroupItem>().Any(g => g.GroupType == TeamUniteEntryGroupType.TUEGT_SpotDiff && g.Select), 5), "the team window");
+        TeamUniteEntryController.Ins.OnClickCreateTeam();
+        Assert.True(LobbyFixture.RunFrames(() => TeamUniteEntryCreateTeamController.Ins != null && TeamUniteEntryCreateTeamController.Ins.m_CenterOnChild2.centeredObject != null, 5), "the new team's window");
+        TeamUniteEntryCreateTeamController.Ins.OnClickCreateTeam();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_LUOYANG && TeamController.Instance() != null
+            && TeamController.Instance().gameObject.activeInHierarchy, 15), "the team in the city");
+        Assert.Equal(547, GameManager.PlayerDataPool.TeamData.TeamData.copysceneid);
+        Assert.True(GameManager.PlayerDataPool.TeamData.IsLeader());
+        Assert.Equal("进入匹配", TeamController.Instance().m_EnterBtnLabel.text);
+
+        // the leader's match finds the rival team, and the first round starts
+        TeamController.Instance().OnClickEnterCopyScene();
+        Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance().m_SpotDiffMatching.activeSelf, 5), "matching");
+        Assert.Equal("退出匹配", TeamController.Instance().m_EnterBtnLabel.text);
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance != null && SpotDiffControlller.Instance.m_RoundLabel.text == "第1/6回合", 10), "the first round");
+        Assert.Equal(LoginStandIn.DefaultRoleName, SpotDiffControlller.Instance.m_MemberItem[0].m_NameLabel.text);
+        Assert.Equal(2, SpotDiffControlller.Instance.m_DiffItem.Count(d => d.gameObject.activeSelf));
+
+        // leaving the match, and the team; back to the lobby
+        SpotDiffControlller.Instance.OnCloseClick();
+        Assert.True(MessageBoxShows("确定离开吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance == null, 5), "left");
+        TeamHandler.ReqLeaveTeam();
+        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 
-    // The treasure hunt of the story levels: on the server's word that a hunt is on, the level opens with the
-    // assistant's dialog; leaving asks first, taking it up brings the hunt's guide with its time, giving up ends it.
+    // The treasure hunt of the story levels: the second level, entered once the first is passed, opens with the hunt
+    // that the server offers and the assistant's dialog; leaving asks first, taking it up brings the hunt's guide with
+    // its time, giving up ends it.
     [Fact]
     public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
     {
         MainUI.Ins.OnClickMap();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        using (MemoryStream body = new MemoryStream(GC_TREASUREHUNT_HUNT.SerializeToBytes(new GC_TREASUREHUNT_HUNT())))
-            PacketDispatcher.ReceivePacket(326, body);
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+        BattleTests.WinByAuto();
+        Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(2);
         Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
             && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
 
@@ -202,20 +241,34 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
-    // The richman board, from its page of the events window: the player's score and dice; no dice gives the
-    // notice, and of the score awards the one reached is taken while the other asks for more score.
+    // The richman board, from its page of the events window: the player's score and dice; the compass, pressed and let
+    // go, stops on one of its ranges, and the dice thrown takes the player forward a step within it; with no dice
+    // left, the notice; of the score awards the one reached is taken while the other asks for more score.
     [Fact]
-    public void RichmanOpensFromItsEventPageAndGivesTheScoreAwardReached()
+    public void RichmanThrowsTheDiceAndGivesTheScoreAwardReached()
     {
         MainUI.Ins.OnClickLevelFund();
         RichmanActivityWindow page = null;
         Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
             && (page = ActivityRootController.Instance.m_TargetParent.GetComponentInChildren<RichmanActivityWindow>()) != null, 5));
-        Assert.Equal("0", page.m_DiceCountLabel.text);
+        Assert.Equal("1", page.m_DiceCountLabel.text);
 
         page.OnRichmanClick();
         Assert.True(LobbyFixture.RunFrames(() => RichmanController.Instance != null && RichmanController.Instance.m_ScoreLabel.text == "120", 5));
         RichmanController board = RichmanController.Instance;
+        board.OnDicePress();
+        LobbyFixture.RunFrames(() => false, 0.5);
+        board.OnDiceRelease();
+        RichmanDiceRangeItem range = null;
+        Assert.True(LobbyFixture.RunFrames(() => (range = board.m_DiceRangeItem.FirstOrDefault(r => r.m_ChooseIcon.activeSelf)) != null, 8), "the compass stops");
+        RichmanData data = GameManager.PlayerDataPool.RichmanData;
+        Assert.True(LobbyFixture.RunFrames(() => data.ProRichmanData.CellId != 1, 5), "the dice thrown");
+        int step = data.ProRichmanData.CellId - 1;
+        Assert.InRange(step, range.m_StepMin, range.m_StepMax);
+        // the cells stand 100 apart (RichmanCellPos)
+        Assert.True(LobbyFixture.RunFrames(() => board.m_PlayerTrans.localPosition.x == step * 100, 5), "the walk to the cell");
+        Assert.Equal("0", board.m_DiceCountLabel.text);
+        LobbyFixture.RunFrames(() => false, 0.1);
         board.OnDicePress();
         Assert.True(Noticed("没有司南了"));
 
@@ -228,6 +281,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         // the award taken goes last
         Assert.True(LobbyFixture.RunFrames(() => awards[1].m_AwardBtnLabel.text == "1/1" && awards[1].m_ScoreLabel.text == "100积分", 5));
         Assert.Null(GameManager.PlayerDataPool.RichmanData.GetScoreAwardRecord(2));
+        // the close waits out its lock after the throw
+        LobbyFixture.RunFrames(() => false, board.m_CloseBtnLockTime);
         board.OnCloseClick();
         ActivityRootController.Instance.Close();
     }

@@ -42,6 +42,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     {
         MailList mails = GameManager.PlayerDataPool.Mails;
         Assert.True(LobbyFixture.RunFrames(() => mails.Mails.Count == 2, 10), "two mails");
+        Assert.Equal(2, mails.UnReadNum);
         MainUI.Ins.OpenMailRoot();
         Assert.True(LobbyFixture.RunFrames(() => MailController.Instance() != null, 5), "the mail box");
         MailController box = MailController.Instance();
@@ -52,6 +53,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Click(rows.GetChild(0));
         Assert.Equal("A first mail from the local server.", box.m_ContentLabel.text);
         Assert.True(LobbyFixture.RunFrames(() => mails.Mails[0].privateData.readTime > 0, 5), "read");
+        Assert.Equal(1, mails.UnReadNum);
         Assert.False(box.m_GetItemBtn.activeSelf);
         Assert.DoesNotContain("CG_MAIL_OPERATION", Answered(box.OnClickGetItem));
 
@@ -73,7 +75,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // the main window's quick chat button
-    static SocialController OpenQuickChat()
+    public static SocialController OpenQuickChat()
     {
         MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
@@ -89,10 +91,25 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // closed by the end of the frame
-    static void CloseQuickChat()
+    public static void CloseQuickChat()
     {
         QuickChatController.Ins.CloseQuickRoot();
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
+    }
+
+    // the emoji of a pack of the chat's emotion page, once its button is pressed
+    static UISprite[] Emoji(ChatEmotionPage emotions, EmojiExpressionEquip pack)
+    {
+        pack.SendMessage("OnClick");
+        return emotions.m_ElemGrid.GetComponentsInChildren<LittleEmotionPage>().SelectMany(p => p.Root.GetComponentsInChildren<UISprite>())
+            .Where(e => e.spriteName != string.Empty).ToArray();
+    }
+
+    // an emoji touched: the touch on it, and its page's handler
+    static void Choose(UISprite emoji)
+    {
+        UICamera.currentTouch = new UICamera.MouseOrTouch { current = emoji.gameObject };
+        emoji.GetComponentInParent<LittleEmotionPage>().ChooseBigEmoj(emoji);
     }
 
     static string Names(ListWrapController list)
@@ -103,6 +120,15 @@ public class SocialTests : IClassFixture<LobbyFixture>
                 names.Add(row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text);
         names.Sort();
         return string.Join(",", names);
+    }
+
+    // the friends page's row of that friend
+    static MyFriend_RecentlyPeopleItem FriendRow(string name)
+    {
+        foreach (Transform row in SocialIntercourseFriendsNode.Ins.MyFriend_RecentlyPeopleItemWrap.m_WrapContent.transform)
+            if (row.gameObject.activeSelf && row.GetComponent<MyFriend_RecentlyPeopleItem>().m_Name.text == name)
+                return row.GetComponent<MyFriend_RecentlyPeopleItem>();
+        throw new InvalidOperationException("no row of " + name);
     }
 
     // Friends: the two friends that the server syncs, the player recommended, one found by name and added through
@@ -166,14 +192,20 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Talk_ListWindow input = Talk_ListWindow.Ins;
         Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
 
+        // the emotion page: the little emoji's pack and the big pack that the player has put in it; a little emoji chosen
         input.input.value = "hi 笨蛋";
-        UISprite emoji = new GameObject("emoji").AddComponent<UISprite>();
-        emoji.spriteName = "cg2";
-        input.OnClickLittleEmoj(emoji);
+        input.OnClickEmoj();
+        ChatEmotionPage emotions = ChatEmotionPage.Ins;
+        EmojiExpressionEquip[] packs = null;
+        Assert.True(LobbyFixture.RunFrames(() => (packs = emotions.m_EquipExpGrid.GetComponentsInChildren<EmojiExpressionEquip>()).Length == 2, 5), "the packs");
+        Assert.Equal(new[] { 1, 1602 }, packs.Select(p => p.m_PackID));
+        UISprite[] little = Emoji(emotions, packs[0]);
+        Assert.Equal(new[] { "cg1", "smile1" }, little.Select(e => e.spriteName));
+        Choose(little[1]);
         long since = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&cg2", since), 5), "sent");
-        Assert.Equal("hi &cg1&cg2", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&smile1", since), 5), "sent");
+        Assert.Equal("hi &cg1&smile1", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
         Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
 
         input.input.value = "again";
@@ -186,10 +218,9 @@ public class SocialTests : IClassFixture<LobbyFixture>
         input.OnClickSend();
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello Alice", since), 5), "talked");
         Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
-        UISprite wave = new GameObject("big emoji").AddComponent<UISprite>();
-        wave.spriteName = "wave1";
-        UICamera.currentTouch = new UICamera.MouseOrTouch { current = wave.gameObject };
-        input.ChooseEmoj();
+        UISprite[] big = Emoji(emotions, packs[1]);
+        Assert.Equal(new[] { "wave1", "clap1" }, big.Select(e => e.spriteName));
+        Choose(big[0]);
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "&wave1", since), 5), "the big emoji");
 
         GroupChat group = GameManager.PlayerDataPool.GroupChats.groupChatList.Values.First();
@@ -200,6 +231,33 @@ public class SocialTests : IClassFixture<LobbyFixture>
         input.OnClickSend();
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hello all", since), 5), "the group");
         CloseQuickChat();
+    }
+
+    // The friends page: a friend's row opens her menu, whose talk opens the conversation with her; the group's row opens
+    // its menu, whose click opens the group's conversation.
+    [Fact]
+    public void FriendAndGroupRowsOpenTheirConversations()
+    {
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => SocialIntercourseFriendsNode.Ins != null && SocialController.Instance() != null, 5), "the friends page");
+        SocialController chat = SocialController.Instance();
+        Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
+        FriendRow("Alice").OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SI_FriendWindowItem.Instance() != null, 5), "the friend's menu");
+        Assert.Equal("Alice", SI_FriendWindowItem.Instance().Name.text);
+        SI_FriendWindowItem.Instance().OnClickTalk();
+        Assert.Equal(alice.Guid, chat.CurChatHistory.m_TargetGuid);
+        Assert.True(LobbyFixture.RunFrames(() => SI_FriendWindowItem.Instance() == null, 5), "the menu closed");
+
+        GroupItem row = SocialIntercourseFriendsNode.Ins.groupGrid.GetComponentsInChildren<GroupItem>().Single();
+        Assert.Equal("3", row.m_MemberCount.text);
+        row.OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SI_GroupWindowItem.Instance() != null, 5), "the group's menu");
+        Assert.Equal("Friends", SI_GroupWindowItem.Instance().Name.text);
+        SI_GroupWindowItem.Instance().OnClick();
+        Assert.Equal("Friends", chat.m_TargetNameLabel.text);
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
     }
 
     // Guild chat, as the chat window asks it before each guild line: a second line within the guild's cooldown is
@@ -225,7 +283,8 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // Favourites: from the chat with a friend, the friendship window shows the points against the rewards; the reward
-    // reached is claimed and the friend's info comes again with it; a reward not reached sends nothing.
+    // reached is claimed and the friend's info comes again with it, into the window; a reward not reached, or taken,
+    // sends nothing.
     [Fact]
     public void FriendshipRewardReachedIsClaimedFromTheChat()
     {
@@ -245,6 +304,10 @@ public class SocialTests : IClassFixture<LobbyFixture>
         rewards[0].Click();
         Assert.True(LobbyFixture.RunFrames(() => friends.GetTargetFriendInfo(bob.Guid).favoriteAward.Contains(0), 5), "claimed");
         Assert.False(SocialFriendFavoriteRoot.Ins.Effect.activeSelf);
+        // the window shows the reward taken, and a second tap claims nothing
+        Assert.True(rewards[0].Finish.activeSelf);
+        Assert.False(rewards[0].Effect.activeSelf);
+        Assert.DoesNotContain("CG_FAVORITECAN", Answered(rewards[0].Click));
         love.OnClose();
         CloseQuickChat();
     }

@@ -10,11 +10,13 @@ namespace GameServer
     {
         public _ArenaData Arena;
         public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
+        public bool Matching;                                               // the player waits for a match (arena, melee)
+        public int AsyncPVPFight = -1;                                      // the trial's opponent of a fight
     }
 
     public partial class Server
     {
-        public const int GC_ARENA_SYNC_ID = 358, GC_ASYNC_PVP_SYNC_ID = 1817, GC_ASYNC_PVP_ROBOT_ID = 708;
+        public const int GC_ARENA_SYNC_ID = 358, GC_ASYNC_PVP_SYNC_ID = 1817, GC_ASYNC_PVP_ROBOT_ID = 708, GC_ARENA_MATCH_OK_ID = 363;
 
         partial class Connection
         {
@@ -76,6 +78,29 @@ namespace GameServer
                 SendAsyncPVP(true);
             }
 
+            // the walk to an opponent, or to a robot, starts the fight with it; a won fight marks the opponent beaten
+            void On_CG_ASYNC_PVP_ENTER_BATTLE(CG_ASYNC_PVP_ENTER_BATTLE request)
+            {
+                m_player.AsyncPVPFight = request.index;
+                StartBattle((int)Games.GlobeDefine.BattleRetType.AsyncPVPType);
+            }
+
+            void On_CG_ASYNC_PVP_ROBOT_ENTER_BATTLE(CG_ASYNC_PVP_ROBOT_ENTER_BATTLE request)
+            {
+                StartBattle((int)Games.GlobeDefine.BattleRetType.ASYNC_PVPROBOT);
+            }
+
+            void FinishAsyncPVP(int winSide)
+            {
+                int index = m_player.AsyncPVPFight;
+                m_player.AsyncPVPFight = -1;
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && index < m_player.AsyncPVP.players.Count)
+                {
+                    m_player.AsyncPVP.players[index].isWin = true;
+                    SendAsyncPVP(false);
+                }
+            }
+
             // the robots of the trial: the first one ready, the second cooling for an hour; their times are the
             // server's, so its clock goes first
             void SyncAsyncPVPRobot()
@@ -92,6 +117,31 @@ namespace GameServer
                 }
                 robots.curBattleNpcId = -1;
                 Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(robots));
+            }
+
+            // a match: the rival is found after matchSeconds (GameServer.txt) unless the player cancels first, and the
+            // match is fought as a story level's fight is
+            void Match(int retType, System.Action found)
+            {
+                m_player.Matching = true;
+                System.Threading.Tasks.Task.Delay(m_server.m_settings.GetInt("matchSeconds", 2) * 1000).ContinueWith(_ =>
+                {
+                    if (!m_player.Matching)
+                        return;
+                    m_player.Matching = false;
+                    found();
+                    StartBattle(retType);
+                });
+            }
+
+            void On_CG_ARENA_MATCH_ENTER(CG_ARENA_MATCH_ENTER request, GC_ARENA_MATCH_ENTER reply)
+            {
+                Match((int)Games.GlobeDefine.BattleRetType.Arena, () => Send(GC_ARENA_MATCH_OK_ID, Serialize(new GC_ARENA_MATCH_OK())));
+            }
+
+            void On_CG_ARENA_MATCH_CANCEL(CG_ARENA_MATCH_CANCEL request, GC_ARENA_MATCH_CANCEL reply)
+            {
+                m_player.Matching = false;
             }
 
             // the player and the rival, by score

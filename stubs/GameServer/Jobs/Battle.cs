@@ -70,7 +70,8 @@ namespace GameServer
                 reply.sceneId = m_player.User.scene;
             }
 
-            // the level's monsters (the waves that the settings name, one monster each), sent before the reply enters the level
+            // the level's monsters (the waves that the settings name, one monster each), and a treasure hunt that it offers,
+            // sent before the reply enters the level
             void On_CG_REQ_NEW_STORY_LEVEL(CG_REQ_NEW_STORY_LEVEL request, GC_RET_NEW_STORY_LEVEL reply)
             {
                 m_player.Monsters.Clear();
@@ -78,6 +79,7 @@ namespace GameServer
                     m_player.Monsters.Add(new _StoryLevelMonster { Id = m_player.Monsters.Count + 1, WaveId = int.Parse(wave), IsBoss = false });
                 m_player.StoryLevel = request.LevelId;
                 SendMonsters();
+                OfferTreasureHunt(request.LevelId);
             }
 
             void SendMonsters()
@@ -146,9 +148,9 @@ namespace GameServer
                 Send(GC_SOULSTAR_COPY_OFFLLINE_BEGIN_ID, Serialize(defences));
             }
 
-            // a team saved for the defences, or the saved teams of the indexes deleted; the list comes back (its reply's
-            // message is not the request's plus one)
-            int On_CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE(CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE request, GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE reply)
+            // a team saved for the defences, or the saved teams of the indexes deleted; the list comes back (under its own
+            // message, GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE_ID)
+            void On_CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE(CG_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE request, GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE reply)
             {
                 List<int> deleted = new List<int>(request.DelIndex);
                 deleted.Sort();
@@ -159,7 +161,6 @@ namespace GameServer
                 if (deleted.Count == 0 && request.team != null && request.team.guid.Count > 0)
                     m_player.SoulStarTeams.Add(request.team);
                 reply.team = new List<_DBSoulStarOfflineteam>(m_player.SoulStarTeams);
-                return GC_SOULSTAR_COPY_OFFLLINE_TEAM_SAVE_ID;
             }
 
             void CopyFight(int retType, int baseId, int level)
@@ -222,7 +223,20 @@ namespace GameServer
 
             RoleSync Role(int role, int side, int baseId, int userObj)
             {
-                return new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
+                RoleSync sync = new RoleSync { roleBaseID = baseId, roleID = role, hp = 100, maxHP = 100, side = side, battlePos = 0, battlePosArea = side == 0 ? 0 : 2, userObjId = userObj, cardId = side == 0 ? baseId : -1, isHeroCard = false };
+                sync.skills.AddRange(Skills(baseId));
+                return sync;
+            }
+
+            // a role's skills: the SKILL_* cells of its RoleBaseAttr row that hold one
+            List<int> Skills(int baseId)
+            {
+                List<int> skills = new List<int>();
+                string[] row = TableRow("RoleBaseAttr", baseId);
+                for (int i = 6; row != null && i <= 11; i++)
+                    if (row[i] != "-1" && row[i] != string.Empty)
+                        skills.Add(int.Parse(row[i]));
+                return skills;
             }
 
             void SendEvents(BattleMsg msg)
@@ -232,17 +246,27 @@ namespace GameServer
                 Send(GC_BATTLE_EVENTS_ID, Serialize(events));
             }
 
-            // the player's input of the round (a skill, or a skip of auto): the card strikes the enemy down, and the player wins
+            // the player's input of the round: the card uses the skill chosen on the target chosen (a skip of auto: its first
+            // skill on the enemy); the target falls, and the side left standing wins
             void On_CG_SEND_BATTLE_INPUT(CG_SEND_BATTLE_INPUT request)
             {
                 if (request.cmd == null || request.cmd.type == (int)BattleCmdType.SetAuto || request.id != m_player.LastBattle || !m_player.InBattle)
                     return;
+                PlayerUseSkillCmd chosen = request.cmd.useSkillCmd;
+                int target = chosen != null ? chosen.targetSelected : ENEMY_ROLE;
+                List<int> skills = Skills(m_player.Card.CardId);
+                int index = chosen != null ? chosen.skillSelected : 0;
+                HitResult result = new HitResult { targetID = target };
+                result.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = target, hitType = 0, val = 100 } });
+                result.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = target } });
+                UseSkillEvent use = new UseSkillEvent { casterID = OUR_ROLE, targetID = target, usedSkillID = index >= 0 && index < skills.Count ? skills[index] : -1 };
+                use.hits.Add(new Hit { isAnimHit = false });
+                use.hits[0].hitResults.Add(result);
                 BattleMsg msg = new BattleMsg();
                 msg.events.Add(new BattleEvent { type = 13, roundEvent = new RoundEvent { roundRoleID = OUR_ROLE, roundCount = 1, totalRoundCount = 1 } });
-                msg.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = ENEMY_ROLE, hitType = 0, val = 100 } });
-                msg.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = ENEMY_ROLE } });
+                msg.events.Add(new BattleEvent { type = 2, skillEvent = use });
                 SendEvents(msg);
-                Finish((int)Games.GlobeDefine.BattleSide.bs_Blue);
+                Finish((int)(target == ENEMY_ROLE ? Games.GlobeDefine.BattleSide.bs_Blue : Games.GlobeDefine.BattleSide.bs_Red));
             }
 
             // leaving a running battle loses it
@@ -252,8 +276,9 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
-            // the end; a won story fight takes the monster from the level, gives the level its stars and the player a
-            // level; a won tower floor or copy level is passed
+            // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
+            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
+            // the augur's surprise
             void Finish(int winSide)
             {
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
@@ -270,13 +295,9 @@ namespace GameServer
                 {
                     m_player.Monsters.RemoveAll(m => m.Id == monster);
                     m_player.Stars[m_player.StoryLevel] = m_server.m_settings.GetInt("storyWinStars", 3);
-                    m_player.User.level++;
                     SendMonsters();
                     SendStars(false);
-                    GC_HERO_ADDEXP exp = new GC_HERO_ADDEXP();
-                    exp.Exp = 0;
-                    exp.Level = m_player.User.level;
-                    Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                    AddHeroExp();
                 }
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
                 {
@@ -286,6 +307,10 @@ namespace GameServer
                 }
                 if (m_player.TrailFight > 0)
                     FinishTrail(winSide);
+                if (m_player.AsyncPVPFight >= 0)
+                    FinishAsyncPVP(winSide);
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    AugurSurprise();
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)
                 {
                     GC_UPDATE_AWAKEN_COPY_SCENE progress = new GC_UPDATE_AWAKEN_COPY_SCENE();
@@ -299,6 +324,7 @@ namespace GameServer
                     foreach (KeyValuePair<int, int> passed in Pass(m_player.SoulStarPassed))
                         progress.progress.Add(new _CopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
                     Send(GC_UPDATE_SOULSTAR_COPY_SCENE_ID, Serialize(progress));
+                    AddQuartz();
                 }
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }
