@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 // Job 13, the timed modes (second share), each from its entry through its window's own handlers, against the
@@ -15,11 +16,14 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
             && MessageBoxController.Instance.gameObject.activeInHierarchy && MessageBoxController.Instance.m_ContentLabel.text == text, 5);
     }
 
-    // the confirm box that is open, confirmed
+    // the confirm box that is open, confirmed (found in its layer: a box that a box's OK opens is made before the first
+    // one's end clears the box's instance)
     public static bool Confirm()
     {
-        if (MessageBoxController.Instance != null && MessageBoxController.Instance.gameObject.activeInHierarchy)
-            MessageBoxController.Instance.OnOKBtnClick();
+        UIPathData box = UIInfo.MessageBox;
+        GameObject open = UIManager.Instance().GetUILayer(box.uiType).GetUI(box.path);
+        if (open != null && open.activeInHierarchy)
+            open.GetComponent<MessageBoxController>().OnOKBtnClick();
         return true;
     }
 
