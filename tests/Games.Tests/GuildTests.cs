@@ -155,12 +155,21 @@ public class GuildTests : IClassFixture<LobbyFixture>
         return Open<UIGuildDetail>(UIInfo.GuildWindowRoot);
     }
 
+    // a button that walks to a keeper of the guild room (the room's, or the keeper's head board), pressed once the keeper stands in the room (its NPCs come
+    // one a frame); the keeper's dialog opens on the arrival, and its option is pressed
+    static void ToKeeper(int keeper, System.Action button)
+    {
+        Assert.True(LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null && GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
+        button();
+        ArenaTests.Talk(GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper).DialogID);
+    }
+
     static bool InScene(SCENE_DEFINE scene)
     {
         return LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)scene && !GameManager.LoadingScene, 15);
     }
 
-    // Contribute: the guild window takes the member into the guild's room, where the pond keeper's dialog opens the
+    // Contribute: the guild window takes the member into the guild's room, whose contribute button walks to the pond keeper, whose dialog opens the
     // fish window with the fish left to feed and the guild's; a fish fed gives its award and counts for the guild; with
     // none left, the notice and the counts stay.
     [Fact]
@@ -170,7 +179,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
 
-        ArenaTests.TalkTo(3301);
+        ToKeeper(3301, () => GuildMainRoot.Ins.OnContributeClick());
         GuildContributeControllerFish fish = Open<GuildContributeControllerFish>(UIInfo.GuildContributeFish);
         Assert.True(LobbyFixture.RunFrames(() => fish.m_personCount.text == "今日还可喂鱼1次", 5), "the fish left");
         Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
@@ -186,6 +195,60 @@ public class GuildTests : IClassFixture<LobbyFixture>
         fish.OnClickClose();
         GuildMainRoot.Ins.OnLeaveClick();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "the lobby");
+    }
+
+    // The city guard is the guild's: for a player without a guild its entry says so, and its go button opens the guild
+    // list; in the guild, the entry says whether a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
+    // gold, and then the days left this week to choose from (none on a Sunday evening: the keeper's dialog again); the
+    // day chosen is the guild's; then the keeper takes the player into the guard in its hour, whose window shows the
+    // stone and its defenders, and before it offers the day again.
+    [Fact]
+    public void OpenTheCityGuardAtItsKeeper()
+    {
+        FunctionEntItem entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
+        Assert.Equal("加入商会后开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.False(entry.m_entInfo.m_isOpen);
+        entry.OnClickGo();
+        UIGuildDetail guild = JoinTheFirstGuild();
+        FunctionEntController.instance.Close();
+        entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
+        Assert.Equal(MyGuild.IsCanOpenDefender() ? "可开启" : "未开放", entry.m_entInfo.m_openInfo[0]);
+        FunctionEntController.instance.Close();
+        guild.OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
+
+        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
+        Assert.Equal("开启五谷争锋需要消耗商会资金1000", box.m_ContentLabel.text);
+        box.OnOKBtnClick();
+        System.Collections.Generic.List<int> days = MyGuild.GetCanOpenDefenderDateList();
+        if (days.Count == 0)
+        {
+            Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == "守城使者", 5), "the keeper again");
+            CommonDialogController.Instance().OnClose();
+            return;
+        }
+        DefenderDateWindow dates = Open<DefenderDateWindow>(UIInfo.DefenderDate);
+        DefenderDateItem day = dates.m_DateItem[days.Count - 1];
+        Assert.True(LobbyFixture.RunFrames(() => day.m_DateTimeLabel.text != "", 5), "the days");
+        Assert.Equal(days.Count, dates.m_DateItem.Count(d => d.gameObject.activeSelf));
+        Assert.EndsWith(" 19:30-20:00", day.m_DateTimeLabel.text);
+        day.OnItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.DefenderOpenDay == days[days.Count - 1] && day.m_ChooseIcon.activeSelf, 5), "the day chosen");
+        dates.OnCloseClick();
+
+        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        if (MyGuild.GetDefenderDialogStatus() != DefenderDialogStatus.InTime)
+        {
+            Open<DefenderDateWindow>(UIInfo.DefenderDate).OnCloseClick();
+            return;
+        }
+        Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
+        Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
+        Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
+        Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
+        DefenderController.Instance.OnCloseClick();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild's room");
     }
 
     // The quiz: its entry sends a player without a guild to the guild list; in the guild, the question asked in the
@@ -241,7 +304,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         circle.OnCloseClick();
     }
 
-    // Boss trail: in the guild's room the trail keeper's dialog opens the trail with its boss's HP left and the
+    // Boss trail: the guild room's button walks to the trail keeper, whose dialog opens the trail with its boss's HP left and the
     // member's tickets; the fight takes a ticket into the battle, whose win takes the hit from the boss; with no
     // ticket left, the notice.
     [Fact]
@@ -250,7 +313,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ArenaTests.TalkTo(3302);
+        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
         GuildBossTrailController trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余60%", 5), "the boss");
         Assert.Equal("小岚", trail.m_uiBossNameLabel.text);
@@ -262,7 +325,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.Equal(500, MyGuild.m_guildTrailLevelDataDic[1].bossBloodVolume);
 
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild room");
-        ArenaTests.TalkTo(3302);
+        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
         trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余50%", 5), "the boss hit");
         trail.OnFightClick();
@@ -270,7 +333,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         trail.OnClose();
     }
 
-    // GVG: the tournament keeper's dialog in the guild room shows the new guild's owner the defenders' tab; joining
+    // GVG: the guild room's button walks to the tournament keeper, whose dialog shows the new guild's owner the defenders' tab; joining
     // with too few defenders asks for them first and sends nothing; the owner chosen and committed defends.
     [Fact]
     public void ChooseTheGuildTournamentsDefenders()
@@ -284,7 +347,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Open<UIGuildDetail>(UIInfo.GuildWindowRoot).OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
 
-        ArenaTests.TalkTo(3309);
+        ToKeeper(3309, () => GuildMainRoot.Ins.OnGVGClick());
         GVGController gvg = Open<GVGController>(UIInfo.GVGRoot);
         Assert.True(LobbyFixture.RunFrames(() => gvg.GetCurTotolTabName == "Wode" && gvg.m_DefendTips.text == "已选防守成员：0", 5), "the defenders");
 
@@ -305,7 +368,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         gvg.OnClickClose();
     }
 
-    // The guild shop: the shopkeeper's dialog in the guild room opens the shop with the good and what is left of it;
+    // The guild shop: a tap on the shopkeeper's head board in the guild room walks to him, and his dialog opens the shop with the good and what is left of it;
     // the good bought is sold out, and a sold-out good opens nothing and sends nothing.
     [Fact]
     public void BuyFromTheGuildShopUntilSoldOut()
@@ -313,7 +376,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ArenaTests.TalkTo(3303);
+        ToKeeper(3303, () => Keepers.Tap(3303));
         GuildStoreRoot store = Open<GuildStoreRoot>(UIInfo.GuildStoreRoot);
         GuildStoreItem good = null;
         Assert.True(LobbyFixture.RunFrames(() => (good = store.GetComponentInChildren<GuildStoreItem>()) != null && Field<UILabel>(good, "mName").text == "新手礼包", 5), "the good");
