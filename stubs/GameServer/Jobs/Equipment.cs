@@ -99,6 +99,15 @@ namespace GameServer
                 }
             }
 
+            // the scheme takes its new name, and comes again
+            void On_CG_EDIT_QUARTZ_SCHEME(CG_EDIT_QUARTZ_SCHEME request)
+            {
+                if (m_player.Scheme == null || m_player.Scheme.schemeId != request.schemeId)
+                    return;
+                m_player.Scheme.schemeName = request.schemeName;
+                SendScheme();
+            }
+
             // a quartz of the card comes off into the bag
             void On_CG_QUARTZ_UNEQUIP(CG_QUARTZ_UNEQUIP request, GC_QUARTZ_UNEQUIP reply)
             {
