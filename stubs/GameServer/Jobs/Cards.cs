@@ -128,6 +128,18 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
+            // the card is locked, or unlocked
+            void On_CG_CARD_LOCK(CG_CARD_LOCK request) { LockCard(request.Guid, true); }
+            void On_CG_CARD_UNLOCK(CG_CARD_UNLOCK request) { LockCard(request.Guid, false); }
+            void LockCard(ulong guid, bool locked)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == guid);
+                if (card == null)
+                    return;
+                card.Locked = locked;
+                Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.LOCK }));
+            }
+
             // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin); the UP
             // draw's event (drawCardUp), on from yesterday for a month
             void SyncCardStarCost()
