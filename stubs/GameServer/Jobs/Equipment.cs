@@ -21,7 +21,7 @@ namespace GameServer
 
     public partial class Server
     {
-        public const int GC_QUARTZ_ADD_ID = 155, GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030;
+        public const int GC_QUARTZ_ADD_ID = 155, GC_QUARTZ_EQUIP_ID = 163, GC_QUARTZ_UNEQUIP_ID = 165, GC_UPDATE_QUARTZ_SCHEME_ID = 1030, GC_QUARTZ_UPDATE_FLAG_ID = 666;
         public const int GC_HANGPIECE_INFO_ID = 645, GC_HANGPIECE_EQUIP_ID = 650, GC_HANGPIECE_UNLOAD_ID = 652;
         public const int GC_ORNAMENTEFFECT_SYNC_ID = 604, GC_ORNAMENTEFFECT_UPDATE_ID = 605, GC_HERO_ORNAMENTEFFECT_UPDATE_ID = 608;
 
@@ -151,6 +151,20 @@ namespace GameServer
                     m_player.Gold += row == null ? 0 : int.Parse(row[2]);
                 }
                 SendPurse();
+            }
+
+            // a quartz's flags (QuartzTool: 1 locked, 2 to throw away) set or cleared
+            void On_CG_QUARTZ_LOCK(CG_QUARTZ_LOCK request) { FlagQuartz(request.QuartzGuid, 1, true); }
+            void On_CG_QUARTZ_UNLOCK(CG_QUARTZ_UNLOCK request) { FlagQuartz(request.QuartzGuid, 1, false); }
+            void On_CG_QUARTZ_THROW(CG_QUARTZ_THROW request) { FlagQuartz(request.QuartzGuid, 2, true); }
+            void On_CG_QUARTZ_UNTHROW(CG_QUARTZ_UNTHROW request) { FlagQuartz(request.QuartzGuid, 2, false); }
+            void FlagQuartz(ulong guid, int flag, bool on)
+            {
+                _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == guid) ?? (m_player.Card.Orbment == null ? null : m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == guid));
+                if (quartz == null)
+                    return;
+                quartz.QuartzFlag = on ? quartz.QuartzFlag | flag : quartz.QuartzFlag & ~flag;
+                Send(GC_QUARTZ_UPDATE_FLAG_ID, Serialize(new GC_QUARTZ_UPDATE_FLAG { QuartzGuid = guid, FlagVal = quartz.QuartzFlag }));
             }
 
             // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz), into the bag off the card
