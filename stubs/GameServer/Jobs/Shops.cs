@@ -242,6 +242,12 @@ namespace GameServer
                 Send(GC_SYN_SECRETSHOP_INOF_ID, Serialize(info));
             }
 
+            // the secret shop refreshed: sent again, from now
+            void On_CG_REFRESH_SHOP(CG_REFRESH_SHOP request)
+            {
+                SyncSecretShop();
+            }
+
             // a good on sale in the treasure shop (its TreasuresShop row: item and count, price in gold or diamonds) paid from
             // the purse goes into the bag
             void BuyTreasure(int commodityId, int count)
