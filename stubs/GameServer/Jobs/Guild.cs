@@ -252,6 +252,16 @@ namespace GameServer
                 SendGuild(GuildInfoSyncType.GIST_SYNC_ALTER, alter);
             }
 
+            // the one-key application: to each guild of the list that does not take members at once
+            void On_CG_GUILD_APPLY(CG_GUILD_APPLY request)
+            {
+                if (m_player.Guild != null)
+                    return;
+                foreach (string[] row in OtherGuilds().Where(r => r[4] != "1"))
+                    m_player.GuildApplied[ulong.Parse(row[0])] = Now();
+                SendApplied();
+            }
+
             void On_CG_GUILD_APPLY_CANCLE(CG_GUILD_APPLY_CANCLE request)
             {
                 m_player.GuildApplied.Remove(request.guildId);
