@@ -140,6 +140,16 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.LOCK }));
             }
 
+            // the card is marked as a favourite (a baby), or unmarked
+            void On_CG_CARD_BABY(CG_CARD_BABY request)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
+                if (card == null)
+                    return;
+                card.IsBaby = request.IsBaby;
+                Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.BABY }));
+            }
+
             // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin); the UP
             // draw's event (drawCardUp), on from yesterday for a month
             void SyncCardStarCost()
