@@ -38,6 +38,16 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
             }
 
+            // the card wears the intimacy title chosen
+            void On_CG_INTIMACY_TITLE(CG_INTIMACY_TITLE request)
+            {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.cardGuid);
+                if (card == null)
+                    return;
+                card.ActivateIntimacyTitle = request.titleID;
+                Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.INTIMACYTITLE }));
+            }
+
             // the card's intimacy rises a level where its exp reaches the next level's REQUIRE (the CardIntimacyLevel table)
             void On_CG_CARDINTIMACY_LEVELUP(CG_CARDINTIMACY_LEVELUP request, GC_CARDINTIMACY_LEVELUP reply)
             {
