@@ -276,6 +276,13 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
+            // a PvP fight given up is lost
+            void On_CG_REQ_SURRENDER(CG_REQ_SURRENDER request)
+            {
+                if (m_player.InBattle)
+                    Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
+            }
+
             // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
             // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
             // the augur's surprise
