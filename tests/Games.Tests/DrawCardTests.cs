@@ -26,6 +26,10 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         Assert.Equal("小岚", DrawCardNormalWindow.Instance.m_CardItem[0].m_NameLabel.text);
         Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
         Assert.Equal("0", draw.m_ShaoLaoLabel.text);
+        // its close, once the background's tween is over
+        LobbyFixture.RunFrames(() => false, 0.6);
+        DrawCardNormalWindow.Instance.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardNormalWindow.Instance == null, 5), "the cards' window closed");
 
         // no ticket left, once the draw's lock is over: the notice, and no card comes
         LobbyFixture.RunFrames(() => false, 2.1);

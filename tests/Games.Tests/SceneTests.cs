@@ -59,11 +59,8 @@ public class SceneTests : IClassFixture<LobbyFixture>
         Enter<GuildRoomScene>("guild room", () => GameManager.EnterGuildRoomScene(), (int)SCENE_DEFINE.SCENE_GUILDROOM, UIInfo.GuildMainRoot);
         Back("guild room", () => GameManager.LeaveGuildRoomScene());
 
-        // the server moves the player into the container of the city guard and of the fireworks match
-        Enter<DefenderScene>("defender", () => new CG_DEFENDER_ENTER_PAK().SendPacket(), (int)SCENE_DEFINE.SCENE_DEFENDER, UIInfo.DefenderMainUI);
-        Enter<GuildRoomScene>("defender left", () => GameManager.EnterGuildRoomScene(), (int)SCENE_DEFINE.SCENE_GUILDROOM, UIInfo.GuildMainRoot);
-        Back("defender", () => GameManager.LeaveGuildRoomScene());
-
+        // the server moves the player into the container of the fireworks match (the city guard's: its keeper,
+        // GuildTests, in the guard's hour)
         Enter<BombScene>("bomb", () => BombBattleData.SendMatch(), (int)SCENE_DEFINE.SCENE_BOMB, UIInfo.UIBombGame);
         Back("bomb", () => GameManager.EnterMainLobby());
 
