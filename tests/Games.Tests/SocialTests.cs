@@ -207,6 +207,11 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&smile1", since), 5), "sent");
         Assert.Equal("hi &cg1&smile1", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
         Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
+        // the roll bar shows the world's lines one after another: the next once the highlight of the one before is over
+        string first = null;
+        Assert.True(LobbyFixture.RunFrames(() => RollNoticeController.GetInstance() != null && RollNoticeController.GetInstance().m_ChatContent.gameObject.activeSelf
+            && (first = RollNoticeController.GetInstance().m_ChatContent.text) != string.Empty, 5), "a line in the roll bar");
+        Assert.True(LobbyFixture.RunFrames(() => RollNoticeController.GetInstance().m_ChatContent.text != first, 5), "the next line in the roll bar");
 
         input.input.value = "again";
         Assert.DoesNotContain("CG_CHAT", Answered(input.OnClickSend));
