@@ -13,10 +13,13 @@ public class TutorialTests : IClassFixture<LobbyFixture>
     }
 
     // The pre-unlock window names the battle speed, a level away; in a fight the speed button is locked; the
-    // won fight's exp (60 of level 1's 50) gives level 2, which opens it: in the next fight the button speeds the battle up.
+    // won fight's exp (60 of level 1's 50) gives level 2, which opens it: in the next fight the button speeds the battle up;
+    // in the city the opened function flies in, and the pre-unlock button then has none to show.
     [Fact]
     public void BattleSpeedOpensWithTheLevelThatAWonFightGives()
     {
+        // the functions' fly-ins are shown once a player: the record of those shown, kept with the settings, starts empty
+        PlayerPreferenceData.PreUnLockFuncId = string.Empty;
         MainUI.Ins.OnPreUnlockBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => UIPreOpenDesc.Instance() != null && UIPreOpenDesc.Instance().m_ConditionDesc.text == "还差1级开放战斗加速", 5), "the pre-unlock window");
         Assert.Equal("2级开放", UIPreOpenDesc.Instance()._unlockLevel.text);
@@ -44,6 +47,13 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        // the opened function flies into the main window of the city (the fly-in plays in a real-time scene); once it is
+        // there, the pre-unlock button has none left to show
+        GameManager.EnterLuoYang();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is RealTimeScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "in the city");
+        Assert.True(LobbyFixture.RunFrames(() => !MainUI.Ins.m_preObj.activeSelf, 5), "the pre-unlock button, once the fly-in is over");
+        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !(GameManager.CurScene is RealTimeScene) && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
     // The tower copy's tutorial, from its quest on the quest ball (the server's, beside a branch quest): its first step
