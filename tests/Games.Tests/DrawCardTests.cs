@@ -87,6 +87,11 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         draw.JumpComboAnimation();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance != null && DrawCardComboWindow.Instance._xingYaoCount.text == "(0/10)", 10), "the ten cards");
         Assert.Equal(cards + 12, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        // its share button, once the cards have flown in: the draw's picture to share
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance._shareObj.activeSelf, 5), "the share button");
+        DrawCardComboWindow.Instance.OnShareBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShareWindowControllor.Instance != null && ShareWindowControllor.Instance.PicPath.Length > 0, 5), "the draw's picture");
+        ShareWindowControllor.Instance.OnClickClose();
 
 
         // no ticket left: the offer to buy them, and nothing sent
