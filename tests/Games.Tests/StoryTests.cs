@@ -162,7 +162,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
 
     // The soul star defence: the hook-up of its teams needs its first level passed, and says so; once that level is fought
     // and passed, the hook-up shows the levels, the second (not passed) gives its notice, and a card set on the first (the
-    // team saved first) defends it; the defence's fight gives its reward.
+    // team saved first) defends it; the defence's fight gives its reward and its items.
     [Fact]
     public void SoulStarDefenceTakesATeamOnItsPassedLevel()
     {
@@ -206,12 +206,17 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => hook.TeamNum.text == "1/" + GlobeVar.StarSoulTeamMax, 10), "the level defended");
         Assert.True(levels[0].InBattle.activeSelf);
 
-        // its fight held (GameServer.txt soulStarDefenceFights): the reward taken, the won fight in the history
+        // its fight held (GameServer.txt soulStarDefenceFights): the reward taken, the won fight in the history with the
+        // win's items (its SoulStarCopySceneOfflineMode row's DropPreview row: two spirit stones), which reach the bag
+        int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
         hook.OnClickGetAward();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.SoulStarCopyScene.SoulstarSceneCopyOfflineDefenceResults.Count == 1, 5), "the reward");
         Assert.False(GameManager.PlayerDataPool.SoulStarCopyScene.ShowAward());
         Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.SoulstarSceneCopyOfflineDefenceResults[0].isWin);
-        Assert.True(hook.AwardHistoryListGrid.GetComponentsInChildren<SoulStarCS_AwardHistory>()[0].gameObject.activeSelf);
+        SoulStarCS_AwardHistory history = hook.AwardHistoryListGrid.GetComponentsInChildren<SoulStarCS_AwardHistory>()[0];
+        Assert.True(history.gameObject.activeSelf);
+        Assert.Equal("lingshi", history.AwardListGrid.GetComponentsInChildren<DropPreviewItem>().Single().sprite.spriteName);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002) == stones + 2, 5), "the items in the bag");
 
         hook.OnClose();
         StarFuBenRootController.Instance.OnClose();

@@ -1,5 +1,5 @@
-// The server stand-in's answers of the story levels, the tower, awakening and soul star copies (and the soul star defence: its fights' rewards, the teams saved) and a server-run battle: the story line of a new player, a
-// story level's monsters, a fight's start, rounds and end built from the request and the player's card, and the level that a won fight gives.
+// The server stand-in's answers of the story levels (and a story line's first award), the tower, awakening and soul star copies (and the soul star defence: its fights' rewards and their items, the teams saved) and a server-run battle: the story line of a new player, a
+// story level's monsters, a fight's start, rounds, speed and end built from the request and the player's card, and the level that a won fight gives.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -62,6 +62,20 @@ namespace GameServer
             {
                 reply.id = request.id >= 0 ? request.id : m_server.m_settings.GetInt("storyBegin", 1);
                 reply.ret = 0;
+            }
+
+            // the first award of a story line that the player has finished (the settings' storyLine) is taken: the line comes
+            // back with its award taken; a line not finished (or none, -1) has no award to take
+            void On_CG_GET_STORY_FIRST_AWARD(CG_GET_STORY_FIRST_AWARD request)
+            {
+                if (request.index != m_server.m_settings.GetInt("storyLine", 1))
+                    return;
+                GC_SYNC_STORY_DATA story = new GC_SYNC_STORY_DATA();
+                story.idx.Add(request.index);
+                story.id.Add(-1);
+                story.fin.Add(1);
+                story.award.Add(true);
+                Send(GC_SYNC_STORY_DATA_ID, Serialize(story));
             }
 
             // the player leaves the story where he is
@@ -140,7 +154,13 @@ namespace GameServer
                 foreach (_DBSoulstarSceneCopyOfflineDefenceData defence in m_player.Defences)
                 {
                     foreach (bool won in defence.results)
+                    {
                         reply.history.results.Add(new _DBSoulstarSceneCopyOfflineDefenceResult { time = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(), level = defence.level, isWin = won, dropItem = -1 });
+                        // the items of the level's SoulStarCopySceneOfflineMode row: its win's or its loss's DropPreview row
+                        string[] mode = TableRow("SoulStarCopySceneOfflineMode", defence.level);
+                        if (mode != null)
+                            GiveDropPreview(int.Parse(mode[won ? 2 : 3]), 1);
+                    }
                     defence.results.Clear();
                 }
                 GC_SOULSTAR_COPY_OFFLLINE_BEGIN defences = new GC_SOULSTAR_COPY_OFFLLINE_BEGIN();
@@ -267,6 +287,13 @@ namespace GameServer
                 msg.events.Add(new BattleEvent { type = 2, skillEvent = use });
                 SendEvents(msg);
                 Finish((int)(target == ENEMY_ROLE ? Games.GlobeDefine.BattleSide.bs_Blue : Games.GlobeDefine.BattleSide.bs_Red));
+            }
+
+            // the battle's speed chosen (the battle window's speed button): the server's rounds come at once, and the
+            // protocol has no reply to it
+            void On_CG_CHANGE_BATTLE_SPEED(CG_CHANGE_BATTLE_SPEED request)
+            {
+                System.Console.WriteLine("battle speed " + request.speed);
             }
 
             // leaving a running battle loses it
