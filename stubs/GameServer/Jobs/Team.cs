@@ -1,4 +1,4 @@
-// The server stand-in's answers for teaming up (the teams of the settings, the player joining and leaving one) and for the social spaces (the player's own and the other players', the flowers sent to them).
+// The server stand-in's answers for teaming up (the teams of the settings, the player joining and leaving one, the adventure's joins and time left) and for the social spaces (the player's own and the other players', the flowers sent to them).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,11 +12,13 @@ namespace GameServer
         public _TEAMINFO Team;
         // the social spaces seen, by their owner's guid
         public Dictionary<ulong, _DBSocialSpace> Spaces = new Dictionary<ulong, _DBSocialSpace>();
+        // when the day's adventure ends (0: not asked yet)
+        public long AdventureEnd;
     }
 
     public partial class Server
     {
-        public const int GC_TEAM_SYN_INFO_ID = 182, GC_TEAM_OP_ID = 180, GC_ADVENTURE_JOINCOUNT_RET_ID = 722, GC_SOCIALSPACE_VISIT_ID = 500;
+        public const int GC_TEAM_SYN_INFO_ID = 182, GC_TEAM_OP_ID = 180, GC_ADVENTURE_JOINCOUNT_RET_ID = 722, GC_SOCIALSPACE_VISIT_ID = 500, GC_GIVE_REMAINTIME_ID = 301;
 
         partial class Connection
         {
@@ -68,6 +70,16 @@ namespace GameServer
             void On_CG_ASK_ADVENTURE_JOINCOUNT(CG_ASK_ADVENTURE_JOINCOUNT request)
             {
                 Send(GC_ADVENTURE_JOINCOUNT_RET_ID, Serialize(new GC_ADVENTURE_JOINCOUNT_RET { count = m_server.m_settings.GetInt("adventureJoins", 0) }));
+            }
+
+            // the time left of the adventure, which the map, the adventure's and a strengthen team's windows count down: it
+            // ends GameServer.txt adventureTime seconds after the player's first ask
+            void On_CG_ASK_REMAINTIME(CG_ASK_REMAINTIME request)
+            {
+                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                if (m_player.AdventureEnd == 0)
+                    m_player.AdventureEnd = now + m_server.m_settings.GetInt("adventureTime", 0);
+                Send(GC_GIVE_REMAINTIME_ID, Serialize(new GC_GIVE_REMAINTIME { RemainTime = (ulong)Math.Max(0, m_player.AdventureEnd - now) }));
             }
 
             // the player is out of the team (the team operation 0)
