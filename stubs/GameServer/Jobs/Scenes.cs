@@ -18,6 +18,12 @@ namespace GameServer
                 reply.posZ = 0f;
             }
 
+            // the real-time move mode, switched on as a city scene is entered and off as it is left: its answers are the other
+            // players' moves in the player's view (GC_RT_CREATE_PLAYER, GC_RT_MOVE), and the stand-in has no other player in a scene
+            void On_CG_RT_SWITH_MODE(CG_RT_SWITH_MODE request)
+            {
+            }
+
             // the city guard opens at once: the player goes into its container
             void On_CG_DEFENDER_ENTER(CG_DEFENDER_ENTER request)
             {

@@ -1,6 +1,7 @@
 // The server stand-in's answers for the tutorial (job 11): the steps done and the groups finished, kept for the player and sent
 // at login; the step that ends a group (GameServer.txt tutorialGroups=group:its last step,...) finishes it; the quests of the
-// quest ball, the tutorial's entry (tutorialQuests=id:status,... and tutorialBranchQuests, the first branch's).
+// quest ball, the tutorial's entry (tutorialQuests=id:status,... and tutorialBranchQuests, the first branch's), done as the player
+// opens the window that a guide quest's update names.
 using System.Collections.Generic;
 using ProtobufPacket;
 
@@ -10,11 +11,12 @@ namespace GameServer
     {
         public List<int> TutorialSteps = new List<int>();
         public List<int> TutorialGroups = new List<int>();
+        public List<int> TutorialQuestsDone = new List<int>();
     }
 
     public partial class Server
     {
-        public const int GC_SYNC_TUTORIAL_DATA_ID = 276, GC_SYNC_TUTORIAL_QUEST_ID = 313, GC_TUTORIAL_FINISHGROUP_ID = 523;
+        public const int GC_SYNC_TUTORIAL_DATA_ID = 276, GC_SYNC_TUTORIAL_QUEST_ID = 313, GC_TUTORIAL_FINISHGROUP_ID = 523, GC_TUTORIAL_QUEST_UPDATE_ID = 314;
 
         partial class Connection
         {
@@ -36,8 +38,26 @@ namespace GameServer
             {
                 List<_Quest> quests = new List<_Quest>();
                 foreach (string q in m_server.m_settings.Get(key, string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
-                    quests.Add(new _Quest { id = int.Parse(q.Split(':')[0]), status = int.Parse(q.Split(':')[1]), progress = 0 });
+                    quests.Add(new _Quest { id = int.Parse(q.Split(':')[0]), status = m_player.TutorialQuestsDone.Contains(int.Parse(q.Split(':')[0])) ? 2 : int.Parse(q.Split(':')[1]), progress = 0 });
                 return quests;
+            }
+
+            // a guide quest's update, sent as the player opens a window (its updateType: a TutorialQuest row's CLASSID): each of
+            // the player's quests of that class that goes on is done (2: its award to take), its need (NEEDPARAM1) reached
+            void On_CG_UPDATE_QUEST(CG_UPDATE_QUEST request)
+            {
+                if (request.questType != (int)QuestType.QuestTypeGuide)
+                    return;
+                List<_Quest> quests = Quests("tutorialQuests");
+                quests.AddRange(Quests("tutorialBranchQuests"));
+                foreach (_Quest quest in quests)
+                {
+                    string[] row = TableRow("TutorialQuest", quest.id);
+                    if (row == null || int.Parse(row[3]) != request.updateType || quest.status != 1)
+                        continue;
+                    m_player.TutorialQuestsDone.Add(quest.id);
+                    Send(GC_TUTORIAL_QUEST_UPDATE_ID, Serialize(new GC_TUTORIAL_QUEST_UPDATE { quest = new _Quest { id = quest.id, status = 2, progress = int.Parse(row[12]) } }));
+                }
             }
 
             void On_CG_TUTORIAL_COMPLETE(CG_TUTORIAL_COMPLETE request)
