@@ -49,11 +49,10 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
         // the opened function flies into the main window of the city (the fly-in plays in a real-time scene); once it is
         // there, the pre-unlock button has none left to show
-        GameManager.EnterLuoYang();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is RealTimeScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "in the city");
+        Keepers.ToCity();
+        Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins != null, 5), "the city's main window");
         Assert.True(LobbyFixture.RunFrames(() => !MainUI.Ins.m_preObj.activeSelf, 5), "the pre-unlock button, once the fly-in is over");
-        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !(GameManager.CurScene is RealTimeScene) && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        Keepers.ToLobby();
     }
 
     // The tower copy's tutorial, from its quest on the quest ball (the server's, beside a branch quest): its first step
