@@ -26,6 +26,10 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         Assert.Equal("小岚", DrawCardNormalWindow.Instance.m_CardItem[0].m_NameLabel.text);
         Assert.Equal(cards + 1, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
         Assert.Equal("0", draw.m_ShaoLaoLabel.text);
+        // its close, once the background's tween is over
+        LobbyFixture.RunFrames(() => false, 0.6);
+        DrawCardNormalWindow.Instance.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardNormalWindow.Instance == null, 5), "the cards' window closed");
 
         // no ticket left, once the draw's lock is over: the notice, and no card comes
         LobbyFixture.RunFrames(() => false, 2.1);
@@ -83,6 +87,11 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         draw.JumpComboAnimation();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance != null && DrawCardComboWindow.Instance._xingYaoCount.text == "(0/10)", 10), "the ten cards");
         Assert.Equal(cards + 12, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        // its share button, once the cards have flown in: the draw's picture to share
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance._shareObj.activeSelf, 5), "the share button");
+        DrawCardComboWindow.Instance.OnShareBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => ShareWindowControllor.Instance != null && ShareWindowControllor.Instance.PicPath.Length > 0, 5), "the draw's picture");
+        ShareWindowControllor.Instance.OnClickClose();
 
 
         // no ticket left: the offer to buy them, and nothing sent
