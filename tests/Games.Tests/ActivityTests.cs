@@ -160,44 +160,38 @@ public class ActivityTests : IClassFixture<LobbyFixture>
     [Fact]
     public void AugurDrawGivesTheMainAugurAndASecondDrawIsRefused()
     {
-        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_AUGUR);
-        try
-        {
-            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is FunctionScene && !GameManager.LoadingScene, 15), "the augur's scene");
-            AugurLookupControl entry = Open<AugurLookupControl>(UIInfo.AugurMainRoot);
-            Assert.Equal(1, AugurTool.GetLeftTimes());
-            Assert.Null(AugurTool.GetMainAugur());
+        // the walk to the lobby's augur keeper, whose dialog takes the player into the augur's scene; its keeper's dialog draws
+        Keepers.ToAugur();
+        Assert.True(GameManager.CurScene is FunctionScene);
+        Assert.Equal(1, AugurTool.GetLeftTimes());
+        Assert.Null(AugurTool.GetMainAugur());
 
-            int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
-            entry.OnOpenAugurClick();
-            AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
-            Assert.True(bag.m_DrawRoot.gameObject.activeSelf);
-            Assert.False(bag.m_BagObj.activeSelf);
+        int stones = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002);
+        Keepers.Tap(GlobeVar.AUGUR_LOBBY_NPC);
+        ArenaTests.Talk(GlobeVar.AUGUR_LOBBY_NPC);
+        AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
+        Assert.True(bag.m_DrawRoot.gameObject.activeSelf);
+        Assert.False(bag.m_BagObj.activeSelf);
 
-            // the stick held: the draw goes once its animation is over; the main augur comes and the bag shows
-            GameObject stick = bag.m_DrawRoot.m_QianTongDrag.gameObject;
-            stick.SendMessage("OnPress", true);
-            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf, 10), "the draw");
-            Assert.Equal(1, AugurTool.GetMainAugur().Id);
-            Assert.Equal(0, AugurTool.GetLeftTimes());
-            Assert.False(bag.m_DrawRoot.IsLockForDrawAugur);
-            // and the common augurs, and the day's luck with its reward in its window
-            Assert.Equal(new[] { 2, 3 }, AugurTool.GetProtoAugurList().Select(a => a.Id));
-            Assert.True(LobbyFixture.RunFrames(() => AugurBuffRewardRoot.Instance != null && AugurBuffRewardRoot.Instance.m_GoodLabel.text == "宜出行", 5), "the luck's reward");
-            Assert.Equal("忌远游", AugurBuffRewardRoot.Instance.m_BadLabel.text);
-            Assert.Equal(stones + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002));
-            AugurBuffRewardRoot.Instance.OnCloseClick();
+        // the stick held: the draw goes once its animation is over; the main augur comes and the bag shows
+        GameObject stick = bag.m_DrawRoot.m_QianTongDrag.gameObject;
+        stick.SendMessage("OnPress", true);
+        Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf, 10), "the draw");
+        Assert.Equal(1, AugurTool.GetMainAugur().Id);
+        Assert.Equal(0, AugurTool.GetLeftTimes());
+        Assert.False(bag.m_DrawRoot.IsLockForDrawAugur);
+        // and the common augurs, and the day's luck with its reward in its window
+        Assert.Equal(new[] { 2, 3 }, AugurTool.GetProtoAugurList().Select(a => a.Id));
+        Assert.True(LobbyFixture.RunFrames(() => AugurBuffRewardRoot.Instance != null && AugurBuffRewardRoot.Instance.m_GoodLabel.text == "宜出行", 5), "the luck's reward");
+        Assert.Equal("忌远游", AugurBuffRewardRoot.Instance.m_BadLabel.text);
+        Assert.Equal(stones + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10002));
+        AugurBuffRewardRoot.Instance.OnCloseClick();
 
-            // no draw left: holding the stick gives the notice
-            stick.SendMessage("OnPress", true);
-            Assert.True(Notice("今天的占卜次数已用完"));
-            UIManager.CloseUI(UIInfo.AugurBagRoot);
-        }
-        finally
-        {
-            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
-            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
-        }
+        // no draw left: holding the stick gives the notice
+        stick.SendMessage("OnPress", true);
+        Assert.True(Notice("今天的占卜次数已用完"));
+        UIManager.CloseUI(UIInfo.AugurBagRoot);
+        Keepers.FromAugur();
     }
 
     [Fact]

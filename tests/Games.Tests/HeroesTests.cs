@@ -82,6 +82,11 @@ public class HeroInUseTests : IClassFixture<LobbyFixture>
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => window.Hero.DyeColorID == 1, 5), "the colour taken");
         Assert.Equal(diamonds - 30, GameManager.PlayerDataPool.GetYuanBao());
+        // the player's model takes the row's colours (200,40,40), and the colour page shows the colour in use
+        Games.LogicObj.Obj_Player player = Games.LogicObj.ObjManager.MainPlayer;
+        Assert.True(LobbyFixture.RunFrames(() => player.OrgAvatarInfo.m_HasDyeColor && player.OrgAvatarInfo.m_DyeColorId == 1, 5), "the model dyed");
+        Assert.Equal(new UnityEngine.Color(200 / 255f, 40 / 255f, 40 / 255f), player.OrgAvatarInfo.m_DyeColor0);
+        Assert.NotEqual(2, dye.btnToggle.Index);
         window.OnCloseClick();
     }
 

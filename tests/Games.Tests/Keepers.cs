@@ -27,4 +27,21 @@ public static class Keepers
         ArenaTests.Talk(1151);
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
+
+    // the lobby's augur keeper takes the player into the augur's scene
+    public static void ToAugur()
+    {
+        Tap(GlobeVar.AUGUR_ENTRANCE_NPC);
+        ArenaTests.Talk(GlobeVar.AUGUR_ENTRANCE_NPC);
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_AUGUR && !GameManager.LoadingScene, 15), "the augur's scene");
+    }
+
+    // the augur scene's keeper takes the player back to the lobby (its dialog's second option)
+    public static void FromAugur()
+    {
+        Tap(GlobeVar.AUGUR_LOBBY_NPC);
+        Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == "卜命先生", 10), "the augur keeper's dialog");
+        CommonDialogController.Instance().m_DialogButton[1].GetComponent<CommonDialogOptionItem>().OnBtnClick();
+        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
+    }
 }

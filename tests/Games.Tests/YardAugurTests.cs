@@ -70,48 +70,41 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
     [Fact]
     public void DrawnAugurIsSwitchedOnInTheBackpackAndAWonFightBringsItsSurprise()
     {
-        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_AUGUR);
-        try
-        {
-            Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is FunctionScene && !GameManager.LoadingScene, 15), "the augur's scene");
-            Open<AugurLookupControl>(UIInfo.AugurMainRoot).OnOpenAugurClick();
-            AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
-            bag.m_DrawRoot.m_QianTongDrag.gameObject.SendMessage("OnPress", true);
-            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf && AugurBackpackWindow.Ins != null, 10), "the draw");
+        // the walk to the lobby's augur keeper, whose dialog takes the player into the augur's scene
+        Keepers.ToAugur();
+        Open<AugurLookupControl>(UIInfo.AugurMainRoot).OnOpenAugurClick();
+        AugurBagRoot bag = Open<AugurBagRoot>(UIInfo.AugurBagRoot);
+        bag.m_DrawRoot.m_QianTongDrag.gameObject.SendMessage("OnPress", true);
+        Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur() != null && bag.m_BagObj.activeSelf && AugurBackpackWindow.Ins != null, 10), "the draw");
 
-            // the drawn augur comes switched off; its switch asks the server, whose answer switches it on
-            AugurCommonBuffItem main = bag.m_backpackWindow.m_MainBuff;
-            Assert.Equal("上吉(未激活)", main.m_BuffNameLabel.text);
-            Assert.True(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
-            main.On_Backpack_MainBuff_Open_Click();
-            Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur().Open, 5), "switched on");
-            Assert.Equal("上吉", main.m_BuffNameLabel.text);
-            Assert.True(main.m_Backpack_MainBuff_ActivateOkObj.activeSelf);
-            Assert.False(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
-            bag.m_backpackWindow.OnCloseClick();
+        // the drawn augur comes switched off; its switch asks the server, whose answer switches it on
+        AugurCommonBuffItem main = bag.m_backpackWindow.m_MainBuff;
+        Assert.Equal("上吉(未激活)", main.m_BuffNameLabel.text);
+        Assert.True(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
+        main.On_Backpack_MainBuff_Open_Click();
+        Assert.True(LobbyFixture.RunFrames(() => AugurTool.GetMainAugur().Open, 5), "switched on");
+        Assert.Equal("上吉", main.m_BuffNameLabel.text);
+        Assert.True(main.m_Backpack_MainBuff_ActivateOkObj.activeSelf);
+        Assert.False(main.m_Backpack_MainBuff_ActivateObj.activeSelf);
+        bag.m_backpackWindow.OnCloseClick();
 
-            // a fight won with the main augur on brings its surprise reward, in its window
-            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
-            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
-            int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
-            BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
-            BattleTests.WinByAuto(() =>
-            {
-                Assert.True(LobbyFixture.RunFrames(() => AugurDropWindow.Instance != null, 5), "the surprise reward");
-                AugurDropWindow.Instance.OnCloseClick();
-                // the results' buffs list the main augur and the two common augurs of the draw
-                UIBattleEnd.Ins.OnShowBuffWindowClick();
-                Assert.True(LobbyFixture.RunFrames(() => BuffWindowRoot.Ins != null && BuffWindowRoot.Ins.m_BuffListWrap.GetComponentsInChildren<BuffWindowItem>().Length == 3, 5), "the augurs listed");
-                BuffWindowRoot.Ins.OnCloseClick();
-            });
-            Assert.Equal(potions + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001));
-            GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-            Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        }
-        finally
+        // a fight won with the main augur on brings its surprise reward, in its window
+        Keepers.FromAugur();
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
+        BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+        BattleTests.WinByAuto(() =>
         {
-            GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
-            Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
-        }
+            Assert.True(LobbyFixture.RunFrames(() => AugurDropWindow.Instance != null, 5), "the surprise reward");
+            AugurDropWindow.Instance.OnCloseClick();
+            // the results' buffs list the main augur and the two common augurs of the draw
+            UIBattleEnd.Ins.OnShowBuffWindowClick();
+            Assert.True(LobbyFixture.RunFrames(() => BuffWindowRoot.Ins != null && BuffWindowRoot.Ins.m_BuffListWrap.GetComponentsInChildren<BuffWindowItem>().Length == 3, 5), "the augurs listed");
+            BuffWindowRoot.Ins.OnCloseClick();
+        });
+        Assert.Equal(potions + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001));
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "out of the level, on the map");
+        ((MapScene)GameManager.CurScene).Quit();
+        Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
     }
 }

@@ -375,20 +375,15 @@ namespace Games
             return GetWorldIdByGuid(guid1) == GetWorldIdByGuid(guid2);
         }
 
-        // "RRGGBB" or "RRGGBBAA", with or without '#'
+        // "r,g,b" with values 0-255, as the tables (DyeColor) write a colour
         public static Color ParseColor(string text)
         {
             if (string.IsNullOrEmpty(text))
             {
                 return Color.white;
             }
-            text = text.TrimStart('#');
-            uint value = Convert.ToUInt32(text, 16);
-            if (text.Length <= 6)
-            {
-                value = (value << 8) | 0xFF;
-            }
-            return new Color(((value >> 24) & 0xFF) / 255f, ((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f);
+            string[] rgb = text.Split(',');
+            return new Color(int.Parse(rgb[0]) / 255f, int.Parse(rgb[1]) / 255f, int.Parse(rgb[2]) / 255f);
         }
         #endregion
 
