@@ -395,4 +395,54 @@ public class GuildTests : IClassFixture<LobbyFixture>
         Assert.False(buy.gameObject.activeSelf);
         store.OnClickClose();
     }
+
+    // The guild treasure that another member buried in the room (GameServer.txt guildTreasure): the room tells of it and shows its
+    // mark; the joystick, pushed toward its spot, walks the player there, the mark's bar filling, and its box comes up; the box
+    // tapped, the player walks to it, and the gathering bar's end digs it: the day's dig is counted and the box and the mark go.
+    [Fact]
+    public void WalkToTheGuildTreasureAndDigIt()
+    {
+        MainUI.Ins.OnClickCreateGuild();
+        JoinTheFirstGuild().OnClickScene();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
+        GuildTreasure treasure = GameManager.PlayerDataPool.GuildTreasureData;
+        Assert.True(treasure.HaveTreasure());
+        Assert.True(Noticed("商会驻地埋有宝藏，快去寻找吧"));
+        Assert.True(GuildMainRoot.Ins.m_treasureObj.activeSelf);
+
+        GuildRoomScene room = (GuildRoomScene)GameManager.CurScene;
+        System.Collections.Generic.Dictionary<int, Games.LogicObj.Obj_NPC> boxes = Field<System.Collections.Generic.Dictionary<int, Games.LogicObj.Obj_NPC>>(room, "_treasureBoxNpcDic");
+        JoyStick stick = JoyStickController.Instance().m_JoyStick;
+        Vector3 spot = treasure.GetTreasureBoxPos();
+        Assert.True(LobbyFixture.RunFrames(() => Steer(stick, spot) && boxes.Count == 1, 15), "the box at the spot");
+        stick.SendMessage("OnPress", false);
+        Assert.True(GuildMainRoot.Ins.m_treasureSprite.fillAmount > 0.95f);
+
+        TapModel(boxes.Values.Single());
+        Assert.True(LobbyFixture.RunFrames(() => treasure.CurScoopNumber == 1 && boxes.Count == 0, 10), "the box dug");
+        Assert.False(treasure.HaveTreasure());
+        Assert.False(GuildMainRoot.Ins.m_treasureObj.activeSelf);
+        GuildMainRoot.Ins.OnLeaveClick();
+        Assert.True(InScene(SCENE_DEFINE.SCENE_GAMESCENE), "the lobby");
+    }
+
+    // the thumb put on the stick afresh, pushed from the player toward the spot as the camera looks (true: pushed)
+    static bool Steer(JoyStick stick, Vector3 spot)
+    {
+        Vector3 to = spot - Games.LogicObj.ObjManager.MainPlayer.Position;
+        float yaw = Camera.main != null ? Camera.main.transform.eulerAngles.y * Mathf.Deg2Rad : 0f;
+        Vector2 push = new Vector2(to.x * Mathf.Cos(yaw) - to.z * Mathf.Sin(yaw), to.x * Mathf.Sin(yaw) + to.z * Mathf.Cos(yaw));
+        stick.SendMessage("OnPress", false);
+        stick.SendMessage("OnPress", true);
+        stick.SendMessage("OnDrag", push.normalized * stick.radius);
+        return true;
+    }
+
+    // a tap on a character's model: what the engine's touch hands the scene's click handler (ProcessInput), the hit on its collider
+    static void TapModel(Games.LogicObj.Obj_Char model)
+    {
+        object hit = new RaycastHit();
+        typeof(RaycastHit).GetField("m_Collider", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(hit, model.GetComponent<Collider>());
+        GameManager.InputManager.onClickObj(model, (RaycastHit)hit, false);
+    }
 }

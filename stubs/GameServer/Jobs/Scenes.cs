@@ -8,11 +8,13 @@ namespace GameServer
         partial class Connection
         {
             // the scene of the city guard and of the fireworks match, as the client's container handler enters them
-            const int DEFENDER_SCENE = 2100, BOMB_SCENE = 2251;
+            const int DEFENDER_SCENE = 2100, BOMB_SCENE = 2251, GUILD_ROOM_SCENE = 1400;
 
-            // the player goes to the scene asked for
+            // the player goes to the scene asked for (the guild's room with its buried treasure)
             void On_CG_CHANGE_SCENE(CG_CHANGE_SCENE request, GC_CHANGE_SCENE reply)
             {
+                if (request.SceneId == GUILD_ROOM_SCENE)
+                    SendGuildTreasure();
                 reply.scene = request.SceneId;
                 reply.posX = 0f;
                 reply.posZ = 0f;
