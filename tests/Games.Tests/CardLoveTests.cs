@@ -1,11 +1,18 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp) and its level raised;
+// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp), its level raised
+// and a title of CardIntimacyTitle worn;
 // the collection hub and its pages, the card stories among them; the evaluations of a card's story and of the card.
 [Collection("EngineLoop")]
 public class CardLoveTests : IClassFixture<LobbyFixture>
 {
+    static bool Noticed(string text)
+    {
+        return LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text), 5);
+    }
+
     [Fact]
     public void GiftsGivenToTheCardRaiseItsIntimacyAndItsLevel()
     {
@@ -41,6 +48,21 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.Equal("欢聚度2级", intimacy.m_Level[0].text);
         intimacy.m_UpWindowLogic.OnCloseClick();
         Assert.False(intimacy.m_PopWindowRoot.activeSelf);
+
+        // the title list: the two titles and the card's special one; the special one, still locked, gives its notice,
+        // and the first title is worn
+        intimacy.OnIntimacyTitleClick();
+        IntimacyTitle titles = intimacy.m_TitleSelectLogic;
+        Assert.Equal(3, titles.m_Controller.ItemCount);
+        IntimacyTitleItem[] rows = titles.m_Controller.GetComponentsInChildren<IntimacyTitleItem>();
+        rows[2].OnClickItem();
+        titles.OnClickUse();
+        Assert.True(Noticed("尚未解锁"));
+        rows[0].OnClickItem();
+        Assert.True(rows[0].m_ChooseObj.activeSelf);
+        titles.OnClickUse();
+        Assert.True(LobbyFixture.RunFrames(() => card.Intimacy.ActivateIntimacyTitle == 1 && rows[0].m_IsUseObj.activeSelf, 5), "the title worn");
+        titles.OnExitClick();
         bag.OnCloseClick();
         bag.OnCloseClick();
     }
@@ -163,6 +185,23 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         Assert.True(love.m_AddFriendObj.activeSelf);
         Assert.True(love.m_BtnBondOff.activeSelf);
         Assert.True(GameManager.PlayerDataPool.CardLoveBond.IsCreater);
+
+        // ready with no card gives its notice; the second of the card choice's two cards chosen and made ready; the
+        // bond waits for the partner's card
+        love.OnClickPrepareLeft();
+        Assert.True(Noticed("请先选择符灵"));
+        love.OnClickAddCard();
+        CardBagItemLogic[] rows = love.m_CardChooseLeft.m_ListWrap.GetComponentsInChildren<CardBagItemLogic>();
+        Assert.Equal(2, rows.Length);
+        rows[1].OnClick();
+        Assert.True(rows[1].m_SelectFrame.activeSelf);
+        love.m_CardChooseLeft.OnClickChooseOk();
+        Assert.False(love.m_CardChooseLeft.gameObject.activeSelf);
+        love.OnClickPrepareLeft();
+        Assert.Equal(rows[1].Card.Guid, GameManager.PlayerDataPool.CardLoveBond.CardGuid);
+        Assert.Equal("已选择符灵", love.m_StateLeft.text);
+        love.OnClickBond();
+        Assert.True(Noticed("双方都选好符灵并准备后才能结缘"));
 
         love.OnReturnClick();
         Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() == null, 5), "closed");

@@ -119,7 +119,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     }
 
     // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
-    // up, a rarity the player lacks refused, and the run started with the chosen card.
+    // up, a rarity the player lacks refused, the run started with the chosen card, and its first point moved to.
     [Fact]
     public void RoguelikeStartsARunWithTheChosenCard()
     {
@@ -145,6 +145,16 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(GameManager.PlayerDataPool.RoguelikeData.IsPlaying());
         Assert.False(window.m_ReadyWindow.activeSelf);
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
+
+        // the first floor's point, a rest (RoguelikeEvent row 1), moved to: the player walks to its icon on the map
+        // and the run goes up to that floor
+        RoguelikePlayWindow play = RoguelikePlayWindow.Instance;
+        Assert.True(play.m_PointMapIcon[0].gameObject.activeSelf);
+        play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.CurFloor == 1, 10), "up a floor");
+        Assert.Equal(new[] { 1 }, GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.EventHistory);
+        Assert.Equal(0.05f, play.m_PlaySlider.value, 3);
+        Assert.False(play.m_PointMapIcon[0].gameObject.activeSelf);
         window.OnCloseClick();
         ((MapScene)GameManager.CurScene).Quit();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));

@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 8, equipment, with a program of its own (its one quartz is sold): the card's quartz taken off into the bag, put back
-// on and taken off again in the orbment window's quartz tab, then sold in its sell tab (QuartzSell.txt's one star).
+// Job 8, equipment, with a program of its own (its one quartz is sold): the card's quartz taken off into the bag, put
+// on the second card and taken off again in the orbment window's quartz tab, then sold in its sell tab (QuartzSell.txt's one star).
 [Collection("EngineLoop")]
 public class QuartzTests : IClassFixture<LobbyFixture>
 {
@@ -48,11 +48,13 @@ public class QuartzTests : IClassFixture<LobbyFixture>
         Assert.Equal(string.Empty, equip.m_SlotLabels[0].text);
         Assert.Equal(string.Empty, orbment.m_SlotLabels[0].text);
 
-        // put on from the bag's list
+        // put on the second card of the list from the bag's list
+        Card other = cards.CardList.Single(c => c != card);
+        Rows<CardBagItemLogic>(equip.m_CardListWrap).Single(i => i.Card == other).OnItemClick();
         Click(Rows<QuartzItem>(equip.m_QuartzListWrap).Single());
         Assert.True(Rows<QuartzItem>(equip.m_QuartzListWrap).Single().m_SelectedMark.activeSelf);
         equip.OnEquipClick();
-        Assert.True(LobbyFixture.RunFrames(() => card.Orbment.QuartzSlot[0].Guid == quartz && quartzBag.GetQuartz(quartz) == null, 5), "put on");
+        Assert.True(LobbyFixture.RunFrames(() => other.Orbment.QuartzSlot[0].Guid == quartz && quartzBag.GetQuartz(quartz) == null, 5), "put on");
         Assert.Equal("烈焰之星", equip.m_SlotLabels[0].text);
         Assert.Empty(Rows<QuartzItem>(equip.m_QuartzListWrap));
 

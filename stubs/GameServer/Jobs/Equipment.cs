@@ -111,10 +111,11 @@ namespace GameServer
             // a quartz of the card comes off into the bag
             void On_CG_QUARTZ_UNEQUIP(CG_QUARTZ_UNEQUIP request, GC_QUARTZ_UNEQUIP reply)
             {
-                _QUARTZ quartz = m_player.Card.Orbment == null ? null : m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == request.QuartzGuid);
-                if (quartz == null || m_player.Card.Guid != request.CardGuid)
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
+                _QUARTZ quartz = card == null || card.Orbment == null ? null : card.Orbment.QuartzSlot.Find(q => q.Guid == request.QuartzGuid);
+                if (quartz == null)
                     throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " on card " + request.CardGuid);
-                m_player.Card.Orbment.QuartzSlot.Remove(quartz);
+                card.Orbment.QuartzSlot.Remove(quartz);
                 m_player.QuartzOff.Add(quartz);
                 reply.Quartz = quartz;
             }
@@ -123,9 +124,12 @@ namespace GameServer
             void On_CG_QUARTZ_EQUIP(CG_QUARTZ_EQUIP request, GC_QUARTZ_EQUIP reply)
             {
                 _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == request.QuartzGuid);
-                if (quartz == null || m_player.Card.Guid != request.CardGuid || m_player.Card.Orbment == null)
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
+                if (quartz == null || card == null)
                     throw new System.InvalidOperationException("no quartz " + request.QuartzGuid + " in the bag for card " + request.CardGuid);
-                List<_QUARTZ> slots = m_player.Card.Orbment.QuartzSlot;
+                if (card.Orbment == null)
+                    card.Orbment = new _ORBMENT();
+                List<_QUARTZ> slots = card.Orbment.QuartzSlot;
                 m_player.QuartzOff.Remove(quartz);
                 if (request.SlotIndex < slots.Count)
                 {

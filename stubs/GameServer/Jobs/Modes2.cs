@@ -7,7 +7,7 @@ using ProtobufPacket;
 namespace GameServer
 {
     // what these modes keep of the player: the world bosses seen (another player's, and the player's own once made),
-    // the luck emperor's answer, the treasure map, the richman board
+    // the luck emperor's answer, the treasure map, the richman board, the roguelike run
     partial class Player
     {
         public List<_WorldBoss> WorldBosses;
@@ -15,6 +15,7 @@ namespace GameServer
         public _WildTreasure WildTreasure;
         public _RichmanData Richman;
         public int WorldBossEnergy = -1;             // the world boss energy (-1: the settings' still)
+        public _RoguelikeData Roguelike;             // the roguelike run
     }
 
     public partial class Server
@@ -206,6 +207,21 @@ namespace GameServer
                 reply.RoguelikeData.FloorList = new List<_RoguelikeFloor> { floor };
                 reply.RoguelikeData.CurFloor = 0;
                 reply.RoguelikeData.Coin = m_server.m_settings.GetInt("roguelikeCoin", 0);
+                reply.RoguelikeData.RandomMapPos.Add(0);
+                m_player.Roguelike = reply.RoguelikeData;
+            }
+
+            // the run goes up to the floor of the point moved to: the floor reached, the point's place on it and its event
+            void On_CG_ROGUELIKE_MOVE(CG_ROGUELIKE_MOVE request, GC_ROGUELIKE_MOVE reply)
+            {
+                _RoguelikeData run = m_player.Roguelike;
+                int road = run == null || run.CurFloor >= run.FloorList.Count ? -1 : run.FloorList[run.CurFloor].PointList.FindIndex(p => p.EventId == request.EventId);
+                if (road < 0)
+                    return;
+                run.CurFloor++;
+                run.RoadIndex = road;
+                reply.CurFloor = run.CurFloor;
+                reply.RoadIndex = road;
             }
         
             // the day's rewarded plays of spot the difference

@@ -16,6 +16,7 @@ namespace UnityEngine
     //   /P: ScenePosList points=1|2             an array field of values
     //   /m_Grid/Item: CardItem  a field's object is the child of its field's name: a path line reaches into it
     //   m_Items: HeroItem HeroItem  an array (or a list) of scripts: one entry for each script named, each on its own object
+    //                           (of objects, where each is named UnityEngine.GameObject)
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
     //   /m_Nodes/0: PlayerNode  an array's (or a list's) entries are the children that path lines make under its name
     //   /P/points/0: UnityEngine.Transform m_LocalPosition=1|0|2   the place of an object (a Vector3 is given as x|y|z)
@@ -266,12 +267,12 @@ namespace UnityEngine
             return null;
         }
 
-        // an array's entries: those that the view file names for an array of scripts (objects <field>0, <field>1, ...), else
+        // an array's entries: those that the view file names for an array of scripts or objects (<field>0, <field>1, ...), else
         // the children that path lines made under the child of the field's name, in order; else none
         static Array Entries(Type et, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             List<Script> named;
-            if (fields != null && fields.TryGetValue(name, out named) && typeof(Component).IsAssignableFrom(et))
+            if (fields != null && fields.TryGetValue(name, out named) && (typeof(Component).IsAssignableFrom(et) || et == typeof(GameObject)))
             {
                 Array scripts = Array.CreateInstance(et, named.Count);
                 for (int i = 0; i < named.Count; i++)
@@ -279,7 +280,7 @@ namespace UnityEngine
                     GameObject child = Child(owner, name + i);
                     Component c = Add(child, named[i]);
                     Fill(c, child.transform, fields, building, depth + 1);
-                    scripts.SetValue(c, i);
+                    scripts.SetValue(ObjectAt(child.transform, et), i);
                 }
                 return scripts;
             }
