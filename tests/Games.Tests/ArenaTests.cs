@@ -34,7 +34,8 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => first.m_NameUpLabel.text == LoginData.user.name, 10), "the arena rank");
         Assert.Equal(RANK_TYPE.ARENA, rank.CurRankType);
         Assert.Equal(2, rank.m_RankListWrap.ItemCount);
-        Assert.Equal("积分 1200", first.m_LabelFloor.text);
+        // the player's score: 1220 once the arena's test has won its fight
+        Assert.Contains(first.m_LabelFloor.text, new[] { "积分 1200", "积分 1220" });
         Assert.Equal("Rival", second.m_NameUpLabel.text);
         Assert.Equal("积分 1000", second.m_LabelFloor.text);
         Assert.Equal("我的排名：1", rank.m_SelfRank.text);
@@ -92,7 +93,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
 
     // The arena's entry shows whether it is open; its go button walks to the keeper, whose dialog takes the player
     // into the arena, whose window shows the player's tier, score and place; the match button starts and cancels
-    // the matching; a match finds the rival and is fought.
+    // the matching; a match finds the rival and is fought, and the won fight raises the score.
     [Fact]
     public void ArenaShowsTheRecordAndAMatchIsFought()
     {
@@ -133,6 +134,9 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => ArenaController.Instance != null && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_ARENA, 15), "the arena again");
         arena = ArenaController.Instance;
+        // the won fight's score (GameServer.txt arenaWinScore)
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_ScoreLabel.text == "积分：1220", 5), "the new score");
+        Assert.True(LobbyFixture.RunFrames(() => arena.m_RankLabel.text == "排名：第1名", 5), "the place");
 
         arena.OnCloseClick();
         Assert.True(BackInLobby(), "back in the lobby");
@@ -193,7 +197,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
 
     // The robots' entry tells that one is ready; the robot keeper's dialog takes the player to them: the robots
     // of the player's level stand there, the window's heads tell which is ready; a cooling robot, or one above the
-    // player's level, gives its notice and the player stays; the ready one is walked to and fought.
+    // player's level, gives its notice and the player stays; the ready one is walked to and fought, and cools once beaten.
     [Fact]
     public void AsyncPVPRobotsShowWhichIsReadyAndTheReadyOneIsFought()
     {
@@ -220,6 +224,8 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.Equal(0, GameManager.PlayerDataPool.m_AsyncPVPRobot.CurIndex);
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => AsyncPVPRobotController.Ins != null && GameManager.CurScene is AsyncPVPSceneRobot, 15), "back at the robots");
+        robots = AsyncPVPRobotController.Ins;
+        Assert.True(LobbyFixture.RunFrames(() => Head(robots, "cooling", 0).activeSelf && !Head(robots, "normal", 0).activeSelf, 5), "the beaten robot cooling");
 
         GameManager.EnterMainLobby();
         Assert.True(BackInLobby(), "back in the lobby");

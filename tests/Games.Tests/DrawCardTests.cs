@@ -41,8 +41,8 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 10));
     }
 
-    // The advanced draw: one ticket (195) gives the card's own window; so does the UP event's draw, from its button; the
-    // ten-pull takes ten and shows the ten cards; with no ticket left, the advanced draw offers the tickets to buy and
+    // The advanced draw: one ticket (195) gives the card's own window; so does the UP event's draw, from its button, and
+    // the UP count rises; the ten-pull takes ten and shows the ten cards; with no ticket left, the advanced draw offers the tickets to buy and
     // sends nothing. While the UP event runs, an advanced draw first tells of it, and the notice's cancel draws on.
     [Fact]
     public void AdvancedDrawUPDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
@@ -74,6 +74,7 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         painter.m_state = MeshAndRTTexturePainter.OverState;
         Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance != null && DrawCardAdvanceWindow.Instance.m_MaterialLabel.text == "太牢：10", 10), "the UP draw's card");
         Assert.Equal(cards + 2, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.True(LobbyFixture.RunFrames(() => draw._drawCardUpNumberLabel.text == "UP次数：1/10000", 5), "the UP count");
         DrawCardAdvanceWindow.Instance.OnCloseBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardAdvanceWindow.Instance == null, 5));
 

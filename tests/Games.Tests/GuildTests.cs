@@ -5,10 +5,25 @@ using ProtobufPacket;
 using UnityEngine;
 using Xunit;
 
+// The guild's program: the city guard's half hour begins five minutes after its start (by the server's clock, UTC), today.
+public class GuildFixture : LobbyFixture
+{
+    internal static readonly System.DateTime GuardStart = System.DateTime.UtcNow.AddMinutes(5);
+
+    public GuildFixture() : base(new System.Collections.Generic.Dictionary<string, string>
+    {
+        { "defenderStartTime", GuardStart.ToString("HHmm") },
+        { "defenderEndTime", GuardStart.AddMinutes(30).ToString("HHmm") },
+        { "defenderOpenDayRange", GuardStart.DayOfWeek == System.DayOfWeek.Sunday ? "7" : ((int)GuardStart.DayOfWeek).ToString() },
+    })
+    {
+    }
+}
+
 // The guild (job 17) from the main window's guild entry, against the server stand-in's guild record (Jobs/Guild.cs,
 // the guilds and applicants of GameServer.txt).
 [Collection("EngineLoop")]
-public class GuildTests : IClassFixture<LobbyFixture>
+public class GuildTests : IClassFixture<GuildFixture>
 {
     static Guild MyGuild { get { return GameManager.PlayerDataPool.GuildData; } }
 
@@ -198,10 +213,10 @@ public class GuildTests : IClassFixture<LobbyFixture>
     }
 
     // The city guard is the guild's: for a player without a guild its entry says so, and its go button opens the guild
-    // list; in the guild, the entry says whether a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
-    // gold, and then the days left this week to choose from (none on a Sunday evening: the keeper's dialog again); the
-    // day chosen is the guild's; then the keeper takes the player into the guard in its hour, whose window shows the
-    // stone and its defenders, and before it offers the day again.
+    // list; in the guild, the entry says that a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
+    // gold, and then the days left this week to choose from (today, before the hour of the test class's settings); the
+    // day chosen is the guild's; then, in its hour, the keeper takes the player into the guard, whose window shows the
+    // stone and its defenders.
     [Fact]
     public void OpenTheCityGuardAtItsKeeper()
     {
@@ -212,7 +227,7 @@ public class GuildTests : IClassFixture<LobbyFixture>
         UIGuildDetail guild = JoinTheFirstGuild();
         FunctionEntController.instance.Close();
         entry = ArenaTests.Entry((int)FunctionEntryId.Defender);
-        Assert.Equal(MyGuild.IsCanOpenDefender() ? "可开启" : "未开放", entry.m_entInfo.m_openInfo[0]);
+        Assert.Equal("可开启", entry.m_entInfo.m_openInfo[0]);
         FunctionEntController.instance.Close();
         guild.OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
@@ -221,28 +236,16 @@ public class GuildTests : IClassFixture<LobbyFixture>
         MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
         Assert.Equal("开启五谷争锋需要消耗商会资金1000", box.m_ContentLabel.text);
         box.OnOKBtnClick();
-        System.Collections.Generic.List<int> days = MyGuild.GetCanOpenDefenderDateList();
-        if (days.Count == 0)
-        {
-            Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == "守城使者", 5), "the keeper again");
-            CommonDialogController.Instance().OnClose();
-            return;
-        }
         DefenderDateWindow dates = Open<DefenderDateWindow>(UIInfo.DefenderDate);
-        DefenderDateItem day = dates.m_DateItem[days.Count - 1];
+        DefenderDateItem day = dates.m_DateItem[0];
         Assert.True(LobbyFixture.RunFrames(() => day.m_DateTimeLabel.text != "", 5), "the days");
-        Assert.Equal(days.Count, dates.m_DateItem.Count(d => d.gameObject.activeSelf));
-        Assert.EndsWith(" 19:30-20:00", day.m_DateTimeLabel.text);
+        Assert.Equal(1, dates.m_DateItem.Count(d => d.gameObject.activeSelf));
+        Assert.EndsWith(" " + GuildFixture.GuardStart.ToString("HH:mm") + "-" + GuildFixture.GuardStart.AddMinutes(30).ToString("HH:mm"), day.m_DateTimeLabel.text);
         day.OnItemClick();
-        Assert.True(LobbyFixture.RunFrames(() => MyGuild.DefenderOpenDay == days[days.Count - 1] && day.m_ChooseIcon.activeSelf, 5), "the day chosen");
+        Assert.True(LobbyFixture.RunFrames(() => MyGuild.IsDefenderOpenToday() && day.m_ChooseIcon.activeSelf, 5), "the day chosen");
         dates.OnCloseClick();
 
         ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
-        if (MyGuild.GetDefenderDialogStatus() != DefenderDialogStatus.InTime)
-        {
-            Open<DefenderDateWindow>(UIInfo.DefenderDate).OnCloseClick();
-            return;
-        }
         Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);

@@ -9,9 +9,18 @@ public class LobbyFixture : IDisposable
 {
     public readonly GameServer.Server Server;
 
-    public LobbyFixture()
+    public LobbyFixture() : this(null)
     {
-        Server = new GameServer.Server(GameServer.Settings.Load(GameServer.Settings.Find()));
+    }
+
+    // a test class's program whose server names some of GameServer.txt's settings otherwise
+    protected LobbyFixture(System.Collections.Generic.Dictionary<string, string> settings)
+    {
+        GameServer.Settings serverSettings = GameServer.Settings.Load(GameServer.Settings.Find());
+        if (settings != null)
+            foreach (System.Collections.Generic.KeyValuePair<string, string> setting in settings)
+                serverSettings.Values[setting.Key] = setting.Value;
+        Server = new GameServer.Server(serverSettings);
         Server.Start();
         EngineLoop.Reset();
         Scenes.Register();

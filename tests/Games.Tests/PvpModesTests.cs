@@ -82,7 +82,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
     // card pool, the team of five that the server keeps and the player's score; starting with the cards' suits
-    // not complete asks first, and going on makes the match, which is fought.
+    // not complete asks first, and going on makes the match, which is fought; the win adds to the score.
     [Fact]
     public void MeleeTeamIsMatchedAndFought()
     {
@@ -106,6 +106,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null, 15), "back in the melee");
         melee = UIControllerBase<MeleeFulingDualController>.Instance();
+        // the won fight's score (GameServer.txt meleeWinScore)
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "170", 5), "the new score");
 
         melee.OnClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");

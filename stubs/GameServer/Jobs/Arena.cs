@@ -12,6 +12,9 @@ namespace GameServer
         public _ASYNC_PVP_DATA_FOR_CLIENT AsyncPVP;
         public bool Matching;                                               // the player waits for a match (arena, melee)
         public int AsyncPVPFight = -1;                                      // the trial's opponent of a fight
+        public int FightType;                                               // the battle's kind (BattleRetType) of the last fight
+        public GC_ASYNC_PVP_ROBOT Robots;                                   // the trial's robots and their times
+        public int RobotFight = -1;                                         // the robot of a fight
     }
 
     public partial class Server
@@ -87,6 +90,7 @@ namespace GameServer
 
             void On_CG_ASYNC_PVP_ROBOT_ENTER_BATTLE(CG_ASYNC_PVP_ROBOT_ENTER_BATTLE request)
             {
+                m_player.RobotFight = request.index;
                 StartBattle((int)Games.GlobeDefine.BattleRetType.ASYNC_PVPROBOT);
             }
 
@@ -106,17 +110,46 @@ namespace GameServer
             void SyncAsyncPVPRobot()
             {
                 SendHeartbeat();
-                GC_ASYNC_PVP_ROBOT robots = new GC_ASYNC_PVP_ROBOT();
-                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                for (int i = 0; i < 2; i++)
+                if (m_player.Robots == null)
                 {
-                    _DBTelePortRobot robot = new _DBTelePortRobot();
-                    robot.index = i;
-                    robot.time = (int)(i == 0 ? now - 1 : now + 3600);
-                    robots.data.Add(robot);
+                    m_player.Robots = new GC_ASYNC_PVP_ROBOT();
+                    long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        _DBTelePortRobot robot = new _DBTelePortRobot();
+                        robot.index = i;
+                        robot.time = (int)(i == 0 ? now - 1 : now + 3600);
+                        m_player.Robots.data.Add(robot);
+                    }
+                    m_player.Robots.curBattleNpcId = -1;
                 }
-                robots.curBattleNpcId = -1;
-                Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(robots));
+                Send(GC_ASYNC_PVP_ROBOT_ID, Serialize(m_player.Robots));
+            }
+
+            // a fight's record: an arena fight changes the score (GameServer.txt arenaWinScore, arenaLoseScore) and counts
+            // a play; a won robot cools for an hour; a won melee fight adds to the melee score
+            void FinishRecord(int winSide)
+            {
+                bool won = winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue;
+                if (m_player.FightType == (int)Games.GlobeDefine.BattleRetType.Arena && m_player.Arena != null)
+                {
+                    m_player.Arena.Score += won ? m_server.m_settings.GetInt("arenaWinScore", 0) : -m_server.m_settings.GetInt("arenaLoseScore", 0);
+                    m_player.Arena.SeasonPlay++;
+                    m_player.Arena.WeekPlay++;
+                    SyncArena();
+                }
+                if (m_player.FightType == (int)Games.GlobeDefine.BattleRetType.ASYNC_PVPROBOT && won && m_player.Robots != null)
+                {
+                    _DBTelePortRobot robot = m_player.Robots.data.Find(r => r.index == m_player.RobotFight);
+                    if (robot != null)
+                    {
+                        robot.time = (int)(DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600);
+                        robot.curFinishCount++;
+                    }
+                    SyncAsyncPVPRobot();
+                }
+                if (m_player.FightType == (int)Games.GlobeDefine.BattleRetType.Melee && won)
+                    FinishMelee();
             }
 
             // a match: the rival is found after matchSeconds (GameServer.txt) unless the player cancels first, and the

@@ -194,6 +194,7 @@ namespace GameServer
             void StartBattle(int retType)
             {
                 m_player.InBattle = true;
+                m_player.FightType = retType;
                 GC_ENTER_BATTLE battle = new GC_ENTER_BATTLE();
                 battle.battleType = GC_ENTER_BATTLE.BattleType.ServerSingle;
                 battle.battleId = m_server.m_settings.GetInt("storyBattle", 1);
@@ -343,6 +344,7 @@ namespace GameServer
                     FinishTrail(winSide);
                 if (m_player.AsyncPVPFight >= 0)
                     FinishAsyncPVP(winSide);
+                FinishRecord(winSide);
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
                     AugurSurprise();
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && copy == (int)Games.GlobeDefine.BattleRetType.AwakenCopyScene)

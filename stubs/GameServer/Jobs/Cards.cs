@@ -19,12 +19,14 @@ namespace GameServer
         public List<int> DrawPapers;
         // the state of the cloud summon's award (-1: the settings' still)
         public int CloudSummonState = -1;
+        // the UP draws' count
+        public int DrawCardUpNumber;
     }
 
     public partial class Server
     {
         public const int GC_CARD_ADD_ID = 137, GC_CARD_UPDATE_ID = 141, GC_CARD_PIECE_ID = 144, GC_CARD_DELETE_ID = 148, GC_DRAWCARD_FINISH_ID = 231, GC_CARD_SKIN_ADD_ID = 341, GC_JISIGIFT_RET_ID = 671;
-        public const int GC_DRAWCARD_SYNC_ID = 229, GC_DRAWCARD_ROOM_UPDATE_ID = 238, GC_CLOUDSUMMON_AWARD_ID = 938;
+        public const int GC_DRAWCARD_SYNC_ID = 229, GC_DRAWCARD_ROOM_UPDATE_ID = 238, GC_CLOUDSUMMON_AWARD_ID = 938, GC_DRAWCARDUP_AWARD_ID = 916;
 
         partial class Connection
         {
@@ -217,7 +219,8 @@ namespace GameServer
             }
 
             // a draw takes its tickets (the normal draw one of item 194; the advanced and UP draws one or ten of item 195) and
-            // gives as many cards of GameServer.txt (drawCard); the draws of rooms and teams are not answered
+            // gives as many cards of GameServer.txt (drawCard), an UP draw adds them to the UP count; the draws of rooms and teams
+            // are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {
                 int type = request.DrawCardType;
@@ -242,6 +245,8 @@ namespace GameServer
                 }
                 Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
+                if (type == 5 || type == 6)
+                    Send(GC_DRAWCARDUP_AWARD_ID, Serialize(new GC_DRAWCARDUP_AWARD { number = m_player.DrawCardUpNumber += count }));
             }
 
             // the papers that the player's draws were given (GameServer.txt drawPapers, a count for each kind)

@@ -46,12 +46,17 @@ namespace GameServer
 
             static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
 
-            // a guild's price in bound diamonds and its places (the game config; GameServer.txt guildCreatePrice, guildMemberCnt)
+            // a guild's price in bound diamonds and its places (the game config; GameServer.txt guildCreatePrice, guildMemberCnt);
+            // the city guard's hour (HHMM, by the server's clock) and its days of the week (defenderStartTime, defenderEndTime,
+            // defenderOpenDayRange)
             void SyncGuildConfig()
             {
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.GuildCreatePrice = m_server.m_settings.GetInt("guildCreatePrice", 0);
                 config.GuildMemberCnt = m_server.m_settings.GetInt("guildMemberCnt", 0);
+                config.DefenderStartTime = m_server.m_settings.GetInt("defenderStartTime", 1930);
+                config.DefenderEndTime = m_server.m_settings.GetInt("defenderEndTime", 2000);
+                config.DefenderOpenDayRange = m_server.m_settings.GetInt("defenderOpenDayRange", 67);
                 Send(153, Serialize(config));
             }
 

@@ -7,6 +7,7 @@ namespace GameServer
     partial class Player
     {
         public int FairMode;                                                // the mode of the fair's session
+        public int MeleeScore = -1;                                         // the player's melee score
     }
 
     public partial class Server
@@ -95,9 +96,9 @@ namespace GameServer
                     info.Params.Add(int.Parse(id));
                 info.Params.Add(0);
                 Send(GC_MELEE_INFO_ID, Serialize(info));
-                GC_MELEE_STATE state = new GC_MELEE_STATE();
-                state.Score = m_server.m_settings.GetInt("meleeScore", 0);
-                Send(GC_MELEE_STATE_ID, Serialize(state));
+                if (m_player.MeleeScore < 0)
+                    m_player.MeleeScore = m_server.m_settings.GetInt("meleeScore", 0);
+                SendMeleeState();
                 GC_MELEE_TEAM_DATA team = new GC_MELEE_TEAM_DATA();
                 team.userGuid = m_player.User.guid;
                 for (int i = 0; i < pool.Length && i < 5; i++)
@@ -110,6 +111,20 @@ namespace GameServer
             {
                 reply.Success = true;
                 Match((int)Games.GlobeDefine.BattleRetType.Melee, () => { });
+            }
+
+            void SendMeleeState()
+            {
+                GC_MELEE_STATE state = new GC_MELEE_STATE();
+                state.Score = m_player.MeleeScore;
+                Send(GC_MELEE_STATE_ID, Serialize(state));
+            }
+
+            // a won melee fight adds to the score (GameServer.txt meleeWinScore)
+            void FinishMelee()
+            {
+                m_player.MeleeScore += m_server.m_settings.GetInt("meleeWinScore", 0);
+                SendMeleeState();
             }
 
             void On_CG_MELEE_CANCEL_MATCH(CG_MELEE_CANCEL_MATCH request)
