@@ -153,9 +153,10 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     // Spot the difference: open all day with the day's plays (the main window's activity icon), its host's
     // dialog opens the entry window, and the rank answers; with the rewarded plays used the match asks first, then
     // goes through the team window: a team of its copy scene made, its leader's match finds the rivals, and the
-    // first round starts.
+    // rounds are played: a miss locks the choice a while, each difference found counts, a round with all found is
+    // won and the next starts; the last one finishes the match with its results. The team is left from its window.
     [Fact]
-    public void SpotTheDifferenceGoesFromItsHostThroughATeamIntoTheFirstRound()
+    public void SpotTheDifferenceGoesFromItsHostThroughATeamAndPlaysItsRounds()
     {
         Assert.True(LobbyFixture.RunFrames(() => MainUI.Ins.m_ActivityEntFlagIcon.gameObject.activeSelf, 3));
 
@@ -195,12 +196,41 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Equal(LoginStandIn.DefaultRoleName, SpotDiffControlller.Instance.m_MemberItem[0].m_NameLabel.text);
         Assert.Equal(2, SpotDiffControlller.Instance.m_DiffItem.Count(d => d.gameObject.activeSelf));
 
-        // leaving the match, and the team; back to the lobby
-        SpotDiffControlller.Instance.OnCloseClick();
+        // a miss, once the round's count-in is over, then the round's two differences found
+        SpotDiffControlller spot = SpotDiffControlller.Instance;
+        Assert.True(LobbyFixture.RunFrames(() => !spot.m_RoundStart.activeSelf && !spot.m_CountDownLabel.gameObject.activeSelf, 10), "the count-in");
+        spot.OnTargetPicClick();
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_WrongFlag.activeSelf && CenterNoticeController.Instance != null
+            && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "选错了，2秒后才能再选"), 5), "the miss");
+        Assert.True(LobbyFixture.RunFrames(() => !spot.m_WrongFlag.activeSelf, 5), "the miss's lock");
+        spot.m_DiffItem[0].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_ScoreLabel.text == "1/5", 5), "a difference found");
+        Assert.True(spot.m_DiffItem[0].m_CorrectFlag.activeSelf);
+        spot.m_DiffItem[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_ResultObject.activeSelf && spot.m_RoundItem[0].m_Win.activeSelf, 5), "the round won");
+        Assert.Equal("本回合胜利，多找到2处不同", spot.m_ResultLabel.text);
+
+        // the second and last round
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_RoundLabel.text == "第2/6回合" && !spot.m_ResultObject.activeSelf, 5), "the second round");
+        Assert.True(LobbyFixture.RunFrames(() => !spot.m_RoundStart.activeSelf && !spot.m_CountDownLabel.gameObject.activeSelf, 10), "its count-in");
+        spot.m_DiffItem[0].SendMessage("OnClick");
+        spot.m_DiffItem[1].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffEndController.Instance != null && SpotDiffEndController.Instance.m_WinIcon.activeSelf, 10), "the results");
+        Assert.Equal("4/30", SpotDiffEndController.Instance.m_MyTeam.m_ScoreLabel.text);
+        Assert.Equal("0/30", SpotDiffEndController.Instance.m_OppoTeam.m_ScoreLabel.text);
+        SpotDiffEndController.Instance.OnCloseClick();
+
+        // leaving the match, and the team from its window; back to the lobby
+        spot.OnCloseClick();
         Assert.True(MessageBoxShows("确定离开吗？"));
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance == null, 5), "left");
-        TeamHandler.ReqLeaveTeam();
+        MainUI.Ins.OnOpenTeamUniteEntry();
+        Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance() != null && TeamController.Instance().gameObject.activeInHierarchy, 5), "the team window");
+        TeamController.Instance().OnClickLeaveTeam();
+        Assert.True(MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => !TeamHandler.IsHaveTeam(), 5), "the team left");
         GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }

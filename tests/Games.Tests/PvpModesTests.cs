@@ -16,7 +16,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fireworks' entry is open; its keeper opens the entry window with the matches left today; the match moves
-    // the player into its scene, where the match starts with both players.
+    // the player into its scene, where its squares are made and the match starts with both players; its wave comes,
+    // the match ends with its results, and closing them leaves for the lobby.
     [Fact]
     public void FireworksMatchTakesThePlayerIntoTheMatch()
     {
@@ -32,8 +33,12 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         enter.OnClickMatch();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
+        Assert.Equal(5, Field<System.Collections.Generic.List<BombSquare>>(GameManager.CurScene, "mBombSquare").Count);
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "m_BombCount").text == "1/1", 5), "the wave");
 
-        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => UIBombBattleEnd.Instance() != null, 10), "the results");
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.BOMB_BATTLEEND_CLOSE), 10));
+        UIBombBattleEnd.Instance().OnClickClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 

@@ -1,5 +1,6 @@
 // The server stand-in's answers of the timed modes melee, fair, bomb (fireworks) and defender: what the player's
 // entry syncs of each (GameServer.txt), and the answers that their windows wait for.
+using System.Collections.Generic;
 using ProtobufPacket;
 
 namespace GameServer
@@ -13,6 +14,7 @@ namespace GameServer
     {
         public const int GC_BOMB_USER_DATA_ID = 925, GC_BOMB_BATTLE_START_ID = 883, GC_DEFENDER_ROOM_UPDATE_ID = 890, GC_FAIR_PREFERCARD_ID = 729;
         public const int GC_FAIR_START_ID = 731, GC_FAIR_FINISH_ID = 733;
+        public const int GC_BOMB_WAVE_START_ID = 884, GC_BOMB_BATTLE_FINISHED_ID = 888;
         public const int GC_MELEE_STATE_ID = 304, GC_MELEE_INFO_ID = 308, GC_MELEE_TEAM_DATA_ID = 751;
 
         partial class Connection
@@ -35,6 +37,33 @@ namespace GameServer
                 start.players.Add(new _BombPlayer { guid = m_player.User.guid, name = m_player.User.name, level = m_player.User.level, hp = hp, isOnline = true });
                 start.players.Add(new _BombPlayer { guid = 1, name = m_server.m_settings.Get("rivalName", string.Empty), level = 1, hp = hp, isOnline = true });
                 Send(GC_BOMB_BATTLE_START_ID, Serialize(start));
+                BombWave(start);
+            }
+
+            // the match's wave starts at once (GameServer.txt: bombWave, a BombWave row, with the big bombs bombBig and
+            // the squares bombSquares, Bomb and BombSquare rows); the match finishes after bombSeconds with bombStar stars
+            void BombWave(GC_BOMB_BATTLE_START start)
+            {
+                Settings s = m_server.m_settings;
+                GC_BOMB_WAVE_START wave = new GC_BOMB_WAVE_START();
+                wave.waveId = s.GetInt("bombWave", -1);
+                wave.startTime = start.startTime;
+                List<_Bomb> bombs = new List<_Bomb>();
+                foreach (string id in s.Get("bombBig", string.Empty).Split(',', System.StringSplitOptions.RemoveEmptyEntries))
+                    bombs.Add(new _Bomb { tabId = int.Parse(id), index = bombs.Count });
+                wave.bigBombs = bombs;
+                List<int> squares = new List<int>();
+                foreach (string id in s.Get("bombSquares", string.Empty).Split(',', System.StringSplitOptions.RemoveEmptyEntries))
+                    squares.Add(int.Parse(id));
+                wave.squareBombs = squares;
+                Send(GC_BOMB_WAVE_START_ID, Serialize(wave));
+                System.Threading.Tasks.Task.Delay(s.GetInt("bombSeconds", 1) * 1000).ContinueWith(_ =>
+                {
+                    GC_BOMB_BATTLE_FINISHED finish = new GC_BOMB_BATTLE_FINISHED();
+                    finish.star = s.GetInt("bombStar", 0);
+                    finish.players = start.players;
+                    Send(GC_BOMB_BATTLE_FINISHED_ID, Serialize(finish));
+                });
             }
 
             // the city guard's room that the player enters: the stone (GameServer.txt: defenderStoneHP, in ten

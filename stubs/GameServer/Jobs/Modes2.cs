@@ -15,6 +15,10 @@ namespace GameServer
         public _WildTreasure WildTreasure;
         public _RichmanData Richman;
         public int WorldBossEnergy = -1;             // the world boss energy (-1: the settings' still)
+        public List<int> SpotDiffFound = new List<int>();       // the differences found in this round of spot the difference
+        public List<int> SpotDiffScores = new List<int>();      // the scores of its rounds played
+        public List<int> SpotDiffTimes = new List<int>();       // and the seconds they took
+        public DateTime SpotDiffStart;                          // the start of the round
     }
 
     public partial class Server
@@ -24,6 +28,7 @@ namespace GameServer
         public const int GC_TREASUREHUNT_HUNT_ID = 326, GC_TREASUREHUNT_CLOSE_ID = 327, GC_TREASUREHUNT_OPENGUIDE_ID = 335, GC_TREASUREHUNT_GIVEREMAINTIME_ID = 339;
         public const int GC_RICHMAN_SYNC_ID = 945;
         public const int GC_SPOTDIFF_ROUND_START_ID = 701, GC_SPOTDIFF_MATCH_SUCCESS_ID = 785;
+        public const int GC_SPOTDIFF_ROUND_OVER_ID = 704, GC_SPOTDIFF_FINISH_ID = 705;
         // the hunt after its start question: a status other than the start and the opened box, whose clues the client reads
         const WildTreasureStatusType WildTreasureHunting = (WildTreasureStatusType)3;
 
@@ -242,12 +247,74 @@ namespace GameServer
                         return;
                     m_player.Matching = false;
                     Send(GC_SPOTDIFF_MATCH_SUCCESS_ID, Serialize(new GC_SPOTDIFF_MATCH_SUCCESS()));
-                    GC_SPOTDIFF_ROUND_START round = new GC_SPOTDIFF_ROUND_START { PicId = m_server.m_settings.GetInt("spotDiffPic", -1), ActorIndex = 0, TeamIndex = 0, RoundNum = 1 };
-                    foreach (_TEAMMEMBER member in m_player.Team.member)
-                        round.MemberList.Add(new _SpotDiffMember { PlayerGuid = member.guid, PlayerName = member.name, PlayerLevel = member.level, IsOnline = true });
-                    foreach (string diff in m_server.m_settings.Get("spotDiffDiffs", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
-                        round.DiffIndex.Add(int.Parse(diff));
-                    Send(GC_SPOTDIFF_ROUND_START_ID, Serialize(round));
+                    m_player.SpotDiffScores.Clear();
+                    m_player.SpotDiffTimes.Clear();
+                    SpotDiffRoundStart();
+                });
+            }
+
+            // a round starts: none of its differences found yet
+            void SpotDiffRoundStart()
+            {
+                m_player.SpotDiffFound.Clear();
+                m_player.SpotDiffStart = DateTime.UtcNow;
+                GC_SPOTDIFF_ROUND_START round = new GC_SPOTDIFF_ROUND_START { PicId = m_server.m_settings.GetInt("spotDiffPic", -1), ActorIndex = 0, TeamIndex = 0, RoundNum = m_player.SpotDiffScores.Count + 1 };
+                round.MemberList.AddRange(SpotDiffMembers());
+                round.DiffIndex.AddRange(SpotDiffDiffs());
+                Send(GC_SPOTDIFF_ROUND_START_ID, Serialize(round));
+            }
+
+            List<_SpotDiffMember> SpotDiffMembers()
+            {
+                List<_SpotDiffMember> members = new List<_SpotDiffMember>();
+                foreach (_TEAMMEMBER member in m_player.Team.member)
+                    members.Add(new _SpotDiffMember { PlayerGuid = member.guid, PlayerName = member.name, PlayerLevel = member.level, IsOnline = true });
+                return members;
+            }
+
+            List<int> SpotDiffDiffs()
+            {
+                List<int> diffs = new List<int>();
+                foreach (string diff in m_server.m_settings.Get("spotDiffDiffs", string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+                    diffs.Add(int.Parse(diff));
+                return diffs;
+            }
+
+            // a difference of the round chosen is found, the score the differences found; once all are found the round is
+            // won over the rival team (which finds none), and after spotDiffRoundWait seconds (GameServer.txt) the next
+            // starts, or, after spotDiffRounds rounds, the match finishes
+            void On_CG_SPOTDIFF_CHOOSE(CG_SPOTDIFF_CHOOSE request, GC_SPOTDIFF_CHOOSE reply)
+            {
+                List<int> diffs = SpotDiffDiffs();
+                if (diffs.Contains(request.DiffIndex) && !m_player.SpotDiffFound.Contains(request.DiffIndex))
+                    m_player.SpotDiffFound.Add(request.DiffIndex);
+                reply.Score = m_player.SpotDiffFound.Count;
+                if (reply.Score < diffs.Count || m_player.Team == null)
+                    return;
+                m_player.SpotDiffScores.Add(reply.Score);
+                m_player.SpotDiffTimes.Add((int)(DateTime.UtcNow - m_player.SpotDiffStart).TotalSeconds);
+                int wait = m_server.m_settings.GetInt("spotDiffRoundWait", 1) * 1000;
+                System.Threading.Tasks.Task.Run(async () =>
+                {
+                    await System.Threading.Tasks.Task.Delay(wait);
+                    Send(GC_SPOTDIFF_ROUND_OVER_ID, Serialize(new GC_SPOTDIFF_ROUND_OVER { RoundNum = m_player.SpotDiffScores.Count, RoundResult = 0, ShowScoreThan = reply.Score }));
+                    await System.Threading.Tasks.Task.Delay(wait);
+                    if (m_player.SpotDiffScores.Count < m_server.m_settings.GetInt("spotDiffRounds", 1))
+                    {
+                        SpotDiffRoundStart();
+                        return;
+                    }
+                    GC_SPOTDIFF_FINISH finish = new GC_SPOTDIFF_FINISH();
+                    _SpotDiffTeam team = new _SpotDiffTeam(), rival = new _SpotDiffTeam();
+                    team.MemberList.AddRange(SpotDiffMembers());
+                    team.RoundScore.AddRange(m_player.SpotDiffScores);
+                    team.RoundTime.AddRange(m_player.SpotDiffTimes);
+                    rival.MemberList.Add(new _SpotDiffMember { PlayerGuid = 1, PlayerName = m_server.m_settings.Get("rivalName", string.Empty), PlayerLevel = 1, IsOnline = true });
+                    rival.RoundScore.AddRange(new int[m_player.SpotDiffScores.Count]);
+                    rival.RoundTime.AddRange(m_player.SpotDiffTimes);
+                    finish.TeamInfo.Add(team);
+                    finish.TeamInfo.Add(rival);
+                    Send(GC_SPOTDIFF_FINISH_ID, Serialize(finish));
                 });
             }
 
