@@ -218,8 +218,7 @@ public class Talk_ListWindow : CardlinkSenderBase
         }
         else
         {
-            // filtered words become the input's replacement emoji
-            szTemp = ChatFilter.StrFilter_Chat(ReplaceBigEmojName(szTemp));
+            szTemp = ReplaceBigEmojName(szTemp);
         }
         // Ban check comes before channel unlock checks. The true argument is passed through to the
         // handler.

@@ -249,6 +249,11 @@ public class UIDailySign : MonoBehaviour {
 		MessageBoxController.OpenOK (8345);
 	}
 
+	public void OnCloseClick ()
+	{
+		UIManager.CloseUI (UIInfo.UIDailySign);
+	}
+
 	void SavePrizeState ()
 	{
 		savePrizeList.Clear ();

@@ -68,6 +68,16 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
             // the final award before the last day: its notice
             root.OnAwardBtnClick();
             Assert.True(Notice("还有6天才能领取最终奖励"));
+
+            // the close button, once the day boxes have moved aside and the points' effect is over: first the day box's
+            // quests, then the window
+            Assert.True(LobbyFixture.RunFrames(() => first.GetComponent<TweenPosition>() != null && !first.GetComponent<TweenPosition>().enabled
+                && !root.m_EffectPointGradUp.activeSelf && !root.m_EffectBtn.activeSelf, 5), "the boxes moved, the effect over");
+            LobbyFixture.RunFrames(() => false, 0.1);
+            root.OnCloseBtnClick();
+            Assert.True(LobbyFixture.RunFrames(() => !root.m_Detail.activeSelf, 5), "the day box closed");
+            root.OnCloseBtnClick();
+            Assert.True(LobbyFixture.RunFrames(() => SevenDayActivityRoot.Instance == null, 5), "closed");
         }
         finally
         {

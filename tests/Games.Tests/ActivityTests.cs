@@ -60,7 +60,11 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         MessageBoxController.Instance.OnOKBtnClick();
         sign.OnClickSignBtn();
         Assert.False(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.DailySignData.info.signDays != 1, 1));
-        UIManager.CloseUI(UIInfo.UIDailySign);
+
+        // its close button: the main window, hidden by it, shows again
+        Assert.False(MainUI.Ins.gameObject.activeInHierarchy);
+        sign.transform.Find("CloseBtn").SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => UIDailySign.Ins == null && MainUI.Ins.gameObject.activeInHierarchy, 5), "closed");
     }
 
     [Fact]

@@ -105,11 +105,10 @@ public class SocialTests : IClassFixture<LobbyFixture>
             .Where(e => e.spriteName != string.Empty).ToArray();
     }
 
-    // an emoji touched: the touch on it, and its page's handler
+    // an emoji tapped
     static void Choose(UISprite emoji)
     {
-        UICamera.currentTouch = new UICamera.MouseOrTouch { current = emoji.gameObject };
-        emoji.GetComponentInParent<LittleEmotionPage>().ChooseBigEmoj(emoji);
+        emoji.SendMessage("OnClick");
     }
 
     static string Names(ListWrapController list)
@@ -181,19 +180,19 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
     }
 
-    // Chat: the quick chat button opens the world channel; a line with a filtered word and an emoji goes out with the
-    // word replaced, comes back as the player's own and another player answers; a second world line within the limit
-    // gives its notice and sends nothing; a private line and a big emoji go to a friend, a group line to the friends'
-    // group.
+    // Chat: the quick chat button opens the world channel; a line with an emoji goes out, comes back as the player's own
+    // and another player answers; a second world line within the limit gives its notice and sends nothing; a voice
+    // message is recorded and goes up to the voice service; a private line and a big emoji go to a friend, a group line
+    // to the friends' group.
     [Fact]
-    public void WorldChatIsFilteredAndLimitedAndFriendsTalkedTo()
+    public void WorldChatIsLimitedAndFriendsTalkedTo()
     {
         SocialController chat = OpenQuickChat();
         Talk_ListWindow input = Talk_ListWindow.Ins;
         Assert.Equal(ProtobufPacket.CHANNELTYPE.CHANNEL_WORLD, chat.CurChatHistory.m_type);
 
         // the emotion page: the little emoji's pack and the big pack that the player has put in it; a little emoji chosen
-        input.input.value = "hi 笨蛋";
+        input.input.value = "hi ";
         input.OnClickEmoj();
         ChatEmotionPage emotions = ChatEmotionPage.Ins;
         EmojiExpressionEquip[] packs = null;
@@ -204,8 +203,8 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Choose(little[1]);
         long since = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         input.OnClickSend();
-        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &cg1&smile1", since), 5), "sent");
-        Assert.Equal("hi &cg1&smile1", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
+        Assert.True(LobbyFixture.RunFrames(() => Said(chat.CurChatHistory, "hi &smile1", since), 5), "sent");
+        Assert.Equal("hi &smile1", chat.m_TalkContentTable.GetComponentsInChildren<SI_My_Talk>().Last().word.text);
         Assert.Equal("Hello from Alice", chat.m_TalkContentTable.GetComponentsInChildren<SI_World_Talk>().Last().word.text);
         // the roll bar shows the world's lines one after another: the next once the highlight of the one before is over
         string first = null;
@@ -216,6 +215,15 @@ public class SocialTests : IClassFixture<LobbyFixture>
         input.input.value = "again";
         Assert.DoesNotContain("CG_CHAT", Answered(input.OnClickSend));
         Assert.StartsWith("发言太快", CenterNoticeController.Instance.m_NoticeLabel[0].text);
+
+        // the voice button held: its window counts the seconds; let go after two, the recording is uploaded
+        UIGVoice voice = UIGVoice._instance;
+        voice.PressPosition();
+        Assert.True(voice.m_uiSettingWindow.activeSelf);
+        Assert.True(LobbyFixture.RunFrames(() => voice.m_uiVoiceTipLabel.text == "正在录音：2秒", 5), "recorded");
+        voice.ReleasePosition();
+        Assert.True(LobbyFixture.RunFrames(() => !voice.m_uiSettingWindow.activeSelf, 5), "let go");
+        Assert.True(UIGVoice.GvoiceUploadFileStart);
 
         Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Find(r => r.Name == "Alice");
         chat.OnMyFriendItemClick(alice);

@@ -6,9 +6,10 @@ public class EventDelegate
 {
     public delegate void Callback();
 
-    // what a view file names: a script's method without parameters, found when first called
+    // what a view file names: a script's method without parameters, or with one (an object of the view), found when first called
     [UnityEngine.SerializeField] private UnityEngine.MonoBehaviour mTarget;
     [UnityEngine.SerializeField] private string mMethodName;
+    [UnityEngine.SerializeField] private UnityEngine.Object mParameter;
     private Callback m_callback;
     private bool m_oneShot;
 
@@ -23,8 +24,18 @@ public class EventDelegate
         mMethodName = methodName;
     }
 
+    private EventDelegate(UnityEngine.MonoBehaviour target, string methodName, UnityEngine.Object parameter) : this(target, methodName)
+    {
+        mParameter = parameter;
+    }
+
     internal bool Execute()
     {
+        if (m_callback == null && mTarget != null && mParameter != null)
+        {
+            System.Reflection.MethodInfo method = mTarget.GetType().GetMethod(mMethodName, new[] { mParameter.GetType() });
+            m_callback = () => method.Invoke(mTarget, new object[] { mParameter });
+        }
         if (m_callback == null && mTarget != null)
             m_callback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, mTarget.GetType().GetMethod(mMethodName,
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null));

@@ -58,6 +58,15 @@ public class UICamera : MonoBehaviour
         if (eventHandler == this)
             eventHandler = null;
     }
+
+    // a tap on the object: the touch is on it while its click's callbacks run
+    internal static void Tap(GameObject go, System.Action click)
+    {
+        MouseOrTouch touch = currentTouch;
+        currentTouch = new MouseOrTouch { current = go };
+        click();
+        currentTouch = touch;
+    }
 }
 
 public class UIEventListener : MonoBehaviour
@@ -77,7 +86,7 @@ public class UIEventListener : MonoBehaviour
     void OnClick()
     {
         if (onClick != null)
-            onClick(gameObject);
+            UICamera.Tap(gameObject, () => onClick(gameObject));
     }
 }
 
@@ -87,7 +96,7 @@ public class UIEventTrigger : MonoBehaviour
 
     void OnClick()
     {
-        EventDelegate.Execute(onClick);
+        UICamera.Tap(gameObject, () => EventDelegate.Execute(onClick));
     }
 }
 
@@ -106,7 +115,7 @@ public class UIButton : UIWidgetContainer
     void OnClick()
     {
         if (isEnabled)
-            EventDelegate.Execute(onClick);
+            UICamera.Tap(gameObject, () => EventDelegate.Execute(onClick));
     }
 }
 

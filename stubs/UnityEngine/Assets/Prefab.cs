@@ -20,6 +20,7 @@ namespace UnityEngine
     //   /m_Nodes/0: PlayerNode  an array's (or a list's) entries are the children that path lines make under its name
     //   /P/points/0: UnityEngine.Transform m_LocalPosition=1|0|2   the place of an object (a Vector3 is given as x|y|z)
     //   /Tween: UIPlayTween onFinished=/.OnClose  an event list: the method of a script at that path ('/' the root)
+    //   /Tab: UIEventTrigger onClick=/.OnTab(/Tab)  a method of one parameter: it is given the object at that path
     //   /Tab: UnityEngine.GameObject m_ActiveSelf=False   an object saved hidden (a template that the code clones)
     // Every serialized field of the game's scripts that is left null gets a blank child of its type (a GameObject,
     // a widget, an item script, whose own fields are filled the same way; where a path line made a child of the
@@ -196,21 +197,28 @@ namespace UnityEngine
         }
 
         // an event list (NGUI's EventDelegate, serialized as a script and a method's name): each /path.Method calls
-        // that method of the script at that path that has it
+        // that method of the script at that path that has it; /path.Method(/other) passes it the object at /other
         static IList Calls(Transform root, Type listType, string[] calls)
         {
             IList list = (IList)Activator.CreateInstance(listType);
             ConstructorInfo make = listType.GetGenericArguments()[0].GetConstructor(new[] { typeof(MonoBehaviour), typeof(string) });
-            foreach (string call in calls)
+            ConstructorInfo makeWith = listType.GetGenericArguments()[0].GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MonoBehaviour), typeof(string), typeof(Object) }, null);
+            foreach (string entry in calls)
             {
+                int open = entry.IndexOf('(');
+                string call = open < 0 ? entry : entry.Substring(0, open);
+                Transform arg = open < 0 ? null : root.Find(entry.Substring(open + 1).TrimEnd(')'));
                 int dot = call.LastIndexOf('.');
                 Transform t = dot < 0 ? null : root.Find(call.Substring(0, dot));
                 string method = call.Substring(dot + 1);
                 Component target = null;
+                MethodInfo found = null;
                 if (t != null && make != null)
-                    target = t.gameObject.m_Components.Find(c => c is MonoBehaviour && c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
-                if (target == null) Debug.LogError("prefab " + root.name + ": no method at " + call);
-                else list.Add(make.Invoke(new object[] { target, method }));
+                    target = t.gameObject.m_Components.Find(c => c is MonoBehaviour && (found = Array.Find(c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
+                        m => m.Name == method && m.GetParameters().Length == (open < 0 ? 0 : 1))) != null);
+                if (target == null || open >= 0 && arg == null) Debug.LogError("prefab " + root.name + ": no method at " + entry);
+                else if (open < 0) list.Add(make.Invoke(new object[] { target, method }));
+                else list.Add(makeWith.Invoke(new object[] { target, method, ObjectAt(arg, found.GetParameters()[0].ParameterType) }));
             }
             return list;
         }
