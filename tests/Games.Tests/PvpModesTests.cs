@@ -16,7 +16,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fireworks' entry is open; its keeper opens the entry window with the matches left today; the match moves
-    // the player into its scene, where the match starts with both players.
+    // the player into its scene, where its squares are made and the match starts with both players; its wave comes,
+    // the match ends with its results, and closing them leaves for the lobby.
     [Fact]
     public void FireworksMatchTakesThePlayerIntoTheMatch()
     {
@@ -32,8 +33,12 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         enter.OnClickMatch();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
+        Assert.Equal(5, Field<System.Collections.Generic.List<BombSquare>>(GameManager.CurScene, "mBombSquare").Count);
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "m_BombCount").text == "1/1", 5), "the wave");
 
-        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => UIBombBattleEnd.Instance() != null, 10), "the results");
+        Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.BOMB_BATTLEEND_CLOSE), 10));
+        UIBombBattleEnd.Instance().OnClickClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
     }
 
@@ -82,7 +87,7 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
 
     // The melee's entry is open; its keeper takes the player into the melee, whose window shows the season's
     // card pool, the team of five that the server keeps and the player's score; starting with the cards' suits
-    // not complete asks first, and going on makes the match, which is fought.
+    // not complete asks first, and going on makes the match, which is fought; the win adds to the score.
     [Fact]
     public void MeleeTeamIsMatchedAndFought()
     {
@@ -106,6 +111,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         BattleTests.WinByAuto();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MeleeFormationScene && UIControllerBase<MeleeFulingDualController>.Instance() != null, 15), "back in the melee");
         melee = UIControllerBase<MeleeFulingDualController>.Instance();
+        // the won fight's score (GameServer.txt meleeWinScore)
+        Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<MeleeFulingDualController>.Instance(), "m_curScoreLabel").text == "170", 5), "the new score");
 
         melee.OnClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
