@@ -224,25 +224,42 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
-    // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
-    // through the lines and end the story's events. A second request within the cooldown gives its notice.
+    // A card story from the collection: the others' tab, card 7's first line (71, not yet played); its memory button
+    // enters it and the server its first step, whose dialog event shows the dialog; a second press within the cooldown
+    // gives its notice. The dialog's clicks go through its lines, and the story ends by itself: the line finished, its
+    // first award taken, story mode off, in the lobby.
     [Fact]
-    public void StoryDialogPlaysItsLinesAndEndsTheStory()
+    public void CardStoryPlaysItsLinesAndEndsWithItsAward()
     {
-        Assert.True(StoryHandler.ReqEnterStory(1));
-        Assert.False(StoryHandler.ReqEnterStory(1));
+        MainUI.Ins.OnClickOpenCollection();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins != null, 5), "the collection");
+        CollectionRoot hub = CollectionRoot._Ins;
+        hub.OnClickCardStory();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null && CardStoryController.Instance.m_TotalTab.GetHighlightTab() != null, 5), "the card stories");
+        CardStoryController stories = CardStoryController.Instance;
+        stories.m_TotalTab.GetTabButton("OtherStory").OnTabClick();
+        stories.m_OtherWrap.GetComponentsInChildren<CardStoryOthersItem>().Single(i => i.cardId == 7).OnClickItem();
+        CardStoryDetailItem line = stories.m_OtherStoryDetail.m_StoryLineItem[0];
+        Assert.Equal("小岚的心事", line.m_TitleLabel.text);
+        StoryLineStatus status = GameManager.PlayerDataPool.m_nStoryLineStatusList[71];
+        Assert.Equal(0, status.m_nFin);
+
+        line.OnClickMemory();
+        line.OnClickMemory();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("操作过于频繁，请稍后再试"), 5), "the cooldown's notice");
         Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() != null && StoryPlayerController.Instance().m_ContentLabel.text == "来者何人？", 5), "the dialog");
-        Assert.Equal(201, GameManager.PlayerDataPool.m_nStroyID);
+        Assert.Equal(71, GameManager.PlayerDataPool.m_nStoryLine);
         Assert.Equal("说书人", StoryPlayerController.Instance().m_SpeakerNameLeft.text);
 
         StoryPlayerController.Instance().OnClickContent();
         Assert.Equal("在下初入江湖。", StoryPlayerController.Instance().m_ContentLabel.text);
         StoryPlayerController.Instance().OnClickContent();
-        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && GameManager.storyManager.CurStory == null, 5), "the story's end");
-
-        StoryHandler.ReqLeaveStory();
-        Assert.True(LobbyFixture.RunFrames(() => !GameManager.storyManager.StoryMode, 5), "out of the story");
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && !GameManager.storyManager.StoryMode && status.m_bAwardAccepted, 5), "the story's end");
+        Assert.Equal(1, status.m_nFin);
         Assert.IsType<LobbyScene>(GameManager.CurScene);
+
+        stories.Close();
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && CollectionRoot._Ins == null, 5), "closed");
     }
 }

@@ -64,11 +64,11 @@ namespace GameServer
                 reply.ret = 0;
             }
 
-            // the first award of a story line that the player has finished (the settings' storyLine) is taken: the line comes
-            // back with its award taken; a line not finished (or none, -1) has no award to take
+            // the first award of a story line that the player has finished (the settings' storyLine, or one ended here) is
+            // taken: the line comes back with its award taken; a line not finished (or none, -1) has no award to take
             void On_CG_GET_STORY_FIRST_AWARD(CG_GET_STORY_FIRST_AWARD request)
             {
-                if (request.index != m_server.m_settings.GetInt("storyLine", 1))
+                if (request.index != m_server.m_settings.GetInt("storyLine", 1) && !m_player.StoryFins.ContainsKey(request.index))
                     return;
                 GC_SYNC_STORY_DATA story = new GC_SYNC_STORY_DATA();
                 story.idx.Add(request.index);

@@ -106,11 +106,16 @@ namespace Games.LogicObj
             }
         }
 
-        // the story tells its end once its events are done: it is dropped, so that it does not run (and end) again
+        // the story tells its end once its events are done: it is dropped, so that it does not run (and end) again, and
+        // its line ends (-1), as a failed story goes on
         public void OnStoryFinish()
         {
             CurStory = null;
             Precondition.LastFinishedStoryLine = null == GameManager.PlayerDataPool ? -1 : GameManager.PlayerDataPool.m_nStoryLine;
+            if (null != GameManager.PlayerDataPool)
+            {
+                StoryHandler.ReqEnterNextStep(GameManager.PlayerDataPool.m_nStoryLine, -1);
+            }
         }
 
         // a failed story goes on at the given step, or ends (-1)
