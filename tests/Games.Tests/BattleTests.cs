@@ -62,7 +62,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
     // The fight with a monster enters the battle with the player's card against the enemy; the locked speed
     // button gives its notice; the round shows the card's two skills: the second chosen, the card itself is no
     // target of it, the enemy is, and the server's round falls it with that skill; the results window shows the win
-    // and the rows of the hero and the card, and closes by itself; back in the level the monster is gone and the
+    // and the rows of the hero and the card with their exp, and closes by itself; back in the level the monster is gone and the
     // level has its stars.
     [Fact]
     public void StoryFightIsPlayedFromTheServersRoundsToTheResults()
@@ -97,8 +97,10 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.Equal(BattleController.ClientBattleState.RoundBegin, battle.State);
         battle.OnClickTarget(enemy);
         Assert.True(LobbyFixture.RunFrames(() => !enemy.IsAlive(), 15), "the enemy's fall");
+        // the rows of the hero and the card: the hero's counts up the fight's exp (GameServer.txt storyWinExp, on the
+        // server's drop list), the card gets none
         LeaveResults(true, () => Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.cardsRoot.GetComponentsInChildren<LvUpCardItem>()
-            .Select(c => c.lvlb.text).SequenceEqual(new[] { "1", "1" }), 5), "the rows of the hero and the card"));
+            .Select(c => c.expGainlb.text).SequenceEqual(new[] { "60", "0" }), 5), "the rows of the hero and the card"));
         Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
         Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));

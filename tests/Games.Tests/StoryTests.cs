@@ -122,8 +122,8 @@ public class StoryTests : IClassFixture<LobbyFixture>
     }
 
     // The soul star copy's point on the map opens its attack stages, the first open; the second, not passed, gives its
-    // notice. The first is fought and won through the server stand-in, its quartz comes, and the window has it passed and
-    // the second open.
+    // notice. The first is fought and won through the server stand-in, its quartz comes (locked from the results' drop), and
+    // the window has it passed and the second open.
     [Fact]
     public void SoulStarCopyStageIsFoughtAndPassed()
     {
@@ -143,7 +143,19 @@ public class StoryTests : IClassFixture<LobbyFixture>
         int quartz = quartzBag.Count;
         BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
         Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
-        BattleTests.WinByAuto();
+        // the results show the quartz's drop, whose tip is the quartz's window: its lock locks the quartz
+        BattleTests.WinByAuto(() =>
+        {
+            Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.dropRoot.GetComponentsInChildren<DropItem>().Length == 1, 15), "the quartz's drop");
+            UIBattleEnd.Ins.dropRoot.GetComponentInChildren<DropItem>().SendMessage("OnClick");
+            UIPathData tip = UIInfo.QuartzGetRoot;
+            Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the quartz's window");
+            QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
+            ulong guid = QuartzGetWindow._Quartz.Guid;
+            window.OnClickLock();
+            Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
+            window.OnClickMask();
+        });
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
         Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.IsLevelPass(0, 0));
         Assert.Equal(quartz + 1, quartzBag.Count);

@@ -312,9 +312,10 @@ namespace GameServer
 
             // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
             // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
-            // the augur's surprise
+            // the augur's surprise; a won fight's exp and quartz go on its drop list before its end
             void Finish(int winSide)
             {
+                _DROP_LIST drops = new _DROP_LIST();
                 GC_COMMON_BATTLE_FINISH finish = new GC_COMMON_BATTLE_FINISH();
                 finish.id = m_player.LastBattle;
                 finish.winSide = winSide;
@@ -331,7 +332,7 @@ namespace GameServer
                     m_player.Stars[m_player.StoryLevel] = m_server.m_settings.GetInt("storyWinStars", 3);
                     SendMonsters();
                     SendStars(false);
-                    AddHeroExp();
+                    drops.exp = AddHeroExp();
                 }
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
                 {
@@ -358,8 +359,13 @@ namespace GameServer
                     foreach (KeyValuePair<int, int> passed in Pass(m_player.SoulStarPassed))
                         progress.progress.Add(new _CopySceneProgress { Id = passed.Key, maxLevel = passed.Value });
                     Send(GC_UPDATE_SOULSTAR_COPY_SCENE_ID, Serialize(progress));
-                    AddQuartz();
+                    _QUARTZ quartz = AddQuartz();
+                    _DROP_ITEM drop = new _DROP_ITEM { droptype = (int)DROPITEMTYPE.DROP_ITEM_QUARTZ, dropid = quartz.QuartzId, dropcount = 1 };
+                    drop.dropDynamicParamUin64.Add(quartz.Guid);
+                    drops.drops.Add(drop);
                 }
+                if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                    Send(GC_DROP_LIST_ID, Serialize(new GC_DROP_LIST { dropchannel = (int)Games.GlobeDefine.DROP_CHANNEL.BATTLE, drop = drops }));
                 Send(GC_COMMON_BATTLE_FINISH_ID, Serialize(finish));
             }
         }

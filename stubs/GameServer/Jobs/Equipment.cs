@@ -168,7 +168,7 @@ namespace GameServer
             }
 
             // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz), into the bag off the card
-            void AddQuartz()
+            _QUARTZ AddQuartz()
             {
                 _QUARTZ quartz = new _QUARTZ { QuartzId = m_server.m_settings.GetInt("soulStarQuartz", 1), Star = 1, Strengthen = 0 };
                 lock (m_server.m_lock)
@@ -177,6 +177,7 @@ namespace GameServer
                 GC_QUARTZ_ADD add = new GC_QUARTZ_ADD();
                 add.NewQuartz.Add(quartz);
                 Send(GC_QUARTZ_ADD_ID, Serialize(add));
+                return quartz;
             }
 
             // each try succeeds: the quartz goes one level up

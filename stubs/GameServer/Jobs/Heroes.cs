@@ -31,8 +31,8 @@ namespace GameServer
             }
 
             // a won fight's exp (GameServer.txt storyWinExp): the hero goes up a level while its exp fills the EXPNEED of its
-            // level's HeroLevel row
-            void AddHeroExp()
+            // level's HeroLevel row; the exp given
+            int AddHeroExp()
             {
                 m_player.HeroExp += m_server.m_settings.GetInt("storyWinExp", 0);
                 for (string[] row; (row = TableRow("HeroLevel", m_player.User.level)) != null && m_player.HeroExp >= int.Parse(row[2]); m_player.User.level++)
@@ -41,6 +41,7 @@ namespace GameServer
                 exp.Exp = m_player.HeroExp;
                 exp.Level = m_player.User.level;
                 Send(GC_HERO_ADDEXP_ID, Serialize(exp));
+                return m_server.m_settings.GetInt("storyWinExp", 0);
             }
 
             // the hero that holds the skin puts it on (the server keeps no skin table)

@@ -1,8 +1,9 @@
 namespace Games.GlobeDefine
 {
+    // the drop types that the results window tells apart, as a drop's droptype (DROPITEMTYPE) has them
     public enum DROPTYPE
     {
-        CARD = 0,
-        QUARTZ,
+        CARD = 2,
+        QUARTZ = 4,
     }
 }
