@@ -122,8 +122,8 @@ public class StoryTests : IClassFixture<LobbyFixture>
     }
 
     // The soul star copy's point on the map opens its attack stages, the first open; the second, not passed, gives its
-    // notice. The first is fought and won through the server stand-in, its quartz comes, and the window has it passed and
-    // the second open.
+    // notice. The first is fought and won through the server stand-in, its quartz comes (locked from the results' drop), and
+    // the window has it passed and the second open.
     [Fact]
     public void SoulStarCopyStageIsFoughtAndPassed()
     {
@@ -143,7 +143,19 @@ public class StoryTests : IClassFixture<LobbyFixture>
         int quartz = quartzBag.Count;
         BattleController battle = BattleTests.Fight(() => StarFuBenRootController.Instance.OnClickFight());
         Assert.Equal((int)BattleRetType.SoulStarCS, battle.BattleRetType);
-        BattleTests.WinByAuto();
+        // the results show the quartz's drop, whose tip is the quartz's window: its lock locks the quartz
+        BattleTests.WinByAuto(() =>
+        {
+            Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.dropRoot.GetComponentsInChildren<DropItem>().Length == 1, 15), "the quartz's drop");
+            UIBattleEnd.Ins.dropRoot.GetComponentInChildren<DropItem>().SendMessage("OnClick");
+            UIPathData tip = UIInfo.QuartzGetRoot;
+            Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the quartz's window");
+            QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
+            ulong guid = QuartzGetWindow._Quartz.Guid;
+            window.OnClickLock();
+            Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
+            window.OnClickMask();
+        });
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
         Assert.True(GameManager.PlayerDataPool.SoulStarCopyScene.IsLevelPass(0, 0));
         Assert.Equal(quartz + 1, quartzBag.Count);
@@ -224,25 +236,42 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
-    // A story of the line: the server enters its first step, whose dialog event shows the dialog; its clicks go
-    // through the lines and end the story's events. A second request within the cooldown gives its notice.
+    // A card story from the collection: the others' tab, card 7's first line (71, not yet played); its memory button
+    // enters it and the server its first step, whose dialog event shows the dialog; a second press within the cooldown
+    // gives its notice. The dialog's clicks go through its lines, and the story ends by itself: the line finished, its
+    // first award taken, story mode off, in the lobby.
     [Fact]
-    public void StoryDialogPlaysItsLinesAndEndsTheStory()
+    public void CardStoryPlaysItsLinesAndEndsWithItsAward()
     {
-        Assert.True(StoryHandler.ReqEnterStory(1));
-        Assert.False(StoryHandler.ReqEnterStory(1));
+        MainUI.Ins.OnClickOpenCollection();
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins != null, 5), "the collection");
+        CollectionRoot hub = CollectionRoot._Ins;
+        hub.OnClickCardStory();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance != null && CardStoryController.Instance.m_TotalTab.GetHighlightTab() != null, 5), "the card stories");
+        CardStoryController stories = CardStoryController.Instance;
+        stories.m_TotalTab.GetTabButton("OtherStory").OnTabClick();
+        stories.m_OtherWrap.GetComponentsInChildren<CardStoryOthersItem>().Single(i => i.cardId == 7).OnClickItem();
+        CardStoryDetailItem line = stories.m_OtherStoryDetail.m_StoryLineItem[0];
+        Assert.Equal("小岚的心事", line.m_TitleLabel.text);
+        StoryLineStatus status = GameManager.PlayerDataPool.m_nStoryLineStatusList[71];
+        Assert.Equal(0, status.m_nFin);
+
+        line.OnClickMemory();
+        line.OnClickMemory();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("操作过于频繁，请稍后再试"), 5), "the cooldown's notice");
         Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() != null && StoryPlayerController.Instance().m_ContentLabel.text == "来者何人？", 5), "the dialog");
-        Assert.Equal(201, GameManager.PlayerDataPool.m_nStroyID);
+        Assert.Equal(71, GameManager.PlayerDataPool.m_nStoryLine);
         Assert.Equal("说书人", StoryPlayerController.Instance().m_SpeakerNameLeft.text);
 
         StoryPlayerController.Instance().OnClickContent();
         Assert.Equal("在下初入江湖。", StoryPlayerController.Instance().m_ContentLabel.text);
         StoryPlayerController.Instance().OnClickContent();
-        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && GameManager.storyManager.CurStory == null, 5), "the story's end");
-
-        StoryHandler.ReqLeaveStory();
-        Assert.True(LobbyFixture.RunFrames(() => !GameManager.storyManager.StoryMode, 5), "out of the story");
+        Assert.True(LobbyFixture.RunFrames(() => StoryPlayerController.Instance() == null && !GameManager.storyManager.StoryMode && status.m_bAwardAccepted, 5), "the story's end");
+        Assert.Equal(1, status.m_nFin);
         Assert.IsType<LobbyScene>(GameManager.CurScene);
+
+        stories.Close();
+        hub.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && CollectionRoot._Ins == null, 5), "closed");
     }
 }
