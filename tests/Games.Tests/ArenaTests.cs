@@ -10,7 +10,7 @@ using Xunit;
 [Collection("EngineLoop")]
 public class ArenaTests : IClassFixture<LobbyFixture>
 {
-    public static bool Noticed(int dicId)
+    internal static bool Noticed(int dicId)
     {
         return CenterNoticeController.Instance != null
             && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == StrDictionary.GetDicByID(dicId));
@@ -65,7 +65,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
     }
 
     // the entry of a mode in the function entries window (tab 0 the daily, 1 the timed)
-    public static FunctionEntItem Entry(int entryId, int tab = 1)
+    internal static FunctionEntItem Entry(int entryId, int tab = 1)
     {
         MainUI.Ins.OnFunctionEntClick();
         LobbyFixture.RunFrames(() => FunctionEntController.instance != null && FunctionEntController.instance.tc.GetHighlightTab() != null, 5);
@@ -75,7 +75,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
     }
 
     // The entry's go button, pressed once the keeper that it walks to stands in the scene (its NPCs come one a frame).
-    public static void Go(FunctionEntItem entry)
+    internal static void Go(FunctionEntItem entry)
     {
         int keeper = int.Parse(entry.m_entInfo.m_tabEnt.GetDatabyIndex(0));
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene.GetCommonNpcBySceneNpcID(keeper) != null, 5), "the keeper");
@@ -83,7 +83,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
     }
 
     // The keeper's dialog, as the keeper opens it once the player stands by it: its first option pressed.
-    public static void Talk(int dialogId)
+    internal static void Talk(int dialogId)
     {
         string keeper = TableManager.GetNpcDialogByID(dialogId, 0).NpcName;
         Assert.True(LobbyFixture.RunFrames(() => CommonDialogController.Instance() != null && CommonDialogController.Instance().m_NpcName.text == keeper, 10), "the dialog of " + keeper);
@@ -138,7 +138,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         Assert.True(BackInLobby(), "back in the lobby");
     }
 
-    public static bool BackInLobby()
+    internal static bool BackInLobby()
     {
         return LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_GAMESCENE
             && !GameManager.LoadingScene && MainUI.Ins != null, 15);

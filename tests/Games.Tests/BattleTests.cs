@@ -13,7 +13,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the story level 1 with its two monsters, entered from the lobby
-    public static StoryCopyScene EnterStoryLevel()
+    internal static StoryCopyScene EnterStoryLevel()
     {
         GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
@@ -21,13 +21,13 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the fight with a monster of the level, up to the player's first round
-    public static BattleController Fight(StoryCopyScene level, int monster)
+    internal static BattleController Fight(StoryCopyScene level, int monster)
     {
         LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.SOTRY_LEVEL_FIGHT), 5);
         return Fight(() => level.FightNpc(monster));
     }
 
-    public static BattleController Fight(System.Action fight)
+    internal static BattleController Fight(System.Action fight)
     {
         PlayerPreferenceData.IsAuto = false;
         fight();
@@ -37,14 +37,14 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the auto button plays the round; the results window is clicked through back to where the fight began
-    public static void WinByAuto(System.Action atResults = null)
+    internal static void WinByAuto(System.Action atResults = null)
     {
         UIBattle.Ins.ToogleAuto();
         LeaveResults(true, atResults);
     }
 
     // the results window shows the win or the loss, is clicked through and closes by itself
-    public static void LeaveResults(bool win, System.Action atResults = null)
+    internal static void LeaveResults(bool win, System.Action atResults = null)
     {
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.winLoseToggle.targets[win ? 0 : 1].activeSelf, 5), "the results' look");

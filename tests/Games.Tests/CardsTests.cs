@@ -54,7 +54,7 @@ public class CardsTests : IClassFixture<LobbyFixture>
 public class CardStarTests : IClassFixture<LobbyFixture>
 {
     // a window of UIInfo, once open
-    public static T Window<T>(UIPathData path) where T : UnityEngine.Component
+    internal static T Window<T>(UIPathData path) where T : UnityEngine.Component
     {
         UnityEngine.GameObject ui = UIManager.Instance().GetUILayer(path.uiType).GetUI(path.path);
         return ui != null && ui.activeInHierarchy ? ui.GetComponent<T>() : null;

@@ -18,7 +18,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
 
     // the confirm box that is open, confirmed (found in its layer: a box that a box's OK opens is made before the first
     // one's end clears the box's instance)
-    public static bool Confirm()
+    internal static bool Confirm()
     {
         UIPathData box = UIInfo.MessageBox;
         GameObject open = UIManager.Instance().GetUILayer(box.uiType).GetUI(box.path);

@@ -75,7 +75,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // the main window's quick chat button
-    public static SocialController OpenQuickChat()
+    internal static SocialController OpenQuickChat()
     {
         MainUI.Ins.GetComponentInChildren<AddQuickChatEntrance>().SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins != null && QuickChatController.Ins.IsShowIntercourseRoot()
@@ -91,7 +91,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
     }
 
     // closed by the end of the frame
-    public static void CloseQuickChat()
+    internal static void CloseQuickChat()
     {
         QuickChatController.Ins.CloseQuickRoot();
         Assert.True(LobbyFixture.RunFrames(() => QuickChatController.Ins == null, 5), "closed");
