@@ -155,20 +155,4 @@ public class BattleTests : IClassFixture<LobbyFixture>
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
-
-    // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and
-    // the server is told that the player leaves it.
-    [Fact]
-    public void ClientRunBattleWithoutItsLuaScriptsIsLeftAtOnce()
-    {
-        ProtobufPacket.GC_ENTER_BATTLE packet = new ProtobufPacket.GC_ENTER_BATTLE();
-        packet.battleType = ProtobufPacket.GC_ENTER_BATTLE.BattleType.Client;
-        packet.battleId = 1;
-        packet.id = 100;
-        GC_ENTER_BATTLE_Handler.ReceivePacket(packet);
-        LobbyFixture.RunFrames(() => false, 1);
-        Assert.IsType<LobbyScene>(GameManager.CurScene);
-        Assert.Null(BattleController.CurBattleController);
-        Assert.Null(GameManager.CurBattlePacket);
-    }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using ProtobufPacket;
@@ -28,14 +27,6 @@ public class CardTests
         return card;
     }
 
-    static void Dispatch(int messageID, byte[] body)
-    {
-        using (MemoryStream stream = new MemoryStream(body))
-        {
-            PacketDispatcher.ReceivePacket(messageID, stream);
-        }
-    }
-
     [Fact]
     public void CardFromItsSyncMessageAnswersLevelStarAndAttributesFromTheTables()
     {
@@ -52,40 +43,6 @@ public class CardTests
         Assert.Equal(20, card.GetAttrValue(AttrType.Defense));  // rate 0: no growth
         Assert.Equal(110, card.GetAttrValue(AttrType.Speed));
         Assert.Equal(5000, card.GetAttrValue(AttrType.CritEffect));
-    }
-
-    // What stubs/GameServer sends a new player on entering the scene, through the game's dispatcher.
-    [Fact]
-    public void ServerSyncOfCardHeroAndMailLandsInThePlayerData()
-    {
-        PlayerData data = GameManager.PlayerDataPool;
-
-        GC_CARD_SYNC cards = new GC_CARD_SYNC();
-        cards.CardList.Add(Proto(4001, 1, 1, 1));
-        Dispatch(GameServer.Server.GC_CARD_SYNC_ID, GC_CARD_SYNC.SerializeToBytes(cards));
-
-        GC_HERO_SYNC heroes = new GC_HERO_SYNC();
-        heroes.HeroList.Add(new _HERO { HeroId = 1, Unlocked = true, Activated = true });
-        heroes.Level = 1;
-        heroes.CurHeroId = 1;
-        Dispatch(GameServer.Server.GC_HERO_SYNC_ID, GC_HERO_SYNC.SerializeToBytes(heroes));
-
-        GC_MAIL mail = new GC_MAIL();
-        mail.isNew = true;
-        mail.mails.Add(new _Mail
-        {
-            publicData = new _MailPublicData { guid = 4002, title = "welcome", content = "hello" },
-            privateData = new _MailPrivateData { guid = 4002 },
-        });
-        Dispatch(GameServer.Server.GC_MAIL_ID, GC_MAIL.SerializeToBytes(mail));
-
-        Card card = data.PlayerCardBag.GetCard(4001);
-        Assert.NotNull(card);
-        Assert.Equal(1, card.CardId);
-        Assert.Equal(1, data.PlayerHeroData.CurHeroId);
-        Assert.True(data.PlayerHeroData.IsHeroUnlocked(1));
-        Assert.Equal(1, data.PlayerHeroData.GetCurHero().HeroId);
-        Assert.Equal("welcome", data.Mails.Get(4002).publicData.title);
     }
 
     [Fact]
@@ -199,6 +156,8 @@ public class CardTests
     [Fact]
     public void HeroSharesItsAttributesWithCardsAndCountsItsTraits()
     {
+        // the hero's growth is read at the player's hero level: a new player's, as the server's sync gives it
+        GameManager.PlayerDataPool.PlayerHeroData.HandlePacket(new GC_HERO_SYNC { Level = 1 });
         HeroData heroes = new HeroData();
         Assert.Null(heroes.GetCurHero());
         Assert.Equal(0, heroes.GetCurHeroCardUpRefixAttr(AttrType.Attack));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -76,14 +77,22 @@ public class MapRunTests : IDisposable
         Assert.True(RunFrames(() => tiles().Length > 0 && Array.TrueForAll(tiles(), t => MapTests.StatusOf(t) == TileStatus.SUCCESS || MapTests.StatusOf(t) == TileStatus.FAILED), 20),
             "tiles still loading");
 
-        // The map at the location, the tiles around it, the one under it built into its meshes.
+        // The map at the location, the tiles around it, the one under it built into its meshes: two regions (one
+        // concave), two lines with their sides, two buildings (heights 40 and 25 in the data, doubled at zoom 18).
         Assert.Equal(location.latitude, map.GetCoordinate().latitude, 6);
         Assert.Equal(location.lontitude, map.GetCoordinate().lontitude, 6);
         TileController[] around = tiles();
         Assert.True(around.Length > 1);
         TileController tile = Array.Find(around, t => t.tileID == location.ToMapPoint().ToTildID(18));
         Assert.Equal(TileStatus.SUCCESS, MapTests.StatusOf(tile));
-        foreach (string part in new string[] { "Region", "Line", "Building" })
-            Assert.NotEmpty(tile.transform.Find(part).GetComponent<MeshFilter>().mesh.triangles);
+        Assert.Equal(4 + 6, MapTests.MeshOf(tile, "Region").vertices.Length);
+        Assert.Equal(3 * (2 + 4), MapTests.MeshOf(tile, "Region").triangles.Length);
+        Assert.Equal(4 * (2 + 1) * 2, MapTests.MeshOf(tile, "Line").vertices.Length);
+        Assert.Equal(80f, Array.ConvertAll(MapTests.MeshOf(tile, "Building").vertices, v => v.y).Max());
+
+        // stored for the next time, as the service sent it (read once the map has closed its store)
+        GameObject.Destroy(map.gameObject);
+        EngineLoop.Tick();
+        Assert.NotNull(new FileStorageManager().QueryTileData(tile.tileID));
     }
 }

@@ -97,43 +97,11 @@ public class MapTests : IDisposable
         throw new TimeoutException("tiles still loading: " + string.Join(", ", Array.ConvertAll(left, t => t.tileID + " " + StatusOf(t))));
     }
 
-    static Mesh MeshOf(TileController tile, string name)
+    internal static Mesh MeshOf(TileController tile, string name)
     {
         Transform child = tile.transform.Find(name);
         Assert.NotNull(child);
         return child.GetComponent<MeshFilter>().mesh;
-    }
-
-    [Fact]
-    public void TilesAroundTheLocationAreLoadedFromTheTileServerAndBuiltIntoMeshes()
-    {
-        MapController map = MakeMap(kLocation, 18);
-
-        RunUntilLoaded(map);
-
-        TileController tile = TileOf(map, kDataTile);
-        Assert.NotNull(tile);
-        Assert.Equal(TileStatus.SUCCESS, StatusOf(tile));
-        Assert.Equal("tile_18_215764_162886", tile.gameObject.name);
-
-        // Two regions (one concave), two lines with their sides, two buildings (one concave).
-        Mesh region = MeshOf(tile, "Region");
-        Assert.Equal(4 + 6, region.vertices.Length);
-        Assert.Equal(3 * (2 + 4), region.triangles.Length);
-        Mesh line = MeshOf(tile, "Line");
-        Assert.Equal(4 * (2 + 1) * 2, line.vertices.Length);
-        Assert.Equal(line.vertices.Length, line.colors32.Length);
-        Mesh building = MeshOf(tile, "Building");
-        float top = float.MinValue;
-        foreach (Vector3 v in building.vertices)
-            top = Math.Max(top, v.y);
-        // Heights 40 and 25 in the data, doubled at zoom 18.
-        Assert.Equal(80f, top);
-
-        // Stored for the next time, as the service sent it (read once the map has closed its store).
-        GameObject.Destroy(map.gameObject);
-        EngineLoop.Tick();
-        Assert.NotNull(new FileStorageManager().QueryTileData(kDataTile));
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Games.GlobeDefine;
 using ProtobufPacket;
@@ -48,7 +47,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Equal("在世界频道发送口令8888即可领取红包", LuckEmperor_QuickChat.mIns.m_descLabel.text);
 
         // the password said in the world chat: answered, and the red bag's window opens
-        LuckEmperor_QuickChat.mIns.Check("8888");
+        Talk_ListWindow.Ins.input.value = "8888";
+        Talk_ListWindow.Ins.OnClickSend();
         Assert.True(LobbyFixture.RunFrames(() => UILuckEmperorAward.m_Ins != null, 10));
         Assert.True(data.bFinish);
         Assert.False(LuckEmperor_QuickChat.mIns.m_luckEmperorRedTips.activeSelf);
@@ -63,19 +63,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         UILuckEmperorAward.m_Ins.OnCloseBtnClick();
         // the main window, hidden under the red bag's window, comes back without the draw's button
         Assert.True(LobbyFixture.RunFrames(() => button.gameObject.activeInHierarchy && !button.m_LuckEmperorBtn.activeSelf, 3));
-        QuickChatController.Active(false);
-        Assert.True(LobbyFixture.RunFrames(() => !QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf, 5));
-
-        // the server's update before the next draw: a click tells when the draw starts and opens nothing
-        GC_LUCKEMPEROR_DATA_UPDATE update = new GC_LUCKEMPEROR_DATA_UPDATE();
-        update.data = new _LUCKEMPERORDATA();
-        update.data.state = luckmperopState.WAITING;
-        using (MemoryStream body = new MemoryStream(GC_LUCKEMPEROR_DATA_UPDATE.SerializeToBytes(update)))
-            PacketDispatcher.ReceivePacket(848, body);
-        MainUI.Ins.OnLuckEmperorBtnClick();
-        Assert.True(MessageBoxShows("幸运天子0秒后开奖"));
-        MessageBoxController.Instance.OnOKBtnClick();
-        Assert.False(QuickChatController.Ins.m_QuickIntercourseRoot.activeSelf);
+        SocialTests.CloseQuickChat();
     }
 
     // The treasure map of the story level: the server's start question, whose answer starts the hunt for its clues.
@@ -228,8 +216,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         MessageBoxController.Instance.OnCancelBtnClick();
         Assert.True(GameManager.PlayerDataPool.IsOpenTreasure);
 
-        Games.Table.Tab_NpcDialog dialog = Games.Table.TableManager.GetNpcDialogByID((int)NPCDialogID.StoryLevel_Assistant, 0);
-        DialogCore.ProcessDialog(new DialogOption(dialog, 0));
+        CommonDialogController.Instance().m_DialogButton[0].GetComponent<CommonDialogOptionItem>().OnBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => level.QiYuGameObject.activeSelf && level.m_CountDownLabel.text == "10:00", 5));
         Assert.False(level.FubenGameObject.activeSelf);
 

@@ -163,7 +163,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.Equal("Alice,Bob,Carol", Names(node.MyFriend_RecentlyPeopleItemWrap));
 
         Relation carol = friends.SortedList.Find(r => r.Name == "Carol");
-        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        found.OnHeadClick();
         Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu");
         Assert.True(HeadMenuController.Inst.DelFriedBtn.activeSelf);
         HeadMenuController.Inst.OnClickDelete_Friend();
@@ -172,7 +172,7 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => friends.GetRelationNum() == 2, 5), "deleted");
         Assert.Equal("Alice,Bob", Names(node.MyFriend_RecentlyPeopleItemWrap));
 
-        HeadMenuController.Show(carol.Guid, carol.Name, carol.Icon, carol.Level, carol.HeadFrame, carol.Guild, carol.GuildName);
+        found.OnHeadClick();
         Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu again");
         HeadMenuController.Inst.OnClickAddBlack();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.BlackList.IsExist(carol.Guid), 5), "blocked");

@@ -68,8 +68,13 @@ public class TeamTests : IClassFixture<LobbyFixture>
     {
         MainUI.Ins.OpenSocialIntercourseRoot();
         Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() != null, 5), "the social window");
+        // Alice's row of the friends page, her menu's talk, and the head of her conversation's row
+        Assert.True(LobbyFixture.RunFrames(() => SocialIntercourseFriendsNode.Ins != null, 5), "the friends page");
+        SocialIntercourseFriendsNode.Ins.GetComponentsInChildren<MyFriend_RecentlyPeopleItem>().Single(r => r.m_Name.text == "Alice").OnClick();
+        Assert.True(LobbyFixture.RunFrames(() => SI_FriendWindowItem.Instance() != null, 5), "the friend's menu");
+        SI_FriendWindowItem.Instance().OnClickTalk();
         Relation alice = GameManager.PlayerDataPool.Friends.SortedList.Single(f => f.Name == "Alice");
-        HeadMenuController.Show(alice.Guid, alice.Name, alice.Icon, alice.Level, alice.HeadFrame, alice.Guild, alice.GuildName);
+        ((SI_TalkItem)SocialController.Instance().LeftTalkItems.Get(alice.Guid)).OnClickHeadIcon();
         Assert.True(LobbyFixture.RunFrames(() => HeadMenuController.Inst != null, 5), "the head menu");
         HeadMenuController.Inst.OnClickVisitSpace();
         SocialCircleWindow circle = SocialController.Instance().SocialCircleWindow;
