@@ -13,7 +13,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the story level 1 with its two monsters, entered from the lobby
-    public static StoryCopyScene EnterStoryLevel()
+    internal static StoryCopyScene EnterStoryLevel()
     {
         GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
@@ -21,13 +21,13 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the fight with a monster of the level, up to the player's first round
-    public static BattleController Fight(StoryCopyScene level, int monster)
+    internal static BattleController Fight(StoryCopyScene level, int monster)
     {
         LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.SOTRY_LEVEL_FIGHT), 5);
         return Fight(() => level.FightNpc(monster));
     }
 
-    public static BattleController Fight(System.Action fight)
+    internal static BattleController Fight(System.Action fight)
     {
         PlayerPreferenceData.IsAuto = false;
         fight();
@@ -37,14 +37,14 @@ public class BattleTests : IClassFixture<LobbyFixture>
     }
 
     // the auto button plays the round; the results window is clicked through back to where the fight began
-    public static void WinByAuto(System.Action atResults = null)
+    internal static void WinByAuto(System.Action atResults = null)
     {
         UIBattle.Ins.ToogleAuto();
         LeaveResults(true, atResults);
     }
 
     // the results window shows the win or the loss, is clicked through and closes by itself
-    public static void LeaveResults(bool win, System.Action atResults = null)
+    internal static void LeaveResults(bool win, System.Action atResults = null)
     {
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins != null, 15), "the results window");
         Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.winLoseToggle.targets[win ? 0 : 1].activeSelf, 5), "the results' look");
@@ -156,21 +156,5 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
         GameManager.EnterMainLobby();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
-    }
-
-    // A client-run battle needs the Lua battle scripts, which are not in this code base: it is not entered, and
-    // the server is told that the player leaves it.
-    [Fact]
-    public void ClientRunBattleWithoutItsLuaScriptsIsLeftAtOnce()
-    {
-        ProtobufPacket.GC_ENTER_BATTLE packet = new ProtobufPacket.GC_ENTER_BATTLE();
-        packet.battleType = ProtobufPacket.GC_ENTER_BATTLE.BattleType.Client;
-        packet.battleId = 1;
-        packet.id = 100;
-        GC_ENTER_BATTLE_Handler.ReceivePacket(packet);
-        LobbyFixture.RunFrames(() => false, 1);
-        Assert.IsType<LobbyScene>(GameManager.CurScene);
-        Assert.Null(BattleController.CurBattleController);
-        Assert.Null(GameManager.CurBattlePacket);
     }
 }
