@@ -229,8 +229,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => !TeamHandler.IsHaveTeam(), 5), "the team left");
-        GameManager.ReqTeleportScene((int)SCENE_DEFINE.SCENE_GAMESCENE);
-        Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
+        Keepers.ToLobby();
     }
 
     // The treasure hunt of the story levels: the second level, entered once the first is passed, opens with the hunt

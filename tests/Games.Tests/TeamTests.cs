@@ -39,8 +39,13 @@ public class TeamTests : IClassFixture<LobbyFixture>
         Assert.Equal(new[] { "Erin（队长）", LoginStandIn.DefaultRoleName }, members.Where(m => m.FullNode.activeSelf).Select(m => m.My_Name.text));
         Assert.True(members[2].EmptyNode.activeSelf);
 
-        TeamHandler.ReqLeaveTeam();
-        Assert.False(TeamHandler.IsHaveTeam());
+        // the team left from its window (the main window's team button)
+        MainUI.Ins.OnOpenTeamUniteEntry();
+        Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance() != null && TeamController.Instance().gameObject.activeInHierarchy, 5), "the team window");
+        TeamController.Instance().OnClickLeaveTeam();
+        Assert.True(Modes2Tests.MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
+        MessageBoxController.Instance.OnOKBtnClick();
+        Assert.True(LobbyFixture.RunFrames(() => !TeamHandler.IsHaveTeam(), 5), "the team left");
     }
 
     // The social space (circle): the circle window of the social window asks for the player's own space; the server's
