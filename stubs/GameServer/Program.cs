@@ -400,6 +400,7 @@ namespace GameServer
             // what entering the main scene needs: the container, the scene and the player's values
             void EnterScene()
             {
+                EnterGame();
                 _User user = m_player.User;
                 SendOwnYard();
                 SendTutorial();

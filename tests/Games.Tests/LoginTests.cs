@@ -152,13 +152,15 @@ public class LoginTests : IClassFixture<LobbyFixture>
     {
         Assert.True(LobbyFixture.RunFrames(InLobby, 30));
         ProtobufPacket._User before = LoginData.user;
+        MainUI main = MainUI.Ins;
 
         m_Lobby.Server.CloseLinks();
         Assert.True(LobbyFixture.RunFrames(() => ReconnectTipController.Instance() != null, 5), "the reconnect tip");
         Assert.True(LobbyFixture.RunFrames(() => ReconnectTipController.Instance() == null && LoginData.user != before, 10), "the login again");
         Assert.Equal(before.guid, LoginData.user.guid);
         Assert.True(Network.NetworkLogic.IsConnected);
-        Assert.True(LobbyFixture.RunFrames(InLobby, 10));
+        // the server's entry of the new login takes the player into the main scene again
+        Assert.True(LobbyFixture.RunFrames(() => InLobby() && MainUI.Ins != main, 10), "the main scene entered again");
     }
 
     [Fact]
@@ -170,12 +172,13 @@ public class LoginTests : IClassFixture<LobbyFixture>
         Assert.True(MainUI.Ins.m_MailRed.activeSelf);
 
         // the notice and the marquee come together: the marquee may roll while the notice is awaited
-        // (the roll bar of this entry into the main scene, which opens a frame after the scene is in)
+        // (the roll bar of this entry into the main scene, which opens a frame after the scene is in); the notice shows
+        // among the center's lines, as the entry's own notice may come after it
         RollNoticeController roll = null;
         bool rolling = false;
         m_Lobby.Server.Announce("维护公告", "跑马灯消息");
         Assert.True(LobbyFixture.RunFrames(() => (rolling |= null != (roll = RollNoticeController.GetInstance()) && roll.m_RollContent.text == "跑马灯消息" && roll.m_NormalObj.activeSelf && roll.m_EffectObj.activeSelf)
-            && CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "维护公告", 5), "the notice and the marquee");
+            && CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "维护公告"), 5), "the notice and the marquee");
         // it rolls through and the bar empties
         Assert.True(LobbyFixture.RunFrames(() => !roll.m_NormalObj.activeSelf, 10));
     }

@@ -38,8 +38,8 @@ namespace GameServer
                 }
             }
 
-            // the player is in the game: its link is one that CloseLinks drops
-            void SyncInGame()
+            // the player is in the game from its entry on: its link is one that CloseLinks drops and Announce reaches
+            void EnterGame()
             {
                 lock (m_server.m_inGame)
                 {
