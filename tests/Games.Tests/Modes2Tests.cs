@@ -223,12 +223,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(MessageBoxShows("确定离开吗？"));
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance == null, 5), "left");
-        MainUI.Ins.OnOpenTeamUniteEntry();
-        Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance() != null && TeamController.Instance().gameObject.activeInHierarchy, 5), "the team window");
-        TeamController.Instance().OnClickLeaveTeam();
-        Assert.True(MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
-        MessageBoxController.Instance.OnOKBtnClick();
-        Assert.True(LobbyFixture.RunFrames(() => !TeamHandler.IsHaveTeam(), 5), "the team left");
+        TeamTests.LeaveFromTheTeamWindow();
         Keepers.ToLobby();
     }
 

@@ -39,7 +39,12 @@ public class TeamTests : IClassFixture<LobbyFixture>
         Assert.Equal(new[] { "Erin（队长）", LoginStandIn.DefaultRoleName }, members.Where(m => m.FullNode.activeSelf).Select(m => m.My_Name.text));
         Assert.True(members[2].EmptyNode.activeSelf);
 
-        // the team left from its window (the main window's team button)
+        LeaveFromTheTeamWindow();
+    }
+
+    // the team left from its window (the main window's team button), its leave confirmed
+    internal static void LeaveFromTheTeamWindow()
+    {
         MainUI.Ins.OnOpenTeamUniteEntry();
         Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance() != null && TeamController.Instance().gameObject.activeInHierarchy, 5), "the team window");
         TeamController.Instance().OnClickLeaveTeam();
