@@ -1,7 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// Job 6, heroes: the hero window from the main window, the second hero activated and taken into use.
+// Job 6, heroes: the hero window from the main window, the second hero activated and taken into use; a won story fight's
+// exp (GameServer.txt storyWinExp, 60 of HeroLevel row 1's 50) gives level 2, whose RoleAttrGrowUp_Hero row raises the attack.
 [Collection("EngineLoop")]
 public class HeroesTests : IClassFixture<LobbyFixture>
 {
@@ -11,6 +12,7 @@ public class HeroesTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnHeroClick();
         Assert.True(LobbyFixture.RunFrames(() => HeroController.Instance != null && HeroController.Instance.Hero != null && HeroSkillWindow.Instance != null, 5));
         HeroController window = HeroController.Instance;
+        Assert.Equal("[55433d]280", HeroSkillWindow.Instance.m_AttackLabel.text);
         // the first hero in use, the second unlocked and waiting for its activation
         Assert.True(window.m_HeroItem[0].m_ChooseSprite.activeSelf);
         Assert.False(window.m_HeroItem[1].m_ChooseSprite.activeSelf);
@@ -29,6 +31,21 @@ public class HeroesTests : IClassFixture<LobbyFixture>
         Assert.Equal("阿青", window.m_NameLabel.text);
         Assert.True(window.m_HeroItem[1].m_ChooseSprite.activeSelf);
         Assert.False(window.m_HeroItem[1].m_BondEdge.activeSelf);
+
+        // level 2 from a won story fight: the attack of the window opened again is above level 1's
+        window.OnCloseClick();
+        BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
+        BattleTests.WinByAuto();
+        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
+        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
+        GameManager.EnterMainLobby();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.Level);
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.MODELBGSCENE), 2);
+        MainUI.Ins.OnHeroClick();
+        Assert.True(LobbyFixture.RunFrames(() => HeroSkillWindow.Instance != null, 5));
+        Assert.Equal("[55433d]360", HeroSkillWindow.Instance.m_AttackLabel.text);
+        HeroController.Instance.OnCloseClick();
     }
 }
 
