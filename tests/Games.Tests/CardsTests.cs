@@ -35,6 +35,14 @@ public class CardsTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => card.Level == 2, 5));
         Assert.Equal("2级", level.m_LevelLabel.text);
         Assert.Same(card, GameManager.PlayerDataPool.PlayerCardBag.CardList.Single());
+
+        // the card shared: the share window's card board names it and its level
+        bag.OnShare();
+        Assert.True(LobbyFixture.RunFrames(() => ShareWindowControllor.Instance != null, 5), "the share window");
+        UIShareBoard_SingleCard board = ShareWindowControllor.Instance.m_ShareBoards[(int)ShareController.ShareBoardType.SingleCard].GetComponent<UIShareBoard_SingleCard>();
+        Assert.True(LobbyFixture.RunFrames(() => board.m_ShareCardName.text == "我的卡牌：剑客", 5), "the card's name");
+        Assert.StartsWith("等级2/", board.m_CardLevel.text);
+        ShareWindowControllor.Instance.OnClickClose();
     }
 
     // the head icon: a chosen skin's from awakening 2 up, below it the awakening stage's own (Card table row 8, CardSkinData row 1)

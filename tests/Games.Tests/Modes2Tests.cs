@@ -135,11 +135,14 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Equal("50", window.m_RoguelikeCoinLabel.text);
 
         // the first floor's point, a rest (RoguelikeEvent row 1), moved to: the player walks to its icon on the map
-        // and the run goes up to that floor
+        // and the run goes up to that floor; a second tap while the player walks gives its notice
         RoguelikePlayWindow play = RoguelikePlayWindow.Instance;
         Assert.True(play.m_PointMapIcon[0].gameObject.activeSelf);
         play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
+        play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
+        Assert.True(Noticed("正在移动中，请稍候"));
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.CurFloor == 1, 10), "up a floor");
+        Assert.True(LobbyFixture.RunFrames(() => play.m_CurFloorLabel.text == "当前楼层：1", 5), "the floor's label");
         Assert.Equal(new[] { 1 }, GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.EventHistory);
         Assert.Equal(0.05f, play.m_PlaySlider.value, 3);
         Assert.False(play.m_PointMapIcon[0].gameObject.activeSelf);
