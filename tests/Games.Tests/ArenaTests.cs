@@ -227,7 +227,7 @@ public class ArenaTests : IClassFixture<LobbyFixture>
         robots = AsyncPVPRobotController.Ins;
         Assert.True(LobbyFixture.RunFrames(() => Head(robots, "cooling", 0).activeSelf && !Head(robots, "normal", 0).activeSelf, 5), "the beaten robot cooling");
 
-        GameManager.EnterMainLobby();
+        robots.transform.Find("m_closeButton").gameObject.SendMessage("OnClick");
         Assert.True(BackInLobby(), "back in the lobby");
     }
 }

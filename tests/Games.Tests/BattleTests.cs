@@ -12,12 +12,42 @@ public class BattleTests : IClassFixture<LobbyFixture>
         return CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == text);
     }
 
-    // the story level 1 with its two monsters, entered from the lobby
-    internal static StoryCopyScene EnterStoryLevel()
+    // a story level of the first chapter (row 0: level 1, with its two monsters), its row tapped on the map: the map
+    // entered from the main window unless the player is on it, the chapter's levels opened from its point unless the
+    // map brought them back
+    internal static StoryCopyScene EnterStoryLevel(int row = 0)
     {
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        if (!(GameManager.CurScene is MapScene))
+            MainUI.Ins.OnClickMap();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map");
+        LobbyFixture.RunFrames(() => false, 0.2);
+        if (StoryLevelUI.Ins == null)
+            MapUI.Ins.storyLevelList.GetComponentsInChildren<ZhangJieListItem>()[0].SendMessage("OnClick");
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelUI.Ins != null, 5), "the chapter's levels");
+        // the levels' entry cools down a few seconds after the last
+        LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.STORY_LEVEL), 5);
+        StoryLevelUI.Ins.sectionRoot.GetComponentsInChildren<UIStoryLevelItem>()[row].OnClick();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is StoryCopyScene && !GameManager.LoadingScene, 15), "the story level");
         return (StoryCopyScene)GameManager.CurScene;
+    }
+
+    // the level window's close takes the player back to the map, where the chapter's levels come back
+    internal static void LeaveStoryLevel()
+    {
+        Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && StoryLevelNewUI.Ins.gameObject.activeInHierarchy, 5), "the level window");
+        StoryLevelNewUI.Ins.OnClickClose();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "back on the map");
+    }
+
+    // the chapter's levels closed, if the map brought them back, and the map's back button: back in the lobby
+    internal static void LeaveMap()
+    {
+        LobbyFixture.RunFrames(() => false, 0.2);
+        if (StoryLevelUI.Ins != null)
+            StoryLevelUI.Ins.Close();
+        Assert.True(LobbyFixture.RunFrames(() => MapUI.Ins != null && MapUI.Ins.gameObject.activeInHierarchy, 5), "the map's window");
+        MapUI.Ins.Close();
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
     // the fight with a monster of the level, up to the player's first round
@@ -105,10 +135,8 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
         Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));
 
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        LeaveStoryLevel();
+        LeaveMap();
     }
 
     // The GM commands' record of a won fight, saved at its results ("@name"), is played again ("#name") by the replay's
@@ -124,10 +152,8 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Fight(EnterStoryLevel(), 1);
         WinByAuto(() => GameManager.SaveReplay("story_fight", false));
         Assert.True(System.IO.File.Exists(BattleController.GetRecordPath("story_fight")));
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        LeaveStoryLevel();
+        LeaveMap();
 
         GameManager.ReplayBattle("story_fight", false);
         Assert.True(LobbyFixture.RunFrames(() => BattleController.CurBattleController is ReplayCtlr && BattleController.CurBattleController.GetAllObjs().Count == 2, 15), "the replay");
@@ -152,9 +178,7 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.IsType<StoryCopyScene>(GameManager.CurScene);
         Assert.Equal(2, GameManager.PlayerDataPool.m_StoryLevelData.currMonsters.Count);
 
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        LeaveStoryLevel();
+        LeaveMap();
     }
 }

@@ -70,9 +70,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     [Fact]
     public void WildTreasureShowsItsQuestionWhoseAnswerStartsTheHuntForTheClues()
     {
-        MainUI.Ins.OnClickMap();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1);
+        BattleTests.EnterStoryLevel();
         Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null, 15));
 
         StoryLevelNewUI.Ins.OnDesertTreasureMapClick();
@@ -100,10 +98,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
             && TreasureMapRootController.TreasureMapInstance.context.text == "线索一：绿洲旁的石碑", 5));
         TreasureMapRootController.TreasureMapInstance.OnClose();
 
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        ((MapScene)GameManager.CurScene).Quit();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
     }
 
     // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
@@ -144,7 +140,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.Equal(0.05f, play.m_PlaySlider.value, 3);
         Assert.False(play.m_PointMapIcon[0].gameObject.activeSelf);
         window.OnCloseClick();
-        ((MapScene)GameManager.CurScene).Quit();
+        MapUI.Ins.Close();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
     }
 
@@ -233,14 +229,11 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     [Fact]
     public void TreasureHuntIsOfferedInTheStoryLevelAndItsGuideCountsDown()
     {
-        MainUI.Ins.OnClickMap();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
         BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
         BattleTests.WinByAuto();
         Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(2);
+        BattleTests.LeaveStoryLevel();
+        BattleTests.EnterStoryLevel(1);
         Assert.True(LobbyFixture.RunFrames(() => StoryLevelNewUI.Ins != null && CommonDialogController.Instance() != null
             && CommonDialogController.Instance().m_DialogContent.text == "有人在附近藏了宝物，要一起去找吗？", 15));
 
@@ -260,10 +253,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => level.FubenGameObject.activeSelf && !level.QiYuGameObject.activeSelf, 5));
         Assert.False(GameManager.PlayerDataPool.IsOpenTreasure);
 
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15));
-        ((MapScene)GameManager.CurScene).Quit();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && !GameManager.LoadingScene && MainUI.Ins != null, 15));
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
     }
 
     // The richman board, from its page of the events window: the player's score and dice; the compass, pressed and let

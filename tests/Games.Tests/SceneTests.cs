@@ -35,11 +35,11 @@ public class SceneTests : IClassFixture<LobbyFixture>
     [Fact]
     public void EachSceneIsEnteredFromItsEntryAndLeftBackToTheLobby()
     {
-        // the map; a story level from it, and back to the map
+        // the map; a story level from its row, and back to the map by the level window's close
         Enter<MapScene>("map", () => MainUI.Ins.OnClickMap(), (int)SCENE_DEFINE.SCENE_MAP, UIInfo.UIMap);
-        Enter<StoryCopyScene>("story level", () => GameManager.PlayerDataPool.m_StoryLevelData.ReqEnter(1), 1001, UIInfo.StoryLevelUINew);
-        Enter<MapScene>("story level left", () => GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave(), (int)SCENE_DEFINE.SCENE_MAP, UIInfo.UIMap);
-        Back("map", () => ((MapScene)GameManager.CurScene).Quit());
+        Enter<StoryCopyScene>("story level", () => BattleTests.EnterStoryLevel(), 1001, UIInfo.StoryLevelUINew);
+        Enter<MapScene>("story level left", () => BattleTests.LeaveStoryLevel(), (int)SCENE_DEFINE.SCENE_MAP, UIInfo.UIMap);
+        Back("map", () => BattleTests.LeaveMap());
 
         // a battle that the server starts
         GC_ENTER_BATTLE battle = new GC_ENTER_BATTLE();
@@ -51,7 +51,7 @@ public class SceneTests : IClassFixture<LobbyFixture>
         Back("draw card", () => GameManager.LeaveJiSiScene());
 
         Enter<HouseScene>("yard", () => MainUI.Ins.OnClickOpenHouse(), (int)SCENE_DEFINE.SCENE_TINGYUAN, UIInfo.HouseMainUI);
-        Back("yard", () => GameManager.EnterMainLobby());
+        Back("yard", () => UIControllerBase<HouseMainUI>.Instance().OnClickClose());
 
         Enter<GuildScene>("guild map", () => GameManager.EnterGuildScene(), (int)SCENE_DEFINE.SCENE_GUILD, UIInfo.GuildBriefRoot);
         Back("guild map", () => GameManager.LeaveGuildScene());
@@ -65,13 +65,13 @@ public class SceneTests : IClassFixture<LobbyFixture>
         Back("bomb", () => GameManager.EnterMainLobby());
 
         Enter<ArenaScene>("arena", () => GameManager.ReqChangeScene((int)SCENE_DEFINE.SCENE_ARENA), (int)SCENE_DEFINE.SCENE_ARENA, UIInfo.ArenaRoot);
-        Back("arena", () => GameManager.EnterMainLobby());
+        Back("arena", () => ArenaController.Instance.OnCloseClick());
 
         Enter<AsyncPVPScene>("async pvp", () => GameManager.ReqTeleportScene(1500), 1500, UIInfo.AsyncPVPRoot);
-        Back("async pvp", () => GameManager.EnterMainLobby());
+        Back("async pvp", () => AsyncPVPController.Ins.OnClickClose());
 
         Enter<AsyncPVPSceneRobot>("async pvp robots", () => GameManager.ReqChangeScene((int)EScene.PVPScene_Aysnc_Robot), (int)SCENE_DEFINE.SCENE_ASYNCPVPROBOT, UIInfo.AsyncPVPRobotRoot);
-        Back("async pvp robots", () => GameManager.EnterMainLobby());
+        Back("async pvp robots", () => AsyncPVPRobotController.Ins.transform.Find("m_closeButton").gameObject.SendMessage("OnClick"));
 
         Enter<MeleeFormationScene>("melee", () => GameManager.ReqTelePortMeleeScene(2200), 2200, UIInfo.CenterNoticeEx);
         Back("melee", () => GameManager.EnterMainLobby());
@@ -84,7 +84,7 @@ public class SceneTests : IClassFixture<LobbyFixture>
 
         // the craft scene asks for its window while it loads, and loads on once the window is in
         Enter<CraftCardScene>("craft card", () => GameManager.ReqChangeScene(2400), 2400, UIInfo.UICraftCardFinal);
-        Back("craft card", () => GameManager.EnterMainLobby());
+        Back("craft card", () => UICraftCardFinal.Ins.OnClickClose());
 
         Enter<TutorialTVScene>("tutorial tv", () => GameManager.EnterGameScene(PlayerState.ST_TUTORIAL_TVSCENE), PlayerState.ST_TUTORIAL_TVSCENE, UIInfo.CenterNoticeEx);
         Enter<BattleScene>("tutorial tv fight", () => GameManager.EnterBattle(battle), GameManager.SCENE_BATTLE, UIInfo.CenterNoticeEx);
@@ -93,7 +93,7 @@ public class SceneTests : IClassFixture<LobbyFixture>
         // the AR scene is left for the yard
         Enter<ARScene>("AR", () => GameManager.ReqChangeScene((int)SCENE_DEFINE.SCENE_AR), (int)SCENE_DEFINE.SCENE_AR, UIInfo.ARMainUI);
         Enter<HouseScene>("AR left", () => ARLogic.Instance.HandleARClose(), (int)SCENE_DEFINE.SCENE_TINGYUAN, UIInfo.HouseMainUI);
-        Back("AR", () => GameManager.EnterMainLobby());
+        Back("AR", () => UIControllerBase<HouseMainUI>.Instance().OnClickClose());
 
         Assert.Empty(m_Failures);
     }

@@ -48,10 +48,8 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.Equal(1, level.LevelId);
         Assert.Equal(2, level.currMonsters.Count);
 
-        level.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "back on the map");
-        ((MapScene)GameManager.CurScene).Quit();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
     }
 
     // The tower copy's point on the map opens its window over the map's, which is hidden until the window, closed
@@ -85,7 +83,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(floors[1].newOpenObj.activeSelf);
 
         UITowerCopyScene.Instance.Close();
-        ((MapScene)GameManager.CurScene).Quit();
+        MapUI.Ins.Close();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
@@ -117,7 +115,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(levels[1].m_EnterIcon.activeSelf);
 
         UIAwakenMatCS.Ins.Close();
-        ((MapScene)GameManager.CurScene).Quit();
+        MapUI.Ins.Close();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
@@ -168,7 +166,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(stages[1].newOpenObj.activeSelf);
 
         StarFuBenRootController.Instance.OnClose();
-        ((MapScene)GameManager.CurScene).Quit();
+        MapUI.Ins.Close();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 
@@ -232,7 +230,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
 
         hook.OnClose();
         StarFuBenRootController.Instance.OnClose();
-        ((MapScene)GameManager.CurScene).Quit();
+        MapUI.Ins.Close();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
     }
 

@@ -43,10 +43,8 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         BattleTests.WinByAuto();
         PlayerPreferenceData.BattleSpeed = 0;
 
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
         // the opened function flies into the main window of the city (the fly-in plays in a real-time scene); once it is
         // there, the pre-unlock button has none left to show
         Keepers.ToCity();
@@ -89,7 +87,6 @@ public class TutorialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => TutorialManager.IsGroupFinish(TutorialGroup.TowerCopyScene), 5), "the group finished by the server");
 
         UITowerCopyScene.Instance.Close();
-        ((MapScene)GameManager.CurScene).Quit();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        BattleTests.LeaveMap();
     }
 }

@@ -102,9 +102,8 @@ public class YardAugurTests : IClassFixture<LobbyFixture>
             BuffWindowRoot.Ins.OnCloseClick();
         });
         Assert.Equal(potions + 1, GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001));
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && !GameManager.LoadingScene, 15), "out of the level, on the map");
-        ((MapScene)GameManager.CurScene).Quit();
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
         Assert.True(LobbyFixture.RunFrames(InLobby, 15), "back in the lobby");
     }
 }
