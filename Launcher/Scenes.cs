@@ -88,6 +88,17 @@ public static class Scenes
         // the battle scene's root of the battle's places
         if (name == "Battle")
             new GameObject("BattleRoot");
+        // the draw room's curve of the ten draw's meteors: its four control transforms (start, middle, landing, end), placeholders
+        if (name == "JiSi")
+        {
+            CurveComponent curve = root.GetComponent<JiSiScene>().curveCom;
+            for (int i = 0; i < 4; i++)
+            {
+                Transform point = new GameObject("CurvePoint" + i).transform;
+                point.SetParent(curve.transform, false);
+                curve.tfLs.Add(point);
+            }
+        }
         // the AR scene's session and portal
         if (name == "AR")
             Prefab.BuildRoot("ARLogic", typeof(ARLogic));

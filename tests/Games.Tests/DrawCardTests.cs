@@ -42,8 +42,8 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
     }
 
     // The advanced draw: one ticket (195) gives the card's own window; so does the UP event's draw, from its button, and
-    // the UP count rises; the ten-pull takes ten and shows the ten cards; with no ticket left, the advanced draw offers the tickets to buy and
-    // sends nothing. While the UP event runs, an advanced draw first tells of it, and the notice's cancel draws on.
+    // the UP count rises; the ten-pull takes ten, its meteors fly and its window shows the ten cards and closes; with
+    // no ticket left, the advanced draw offers the tickets to buy and sends nothing. While the UP event runs, an advanced draw first tells of it, and the notice's cancel draws on.
     [Fact]
     public void AdvancedDrawUPDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
     {
@@ -83,16 +83,22 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
         draw.OnDrawCardNoticeCancelClick();
         painter.OnBegin2();
         painter.m_state = MeshAndRTTexturePainter.OverState;
-        // the meteors' flight needs the scene's art (its curve's points, its camera): the skip button shows the cards
+        // the meteors fly, explode, and the ten cards show, each in its slot
         Assert.True(LobbyFixture.RunFrames(() => draw._jumpComboAnimObj.activeSelf, 10), "the skip button");
-        draw.JumpComboAnimation();
         Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance != null && DrawCardComboWindow.Instance._xingYaoCount.text == "(0/10)", 10), "the ten cards");
         Assert.Equal(cards + 12, GameManager.PlayerDataPool.PlayerCardBag.CardList.Count);
+        Assert.Equal(10, ((JiSiScene)GameManager.CurScene).curveCom.curvs.Count);
+        DrawCardComboWindow combo = DrawCardComboWindow.Instance;
+        Assert.Equal(10, combo.m_CardName.Count(name => name.gameObject.activeSelf && name.text == "小岚"));
         // its share button, once the cards have flown in: the draw's picture to share
         Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance._shareObj.activeSelf, 5), "the share button");
         DrawCardComboWindow.Instance.OnShareBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => ShareWindowControllor.Instance != null && ShareWindowControllor.Instance.PicPath.Length > 0, 5), "the draw's picture");
         ShareWindowControllor.Instance.OnClickClose();
+        // its close, once its 3 seconds are over
+        LobbyFixture.RunFrames(() => false, 3.1);
+        combo.OnCloseClick();
+        Assert.True(LobbyFixture.RunFrames(() => DrawCardComboWindow.Instance == null, 5), "the ten cards' window closed");
 
 
         // no ticket left: the offer to buy them, and nothing sent
