@@ -43,7 +43,8 @@ public class DrawCardTests : IClassFixture<LobbyFixture>
 
     // The advanced draw: one ticket (195) gives the card's own window; so does the UP event's draw, from its button, and
     // the UP count rises; the ten-pull takes ten, its meteors fly and its window shows the ten cards and closes; with
-    // no ticket left, the advanced draw offers the tickets to buy and sends nothing. While the UP event runs, an advanced draw first tells of it, and the notice's cancel draws on.
+    // no ticket left, the advanced draw offers the tickets to buy and sends nothing. While the UP event runs, an
+    // advanced draw first tells of it, and the notice's cancel draws on.
     [Fact]
     public void AdvancedDrawUPDrawAndTenPullTakeTheirTicketsThenWithoutTicketsOfferThem()
     {
