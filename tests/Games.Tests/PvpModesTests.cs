@@ -16,8 +16,9 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
     }
 
     // The fireworks' entry is open; its keeper opens the entry window with the matches left today; the match moves
-    // the player into its scene, where its squares are made and the match starts with both players; its wave comes,
-    // the match ends with its results, and closing them leaves for the lobby.
+    // the player into its scene, where its squares are made and the match starts with both players and the player's
+    // three lives; its wave comes, the match ends with its results, which light its two stars, and closing them leaves
+    // for the lobby.
     [Fact]
     public void FireworksMatchTakesThePlayerIntoTheMatch()
     {
@@ -34,9 +35,11 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is BombScene && UIControllerBase<UIBombGame>.Instance() != null
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
         Assert.Equal(5, Field<System.Collections.Generic.List<BombSquare>>(GameManager.CurScene, "mBombSquare").Count);
+        Assert.Equal(3, Field<UnityEngine.GameObject[]>(UIControllerBase<UIBombGame>.Instance(), "mHp").Count(life => life.activeSelf));
         Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "m_BombCount").text == "1/1", 5), "the wave");
 
         Assert.True(LobbyFixture.RunFrames(() => UIBombBattleEnd.Instance() != null, 10), "the results");
+        Assert.Equal(new[] { true, true, false }, Field<UnityEngine.GameObject[]>(UIBombBattleEnd.Instance(), "mStars").Select(star => star.activeSelf));
         Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.BOMB_BATTLEEND_CLOSE), 10));
         UIBombBattleEnd.Instance().OnClickClose();
         Assert.True(ArenaTests.BackInLobby(), "back in the lobby");
