@@ -152,8 +152,13 @@ public class StoryTests : IClassFixture<LobbyFixture>
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the quartz's window");
             QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
             ulong guid = QuartzGetWindow._Quartz.Guid;
+            Assert.True(window.m_LockState.states[(int)QuartzState.UNLOCK].objs[0].activeSelf);
             window.OnClickLock();
             Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
+            // its marks: locked, and its throw barred
+            Assert.True(window.m_LockState.states[(int)QuartzState.LOCK].objs[0].activeSelf);
+            Assert.False(window.m_LockState.states[(int)QuartzState.UNLOCK].objs[0].activeSelf);
+            Assert.True(window.m_ThrowState.states[(int)QuartzState.DISABLETHROW].objs[0].activeSelf);
             window.OnClickMask();
         });
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");

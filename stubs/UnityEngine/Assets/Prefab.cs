@@ -19,6 +19,8 @@ namespace UnityEngine
     //                           (of objects, where each is named UnityEngine.GameObject)
     //   /Tabs: TabBar m_Pages=/A|/B  a value that starts with '/' refers to the objects at those paths (an array in order)
     //   /m_Nodes/0: PlayerNode  an array's (or a list's) entries are the children that path lines make under its name
+    //   /m_State/states/0/objs/On: UnityEngine.GameObject   an array of a serializable class (StateGroup.Group[]): one entry
+    //                           for each child under its name, whose own fields are filled under that child
     //   /P/points/0: UnityEngine.Transform m_LocalPosition=1|0|2   the place of an object (a Vector3 is given as x|y|z)
     //   /Tween: UIPlayTween onFinished=/.OnClose  an event list: the method of a script at that path ('/' the root)
     //   /Tab: UIEventTrigger onClick=/.OnTab(/Tab)  a method of one parameter: it is given the object at that path
@@ -276,7 +278,8 @@ namespace UnityEngine
         }
 
         // an array's entries: those that the view file names for an array of scripts or objects (<field>0, <field>1, ...), else
-        // the children that path lines made under the child of the field's name, in order; else none
+        // the children that path lines made under the child of the field's name, in order (for an array of a serializable
+        // class, an entry made for each child and filled under it); else none
         static Array Entries(Type et, string name, Transform owner, Dictionary<string, List<Script>> fields, Stack<Type> building, int depth)
         {
             List<Script> named;
@@ -293,11 +296,11 @@ namespace UnityEngine
                 return scripts;
             }
             Transform at = owner.Find(name);
-            if (at == null || !s_FromPaths.Contains(at) || !typeof(Object).IsAssignableFrom(et))
+            if (at == null || !s_FromPaths.Contains(at) || et.IsValueType || et == typeof(string))
                 return Array.CreateInstance(et, 0);
             Array entries = Array.CreateInstance(et, at.m_Children.Count);
             for (int i = 0; i < entries.Length; i++)
-                entries.SetValue(ObjectAt(at.m_Children[i], et), i);
+                entries.SetValue(typeof(Object).IsAssignableFrom(et) ? ObjectAt(at.m_Children[i], et) : Blank(et, at.m_Children[i].name, at.m_Children[i], fields, building, depth), i);
             return entries;
         }
 
