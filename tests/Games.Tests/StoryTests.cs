@@ -190,6 +190,13 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text != string.Empty, 10), "the soul star copy");
         StarFuBenRootController.Instance.PageController.GetTabButton(1).OnTabClick();
         Assert.Equal("星魂·守", StarFuBenRootController.Instance.Name.text);
+        // its drop preview opens on the soul star's tab, at its defence page
+        StarFuBenRootController.Instance.OnClickPreviewDrop();
+        Assert.True(LobbyFixture.RunFrames(() => CopySceneDropWindow.Ins != null
+            && CopySceneDropWindow.Ins.subTabCtrl.GetComponentsInChildren<SubTabButton>()[CopySceneDropWindow.SoulStarIndex].childButtonRoot.activeSelf, 5), "the drop preview");
+        Assert.Equal("Defence", CopySceneDropWindow.Ins.subTabCtrl.GetComponentsInChildren<SubTabButton>()[CopySceneDropWindow.SoulStarIndex].tab.GetHighlightTab().name);
+        CopySceneDropWindow.Ins.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => CopySceneDropWindow.Ins == null, 5), "the drop preview closed");
         StarFuBenRootController.Instance.OnClickOnHook();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
         Assert.Null(StarOnHookRootController.Instance);
