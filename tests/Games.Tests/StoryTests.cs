@@ -150,8 +150,13 @@ public class StoryTests : IClassFixture<LobbyFixture>
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the quartz's window");
             QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
             ulong guid = QuartzGetWindow._Quartz.Guid;
+            Assert.True(window.m_LockState.states[(int)QuartzState.UNLOCK].objs[0].activeSelf);
             window.OnClickLock();
             Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
+            // its marks: locked, and its throw barred
+            Assert.True(window.m_LockState.states[(int)QuartzState.LOCK].objs[0].activeSelf);
+            Assert.False(window.m_LockState.states[(int)QuartzState.UNLOCK].objs[0].activeSelf);
+            Assert.True(window.m_ThrowState.states[(int)QuartzState.DISABLETHROW].objs[0].activeSelf);
             window.OnClickMask();
         });
         Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is MapScene && MapUI.Ins != null && !GameManager.LoadingScene, 15), "the map again");
@@ -183,6 +188,13 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => StarFuBenRootController.Instance != null && StarFuBenRootController.Instance.Name.text != string.Empty, 10), "the soul star copy");
         StarFuBenRootController.Instance.PageController.GetTabButton(1).OnTabClick();
         Assert.Equal("星魂·守", StarFuBenRootController.Instance.Name.text);
+        // its drop preview opens on the soul star's tab, at its defence page
+        StarFuBenRootController.Instance.OnClickPreviewDrop();
+        Assert.True(LobbyFixture.RunFrames(() => CopySceneDropWindow.Ins != null
+            && CopySceneDropWindow.Ins.subTabCtrl.GetComponentsInChildren<SubTabButton>()[CopySceneDropWindow.SoulStarIndex].childButtonRoot.activeSelf, 5), "the drop preview");
+        Assert.Equal("Defence", CopySceneDropWindow.Ins.subTabCtrl.GetComponentsInChildren<SubTabButton>()[CopySceneDropWindow.SoulStarIndex].tab.GetHighlightTab().name);
+        CopySceneDropWindow.Ins.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => CopySceneDropWindow.Ins == null, 5), "the drop preview closed");
         StarFuBenRootController.Instance.OnClickOnHook();
         Assert.True(LobbyFixture.RunFrames(() => Noticed("请先通关星魂·守第一关"), 5), "the notice of the first level not passed");
         Assert.Null(StarOnHookRootController.Instance);
