@@ -28,11 +28,12 @@ public class CardsTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "请先选择修炼材料", 5));
         Assert.Equal(1, card.Level);
 
-        // the other card as material: the server's answer raises the card and takes the material
+        // the other card as material: the server's answer raises the card, takes the material and the gold shown
         bag.m_GrowthWindow.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single().OnItemClick();
         Assert.Equal("50", level.m_CostMoneyLabel.text);
+        long gold = GameManager.PlayerDataPool.GetGold();
         level.OnLevelUpClick();
-        Assert.True(LobbyFixture.RunFrames(() => card.Level == 2, 5));
+        Assert.True(LobbyFixture.RunFrames(() => card.Level == 2 && GameManager.PlayerDataPool.GetGold() == gold - 50, 5));
         Assert.Equal("2级", level.m_LevelLabel.text);
         Assert.Same(card, GameManager.PlayerDataPool.PlayerCardBag.CardList.Single());
     }
@@ -81,11 +82,13 @@ public class CardStarTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => CenterNoticeController.Instance != null && CenterNoticeController.Instance.m_NoticeLabel[0].text == "请先选择修炼材料", 5));
         Assert.Equal(1, card.Star);
 
-        // the other card (of the card's star) as material: a star more, its level cap from the next star row
+        // the other card (of the card's star) as material: a star more for the gold shown, its level cap from the next star row
         bag.m_GrowthWindow.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single().OnItemClick();
+        long gold = GameManager.PlayerDataPool.GetGold();
         star.OnStarClick();
         CardStarUpWindow up = null;
         Assert.True(LobbyFixture.RunFrames(() => card.Star == 2 && (up = Window<CardStarUpWindow>(UIInfo.CardStarUp)) != null, 5));
+        Assert.Equal(gold - 100, GameManager.PlayerDataPool.GetGold());
         Assert.Equal("3", up.m_PreMaxLevelLabel.text);
         Assert.Equal("5", up.m_CurMaxLevelLabel.text);
         Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);

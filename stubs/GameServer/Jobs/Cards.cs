@@ -31,7 +31,7 @@ namespace GameServer
         partial class Connection
         {
             // the card takes its materials and rises one level, or one star (the server keeps no level or star table); the
-            // materials go; a copy of the card among them raises a skill
+            // materials go and the gold is paid; a copy of the card among them raises a skill
             void On_CG_CARD_EXP(CG_CARD_EXP request)
             {
                 Feed(request.Guid, request.MaterialGuid, GC_CARD_UPDATE.UPDATETYPE.EXP);
@@ -48,6 +48,13 @@ namespace GameServer
                 if (card == null)
                     return;
                 bool copy = m_player.Cards.Exists(c => c.Guid != guid && c.CardId == card.CardId && materials.Contains(c.Guid));
+                // the gold that the window shows: a star's, the game config's gold a material slot (GameServer.txt cardStarPerCoin)
+                // times the slots of the card's CardStar row; a level's, the materials' exp (their Card rows' EXP: the materials
+                // are of level 1) at the game config's rate (cardExpCoinRate)
+                int slots;
+                int.TryParse(TableRow("CardStar", card.Star)[3], out slots);
+                m_player.Gold -= type == GC_CARD_UPDATE.UPDATETYPE.STAR ? m_server.m_settings.GetInt("cardStarPerCoin", 0) * slots
+                    : (long)(m_player.Cards.FindAll(c => c.Guid != guid && materials.Contains(c.Guid)).Sum(c => int.Parse(TableRow("Card", c.CardId)[6])) * m_server.m_settings.GetFloat("cardExpCoinRate", 0f));
                 GC_CARD_DELETE deleted = new GC_CARD_DELETE();
                 foreach (ulong material in materials)
                 {
@@ -59,6 +66,7 @@ namespace GameServer
                 else
                     card.Level++;
                 Send(GC_CARD_DELETE_ID, Serialize(deleted));
+                SendPurse();
                 GC_CARD_UPDATE update = new GC_CARD_UPDATE();
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)type;
@@ -152,12 +160,13 @@ namespace GameServer
                 Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.BABY }));
             }
 
-            // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin); the UP
-            // draw's event (drawCardUp), on from yesterday for a month
+            // the gold that a star-up costs for each material slot (the game config; GameServer.txt cardStarPerCoin), and a
+            // level-up for each exp of its materials (cardExpCoinRate); the UP draw's event (drawCardUp), on from yesterday for a month
             void SyncCardStarCost()
             {
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.CardStarPerCoin = m_server.m_settings.GetInt("cardStarPerCoin", 0);
+                config.CardExpCoinRate = m_server.m_settings.GetFloat("cardExpCoinRate", 0f);
                 config.IsDrawCardOpen_Advance_UP = m_server.m_settings.Get("drawCardUp", "false") == "true";
                 config.DrawCardAdvanceUpBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
                 config.DrawCardAdvanceUpEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd000000"));
