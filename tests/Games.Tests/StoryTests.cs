@@ -152,6 +152,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
             Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the quartz's window");
             QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
             ulong guid = QuartzGetWindow._Quartz.Guid;
+            Assert.True(LobbyFixture.RunFrames(() => window.m_MainAttrLabel.text.EndsWith("+50"), 5), "its main attribute (GameServer.txt soulStarQuartzMain)");
             window.OnClickLock();
             Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
             window.OnClickMask();

@@ -171,10 +171,13 @@ namespace GameServer
                 Send(GC_QUARTZ_UPDATE_FLAG_ID, Serialize(new GC_QUARTZ_UPDATE_FLAG { QuartzGuid = guid, FlagVal = quartz.QuartzFlag }));
             }
 
-            // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz), into the bag off the card
+            // a won soul star copy level gives a new quartz of GameServer.txt (soulStarQuartz) with its main attribute
+            // (soulStarQuartzMain), into the bag off the card
             _QUARTZ AddQuartz()
             {
+                string[] main = m_server.m_settings.Get("soulStarQuartzMain", "-1,0").Split(',');
                 _QUARTZ quartz = new _QUARTZ { QuartzId = m_server.m_settings.GetInt("soulStarQuartz", 1), Star = 1, Strengthen = 0 };
+                quartz.MainAttr = new _QUARTZATTR { AttrRefixType = int.Parse(main[0]), AttrValue = int.Parse(main[1]), Strengthen = 0 };
                 lock (m_server.m_lock)
                     quartz.Guid = m_server.m_nextGuid++;
                 m_player.QuartzOff.Add(quartz);
