@@ -401,7 +401,8 @@ public class GuildTests : IClassFixture<GuildFixture>
 
     // The guild treasure that another member buried in the room (GameServer.txt guildTreasure): the room tells of it and shows its
     // mark; the joystick, pushed toward its spot, walks the player there, the mark's bar filling, and its box comes up; the box
-    // tapped, the player walks to it, and the gathering bar's end digs it: the day's dig is counted and the box and the mark go.
+    // tapped, the player walks to it, and the gathering bar's end digs it: the day's dig is counted, the box's award (its
+    // GuildTreasureBoxEvent row's drop: two stamina potions) is in the bag, and the box and the mark go.
     [Fact]
     public void WalkToTheGuildTreasureAndDigIt()
     {
@@ -421,8 +422,10 @@ public class GuildTests : IClassFixture<GuildFixture>
         stick.SendMessage("OnPress", false);
         Assert.True(GuildMainRoot.Ins.m_treasureSprite.fillAmount > 0.95f);
 
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
         TapModel(boxes.Values.Single());
         Assert.True(LobbyFixture.RunFrames(() => treasure.CurScoopNumber == 1 && boxes.Count == 0, 10), "the box dug");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001) == potions + 2, 5), "the box's award");
         Assert.False(treasure.HaveTreasure());
         Assert.False(GuildMainRoot.Ins.m_treasureObj.activeSelf);
         GuildMainRoot.Ins.OnLeaveClick();

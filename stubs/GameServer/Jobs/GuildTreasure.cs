@@ -55,7 +55,8 @@ namespace GameServer
                 Send(GC_GUILD_TREASURE_SCOOP_NUMBER_ID, Serialize(number));
             }
 
-            // the box asked for is dug by the player: the day's count, the box's event (a plain box), and the boxes again
+            // the box asked for is dug by the player: the day's count, the box's event (a plain box, the GuildTreasureBoxEvent
+            // row of the treasure's id) with the items of its drop (DROPID, a DropPreview row) into the bag, and the boxes again
             void On_CG_GUILD_TREASURE_BOX(CG_GUILD_TREASURE_BOX request, GC_GUILD_TREASURE_BOX reply)
             {
                 _GuildTreasureBox box = m_player.TreasureBoxes[request.Index];
@@ -67,6 +68,7 @@ namespace GameServer
                 ev.EventType = (int)GUILD_TREASURE_EVENT.GTE_BOX;
                 ev.TableID = request.TableID;
                 Send(GC_GUILD_TREASURE_EVENT_ID, Serialize(ev));
+                GiveDropPreview(int.Parse(TableRow("GuildTreasureBoxEvent", request.TableID)[4]), 1);
                 reply.guildid = m_player.Guild.Guid;
                 reply.Data.AddRange(m_player.TreasureBoxes);
             }
