@@ -216,7 +216,7 @@ public class GuildTests : IClassFixture<GuildFixture>
     // list; in the guild, the entry says that a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
     // gold, and then the days left this week to choose from (today, before the hour of the test class's settings); the
     // day chosen is the guild's; then, in its hour, the keeper takes the player into the guard, whose window shows the
-    // stone and its defenders.
+    // stone, its line and its defenders.
     [Fact]
     public void OpenTheCityGuardAtItsKeeper()
     {
@@ -250,6 +250,9 @@ public class GuildTests : IClassFixture<GuildFixture>
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
         Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
+        // its one line, and the player not collecting: the close sends no collect cancel
+        Assert.Equal("1线", DefenderController.Instance.m_InstLabel.text);
+        Assert.False(GameManager.PlayerDataPool.DefenderRoomInfo.IsMainPlayerCollecting());
         DefenderController.Instance.OnCloseClick();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild's room");
     }

@@ -68,14 +68,15 @@ namespace GameServer
             }
 
             // the city guard's room that the player enters: the stone (GameServer.txt: defenderStoneHP, in ten
-            // thousandths), the player among its defenders
+            // thousandths), its one line (the container's instance entered, 0), the player among its defenders, not collecting
             void DefenderRoom()
             {
                 GC_DEFENDER_ROOM_UPDATE room = new GC_DEFENDER_ROOM_UPDATE();
                 room.RoomInfo = new _DefenderRoom();
                 room.RoomInfo.GuildGuid = 1;
                 room.RoomInfo.StoneHP = m_server.m_settings.GetInt("defenderStoneHP", 10000);
-                room.RoomInfo.MemberList.Add(new _DefenderRoomMember { Guid = m_player.User.guid, Name = m_player.User.name });
+                room.RoomInfo.InstIdList.Add(0);
+                room.RoomInfo.MemberList.Add(new _DefenderRoomMember { Guid = m_player.User.guid, Name = m_player.User.name, CollectBirth = -1 });
                 Send(GC_DEFENDER_ROOM_UPDATE_ID, Serialize(room));
             }
 
