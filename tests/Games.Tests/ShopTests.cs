@@ -5,8 +5,17 @@ using Xunit;
 // Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
 // (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornament, hang piece and skins; the exchange shop.
+// The shops' program: diamonds (GameServer.txt yuanbao) enough for the appearance and treasure goods and for what the
+// sticker pack's bound diamonds fall short of, whichever runs first.
+public class ShopFixture : LobbyFixture
+{
+    public ShopFixture() : base(new System.Collections.Generic.Dictionary<string, string> { { "yuanbao", "200" } })
+    {
+    }
+}
+
 [Collection("EngineLoop")]
-public class ShopTests : IClassFixture<LobbyFixture>
+public class ShopTests : IClassFixture<ShopFixture>
 {
     static CommonShopItem Good(int index)
     {
@@ -55,7 +64,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
         Assert.Equal(new[] { "体力药水", "灵石" }, new[] { held[0].nameLab.text, held[1].nameLab.text });
         Assert.Equal("3", held[1].itemNumLable.text);
 
-        // a potion for 500 diamonds, with 100: the notice, the recharge page, and nothing bought
+        // a potion for 500 diamonds, with fewer: the notice, the recharge page, and nothing bought
         Good(1).SendMessage("OnClick");
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
         Assert.True(LobbyFixture.RunFrames(() => Notice() == "钻石不足，请充值", 10), "the notice");
@@ -144,7 +153,7 @@ public class ShopTests : IClassFixture<LobbyFixture>
     }
 
     // The sticker shop that the chat's emotion page opens: a pack bought with bound diamonds becomes the player's, and
-    // one that costs more than the player holds asks for a recharge and sends nothing.
+    // one that costs more than the player's bound diamonds tells the shortfall, which its confirm pays with diamonds.
     [Fact]
     public void StickerShopSellsAPackForBoundDiamonds()
     {
@@ -173,9 +182,12 @@ public class ShopTests : IClassFixture<LobbyFixture>
         UIPathData tip = UIInfo.RechargeTipMessageBox;
         Assert.True(LobbyFixture.RunFrames(() => UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path) != null, 5), "the recharge asked");
         LobbyFixture.RunFrames(() => false, 0.3);
-        Assert.Equal("还差" + (80 - data.GetBindYuanBao()) + "绑定钻石，是否充值？", UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<RechargeTipContorller>().m_ContentLabel.text);
+        RechargeTipContorller recharge = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<RechargeTipContorller>();
+        Assert.Equal("还差" + (80 - data.GetBindYuanBao()) + "绑定钻石，是否充值？", recharge.m_ContentLabel.text);
         Assert.False(data.Emojs.HasEmoj(3));
-        UIManager.CloseUI(tip);
+        long diamonds = data.GetYuanBao(), shortfall = 80 - data.GetBindYuanBao();
+        recharge.OnBuyConfirmClick();
+        Assert.True(LobbyFixture.RunFrames(() => data.Emojs.HasEmoj(3) && data.GetBindYuanBao() == 0 && data.GetYuanBao() == diamonds - shortfall, 10), "the pack bought with diamonds");
         shop.OnBtnCloseShop();
         Assert.True(LobbyFixture.RunFrames(() => EmojShopController.Instance() == null, 2), "the shop closes");
         SocialTests.CloseQuickChat();

@@ -307,16 +307,20 @@ namespace GameServer
                 Send(GC_EMOJ_RESULT_ID, Serialize(sync));
             }
 
-            // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's
+            // a sticker pack bought for the bound diamonds of its EmojShop row's price becomes the player's; diamonds pay what
+            // the bound diamonds fall short of
             void On_CG_EMOJ_SHOP_REQ(CG_EMOJ_SHOP_REQ request)
             {
                 string[] row = request.OpType == EMOJ_SHOP_OP.BUY && request.ID >= 0 && request.ID < 32 ? TableRow("EmojShop", request.ID) : null;
-                if (row == null || m_player.BindYuanBao < int.Parse(row[5]))
+                if (row == null || m_player.BindYuanBao + m_player.YuanBao < int.Parse(row[5]))
                     return;
-                m_player.BindYuanBao -= int.Parse(row[5]);
+                long shortfall = Math.Max(0, int.Parse(row[5]) - m_player.BindYuanBao);
+                m_player.BindYuanBao -= int.Parse(row[5]) - shortfall;
+                m_player.YuanBao -= shortfall;
                 m_player.EmojOwn |= 1u << request.ID;
                 GC_SYN_ATTR attr = new GC_SYN_ATTR();
                 attr.BindYuanBao = m_player.BindYuanBao;
+                attr.CurYuanBao = m_player.YuanBao;
                 Send(GC_SYN_ATTR_ID, Serialize(attr));
                 GC_EMOJ_RESULT result = new GC_EMOJ_RESULT();
                 result.OpTypeRet = EMOJ_SHOP_OP.BUY;
