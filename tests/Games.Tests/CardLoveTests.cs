@@ -200,6 +200,10 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
         love.OnClickPrepareLeft();
         Assert.Equal(rows[1].Card.Guid, GameManager.PlayerDataPool.CardLoveBond.CardGuid);
         Assert.Equal("已选择符灵", love.m_StateLeft.text);
+        // the server's answer: the bond keeps the card, waiting for the partner
+        LobbyFixture.RunFrames(() => false, 0.3);
+        Assert.Equal(rows[1].Card.Guid, GameManager.PlayerDataPool.CardLoveBond.CardGuid);
+        Assert.Equal((int)CARD_LOVE_STEP.CREATER_INIT, GameManager.PlayerDataPool.CardLoveBond.Step);
         love.OnClickBond();
         Assert.True(Noticed("双方都选好符灵并准备后才能结缘"));
 

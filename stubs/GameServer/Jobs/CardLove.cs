@@ -1,6 +1,6 @@
 // The server stand-in's answers for a card's intimacy (a gift given to a card, its intimacy's level raised), for the
 // evaluations of a card's story (the list, one posted, one liked) and for a card's board of evaluations (the list, one
-// posted); the start of a predestined love.
+// posted); the start of a predestined love, and its card chosen.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -13,11 +13,13 @@ namespace GameServer
         public Dictionary<int, List<_CardStoryEvaluate>> CardStoryEvaluates = new Dictionary<int, List<_CardStoryEvaluate>>();
         // the evaluations posted on each card's board
         public Dictionary<int, List<_DBEvaluate>> CardEvaluates = new Dictionary<int, List<_DBEvaluate>>();
+        // the card that the player has chosen for its predestined love's bond
+        public ulong LoveCard;
     }
 
     public partial class Server
     {
-        public const int GC_CARD_STORY_EVALUATE_SYNC_ID = 806, GC_CARD_EVALUATE_ID = 75;
+        public const int GC_CARD_STORY_EVALUATE_SYNC_ID = 806, GC_CARD_EVALUATE_ID = 75, GC_CARD_PREDESTINED_LOVE_ID = 390;
 
         partial class Connection
         {
@@ -72,6 +74,14 @@ namespace GameServer
                     reply.OPType = (int)CARD_LOVE_OPT.REQ_START;
                     reply.Response = 0;
                 }
+            }
+
+            // the card chosen stays on the bond, and the bond comes back without an error, the player's (its creator's) still
+            // waiting for a partner
+            void On_CG_CARDLOVE_CHOOSE(CG_CARDLOVE_CHOOSE request)
+            {
+                m_player.LoveCard = request.CardGuid;
+                Send(GC_CARD_PREDESTINED_LOVE_ID, Serialize(new GC_CARD_PREDESTINED_LOVE { Response = 0, Step = (int)CARD_LOVE_STEP.CREATER_INIT }));
             }
 
             // a card's evaluations: other players' (GameServer.txt cardStoryEvaluates, "name text" comma-separated) and the player's
