@@ -107,7 +107,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
     }
 
     // The roguelike's entry goes to the map, whose roguelike NPC opens its window: the player's cards of SR and
-    // up, a rarity the player lacks refused, the run started with the chosen card, and its first point moved to.
+    // up, a rarity the player lacks refused, the run started with the chosen card in its list, and its first point moved to.
     [Fact]
     public void RoguelikeStartsARunWithTheChosenCard()
     {
@@ -137,6 +137,8 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         // the first floor's point, a rest (RoguelikeEvent row 1), moved to: the player walks to its icon on the map
         // and the run goes up to that floor
         RoguelikePlayWindow play = RoguelikePlayWindow.Instance;
+        Assert.Equal(1, play.m_CardListWrap.ItemCount);       // the chosen card
+        Assert.Equal(card.GetGuid(), GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.CardBag.Single().Guid);
         Assert.True(play.m_PointMapIcon[0].gameObject.activeSelf);
         play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
         Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.CurFloor == 1, 10), "up a floor");
@@ -167,7 +169,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         enter.OnRankClick();
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffRankController.Instance != null && SpotDiffRankController.Instance.m_RankWrap.ItemCount == 2, 10));
         Assert.Equal("1", SpotDiffRankController.Instance.m_MyPosLabel.text);
-        Assert.Equal("30/30", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
+        Assert.Equal("4/4", SpotDiffRankController.Instance.m_RankWrap.GetComponentInChildren<SpotDiffRankItem>().m_ScoreLabel.text);
         SpotDiffRankController.Instance.OnCloseClick();
 
         enter.OnMatchClick();
@@ -190,7 +192,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         TeamController.Instance().OnClickEnterCopyScene();
         Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance().m_SpotDiffMatching.activeSelf, 5), "matching");
         Assert.Equal("退出匹配", TeamController.Instance().m_EnterBtnLabel.text);
-        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance != null && SpotDiffControlller.Instance.m_RoundLabel.text == "第1/6回合", 10), "the first round");
+        Assert.True(LobbyFixture.RunFrames(() => SpotDiffControlller.Instance != null && SpotDiffControlller.Instance.m_RoundLabel.text == "第1/2回合", 10), "the first round");
         Assert.Equal(LoginStandIn.DefaultRoleName, SpotDiffControlller.Instance.m_MemberItem[0].m_NameLabel.text);
         Assert.Equal(2, SpotDiffControlller.Instance.m_DiffItem.Count(d => d.gameObject.activeSelf));
 
@@ -202,20 +204,20 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
             && CenterNoticeController.Instance.m_NoticeLabel.Any(l => l.text == "选错了，2秒后才能再选"), 5), "the miss");
         Assert.True(LobbyFixture.RunFrames(() => !spot.m_WrongFlag.activeSelf, 5), "the miss's lock");
         spot.m_DiffItem[0].SendMessage("OnClick");
-        Assert.True(LobbyFixture.RunFrames(() => spot.m_ScoreLabel.text == "1/5", 5), "a difference found");
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_ScoreLabel.text == "1/2", 5), "a difference found");
         Assert.True(spot.m_DiffItem[0].m_CorrectFlag.activeSelf);
         spot.m_DiffItem[1].SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => spot.m_ResultObject.activeSelf && spot.m_RoundItem[0].m_Win.activeSelf, 5), "the round won");
         Assert.Equal("本回合胜利，多找到2处不同", spot.m_ResultLabel.text);
 
         // the second and last round
-        Assert.True(LobbyFixture.RunFrames(() => spot.m_RoundLabel.text == "第2/6回合" && !spot.m_ResultObject.activeSelf, 5), "the second round");
+        Assert.True(LobbyFixture.RunFrames(() => spot.m_RoundLabel.text == "第2/2回合" && !spot.m_ResultObject.activeSelf, 5), "the second round");
         Assert.True(LobbyFixture.RunFrames(() => !spot.m_RoundStart.activeSelf && !spot.m_CountDownLabel.gameObject.activeSelf, 10), "its count-in");
         spot.m_DiffItem[0].SendMessage("OnClick");
         spot.m_DiffItem[1].SendMessage("OnClick");
         Assert.True(LobbyFixture.RunFrames(() => SpotDiffEndController.Instance != null && SpotDiffEndController.Instance.m_WinIcon.activeSelf, 10), "the results");
-        Assert.Equal("4/30", SpotDiffEndController.Instance.m_MyTeam.m_ScoreLabel.text);
-        Assert.Equal("0/30", SpotDiffEndController.Instance.m_OppoTeam.m_ScoreLabel.text);
+        Assert.Equal("4/4", SpotDiffEndController.Instance.m_MyTeam.m_ScoreLabel.text);
+        Assert.Equal("0/4", SpotDiffEndController.Instance.m_OppoTeam.m_ScoreLabel.text);
         SpotDiffEndController.Instance.OnCloseClick();
 
         // leaving the match, and the team from its window; back to the lobby

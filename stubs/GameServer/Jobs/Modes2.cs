@@ -35,7 +35,7 @@ namespace GameServer
 
         partial class Connection
         {
-            // the world boss's open time (the game config), and the player's energy and score
+            // the world boss's open time (the game config), and the player's energy and score; spot the difference's counts
             void SyncWorldBoss()
             {
                 const int GC_SYNC_GAMECONFIG_ID = 153;
@@ -46,6 +46,8 @@ namespace GameServer
                 config.WorldBossAllEndTime = long.Parse(s.Get("worldBossEnd", "0"));
                 config.EnergyBuyCostYuanBao = s.GetInt("worldBossEnergyCost", 0);
                 config.EnergyBuyInc = s.GetInt("worldBossEnergyBuy", 0);
+                config.SpotDiffRoundCount = s.GetInt("spotDiffRounds", 0);      // spot the difference's rounds, and the differences of its set
+                config.SpotDiffDiffCount = SpotDiffDiffs().Count;
                 Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
                 SendWorldBossData();
             }
@@ -201,9 +203,11 @@ namespace GameServer
                 SyncWildTreasure();
             }
 
-            // the run begins on the first floor of the settings, with its coins
+            // the run begins on the first floor of the settings, with its coins and the card chosen, its health full (ten
+            // thousandths)
             void On_CG_ROGUELIKE_START(CG_ROGUELIKE_START request, GC_ROGUELIKE_START reply)
             {
+                _CARD card = m_player.Cards.Find(c => c.Guid == request.CardGuid);
                 _RoguelikeFloor floor = new _RoguelikeFloor();
                 _RoguelikePoint point = new _RoguelikePoint();
                 point.EventId = m_server.m_settings.GetInt("roguelikeEvent", 0);
@@ -213,6 +217,7 @@ namespace GameServer
                 reply.RoguelikeData.CurFloor = 0;
                 reply.RoguelikeData.Coin = m_server.m_settings.GetInt("roguelikeCoin", 0);
                 reply.RoguelikeData.RandomMapPos.Add(0);
+                reply.RoguelikeData.CardBag.Add(new _RoguelikeCard { Guid = card.Guid, CardId = card.CardId, Star = card.Star, Awakening = card.Awakening, AwakeningSkill = card.AwakeningSkill, Health = 10000 });
                 m_player.Roguelike = reply.RoguelikeData;
             }
 
