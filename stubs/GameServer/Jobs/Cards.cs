@@ -51,9 +51,7 @@ namespace GameServer
                 // the gold that the window shows: a star's, the game config's gold a material slot (GameServer.txt cardStarPerCoin)
                 // times the slots of the card's CardStar row; a level's, the materials' exp (their Card rows' EXP: the materials
                 // are of level 1) at the game config's rate (cardExpCoinRate)
-                int slots;
-                int.TryParse(TableRow("CardStar", card.Star)[3], out slots);
-                m_player.Gold -= type == GC_CARD_UPDATE.UPDATETYPE.STAR ? m_server.m_settings.GetInt("cardStarPerCoin", 0) * slots
+                m_player.Gold -= type == GC_CARD_UPDATE.UPDATETYPE.STAR ? m_server.m_settings.GetInt("cardStarPerCoin", 0) * (int.TryParse(TableRow("CardStar", card.Star)[3], out int slots) ? slots : 0)
                     : (long)(m_player.Cards.FindAll(c => c.Guid != guid && materials.Contains(c.Guid)).Sum(c => int.Parse(TableRow("Card", c.CardId)[6])) * m_server.m_settings.GetFloat("cardExpCoinRate", 0f));
                 GC_CARD_DELETE deleted = new GC_CARD_DELETE();
                 foreach (ulong material in materials)
