@@ -216,7 +216,7 @@ public class GuildTests : IClassFixture<GuildFixture>
     // list; in the guild, the entry says that a day is left to open it this week; in the guild's room, the room's button walks to the guard's keeper, who offers to open it for the guild's
     // gold, and then the days left this week to choose from (today, before the hour of the test class's settings); the
     // day chosen is the guild's; then, in its hour, the keeper takes the player into the guard, whose window shows the
-    // stone and its defenders.
+    // stone, its line and its defenders.
     [Fact]
     public void OpenTheCityGuardAtItsKeeper()
     {
@@ -250,6 +250,9 @@ public class GuildTests : IClassFixture<GuildFixture>
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
         Assert.Equal(LoginData.user.name, DefenderController.Instance.m_MemberListWrap.GetComponentsInChildren<DefenderMemberItem>().Single().m_NameLabel.text);
+        // its one line, and the player not collecting: the close sends no collect cancel
+        Assert.Equal("1线", DefenderController.Instance.m_InstLabel.text);
+        Assert.False(GameManager.PlayerDataPool.DefenderRoomInfo.IsMainPlayerCollecting());
         DefenderController.Instance.OnCloseClick();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild's room");
     }
@@ -401,7 +404,8 @@ public class GuildTests : IClassFixture<GuildFixture>
 
     // The guild treasure that another member buried in the room (GameServer.txt guildTreasure): the room tells of it and shows its
     // mark; the joystick, pushed toward its spot, walks the player there, the mark's bar filling, and its box comes up; the box
-    // tapped, the player walks to it, and the gathering bar's end digs it: the day's dig is counted and the box and the mark go.
+    // tapped, the player walks to it, and the gathering bar's end digs it: the day's dig is counted, the box's award (its
+    // GuildTreasureBoxEvent row's drop: two stamina potions) is in the bag, and the box and the mark go.
     [Fact]
     public void WalkToTheGuildTreasureAndDigIt()
     {
@@ -421,8 +425,10 @@ public class GuildTests : IClassFixture<GuildFixture>
         stick.SendMessage("OnPress", false);
         Assert.True(GuildMainRoot.Ins.m_treasureSprite.fillAmount > 0.95f);
 
+        int potions = GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001);
         TapModel(boxes.Values.Single());
         Assert.True(LobbyFixture.RunFrames(() => treasure.CurScoopNumber == 1 && boxes.Count == 0, 10), "the box dug");
+        Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.CommonPack.GetItemCountByDataId(10001) == potions + 2, 5), "the box's award");
         Assert.False(treasure.HaveTreasure());
         Assert.False(GuildMainRoot.Ins.m_treasureObj.activeSelf);
         GuildMainRoot.Ins.OnLeaveClick();

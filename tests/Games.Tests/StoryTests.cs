@@ -151,6 +151,7 @@ public class StoryTests : IClassFixture<LobbyFixture>
             QuartzGetWindow window = UIManager.Instance().GetUILayer(tip.uiType).GetUI(tip.path).GetComponent<QuartzGetWindow>();
             ulong guid = QuartzGetWindow._Quartz.Guid;
             Assert.True(window.m_LockState.states[(int)QuartzState.UNLOCK].objs[0].activeSelf);
+            Assert.True(LobbyFixture.RunFrames(() => window.m_MainAttrLabel.text.EndsWith("+50"), 5), "its main attribute (GameServer.txt soulStarQuartzMain)");
             window.OnClickLock();
             Assert.True(LobbyFixture.RunFrames(() => QuartzTool.IsLock(GameManager.PlayerDataPool.GetQuartz(guid).QuartzFlag), 5), "the quartz locked");
             // its marks: locked, and its throw barred
