@@ -135,6 +135,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
         RoguelikePlayWindow play = RoguelikePlayWindow.Instance;
         Assert.Equal(1, play.m_CardListWrap.ItemCount);       // the chosen card
         Assert.Equal(card.GetGuid(), GameManager.PlayerDataPool.RoguelikeData.ProRoguelikeData.CardBag.Single().Guid);
+        Assert.Equal(1f, play.m_CardListWrap.GetComponentInChildren<RoguelikePlayCardItem>().m_HealthSlider.value);
         Assert.True(play.m_PointMapIcon[0].gameObject.activeSelf);
         play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
         play.m_FloorGrid.GetComponentsInChildren<RoguelikeFloorItem>()[1].m_PointItem[0].OnItemClick();
