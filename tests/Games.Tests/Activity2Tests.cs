@@ -143,8 +143,10 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
 
         window.Pay();
         Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && ShopController.CurPage == 2, 5), "the recharge page");
+        Assert.False(window.gameObject.activeInHierarchy);
         ShopController.Instance.OnClose();
         Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null, 2), "the shop closes");
+        Assert.True(window.gameObject.activeInHierarchy, "the first purchase window back");
         window.Close();
     }
 

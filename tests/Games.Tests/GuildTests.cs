@@ -154,6 +154,12 @@ public class GuildTests : IClassFixture<GuildFixture>
         Assert.Equal(GuildPrivilege.GP_REGULAR, MyGuild.MyPriv);
         Assert.Equal("Alice", Field<UILabel>(detail, "m_lblOwner").text);
 
+        // the guild's shop hides the guild window, and its close gives it back
+        detail.OnClickGuildShop();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance != null && !detail.gameObject.activeSelf, 5), "the guild shop");
+        ShopController.Instance.OnClose();
+        Assert.True(LobbyFixture.RunFrames(() => ShopController.Instance == null && detail.gameObject.activeSelf, 2), "the guild window back");
+
         detail.OnClickLeave();
         OKMessageBox();
         Assert.True(LobbyFixture.RunFrames(() => !MyGuild.Valid && Win<UIGuildDetail>(UIInfo.GuildWindowRoot) == null, 5), "left");

@@ -270,8 +270,10 @@ public class StoryTests : IClassFixture<LobbyFixture>
         Assert.Equal(1, status.m_nFin);
         Assert.IsType<LobbyScene>(GameManager.CurScene);
 
+        // the stories' close gives back the hub that they hid, and the hub's the main window
         stories.Close();
+        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && hub.gameObject.activeSelf, 5), "the hub back");
         hub.OnClickClose();
-        Assert.True(LobbyFixture.RunFrames(() => CardStoryController.Instance == null && CollectionRoot._Ins == null, 5), "closed");
+        Assert.True(LobbyFixture.RunFrames(() => CollectionRoot._Ins == null && MainUI.Ins.gameObject.activeSelf, 5), "closed");
     }
 }

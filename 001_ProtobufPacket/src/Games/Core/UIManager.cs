@@ -11,7 +11,8 @@ using UnityEngine;
 /// then the caller's delegate is told whether the window opened. A window whose prefab can't be
 /// loaded is logged as missing and the delegate gets false. A window opened with
 /// StackType.PushAndPop hides the open windows of its layer on a stack, and they come back when it
-/// closes. A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
+/// closes, whichever form its close takes.
+/// A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
 /// windows while it is open; they are shown again when the last such pop window closes.
 /// </summary>
 public class UIManager : MonoBehaviour
@@ -81,6 +82,8 @@ public class UIManager : MonoBehaviour
     private Dictionary<string, UIPathData> m_PathDatas = new Dictionary<string, UIPathData>();
     private HashSet<string> m_LoadingUIs = new HashSet<string>();
     private UIStack m_UIStack = new UIStack();
+    // how many windows each window opened PushAndPop has hidden on the stack
+    private Dictionary<string, int> m_PushedCounts = new Dictionary<string, int>();
     private HashSet<MAINCAMERA_HIDE_UI> m_MainCameraHiders = new HashSet<MAINCAMERA_HIDE_UI>();
     private HashSet<HEADBOARD_HIDE_UI> m_HeadBoardHiders = new HashSet<HEADBOARD_HIDE_UI>();
     // the base windows that the open pop windows hide
@@ -117,11 +120,14 @@ public class UIManager : MonoBehaviour
         return Instance().DoShowUI(pathData, delOpenUI, param, stackType);
     }
 
-    public static void CloseUI(UIPathData pathData, bool bRestoreStack = true)
+    // The second argument is the callers': a window's own close button passes false as often as not (the
+    // shop, the card story, the card bag, the settings), and one window is closed in both forms, so it says
+    // nothing of the stack: a window closed here gives back what it hid whichever form the close takes.
+    public static void CloseUI(UIPathData pathData, bool bFlag = true)
     {
         if (null != m_Instance)
         {
-            m_Instance.DoCloseUI(pathData, bRestoreStack, false);
+            m_Instance.DoCloseUI(pathData, true, false);
             m_Instance.ShowBaseUIs();
         }
     }
@@ -204,15 +210,18 @@ public class UIManager : MonoBehaviour
         }
     }
 
-    // PushAndPop hides the open windows of the layer on the stack until this one closes
+    // PushAndPop hides the open windows of the layer on the stack until this one closes; PopOnly
+    // gives back the window on the stack's top when it closes
     private void PushStack(UIPathData pathData, UIStack.StackType stackType)
     {
-        if (stackType == UIStack.StackType.None)
+        if (stackType == UIStack.StackType.PopOnly)
         {
-            return;
+            m_UIStack.SetUIPopStack(pathData.path, true);
         }
-        if (stackType == UIStack.StackType.PushAndPop)
+        else if (stackType == UIStack.StackType.PushAndPop)
         {
+            int pushed;
+            m_PushedCounts.TryGetValue(pathData.path, out pushed);
             UILayer layer = GetUILayer(pathData.uiType);
             foreach (string path in layer.GetShownUIs())
             {
@@ -220,10 +229,11 @@ public class UIManager : MonoBehaviour
                 if (path != pathData.path && m_PathDatas.TryGetValue(path, out shown))
                 {
                     m_UIStack.PushToStack(layer.GetUI(path), shown);
+                    pushed++;
                 }
             }
+            m_PushedCounts[pathData.path] = pushed;
         }
-        m_UIStack.SetUIPopStack(pathData.path, true);
     }
 
     private static bool HidesBaseUIs(UIPathData pathData)
@@ -286,9 +296,19 @@ public class UIManager : MonoBehaviour
         layer.RemoveUI(pathData.path);
         m_PathDatas.Remove(pathData.path);
         Destroy(ui);
-        if (bRestoreStack)
+        // the window leaves the stack and gives back each window that it hid (a PopOnly one, the stack's top)
+        int restore;
+        m_PushedCounts.TryGetValue(pathData.path, out restore);
+        m_PushedCounts.Remove(pathData.path);
+        if (m_UIStack.IsWillPopStack(pathData))
         {
-            m_UIStack.OnUIClose(pathData);
+            m_UIStack.SetUIPopStack(pathData.path, false);
+            restore++;
+        }
+        m_UIStack.OnUIClose(pathData);
+        for (int i = 0; bRestoreStack && i < restore; i++)
+        {
+            m_UIStack.RestoreUIFromStack();
         }
         if (null != onCloseUI)
         {
@@ -305,6 +325,7 @@ public class UIManager : MonoBehaviour
             DoCloseUI(pathData, false, true);
         }
         m_UIStack.ClearStack();
+        m_PushedCounts.Clear();
         m_HiddenBaseUIs.Clear();
         m_MainCameraHiders.Clear();
         m_HeadBoardHiders.Clear();
@@ -325,6 +346,7 @@ public class UIManager : MonoBehaviour
             }
         }
         m_Instance.m_UIStack.ClearStack();
+        m_Instance.m_PushedCounts.Clear();
     }
 
     // the draw card room closes the windows over the scene, all but the draw's own (DrawCard.DrawCardUI)
