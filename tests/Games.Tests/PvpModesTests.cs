@@ -35,6 +35,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
             && Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "mLeftPlayer").text == "2/2", 15), "the match");
         Assert.Equal(5, Field<System.Collections.Generic.List<BombSquare>>(GameManager.CurScene, "mBombSquare").Count);
         Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "m_BombCount").text == "1/1", 5), "the wave");
+        // the matching window, asked for in the lobby, did not open in the match
+        Assert.Null(UIManager.Instance().GetUILayer(UIInfo.UIBombMatch.uiType).GetUI(UIInfo.UIBombMatch.path));
 
         Assert.True(LobbyFixture.RunFrames(() => UIBombBattleEnd.Instance() != null, 10), "the results");
         Assert.True(LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(COOLDOWN_TYPE.BOMB_BATTLEEND_CLOSE), 10));

@@ -11,7 +11,8 @@ using UnityEngine;
 /// then the caller's delegate is told whether the window opened. A window whose prefab can't be
 /// loaded is logged as missing and the delegate gets false. A window opened with
 /// StackType.PushAndPop hides the open windows of its layer on a stack, and they come back when it
-/// closes, whichever form its close takes.
+/// closes, whichever form its close takes; a scene change drops the stack and the loads still pending
+/// for the scene left.
 /// A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
 /// windows while it is open; they are shown again when the last such pop window closes.
 /// </summary>
@@ -81,6 +82,8 @@ public class UIManager : MonoBehaviour
     private Dictionary<UIPathData.UIType, UILayer> m_Layers = new Dictionary<UIPathData.UIType, UILayer>();
     private Dictionary<string, UIPathData> m_PathDatas = new Dictionary<string, UIPathData>();
     private HashSet<string> m_LoadingUIs = new HashSet<string>();
+    // counts the scene changes, so that a load asked for the scene left is dropped
+    private int m_SceneChanges = 0;
     private UIStack m_UIStack = new UIStack();
     // how many windows each window opened PushAndPop has hidden on the stack
     private Dictionary<string, int> m_PushedCounts = new Dictionary<string, int>();
@@ -164,9 +167,22 @@ public class UIManager : MonoBehaviour
 
     private IEnumerator LoadUICoroutine(UIPathData pathData, OnOpenUIDelegate delOpenUI, object param, UIStack.StackType stackType)
     {
+        // the scene that the window is asked for: the one shown, or the one that loads
+        int sceneChanges = m_SceneChanges;
+        int sceneId = GameManager.LastLoadSceneID;
         m_LoadingUIs.Add(pathData.path);
         yield return null;
         m_LoadingUIs.Remove(pathData.path);
+        if (sceneChanges != m_SceneChanges && sceneId != GameManager.LastLoadSceneID)
+        {
+            // another scene came in while it loaded: it does not open there (the loading's own
+            // windows, asked for the scene that comes in, still do)
+            if (null != delOpenUI)
+            {
+                delOpenUI(false, param);
+            }
+            yield break;
+        }
 
         UILayer layer = GetUILayer(pathData.uiType);
         GameObject ui = layer.GetUI(pathData.path);
@@ -316,9 +332,10 @@ public class UIManager : MonoBehaviour
         }
     }
 
-    // a scene change closes every window and empties the stack
+    // a scene change closes every window, drops the loads still pending for the scene left and empties the stack
     public void OnChangeScene()
     {
+        m_SceneChanges++;
         List<UIPathData> open = new List<UIPathData>(m_PathDatas.Values);
         foreach (UIPathData pathData in open)
         {
