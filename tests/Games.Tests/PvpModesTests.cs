@@ -37,6 +37,8 @@ public class PvpModesTests : IClassFixture<LobbyFixture>
         Assert.Equal(5, Field<System.Collections.Generic.List<BombSquare>>(GameManager.CurScene, "mBombSquare").Count);
         Assert.Equal(3, Field<UnityEngine.GameObject[]>(UIControllerBase<UIBombGame>.Instance(), "mHp").Count(life => life.activeSelf));
         Assert.True(LobbyFixture.RunFrames(() => Field<UILabel>(UIControllerBase<UIBombGame>.Instance(), "m_BombCount").text == "1/1", 5), "the wave");
+        // the matching window, asked for in the lobby, did not open in the match
+        Assert.Null(UIManager.Instance().GetUILayer(UIInfo.UIBombMatch.uiType).GetUI(UIInfo.UIBombMatch.path));
 
         Assert.True(LobbyFixture.RunFrames(() => UIBombBattleEnd.Instance() != null, 10), "the results");
         Assert.Equal(new[] { true, true, false }, Field<UnityEngine.GameObject[]>(UIBombBattleEnd.Instance(), "mStars").Select(star => star.activeSelf));

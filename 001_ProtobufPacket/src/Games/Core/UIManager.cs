@@ -11,7 +11,9 @@ using UnityEngine;
 /// then the caller's delegate is told whether the window opened. A window whose prefab can't be
 /// loaded is logged as missing and the delegate gets false. A window opened with
 /// StackType.PushAndPop hides the open windows of its layer on a stack, and they come back when it
-/// closes. A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
+/// closes, whichever form its close takes; a scene change drops the stack and the loads still pending
+/// for the scene left.
+/// A pop window (but those that UIPathData.isSinglePush keeps out) hides the shown base
 /// windows while it is open; they are shown again when the last such pop window closes.
 /// </summary>
 public class UIManager : MonoBehaviour
@@ -80,7 +82,11 @@ public class UIManager : MonoBehaviour
     private Dictionary<UIPathData.UIType, UILayer> m_Layers = new Dictionary<UIPathData.UIType, UILayer>();
     private Dictionary<string, UIPathData> m_PathDatas = new Dictionary<string, UIPathData>();
     private HashSet<string> m_LoadingUIs = new HashSet<string>();
+    // counts the scene changes, so that a load asked for the scene left is dropped
+    private int m_SceneChanges = 0;
     private UIStack m_UIStack = new UIStack();
+    // how many windows each window opened PushAndPop has hidden on the stack
+    private Dictionary<string, int> m_PushedCounts = new Dictionary<string, int>();
     private HashSet<MAINCAMERA_HIDE_UI> m_MainCameraHiders = new HashSet<MAINCAMERA_HIDE_UI>();
     private HashSet<HEADBOARD_HIDE_UI> m_HeadBoardHiders = new HashSet<HEADBOARD_HIDE_UI>();
     // the base windows that the open pop windows hide
@@ -117,11 +123,14 @@ public class UIManager : MonoBehaviour
         return Instance().DoShowUI(pathData, delOpenUI, param, stackType);
     }
 
-    public static void CloseUI(UIPathData pathData, bool bRestoreStack = true)
+    // The second argument is the callers': a window's own close button passes false as often as not (the
+    // shop, the card story, the card bag, the settings), and one window is closed in both forms, so it says
+    // nothing of the stack: a window closed here gives back what it hid whichever form the close takes.
+    public static void CloseUI(UIPathData pathData, bool bFlag = true)
     {
         if (null != m_Instance)
         {
-            m_Instance.DoCloseUI(pathData, bRestoreStack, false);
+            m_Instance.DoCloseUI(pathData, true, false);
             m_Instance.ShowBaseUIs();
         }
     }
@@ -158,9 +167,22 @@ public class UIManager : MonoBehaviour
 
     private IEnumerator LoadUICoroutine(UIPathData pathData, OnOpenUIDelegate delOpenUI, object param, UIStack.StackType stackType)
     {
+        // the scene that the window is asked for: the one shown, or the one that loads
+        int sceneChanges = m_SceneChanges;
+        int sceneId = GameManager.LastLoadSceneID;
         m_LoadingUIs.Add(pathData.path);
         yield return null;
         m_LoadingUIs.Remove(pathData.path);
+        if (sceneChanges != m_SceneChanges && sceneId != GameManager.LastLoadSceneID)
+        {
+            // another scene came in while it loaded: it does not open there (the loading's own
+            // windows, asked for the scene that comes in, still do)
+            if (null != delOpenUI)
+            {
+                delOpenUI(false, param);
+            }
+            yield break;
+        }
 
         UILayer layer = GetUILayer(pathData.uiType);
         GameObject ui = layer.GetUI(pathData.path);
@@ -204,15 +226,18 @@ public class UIManager : MonoBehaviour
         }
     }
 
-    // PushAndPop hides the open windows of the layer on the stack until this one closes
+    // PushAndPop hides the open windows of the layer on the stack until this one closes; PopOnly
+    // gives back the window on the stack's top when it closes
     private void PushStack(UIPathData pathData, UIStack.StackType stackType)
     {
-        if (stackType == UIStack.StackType.None)
+        if (stackType == UIStack.StackType.PopOnly)
         {
-            return;
+            m_UIStack.SetUIPopStack(pathData.path, true);
         }
-        if (stackType == UIStack.StackType.PushAndPop)
+        else if (stackType == UIStack.StackType.PushAndPop)
         {
+            int pushed;
+            m_PushedCounts.TryGetValue(pathData.path, out pushed);
             UILayer layer = GetUILayer(pathData.uiType);
             foreach (string path in layer.GetShownUIs())
             {
@@ -220,10 +245,11 @@ public class UIManager : MonoBehaviour
                 if (path != pathData.path && m_PathDatas.TryGetValue(path, out shown))
                 {
                     m_UIStack.PushToStack(layer.GetUI(path), shown);
+                    pushed++;
                 }
             }
+            m_PushedCounts[pathData.path] = pushed;
         }
-        m_UIStack.SetUIPopStack(pathData.path, true);
     }
 
     private static bool HidesBaseUIs(UIPathData pathData)
@@ -286,9 +312,19 @@ public class UIManager : MonoBehaviour
         layer.RemoveUI(pathData.path);
         m_PathDatas.Remove(pathData.path);
         Destroy(ui);
-        if (bRestoreStack)
+        // the window leaves the stack and gives back each window that it hid (a PopOnly one, the stack's top)
+        int restore;
+        m_PushedCounts.TryGetValue(pathData.path, out restore);
+        m_PushedCounts.Remove(pathData.path);
+        if (m_UIStack.IsWillPopStack(pathData))
         {
-            m_UIStack.OnUIClose(pathData);
+            m_UIStack.SetUIPopStack(pathData.path, false);
+            restore++;
+        }
+        m_UIStack.OnUIClose(pathData);
+        for (int i = 0; bRestoreStack && i < restore; i++)
+        {
+            m_UIStack.RestoreUIFromStack();
         }
         if (null != onCloseUI)
         {
@@ -296,15 +332,17 @@ public class UIManager : MonoBehaviour
         }
     }
 
-    // a scene change closes every window and empties the stack
+    // a scene change closes every window, drops the loads still pending for the scene left and empties the stack
     public void OnChangeScene()
     {
+        m_SceneChanges++;
         List<UIPathData> open = new List<UIPathData>(m_PathDatas.Values);
         foreach (UIPathData pathData in open)
         {
             DoCloseUI(pathData, false, true);
         }
         m_UIStack.ClearStack();
+        m_PushedCounts.Clear();
         m_HiddenBaseUIs.Clear();
         m_MainCameraHiders.Clear();
         m_HeadBoardHiders.Clear();
@@ -325,6 +363,7 @@ public class UIManager : MonoBehaviour
             }
         }
         m_Instance.m_UIStack.ClearStack();
+        m_Instance.m_PushedCounts.Clear();
     }
 
     // the draw card room closes the windows over the scene, all but the draw's own (DrawCard.DrawCardUI)
