@@ -36,10 +36,8 @@ public class HeroesTests : IClassFixture<LobbyFixture>
         window.OnCloseClick();
         BattleTests.Fight(BattleTests.EnterStoryLevel(), 1);
         BattleTests.WinByAuto();
-        GameManager.PlayerDataPool.m_StoryLevelData.ReqLeave();
-        Assert.True(LobbyFixture.RunFrames(() => !(GameManager.CurScene is StoryCopyScene) && !GameManager.LoadingScene, 15), "out of the level");
-        GameManager.EnterMainLobby();
-        Assert.True(LobbyFixture.RunFrames(() => GameManager.CurScene is LobbyScene && MainUI.Ins != null && !GameManager.LoadingScene, 15), "back in the lobby");
+        BattleTests.LeaveStoryLevel();
+        BattleTests.LeaveMap();
         Assert.Equal(2, GameManager.PlayerDataPool.PlayerHeroData.Level);
         LobbyFixture.RunFrames(() => !GameManager.CDManager.GetCoolDown(Games.GlobeDefine.COOLDOWN_TYPE.MODELBGSCENE), 2);
         MainUI.Ins.OnHeroClick();
