@@ -93,12 +93,14 @@ public class CardStarTests : IClassFixture<LobbyFixture>
         // the other card (of the card's star) as material: a star more for the gold shown, its level cap from the next star row
         bag.m_GrowthWindow.m_CardListWrap.GetComponentsInChildren<CardBagItemLogic>().Single().OnItemClick();
         long gold = GameManager.PlayerDataPool.GetGold();
+        int attack = card.GetBaseAttrValue(AttrType.Attack);
         star.OnStarClick();
         CardStarUpWindow up = null;
         Assert.True(LobbyFixture.RunFrames(() => card.Star == 2 && (up = Window<CardStarUpWindow>(UIInfo.CardStarUp)) != null, 5));
         Assert.Equal(gold - 100, GameManager.PlayerDataPool.GetGold());
         Assert.Equal("3", up.m_PreMaxLevelLabel.text);
         Assert.Equal("5", up.m_CurMaxLevelLabel.text);
+        Assert.True(card.GetBaseAttrValue(AttrType.Attack) > attack, "the star's attack");    // RoleAttrGrowUp: the level's row, the star's column
         Assert.Single(GameManager.PlayerDataPool.PlayerCardBag.CardList);
         up.OnCloseClick();
         bag.OnCloseClick();
