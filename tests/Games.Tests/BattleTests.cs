@@ -92,12 +92,14 @@ public class BattleTests : IClassFixture<LobbyFixture>
     // The fight with a monster enters the battle with the player's card against the enemy; the locked speed
     // button gives its notice; the round shows the card's two skills: the second chosen, the card itself is no
     // target of it, the enemy is, and the server's round falls it with that skill; the results window shows the win
-    // and the rows of the hero and the card with their exp, and closes by itself; back in the level the monster is gone and the
-    // level has its stars.
+    // and the rows of the hero and the card with their exp, which the card in the bag has, and closes by itself; back
+    // in the level the monster is gone and the level has its stars.
     [Fact]
     public void StoryFightIsPlayedFromTheServersRoundsToTheResults()
     {
         StoryCopyScene level = EnterStoryLevel();
+        Card ourCard = GameManager.PlayerDataPool.PlayerCardBag.CardList[0];
+        int exp = ourCard.Exp;
         BattleController battle = Fight(level, 1);
         Assert.IsType<SinglePlayerCtrl>(battle);
         Assert.Equal(2, battle.GetAllObjs().Count);
@@ -127,10 +129,11 @@ public class BattleTests : IClassFixture<LobbyFixture>
         Assert.Equal(BattleController.ClientBattleState.RoundBegin, battle.State);
         battle.OnClickTarget(enemy);
         Assert.True(LobbyFixture.RunFrames(() => !enemy.IsAlive(), 15), "the enemy's fall");
-        // the rows of the hero and the card: the hero's counts up the fight's exp (GameServer.txt storyWinExp, on the
-        // server's drop list), the card gets none
+        // the rows of the hero and the card: each counts up its exp of the server's drop list (GameServer.txt storyWinExp,
+        // and storyWinCardExp, the fight's one card's share), which the card in the bag has
         LeaveResults(true, () => Assert.True(LobbyFixture.RunFrames(() => UIBattleEnd.Ins.cardsRoot.GetComponentsInChildren<LvUpCardItem>()
-            .Select(c => c.expGainlb.text).SequenceEqual(new[] { "60", "0" }), 5), "the rows of the hero and the card"));
+            .Select(c => c.expGainlb.text).SequenceEqual(new[] { "60", "40" }), 5), "the rows of the hero and the card"));
+        Assert.Equal(exp + 40, ourCard.Exp);
         Assert.True(GameManager.PlayerDataPool.m_LastBattleResult.isWin);
         Assert.Single(GameManager.PlayerDataPool.m_StoryLevelData.currMonsters);
         Assert.Equal(3, GameManager.PlayerDataPool.StoryCopySceneData.GetStoryLevelStar(1));

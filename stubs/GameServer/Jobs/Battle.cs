@@ -311,8 +311,8 @@ namespace GameServer
                     Finish((int)Games.GlobeDefine.BattleSide.bs_Red);
             }
 
-            // the end; a won story fight takes the monster from the level, gives the level its stars and the hero its
-            // exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
+            // the end; a won story fight takes the monster from the level, gives the level its stars, the hero and the card
+            // their exp; a won tower floor or copy level is passed, and a soul star level gives a quartz; a won fight may bring
             // the augur's surprise; a won fight's exp and quartz go on its drop list before its end
             void Finish(int winSide)
             {
@@ -334,6 +334,10 @@ namespace GameServer
                     SendMonsters();
                     SendStars(false);
                     drops.exp = AddHeroExp();
+                    // the card exp (GameServer.txt storyWinCardExp), which the results window divides among the fight's cards
+                    // other than the hero: all of it to the one card of the fight
+                    drops.cardexp = m_server.m_settings.GetInt("storyWinCardExp", 0);
+                    AddCardExp(m_player.Card, drops.cardexp);
                 }
                 if (winSide == (int)Games.GlobeDefine.BattleSide.bs_Blue && tower != null)
                 {

@@ -65,12 +65,28 @@ namespace GameServer
                     card.Level++;
                 Send(GC_CARD_DELETE_ID, Serialize(deleted));
                 SendPurse();
+                SendCardUpdate(card, type);
+                if (copy && RaiseSkill(card))
+                    Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.SKILLLEVEL }));
+            }
+
+            void SendCardUpdate(_CARD card, GC_CARD_UPDATE.UPDATETYPE type)
+            {
                 GC_CARD_UPDATE update = new GC_CARD_UPDATE();
                 update.CardInfo.Add(card);
                 update.UpdateType = (int)type;
                 Send(GC_CARD_UPDATE_ID, Serialize(update));
-                if (copy && RaiseSkill(card))
-                    Send(GC_CARD_UPDATE_ID, Serialize(new GC_CARD_UPDATE { CardInfo = new List<_CARD> { card }, UpdateType = (int)GC_CARD_UPDATE.UPDATETYPE.SKILLLEVEL }));
+            }
+
+            // a won fight's card exp: the card goes up a level while its exp fills its star's EXPNEED of its level's CardLevel
+            // row, up to its CardStar row's LEVELMAX; its new level and exp go to the client as a level-up's
+            void AddCardExp(_CARD card, int exp)
+            {
+                card.Exp += exp;
+                for (string[] row; card.Level < int.Parse(TableRow("CardStar", card.Star)[2]) && (row = TableRow("CardLevel", card.Level)) != null
+                    && card.Exp >= int.Parse(row[card.Star + 1]); card.Level++)
+                    card.Exp -= int.Parse(row[card.Star + 1]);
+                SendCardUpdate(card, GC_CARD_UPDATE.UPDATETYPE.EXP);
             }
 
             // the card's skill levels (level 1 for each skill of its first RoleBaseAttr row), the lowest raised; false for a
