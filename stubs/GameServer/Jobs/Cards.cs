@@ -30,7 +30,7 @@ namespace GameServer
 
         partial class Connection
         {
-            // the card takes its materials and rises one level, or one star (the server keeps no level or star table); the
+            // the card takes its materials and rises one level (whatever its materials' exp), or one star; the
             // materials go and the gold is paid; a copy of the card among them raises a skill
             void On_CG_CARD_EXP(CG_CARD_EXP request)
             {
