@@ -70,6 +70,8 @@ public class ABLoader
     public bool Init()
     {
         manifest = null;
+        foreach (var pair in loadedAB)
+            pair.Value.ab.Unload(true);
         loadedAB.Clear();
         freqQueue.Clear();
         depFreqQueue.Clear();
@@ -95,7 +97,7 @@ public class ABLoader
         if (ab == null)
             return false;
 
-        // The manifest bundle is never put in loadedAB, so UnloadUnused never frees it.
+        // The manifest bundle is never put in loadedAB; it is unloaded once the manifest is read.
         manifest = ab.LoadAsset("AssetBundleManifest") as AssetBundleManifest;
 
         if (manifest == null)
@@ -103,6 +105,7 @@ public class ABLoader
             ab.Unload(true);
             return false;
         }
+        ab.Unload(false);
 
         string[] allAbs = manifest.GetAllAssetBundles();
         // _LoadAb refuses any name not listed here.
@@ -126,6 +129,8 @@ public class ABLoader
             Resources.UnloadAsset(manifest);
         manifest = null;
 
+        foreach (var pair in loadedAB)
+            pair.Value.ab.Unload(true);
         loadedAB.Clear();
         freqQueue.Clear();
         depFreqQueue.Clear();
