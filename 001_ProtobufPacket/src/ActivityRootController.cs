@@ -265,14 +265,15 @@ public class ActivityRootController : MonoBehaviour
             return;
         }
 
-        BundleTask task = new BundleTask(OnLoadTargetObject);
+        int tabType = currHighLightTabType;
+        BundleTask task = new BundleTask(t => OnLoadTargetObject(t, tabType));
         task.Add(BundleTask.BundleType.UI, targetPath, string.Empty);
         // Queue priority for the asset loader.
         task.queue = 500;
         AssetManager.LoadBundle(task);
     }
 
-    void OnLoadTargetObject(BundleTask task)
+    void OnLoadTargetObject(BundleTask task, int tabType)
     {
         if (task == null)
         {
@@ -301,18 +302,25 @@ public class ActivityRootController : MonoBehaviour
         {
             // Must be set before the page becomes active, because UIActivitySimple reads ID in
             // OnEnable.
-            schedule.ID = currHighLightTabType;
+            schedule.ID = tabType;
         }
 
-        // The page is tied to the tab highlighted when loading finishes. If the user has switched
-        // tabs by then, it is filed under the newer tab.
-        m_AcitivityObjs[currHighLightTabType] = pageObj;
+        // The page is tied to the tab that was highlighted when loading started.
+        m_AcitivityObjs[tabType] = pageObj;
 
-        // The page starts hidden unless its event is still listed.
-        if (m_ActivityIds.Contains(currHighLightTabType))
+        // The page starts hidden unless its tab is still highlighted and its event is still listed.
+        if (tabType == currHighLightTabType && m_ActivityIds.Contains(tabType))
         {
+            if (currShowFuncUI != null && currShowFuncUI != pageObj)
+            {
+                currShowFuncUI.SetActive(false);
+            }
             pageObj.SetActive(true);
             currShowFuncUI = pageObj;
+        }
+        else
+        {
+            pageObj.SetActive(false);
         }
     }
 
