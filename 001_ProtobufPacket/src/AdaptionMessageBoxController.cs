@@ -296,6 +296,7 @@ public class AdaptionMessageBoxController : MonoBehaviour
 
         m_Instance.m_InitInfo = tempInit;
         m_Instance.m_ContentLabel.text = tempInit.Content;
+        m_Instance.m_TitleLabel.text = tempInit.Title;
         m_Instance.m_OkLabel.text = tempInit.GetOKBtnText();
         m_Instance.m_CancelLabel.text = tempInit.GetCancelBtnText();
         m_Instance.m_OkLabel.text = tempInit.GetOKBtnText();
