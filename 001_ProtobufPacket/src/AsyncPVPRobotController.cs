@@ -92,8 +92,8 @@ public class AsyncPVPRobotController : MonoBehaviour
 	{
         m_closeButton.onClick.Add(new EventDelegate(Close));
 
-        // m_robotData can still be null here; UpdateTopButton reads it again later. InitLeftAward,
-        // however, uses it without a check.
+        // m_robotData can still be null here; UpdateTopButton reads it again later. InitLeftAward
+        // then falls back to robot 0.
         m_robotData = GameManager.PlayerDataPool.m_AsyncPVPRobot;
         m_PreviewWindowTrans.gameObject.SetActive(false);
         var firstSectionList = Games.Table.TableManager.GetAsyncPVPRobotAward();
@@ -221,7 +221,11 @@ public class AsyncPVPRobotController : MonoBehaviour
 
     private void RefreshTopButtonState()
     {
-        if (_headObjData == null)
+        if (m_robotData == null)
+        {
+            m_robotData = GameManager.PlayerDataPool.m_AsyncPVPRobot;
+        }
+        if (_headObjData == null || m_robotData == null)
         {
             return;
         }
@@ -437,7 +441,7 @@ public class AsyncPVPRobotController : MonoBehaviour
     public void InitLeftAward()
     {
         // With no robot chosen yet, robot 0's rewards are shown.
-        int index = m_robotData.CurIndex == -1 ? 0 : m_robotData.CurIndex;
+        int index = (m_robotData == null || m_robotData.CurIndex == -1) ? 0 : m_robotData.CurIndex;
         Games.Table.Tab_AsyncPVPRobotAward tab = Games.Table.TableManager.GetAsyncPVPRobotAwardByID(index, 0);
         if (tab == null)
         {
