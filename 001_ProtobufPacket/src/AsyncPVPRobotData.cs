@@ -292,9 +292,8 @@ public class AsyncPVPRobotData
             {
                 return 0;
             }
-            // The comparer never returns 1 and so is not symmetric, which means the order it
-            // produces depends on the sort algorithm.
-            return rl.time < rr.time ? -1 : 0;
+            // The comparer orders robots by end time, soonest first.
+            return rl.time < rr.time ? -1 : ( rl.time > rr.time ? 1 : 0 );
         } );
         if ( isTutorial )
         {
