@@ -422,7 +422,7 @@ public class AsyncPVPScene : LobbyScene
                 }
                 else
                 {
-                    createdNpc = _createdPlayerList[i];
+                    _createdPlayerList[i] = createdNpc;
                     createdNpc.RoleName = data.name;
                     if (createdNpc.HeadInfo != null)
                     {
