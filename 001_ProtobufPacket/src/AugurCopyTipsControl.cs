@@ -69,6 +69,11 @@ public class AugurCopyTipsControl : MonoBehaviour
 				leftCount.SetActive(true);
 			}
 
+			if (null != icon && !icon.activeSelf)
+			{
+				icon.SetActive(true);
+			}
+
 			Tab_Augur augurInfo = TableManager.GetAugurByID(data.Id, 0);
 
 			if (augurInfo == null)
