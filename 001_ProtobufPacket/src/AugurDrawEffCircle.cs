@@ -66,7 +66,7 @@ public class AugurDrawEffCircle : MonoBehaviour
         int jiaziIdx = 0;
         foreach (var item in augurEffectTypeDict)
         {
-            if (item.Value == null)
+            if (item.Key == 9999 || item.Value == null)
             {
                 continue;
             }
