@@ -33,12 +33,15 @@ public class AutoDestroyBullet : MonoBehaviour
 
     void OnDestroy()
     {
-        // A bullet destroyed before DoDestroy ran still has its effect, so it is removed and its
-        // effect released here; after DoDestroy, effect is null and this is skipped.
-        if (SkillBulletMgr.Ins != null && effect != null)
+        // A destroyed bullet is always removed here; its effect is released only if DoDestroy
+        // has not run yet, since after DoDestroy effect is null.
+        if (SkillBulletMgr.Ins != null)
         {
             SkillBulletMgr.Ins.RemoveCreated(gameObject);
-            SkillBulletMgr.Ins.DestroyBulletRes(effect);
+            if (effect != null)
+            {
+                SkillBulletMgr.Ins.DestroyBulletRes(effect);
+            }
         }
     }
 
