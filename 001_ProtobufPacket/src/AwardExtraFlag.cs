@@ -79,6 +79,10 @@ public class AwardExtraFlag : MonoBehaviour
             // to refresh. Any entry reporting a change triggers a re-sort.
             bSort |= info.Update(curTime, bFore || this.m_LastUpdateTime.DayOfYear != curTime.DayOfYear);
         }
+        if (this.m_ExceptInfo != null)
+        {
+            this.m_ExceptInfo.Update(curTime, bFore || this.m_LastUpdateTime.DayOfYear != curTime.DayOfYear);
+        }
         this.m_LastUpdateTime = curTime;
 
         this.UpdateTips(bSort || bFore);
