@@ -37,11 +37,12 @@ public class BagRootItem : MonoBehaviour
             // Empty padding cells keep the item and the callback but show nothing, and OnItemClick
             // in BagRoot ignores them.
             validItem.SetActive(false);
+            ShowPitchOn(false);
         }
         else
         {
             validItem.SetActive(true);
-            // The selection mark is only updated for real items; padding cells never get it.
+            // The selection mark follows isSelect for real items; padding cells always have it cleared.
             ShowPitchOn(isSelect); //选中状态
             itemSlot.Init(item, null, null, OnItemSlotItemClick, true, item.StackCount.ToString());
 
