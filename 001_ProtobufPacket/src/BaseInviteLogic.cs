@@ -433,9 +433,9 @@ public class GuildMemberBaseInviteLogic : BaseInviteLogic
             return 0;
         }
 
-        // Checks the friends list here even though the loop below reads guild members, so a null
-        // friends list empties this tab.
-        if (GameManager.PlayerDataPool.Friends.SortedList == null)
+        // Checks the guild member list that the loop below reads, so a null member list empties
+        // this tab.
+        if (GameManager.PlayerDataPool.GuildData.Members == null)
         {
             return 0;
         }
