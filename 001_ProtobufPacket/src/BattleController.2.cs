@@ -1011,7 +1011,7 @@ public partial class BattleController : UnityEngine.MonoBehaviour
         }
         else if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android)
         {
-            path = UnityEngine.Application.dataPath;
+            path = UnityEngine.Application.persistentDataPath;
         }
         else if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXEditor)
         {
