@@ -549,7 +549,7 @@ public partial class BattleController : MonoBehaviour
     {
         Tab_SkillBase baseTab;
         Tab_SkillEx exTab;
-        if (!GetSkillTab(obj, skillIndex, out baseTab, out exTab))
+        if (!GetSkillTab(caster, skillIndex, out baseTab, out exTab))
         {
             return false;
         }
