@@ -701,11 +701,12 @@ public partial class BattleController : MonoBehaviour
     }
 
     /// <summary>
-    /// onPress is subscribed but is never unsubscribed in StopWaitInput, and onDragOver is removed
-    /// only while the input coroutine exists. Calls must pair with StopWaitInput in that light.
+    /// onPress is subscribed at most once and is unsubscribed in StopWaitInput, and onDragOver is
+    /// removed only while the input coroutine exists. Calls must pair with StopWaitInput in that light.
     /// </summary>
     protected void StartWaitInput() {
         UICamera.onDragOver += OnDragOver;
+        UICamera.onPress -= OnPress;
         UICamera.onPress += OnPress;
         if(!isCastingHeroSkill) {
             m_InputCoroutine = StartCoroutine(ProcessPlayerInput());
@@ -718,6 +719,7 @@ public partial class BattleController : MonoBehaviour
         if (isCastingHeroSkill) {
             return;
         }
+        UICamera.onPress -= OnPress;
         if (m_InputCoroutine != null) {
             UICamera.onDragOver -= OnDragOver;
             StopCoroutine(m_InputCoroutine);
