@@ -80,12 +80,12 @@ public abstract class BattleCutscene : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Turns back on whatever camera is tagged main now, if a camera event was present.
+	/// Turns back on the main camera found in Awake, if a camera event was present.
 	/// </summary>
 	void OnDisable()
 	{
-		if (hasCameraEvent && Camera.main != null) {
-			Camera.main.gameObject.SetActive (true);
+		if (hasCameraEvent && mainCamera != null) {
+			mainCamera.gameObject.SetActive (true);
 		}
 	}
 
@@ -227,9 +227,9 @@ public abstract class BattleCutscene : MonoBehaviour
             UIManager.CloseUI(UIInfo.StoryPlayer);
             return;
         }
+        isLoadingStroy = false;
         if (null != StoryPlayerController.Instance())
         {
-            isLoadingStroy = false;
             StoryPlayerController.Instance().InitUI(curStoryId, null);
         }
     }
