@@ -30,7 +30,7 @@ public class BattleCutsceneMgr : MonoBehaviour
 	public void PlayCutscene(string resName)
 	{
 		if (IsPlaying ()) {
-			OnFinish ();
+			Stop ();
 		}
 
         string path = string.Format("BattleCutscene/{0}", resName);
@@ -43,6 +43,12 @@ public class BattleCutsceneMgr : MonoBehaviour
     // Cutscene自己创建
 	public void PlayCutscene(BattleCutscene cutscene)
 	{
+        if (curCutscene != null && curCutscene != cutscene)
+        {
+            StopAllCoroutines();
+            OnFinish();
+        }
+
         this.curCutscene = cutscene;
         if (curCutscene == null)
         {
