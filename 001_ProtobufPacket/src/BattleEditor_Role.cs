@@ -135,8 +135,8 @@ public class BattleEditor_Role : MonoBehaviour
 		skill1 = roleBase.GetSkillbyIndex(1);
 		skill2 = roleBase.GetSkillbyIndex(2);
 
-		// Assumes at least 3 skills, because a smaller count makes a negative array size.
-		skill_Hides = new int[roleBase.getSkillCount() - 3];
+		// Fewer than 3 skills gives no hidden skills.
+		skill_Hides = new int[Mathf.Max(0, roleBase.getSkillCount() - 3)];
 		for( int i = 3; i < roleBase.getSkillCount(); ++i ) {
 			skill_Hides[i - 3] = roleBase.GetSkillbyIndex( i );
 		}
