@@ -51,6 +51,7 @@ public class BattleHeroSelectItem : MonoBehaviour
         AssetManager.SetTexture(m_icon, heroSkinData.HeroBattlePic);
 
         m_mark.SetActive(false);
+        gameObject.SetActive(true);
 
         //Talisman
         if (hero.CurTalismanId != -1)
