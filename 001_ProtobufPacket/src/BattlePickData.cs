@@ -305,11 +305,17 @@ public class BattlePickData
         {
             m_PickCardsBlue.Clear();
             m_PickCardsBlue.AddRange(packet.bluePickCards);
+            m_PickCardsBlueSort.Clear();
+            m_PickCardsBlueSort.AddRange(packet.bluePickCards);
+            m_PickCardsBlueSort.Sort(CardSpeedSort);
         }
         if (packet.redPickCards != null && packet.redPickCards.Count > 0)
         {
             m_PickCardsRed.Clear();
             m_PickCardsRed.AddRange(packet.redPickCards);
+            m_PickCardsRedSort.Clear();
+            m_PickCardsRedSort.AddRange(packet.redPickCards);
+            m_PickCardsRedSort.Sort(CardSpeedSort);
         }
 
         if (!bIsBaning && IsBaning() && UIDelegate.OnBanPick2Baning != null)
