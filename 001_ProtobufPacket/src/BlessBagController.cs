@@ -147,9 +147,8 @@ public class BlessBagController : MonoBehaviour
             return 0;
         });
 
-        // This reads bbaglist.Count directly, unlike blessbagcnt above, so a null player list
-        // throws here.
-        m_ShareLabel.text = StrDictionary.GetClientDictionaryString("#{9882}", complete, bbaglist.Count);
+        // This reads blessbagcnt, which stays 0 when the player list is null.
+        m_ShareLabel.text = StrDictionary.GetClientDictionaryString("#{9882}", complete, blessbagcnt);
 
         m_BlessBagListWrap.InitList(m_BlessBagList.Count, new ListWrapController.OnUpdateItem(OnUpdateBlessBagItem));
 
