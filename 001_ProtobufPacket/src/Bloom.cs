@@ -24,8 +24,8 @@ public class Bloom : ImageEffectBase
 
     public override void ProcessImage(RenderTexture source, RenderTexture destination)
     {
-        // For downSample 1 to 3 the divisor is Min(1, 2 to 6) = 1, so pixOffset is 1.
-        float pixOffset = 1.0f / Mathf.Min(1, downSample * 2);
+        // For downSample 1 to 3 the divisor is Max(1, 2 to 6), so pixOffset is 1/2 to 1/6.
+        float pixOffset = 1.0f / Mathf.Max(1, downSample * 2);
         // Defaults give (1 - 0.25) * 0.75 = 0.5625.
         float threshholdCoe = (1 - threshold) * intensity;
 
