@@ -602,8 +602,8 @@ public class BombBattleData
         // A death time that is not yet in the past scores zero alive time.
         if (bp.deadTime >= Utils.GetCalibratedLoacalTimeStamp())
             return 0;
-        // A negative death time means the player is still alive, so time runs to now.
-        if (bp.deadTime < 0)
+        // A death time of zero or less means the player is still alive, so time runs to now.
+        if (bp.deadTime <= 0)
             return (int)(Utils.GetCalibratedLoacalTimeStamp() - StartTime); // 还活着
         return (int)(bp.deadTime - StartTime); // 存活时间
     }
