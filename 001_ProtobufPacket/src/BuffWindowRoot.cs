@@ -123,7 +123,7 @@ public class BuffWindowRoot : MonoBehaviour
     }
 
     /// <summary>
-    /// Each early return below also skips every later group, e.g. a null guild list means no
+    /// Each early return below also skips every later group, e.g. missing player data means no
     /// platform perks or extra-reward rules are shown.
     /// </summary>
     private void FillAllBuff()
@@ -134,7 +134,7 @@ public class BuffWindowRoot : MonoBehaviour
 
             if(ProtoAugurList == null)
             {
-                return;
+                ProtoAugurList = new List<ProtobufPacket._Augur>();
             }
 
             foreach(ProtobufPacket._Augur ProtoAugur in ProtoAugurList)
@@ -188,7 +188,7 @@ public class BuffWindowRoot : MonoBehaviour
 
             if(ProtoAugurList == null)
             {
-                return;
+                ProtoAugurList = new List<ProtobufPacket._Augur>();
             }
 
             foreach(ProtobufPacket._Augur ProtoAugur in ProtoAugurList)
