@@ -39,6 +39,7 @@ public class BundleUpdateManager : DownLoader
     /////////////////////////服务器加载///////////////////
     private bool m_bServerLoaded = false;
     private bool m_berverLoading = false;
+    private bool m_serverManifestFailed = false;
     public Dictionary<string, SoundDownLoader.AssetInfo> m_serverToDownloads = new Dictionary<string, SoundDownLoader.AssetInfo>();
 
     // 持久化缓存
@@ -289,12 +290,23 @@ public class BundleUpdateManager : DownLoader
         // The client cache must load first, because LoadServerDownload skips files that already
         // match a cached md5.
         yield return LoadClientCache();
+        m_serverToDownloads.Clear();
+        m_downloadAllSize = 0;
+        m_downloadedSize = 0;
         yield return LoadServerDownload();
+
+        if (m_serverManifestFailed)
+        {
+            GameUpdateAssetError_BI(m_serverUrl, "melvotixGameUpdateAssetEvent", "gameUpdateAssetError", "server manifest load failed");
+            m_bServerLoaded = false;
+            m_berverLoading = false;
+            yield break;
+        }
 
         foreach (var pair in m_serverToDownloads)
         {
-            // The totals add to their running values and are not reset, so calling InitDownload
-            // again (as TryUpdate does) counts sizes twice.
+            // The totals and the map are reset before the manifest is loaded, so calling
+            // InitDownload again (as TryUpdate does) counts each size once.
             m_downloadAllSize += pair.Value.size;
             if (m_clientDownloadeds.ContainsKey(pair.Key) == false || m_clientDownloadeds[pair.Key].md5 != pair.Value.md5)
             {
@@ -326,11 +338,13 @@ public class BundleUpdateManager : DownLoader
 
     IEnumerator LoadServerDownload()
     {
+        m_serverManifestFailed = false;
         using (WWW www = new WWW(m_serverUrl + BundlePath.VersionFileName))
         {
             yield return www;
             if (www.error != null)
             {
+                m_serverManifestFailed = true;
                 LogModule.DebugLog("<color=red>下载目录获取失败</color>" + m_serverUrl + BundlePath.VersionFileName);
                 yield break;
             }
