@@ -129,10 +129,10 @@ public class CSCardRankWindow : MonoBehaviour
 
     private bool IsRankItemUIListContainCardId(int nCardId)
     {
-        // -1 is the empty-card marker and never counts as already present.
+        // -1 is the empty-card marker and always counts as already present, so it is never added.
         if (nCardId == -1)
         {
-            return false;
+            return true;
         }
 
         for (int i = 0; i < m_RankItemUIList.Count; i++)
