@@ -141,6 +141,7 @@ public class CameraNode : MonoBehaviour {
         // Settings are copied again on every call, then the given layers move from this camera to
         // the child. For example, mask 0b1111 split by 0b0100 leaves 0b1011 here and 0b0100 on the
         // child.
+        currCamera.cullingMask |= splitChild.currCamera.cullingMask;
         splitChild.currCamera.CopyFrom(currCamera);
         splitChild.currCamera.cullingMask = cullingMask;
         currCamera.cullingMask &= ~cullingMask;
@@ -163,6 +164,8 @@ public class CameraNode : MonoBehaviour {
         if (splitChild != null)
         {
             // Enabled only for the manual Render call, then disabled again.
+            if (pipeline != null)
+                splitChild.highResolution = pipeline.highReslution;
             splitChild.enabled = true;
             splitChild.Render();
             splitChild.enabled = false;
