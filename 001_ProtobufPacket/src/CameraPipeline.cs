@@ -319,17 +319,19 @@ public class CameraPipeline
             currCamera.clearFlags = CameraClearFlags.Nothing;
         }
 
-        // With no texture in a render-to-texture frame, the camera is disabled and kept out of
-        // renderedCameras.
+        // With no texture in a render-to-texture frame, the frame falls back to drawing straight
+        // to the screen.
         if (isRenderToTextureFrame)
         {
             if (rt == null)
             {
-                currCamera.enabled = false;
+                isRenderToTextureFrame = false;
                 LogModule.WarningLog("Camera Pipeline rt not init.");
-                return;
             }
+        }
 
+        if (isRenderToTextureFrame)
+        {
             currCamera.targetTexture = rt;
         }
         else
