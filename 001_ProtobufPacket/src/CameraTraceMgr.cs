@@ -182,6 +182,7 @@ public class CameraTraceMgr : MonoBehaviour
         {
             // DonotDestroy keeps the trace object alive, unparented, for one clear only; the flag
             // is reset afterwards.
+            curTrace.onFinish = null;
             if (!DonotDestroy)
                 Object.Destroy(curTrace.gameObject);
             else
@@ -203,15 +204,17 @@ public class CameraTraceMgr : MonoBehaviour
         SetParent(null);
         ClearTrace();
 
-        if (onFinish != null)
-            onFinish();
+        OnCameraTraceFinish finish = onFinish;
+        onFinish = null;
+        enabled = false;
+
+        if (finish != null)
+            finish();
 
         // Global offset and scale are reset after the callback, so values set for one trace do not
         // carry over to the next.
         GlobalOffset = Vector3.zero;
         GlobalScale = Vector3.one;
-
-        enabled = false;
     }
 
     /// <summary>
