@@ -351,6 +351,7 @@ public class CardAwakeningRootWindow : MonoBehaviour
         }
         // Clearing the selection lets the new card start from its own next step.
         m_ChooseAwakening = -1;
+        m_ChooseAwakeningSkill = -1;
         InitAwakeningTab();
     }
 
