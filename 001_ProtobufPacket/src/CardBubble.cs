@@ -152,8 +152,8 @@ public class CardBubbleData
                 list = new CardBubbleList();
                 return;
             }
-            // JsonUtility.FromJson returns null for empty text; Find guards against a null list.
-            list = JsonUtility.FromJson<CardBubbleList>(context);
+            // JsonUtility.FromJson returns null for empty text, which starts an empty list too.
+            list = JsonUtility.FromJson<CardBubbleList>(context) ?? new CardBubbleList();
         }
         catch (System.Exception ex)
         {
