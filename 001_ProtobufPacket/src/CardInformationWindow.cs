@@ -438,9 +438,11 @@ public class CardInformationWindow : MonoBehaviour
                                       && m_Card.IsSkillCanChangeAwakening(index));
 
         // skill damage type
-        for (int i = 0; i < skillDesc.getDamageTypeCount() && i < m_SkillDamageTypeLabel.Length; ++i)
+        for (int i = 0; i < m_SkillDamageTypeLabel.Length; ++i)
         {
-            m_SkillDamageTypeLabel[i].text = Utils.GetSkillDamageTypeName(skillDesc.GetDamageTypebyIndex(i));
+            m_SkillDamageTypeLabel[i].text = i < skillDesc.getDamageTypeCount()
+                ? Utils.GetSkillDamageTypeName(skillDesc.GetDamageTypebyIndex(i))
+                : string.Empty;
         }
 
         // skill first desc
