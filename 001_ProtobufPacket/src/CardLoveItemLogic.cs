@@ -93,7 +93,7 @@ public class CardLoveItemLogic : MonoBehaviour
 	{
 		m_EmptyNode.SetActive(!bLock);
 		m_ValidNode.SetActive(bLock);
-		m_MemberInfo.SetActive(!bLock);
+		m_MemberInfo.SetActive(bLock);
 		m_CardInfoNode.SetActive(bLock && m_IsAdd);
 		m_AddCard.SetActive(bLock && !m_IsAdd);
 	}
@@ -264,12 +264,12 @@ public class LoveCardItem : MonoBehaviour
 	public void Init(ProtobufPacket._DBCardInfoShort info)
 	{
 		m_HeadIcon.spriteName = CardLoveLogic.GetHeadIcon(info.CardId,info.CurSkinId,info.Awakening);
-		m_LevelLabel.text = m_Card.Level.ToString();
-		SetStar(m_Card.Star);
+		m_LevelLabel.text = info.Level.ToString();
+		SetStar(info.Star);
 
 		if (m_AwakeningIcon != null)
 		{
-			string texName = CardTool.GetAwakeningIcon(m_Card.Awakening);
+			string texName = CardTool.GetAwakeningIcon(info.Awakening);
 			if (string.IsNullOrEmpty(texName))
 			{
 				m_AwakeningIcon.gameObject.SetActive(false);
