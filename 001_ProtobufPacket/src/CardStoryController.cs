@@ -259,22 +259,45 @@ public class CardStoryController : MonoBehaviour
     {
         m_MainStoryDetail.Init(cardId);
     }
+    private void AbortShowDetail()
+    {
+        m_AnimCoroutine = null;
+        m_bShowDetail = false;
+        foreach (CardStoryMainItem itemTemp in m_CardStoryItemList)
+        {
+            UIDragScrollView dragTemp = itemTemp.GetComponent<UIDragScrollView>();
+            if (dragTemp != null)
+                dragTemp.enabled = true;
+        }
+    }
     IEnumerator AnimShowDetail(Transform item)
     {
-        if (m_TotalTab.GetHighlightTab() == null || m_TotalTab.GetHighlightTab().name != "MainStory")
-            yield break;
-        if (item == null)
-            yield break;
         // Waits one frame so the grid and clip values reflect the latest layout before positions
         // are measured.
         yield return new WaitForEndOfFrame();
-        if (m_ScrollView.panel == null)
+        if (m_TotalTab.GetHighlightTab() == null || m_TotalTab.GetHighlightTab().name != "MainStory")
+        {
+            AbortShowDetail();
             yield break;
+        }
+        if (item == null)
+        {
+            AbortShowDetail();
+            yield break;
+        }
+        if (m_ScrollView.panel == null)
+        {
+            AbortShowDetail();
+            yield break;
+        }
         Vector4 clipRegion = m_ScrollView.panel.finalClipRegion;
         List<Transform> items = m_MainStoryGrid.GetChildList();
         int nIdx = items.IndexOf(item);
         if (nIdx == -1)
+        {
+            AbortShowDetail();
             yield break;
+        }
         // The clicked item and all before it move left by this amount, so the clicked item lines
         // up with the left edge of the clip area.
         float leftMoveAbs = item.localPosition.x - m_ScrollView.panel.clipOffset.x;
