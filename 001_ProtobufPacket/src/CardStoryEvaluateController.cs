@@ -505,7 +505,8 @@ public class CardStoryEvaluateController : CardlinkSenderBase
           continue;
         if (it.likePlayer.Count < GlobeVar._GameConfig.m_YardWonderfulNoteDoor)
           continue;
-        if (CardStoryEvaluateSort(it, temp) == -1)
+        if (it.likePlayer.Count > temp.likePlayer.Count
+         || (it.likePlayer.Count == temp.likePlayer.Count && it.time > temp.time))
         {
           if (!m_BestEvaSet.Contains(it.guid))
             temp = it;
