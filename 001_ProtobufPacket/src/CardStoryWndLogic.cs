@@ -94,7 +94,7 @@ public class CardStoryWndLogic : MonoBehaviour
 
             bool canShowAward = true;
             bool redpoint = false;
-            m_AwardBtn.SetActive(!canShowAward);
+            m_AwardBtn.SetActive(canShowAward);
             m_AwardRedPoint.SetActive(redpoint);
 
             m_Grid.repositionNow = true;
