@@ -504,8 +504,8 @@ public class CardTool
 
     /// <summary>
     /// Orders cards by combat class for level feeding. Shown ranking for differing classes:
-    /// HIGH_CHEST before all; LOW_CHEST before CHIPS and COIN; COIN before CHIPS. Any other left
-    /// class returns 1.
+    /// HIGH_CHEST before all; LOW_CHEST before CHIPS and COIN; COIN before CHIPS. CHIPS and any
+    /// other class sort after these and count as a tie with each other.
     /// </summary>
     static int CardSort_Growth_ClassExp(Card left, Card right)
     {
@@ -542,7 +542,7 @@ public class CardTool
                     return -1;
                 }
 
-                return 1;
+                return rightCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST ? 1 : -1;
             }
 
             if (leftCombatClassId == (int)COMBAT_CLASS.COIN)
@@ -552,21 +552,28 @@ public class CardTool
                     return -1;
                 }
 
+                return (rightCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST ||
+                    rightCombatClassId == (int)COMBAT_CLASS.LOW_CHEST) ? 1 : -1;
+            }
+
+            // The left class is not one of the three ranked classes: it sorts after a ranked one
+            // and ties with any other unranked class.
+            if (rightCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST ||
+                rightCombatClassId == (int)COMBAT_CLASS.LOW_CHEST ||
+                rightCombatClassId == (int)COMBAT_CLASS.COIN)
+            {
                 return 1;
             }
 
-            // This returns 1 whenever the left class is not one of the three handled, so two such
-            // classes each sort after the other; the result then depends on the order the sort
-            // algorithm compares them.
-            return 1;
+            return 0;
         }
 
         return 0;
     }
 
     /// <summary>
-    /// Class ranking for star feeding: CHIPS first, then LOW_CHEST, then HIGH_CHEST, then COIN,
-    /// judged only from the left card's class; other left classes return 1.
+    /// Class ranking for star feeding: CHIPS first, then LOW_CHEST, then HIGH_CHEST, then COIN;
+    /// any other class sorts after these and counts as a tie with another such class.
     /// </summary>
     static int CardSort_Growth_ClassStar(Card left, Card right)
     {
@@ -603,7 +610,7 @@ public class CardTool
                     return -1;
                 }
 
-                return 1;
+                return rightCombatClassId == (int)COMBAT_CLASS.CHIPS ? 1 : -1;
             }
 
             if (leftCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST)
@@ -613,10 +620,28 @@ public class CardTool
                     return -1;
                 }
 
+                return (rightCombatClassId == (int)COMBAT_CLASS.CHIPS ||
+                    rightCombatClassId == (int)COMBAT_CLASS.LOW_CHEST) ? 1 : -1;
+            }
+
+            if (leftCombatClassId == (int)COMBAT_CLASS.COIN)
+            {
+                return (rightCombatClassId == (int)COMBAT_CLASS.CHIPS ||
+                    rightCombatClassId == (int)COMBAT_CLASS.LOW_CHEST ||
+                    rightCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST) ? 1 : -1;
+            }
+
+            // The left class is not one of the four ranked classes: it sorts after a ranked one
+            // and ties with any other unranked class.
+            if (rightCombatClassId == (int)COMBAT_CLASS.CHIPS ||
+                rightCombatClassId == (int)COMBAT_CLASS.LOW_CHEST ||
+                rightCombatClassId == (int)COMBAT_CLASS.HIGH_CHEST ||
+                rightCombatClassId == (int)COMBAT_CLASS.COIN)
+            {
                 return 1;
             }
 
-            return 1;
+            return 0;
         }
 
         return 0;
