@@ -569,6 +569,10 @@ public class ChatHistories
             histories.Add(history.m_TargetGuid, history);
             history.TopTalk = true;
         }
+        else
+        {
+            history = histories[history.m_TargetGuid];
+        }
         if (SocialController.Instance() != null)
         {
             SocialController.Instance().CurChatHistory = history;
