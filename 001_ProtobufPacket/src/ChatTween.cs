@@ -74,7 +74,9 @@ public class ChatTween : MonoBehaviour
     {
         if (flag == false)
         {
+            Vector3 src = SrcPostion;
             OnEnable();
+            SrcPostion = src;
             m_tween.ResetToBeginning();
             m_tween.from = DecPostion;
             m_tween.to = SrcPostion;
