@@ -16,10 +16,11 @@ public class CircleMineSendWindow : MonoBehaviour
     const int TextureCount = 3;
     public UITexture[] m_SendTexture;
     /// <summary>
-    /// Slots waiting for a picked image, first in first out; each finished upload fills the oldest
+    /// Slots whose picked image is uploading, first in first out; each finished upload fills the oldest
     /// one.
     /// </summary>
     List<int> m_UploadPicIndexList = new List<int>();
+    int m_PickingIndex = -1;
     ulong[] m_MinePicId = new ulong[3];
     bool m_IsSendCorOver = true;
 
@@ -110,7 +111,7 @@ public class CircleMineSendWindow : MonoBehaviour
 
     void UploadMinePic(int index)
     {
-        m_UploadPicIndexList.Add(index);
+        m_PickingIndex = index;
 
         PlatformHelper.PickImage("space");
     }
@@ -120,6 +121,9 @@ public class CircleMineSendWindow : MonoBehaviour
     {
         if (UploadImageManager._instance != null)
         {
+            if (m_PickingIndex >= 0)
+                m_UploadPicIndexList.Add(m_PickingIndex);
+            m_PickingIndex = -1;
             UploadImageManager._instance.UploadForSign(picPath, UPLOAD_TYPE.SPACE, true);
         }
     }
