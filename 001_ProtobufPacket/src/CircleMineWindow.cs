@@ -24,6 +24,7 @@ public class CircleMineWindow : MonoBehaviour
     /// </summary>
     ulong m_TargetGuid = ulong.MaxValue;
     int m_CurPage = 1;
+    int m_ReqSerial = 0;
 
     //****************************
     static CircleMineWindow m_Instance = null;
@@ -67,6 +68,7 @@ public class CircleMineWindow : MonoBehaviour
         // scroll view reset.
         Games.Utils.CleanGrid(m_MineTable.gameObject);
         m_CurPage = 1;
+        m_ReqSerial++;
         StartCoroutine(ReqCurPageMineList(true));
     }
 
@@ -82,11 +84,15 @@ public class CircleMineWindow : MonoBehaviour
         dicParams.Add("visitRoleId", new SocialSpaceManager.SocialSpaceParam(LoginData.user.guid.ToString()));
         dicParams.Add("visitAppId", new SocialSpaceManager.SocialSpaceParam(GlobeVar._GameConfig.m_SocialGameID.ToString()));
         dicParams.Add("visitServerId", new SocialSpaceManager.SocialSpaceParam(PlayerPreferenceData.LastServer.ToString()));
-        dicParams.Add("pageNum", new SocialSpaceManager.SocialSpaceParam(m_CurPage.ToString()));
+        int nPage = m_CurPage;
+        int nSerial = m_ReqSerial;
+        dicParams.Add("pageNum", new SocialSpaceManager.SocialSpaceParam(nPage.ToString()));
         dicParams.Add("pageSize", new SocialSpaceManager.SocialSpaceParam(PageItemCount.ToString()));
         string szUrl = SocialSpaceManager.GetSocialCircleUrl("works/getPersonWorks", dicParams);
         WWW www = new WWW(szUrl);
         yield return www;
+        if (nSerial != m_ReqSerial)
+            yield break;
         if (www.error != null)
         {
             Games.Utils.CenterNotice(SocialSpaceManager.GetSocialCircleWWWErrorDic(www.error));
@@ -103,7 +109,7 @@ public class CircleMineWindow : MonoBehaviour
             yield break;
         }
 
-        InitMineList(jsonData.result, bRefresh);
+        InitMineList(jsonData.result, bRefresh, nPage);
     }
 
     //************************
@@ -132,7 +138,7 @@ public class CircleMineWindow : MonoBehaviour
     }
 
     //**********************************
-    public void InitMineList(System.Collections.Generic.List<SocialSpaceManager.CircleMineJson> mineList, bool bRefresh)
+    public void InitMineList(System.Collections.Generic.List<SocialSpaceManager.CircleMineJson> mineList, bool bRefresh, int nPage)
     {
         if (mineList == null)
             return;
@@ -144,7 +150,7 @@ public class CircleMineWindow : MonoBehaviour
         {
             // Name is page*10+i, so page 1 gives 10..19 and page 2 gives 20..29; the names sort in
             // load order.
-            GameObject objMine = AssetManager.InstantiateObjToParent(m_MineItem, tableParent, (m_CurPage * PageItemCount + i).ToString());
+            GameObject objMine = AssetManager.InstantiateObjToParent(m_MineItem, tableParent, (nPage * PageItemCount + i).ToString());
             if (objMine == null)
                 continue;
 
