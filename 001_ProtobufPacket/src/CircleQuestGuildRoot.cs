@@ -66,14 +66,13 @@ public class CircleQuestGuildRoot : MonoBehaviour
             || GameManager.PlayerDataPool.GuildData == null
             || GameManager.PlayerDataPool.GuildData.ShareCircleQuest == null)
         {
-            // The initial count comes from the raw guild list, while UpdateItem reads the filtered
-            // list; indices past the filtered count return early until RefreshShareQuest resizes
-            // the list.
             ListWrap.InitList(0, UpdateItem, true);
         }
         else
         {
-            ListWrap.InitList(GameManager.PlayerDataPool.GuildData.ShareCircleQuest.Count, UpdateItem, true);
+            // The initial count comes from the filtered list that UpdateItem reads, so every slot
+            // maps to an entry.
+            ListWrap.InitList(_shareCircleQuest.Count, UpdateItem, true);
         }
     }
     /// <summary>
