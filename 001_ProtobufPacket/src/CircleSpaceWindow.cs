@@ -189,9 +189,12 @@ public class CircleSpaceWindow : MonoBehaviour
 
         m_CircleData = data;
 
-        CG_CHANGE_SEX_PAK cmdSex = new CG_CHANGE_SEX_PAK();
-        cmdSex.data.sex = data.sex;
-        cmdSex.SendPacket();
+        if (m_IsSelf)
+        {
+            CG_CHANGE_SEX_PAK cmdSex = new CG_CHANGE_SEX_PAK();
+            cmdSex.data.sex = data.sex;
+            cmdSex.SendPacket();
+        }
     }
 
     public void OnEditSexClick()
