@@ -78,7 +78,7 @@ public class CollectionTalismanController : MonoBehaviour
         while (it.MoveNext())
         {
             if (it.Current.Value.Count <= 0)
-                return;
+                continue;
 
             m_TabSkin.Add(it.Current.Value[0]);
             if (GameManager.PlayerDataPool.CollectionData.IsGetTalisman(it.Current.Value[0].Id))
