@@ -210,10 +210,11 @@ public class ConvenientNoticeController : MonoBehaviour
         {
             return;
         }
-        // Caps the list at 10: the entry at index 0 is dropped before the new one is appended.
+        // Caps the list at 10: after sorting, the last (oldest or expired) entry is dropped before the new one is appended.
         if (ConvenientNotices.Count >= 10)
         {
-            ConvenientNotices.RemoveAt(0);
+            SortConvenientNotices();
+            ConvenientNotices.RemoveAt(ConvenientNotices.Count - 1);
         }
         //橙卡任务只能通知一个消息
         if (c.LinkObjs.objs[0].linkType == LINKTYPE.LINK_ADVENTURE)
