@@ -54,6 +54,7 @@ public class ConvenientNoticeItem : HyperlinkBase
         _controller = controller;
         Info = info;
         HeadFrame.gameObject.SetActive(false);
+        Icon.gameObject.SetActive(true);
         SetActive(null != info);
 
         // Entries that get past here always have at least one link object, so objs[0] is read
@@ -138,7 +139,7 @@ public class ConvenientNoticeItem : HyperlinkBase
         // A full-width comma within the last three visible characters is treated as trailing and
         // removed with everything after it; symbols are stripped first so markup does not count
         // toward the length.
-        if (text.LastIndexOf('，') >= text.Length - 3)
+        if (text.LastIndexOf('，') >= 0 && text.LastIndexOf('，') >= text.Length - 3)
         {
             word.text = word.text.Remove(word.text.LastIndexOf('，'));
         }
@@ -285,7 +286,7 @@ public class ConvenientNoticeItem : HyperlinkBase
             return;
         }
         
-        if (Texture == null)
+        if (Texture == null || !bSucc)
         {
             return;
         }
