@@ -114,7 +114,7 @@ public class CopySceneWindow : MonoBehaviour
             return;
 
         // Tapping the item that is already selected does nothing.
-        if (item == lastSelectedItem)
+        if (item == lastSelectedItem && groupId == selectedGroupId)
             return;
 
         CopySceneDataWrap copySceneList = GameManager.PlayerDataPool.m_CopySceneData.GetCopySceneDataWrap(groupId);
