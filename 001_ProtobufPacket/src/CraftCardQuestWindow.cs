@@ -102,15 +102,16 @@ public class CraftCardQuestWindow : MonoBehaviour
         questProgressLb.text = System.Math.Round(100f * progress, 2) + "%";
 
         // 任务参考
-        questListRoot.GetComponentsInChildren(questItems);
+        questListRoot.GetComponentsInChildren(true, questItems);
         int pos = 0;
         foreach (var item in questItems)
         {
-            // Rows beyond the table's quest count keep their previous state. Negative ids hide the
+            // Rows beyond the table's quest count are hidden. Negative ids hide the
             // row.
             if (tab.getQuestIdCount() <= pos)
             {
-                break;
+                item.gameObject.SetActive(false);
+                continue;
             }
             int questId = tab.GetQuestIdbyIndex(pos++);
             if (questId < 0)
@@ -118,6 +119,7 @@ public class CraftCardQuestWindow : MonoBehaviour
                 item.gameObject.SetActive(false);
                 continue;
             }
+            item.gameObject.SetActive(true);
             item.Refresh(questId);
         }
         questListRoot.repositionNow = true;
@@ -132,13 +134,13 @@ public class CraftCardQuestWindow : MonoBehaviour
             btnToggle.Index = ( GameManager.PlayerDataPool.m_CraftCardData.IsGoingQusetAllFinish() ? 0 : 2 );
         }
 
-        cardNeedListRoot.GetComponentsInChildren(cardItems);
+        cardNeedListRoot.GetComponentsInChildren(true, cardItems);
         foreach (var item in cardItems)
         {
             item.gameObject.SetActive(false);
         }
-        // pos counts both table columns and filled items. A -1 card id does not advance pos, so
-        // that same column entry is checked again for the next item.
+        // pos counts both table columns and filled items. A -1 card id advances pos and leaves
+        // that item hidden.
         pos = 0;
         foreach (var item in cardItems)
         {
@@ -149,6 +151,7 @@ public class CraftCardQuestWindow : MonoBehaviour
             int cardId = tab.GetCardIdbyIndex(pos);
             if (cardId == -1)
             {
+                pos++;
                 continue;
             }
             Card c = new Card(cardId);
