@@ -46,9 +46,12 @@ public class CraftCardQuestWindowSimple : MonoBehaviour
 
         m_Card = new Card(tab.CraftCardId);
 
-        // Quest items are not hidden first, so a slot keeps its previous state unless the id is
-        // negative or a later slot gets refreshed.
-        questListRoot.GetComponentsInChildren<CraftCardQuestItem>(questItems);
+        // Hide every quest slot first so slots beyond this recipe's quest count stay hidden.
+        questListRoot.GetComponentsInChildren<CraftCardQuestItem>(true, questItems);
+        foreach (var item in questItems)
+        {
+            item.gameObject.SetActive(false);
+        }
         int index = 0;
         
         foreach (var item in questItems)
@@ -68,12 +71,13 @@ public class CraftCardQuestWindowSimple : MonoBehaviour
                 continue;
             }
             
+            item.gameObject.SetActive(true);
             item.Refresh(id2);
         }
 
         questListRoot.repositionNow = true;
 
-        cardNeedListRoot.GetComponentsInChildren<CardLittleItem>(cardItems);
+        cardNeedListRoot.GetComponentsInChildren<CardLittleItem>(true, cardItems);
         
         // Hide every card slot first so slots beyond this recipe's card count stay hidden.
         foreach (var item in cardItems)
