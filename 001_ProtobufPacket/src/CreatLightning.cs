@@ -71,16 +71,16 @@ public class CreatLightning : MonoBehaviour
         }
         postion.Add(End.transform.position);
 
-        // Only newDistance positions are drawn: the first newDistance-1 evenly spaced from start,
-        // then End. Distance 10 with width 2 draws at 0, 2, 4, 6 and 10 units; with one segment
-        // only End is drawn.
-        lr.positionCount = newDistance;
+        // newDistance+1 positions are drawn: newDistance evenly spaced from start,
+        // then End. Distance 10 with width 2 draws at 0, 2, 4, 6, 8 and 10 units; with one segment
+        // start and End are drawn.
+        lr.positionCount = newDistance + 1;
         lr.startWidth = StartWidth;
         lr.endWidth = EndWidth;
         Vector3 tempv = End.transform.position;
-        for (int i = 0; i < newDistance;i++)
+        for (int i = 0; i <= newDistance;i++)
         {
-            if(i == (newDistance-1))
+            if(i == newDistance)
             {
                 lr.SetPosition(i, tempv);
                 break;
