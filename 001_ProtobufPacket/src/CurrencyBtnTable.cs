@@ -157,11 +157,12 @@ public class CurrencyBtnTable : MonoBehaviour {
 
         // Children go back to their own parents. Setting Transform.parent keeps world position, so
         // the table's layout stays.
-        for (int i = 0; i < m_Childs.Length && i < m_ChildParent.Count; i++)
+        int parentIndex = 0;
+        for (int i = 0; i < m_Childs.Length && parentIndex < m_ChildParent.Count; i++)
         {
             if (m_Childs[i] != null)
             {
-                m_Childs[i].parent = m_ChildParent[i];
+                m_Childs[i].parent = m_ChildParent[parentIndex++];
             }
         }
     }
