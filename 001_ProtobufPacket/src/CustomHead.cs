@@ -224,15 +224,15 @@ public class CustomHead : MonoBehaviour {
 
         PlayerData selfPlayer = GameManager.PlayerDataPool;
 
-        if (selfPlayer.Icon > 10000)
-        {
-            DelPicFromQcloud(selfPlayer.Icon.ToString());
-        }
-
         ulong fileIdCode = 0;
         //验证此次上传是否成功
         if (ulong.TryParse(fileid, out fileIdCode))
         {
+            if (selfPlayer.Icon > 10000)
+            {
+                DelPicFromQcloud(selfPlayer.Icon.ToString());
+            }
+
             // A cached photo is applied without calling SetPersonHead, so the recent-photo order
             // stays the same.
             if (isPickFromCache)
@@ -251,7 +251,7 @@ public class CustomHead : MonoBehaviour {
 
             // Only a fresh pick from the phone both enters the recent list and becomes the current
             // head.
-            if (m_isPickFromPhone)//从手机上传，这里才会应用
+            else if (m_isPickFromPhone)//从手机上传，这里才会应用
             {
                 SetPersonHead(fileIdCode);//只有在该图片被使用过之后才会被定制，防止玩家误操作，导致数据恶化
 
