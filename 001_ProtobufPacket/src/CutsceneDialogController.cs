@@ -69,6 +69,8 @@ public class CutsceneDialogController : MonoBehaviour
     {
         m_Instance = null;
         m_CutsceneDialog = null;
+        m_curCutSceneDialog = null;
+        m_bPlaying = false;
     }
 
     void Update()
@@ -177,6 +179,7 @@ public class CutsceneDialogController : MonoBehaviour
         }
         m_fCurCutsceneStartTime = fCurCutSceneStartTime;
         m_nCurIndex = 0;
+        m_bPlaying = false;
         if (m_nCurIndex < 0 || m_nCurIndex >= m_CutsceneDialog.Count)
             return;
 
