@@ -37,6 +37,7 @@ public class DailyCircleGuildItem : MonoBehaviour
 
         if (item == null)
             return;
+        _curSelectItem = item;
         foreach (var var in _dailyCircleGuildSubItems)
         {
             var.Select(var == item);
