@@ -69,8 +69,8 @@ public class DailyStaminaTools
     }
 
     /// <summary>
-    /// An unclaimed row that is over settles the result by its stored flag alone, and rows after it
-    /// are not checked.
+    /// An unclaimed row that is over shows the red point only while its stored flag is unset;
+    /// otherwise later rows are still checked.
     /// </summary>
     public static bool IsShowRed()
     {
@@ -88,9 +88,9 @@ public class DailyStaminaTools
                 {
                     return true;
                 }
-                else if (IsOver(tab))
+                else if (IsOver(tab) && !PlayerPreferenceData.GetKeyDailyStamina(tab.Id))
                 {
-                    return !PlayerPreferenceData.GetKeyDailyStamina(tab.Id);
+                    return true;
                 }
             }
         }
