@@ -617,12 +617,25 @@ public class DebugInfo : MonoBehaviour
 				float location = 0;
                 // An unparsable Y draws at 0. For example, 384 on a 1080-high screen lands at 540.
                 float.TryParse(strs[3] , out location);
-				// Each line is a full-width strip 2 pixels high, with a fresh texture built for it
-				// on every call.
-				GUI.DrawTexture (new Rect (0, location * Screen.height / 768, Screen.width , 2), MakeTex (600, 1, new Color (r / 255f, g / 255f, b / 255f, 1)));
+				// Each line is a full-width strip 2 pixels high, drawn with a texture kept per
+				// colour.
+				GUI.DrawTexture (new Rect (0, location * Screen.height / 768, Screen.width , 2), GetLineTex (new Color (r / 255f, g / 255f, b / 255f, 1)));
 			}
 		}
 
+	}
+
+	private static Dictionary<Color, Texture2D> m_lineTexCache = new Dictionary<Color, Texture2D>();
+
+	private static Texture2D GetLineTex( Color col )
+	{
+		Texture2D tex;
+		if( !m_lineTexCache.TryGetValue( col, out tex ) || tex == null )
+		{
+			tex = MakeTex( 600, 1, col );
+			m_lineTexCache[col] = tex;
+		}
+		return tex;
 	}
 
 	public static Texture2D MakeTex( int width, int height, Color col )
