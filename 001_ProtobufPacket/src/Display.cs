@@ -106,7 +106,7 @@ public class Display
 			if (kvp.Value[0].CheckType == 0 && UnityEngine.SystemInfo.graphicsDeviceName.Equals(kvp.Value[0].GpuName))
 			{
 				gpuClassify = kvp.Value[0].Classify;
-			}else if (UnityEngine.SystemInfo.graphicsDeviceName.Contains(kvp.Value[0].GpuName))
+			}else if (kvp.Value[0].CheckType != 0 && UnityEngine.SystemInfo.graphicsDeviceName.Contains(kvp.Value[0].GpuName))
             {
                 gpuClassify = kvp.Value[0].Classify;
             }
