@@ -1117,8 +1117,7 @@ public class DrawCardComboWindow : MonoBehaviour
 				tabList.Add(tab);
 			}
 		}
-		// The comparer only ever returns -1 or 0, so the order is not a full priority sort.
-		// tabList[0] is not guaranteed to be the highest priority.
+		// Sorted by descending priority, so tabList[0] is the highest priority.
 		tabList.Sort(delegate(Tab_DrawCardHuPai a, Tab_DrawCardHuPai b)
 		{
 			if (a == null)
@@ -1129,6 +1128,9 @@ public class DrawCardComboWindow : MonoBehaviour
 
 			if (a.Priority > b.Priority)
 				return -1;
+
+			if (a.Priority < b.Priority)
+				return 1;
 
 			return 0;
 		});
