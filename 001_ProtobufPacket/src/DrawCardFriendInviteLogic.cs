@@ -227,8 +227,10 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         }
         bool hadCloudSummon = DrawCardMyRoomWindow.Instance != null
                             && DrawCardMyRoomWindow.Instance.GetDrawCardRoomType() == DrawCardRoomType.Leader;
+        int nBase = (PlatformHelper.RetData != null && (PlatformHelper.RetData.platform == 1 || PlatformHelper.RetData.platform == 2)) ? 1 : 0;
         if (hadCloudSummon && GameManager.PlayerDataPool.DrawCardData.IsOpenCloudSummon() && PlatformHelper.RetData != null)
         {
+            nBase += 1;
             if (nIdx == 0 && PlatformHelper.RetData.platform == 1)
             {
                 inviteItem.InitCloudSummon(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid), 1);
@@ -240,7 +242,7 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
             
             // When cloud summon is active, the world/guild branches below are reached only when
             // the index-1 platform checks fail, because those checks are chained with else-if.
-            if (nIdx == 1 && PlatformHelper.RetData.platform == 1)
+            else if (nIdx == 1 && PlatformHelper.RetData.platform == 1)
             {
                 inviteItem.InitWeChat(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
@@ -250,18 +252,18 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
             }
             else if (_hadWorld && _hadGuid)
             {
-                if (nIdx == 0)
+                if (nIdx == nBase)
                 {
                     inviteItem.InitWorld(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
                 }
-                else if (nIdx == 1)
+                else if (nIdx == nBase + 1)
                 {
                     inviteItem.InitGuild(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
                 }
                 else
                 {
-                    // Subtract the world and guild slots so the rest index into m_SortInfos.
-                    OnUpdateInviteItemOthor(item, nIdx - 2);
+                    // Subtract the leading fixed slots and the world and guild slots so the rest index into m_SortInfos.
+                    OnUpdateInviteItemOthor(item, nIdx - nBase - 2);
                 }
             }
             else if (!_hadWorld && _hadGuid)
@@ -277,13 +279,13 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
             }
             else if (_hadWorld && !_hadGuid)
             {
-                if (nIdx == 0)
+                if (nIdx == nBase)
                 {
                     inviteItem.InitWorld(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
                 }
                 else
                 {
-                    OnUpdateInviteItemOthor(item, nIdx - 1);
+                    OnUpdateInviteItemOthor(item, nIdx - nBase - 1);
                 }
             }
             else
@@ -301,17 +303,17 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         }
         else if (_hadWorld && _hadGuid)
         {
-            if (nIdx == 0)
+            if (nIdx == nBase)
             {
                 inviteItem.InitWorld(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
-            else if (nIdx == 1)
+            else if (nIdx == nBase + 1)
             {
                 inviteItem.InitGuild(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
             else
             {
-                OnUpdateInviteItemOthor(item, nIdx - 2);
+                OnUpdateInviteItemOthor(item, nIdx - nBase - 2);
             }
         }
         else if (!_hadWorld && _hadGuid)
@@ -327,13 +329,13 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         }
         else if (_hadWorld && !_hadGuid)
         {
-            if (nIdx == 0)
+            if (nIdx == nBase)
             {
                 inviteItem.InitWorld(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
             else
             {
-                OnUpdateInviteItemOthor(item, nIdx - 1);
+                OnUpdateInviteItemOthor(item, nIdx - nBase - 1);
             }
         }
         else

@@ -205,14 +205,17 @@ public class TeamFriendInviteLogic : BaseInviteLogic
         int extNum = 0;
         // Only PlatformHelper.RetData.platform is checked here, not whether the app is installed
         // as in InitShowList.
-        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
+        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && PlatformHelper.RetData != null
+            && (PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM || PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM))
         {
             extNum += 1;
+        }
+        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
+        {
             iteml.InitWeChat(_OnInvited, false == SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
         else if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM)
         {
-            extNum += 1;
             iteml.InitQQ(_OnInvited, false == SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
         else if (_hadGuid)
