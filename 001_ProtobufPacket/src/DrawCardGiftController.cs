@@ -127,6 +127,7 @@ public class DrawCardGiftController : MonoBehaviour
             return;
         }
 
+        m_PageNode.SetActive(true);
         m_LeftPage.SetActive(!(nCur == 1));
         m_RightPage.SetActive(!(nCur == nTotalPage));
         for (int i = 0; i < m_PageSelArr.Length; ++i)
