@@ -53,6 +53,7 @@ public class DrawCardGiftItemInfo : MonoBehaviour
                 itemAry[i].itemRoot.SetActive(false);
                 continue;
             }
+            itemAry[i].itemRoot.SetActive(true);
             itemAry[i].Name.text = StrDictionary.GetClientDictionaryString("#{8529}", itemInfo.Name, dropPreviewInfo.GetDropPreviewNumbyIndex(i));
             AssetManager.SetSprite(itemAry[i].Icon, itemInfo.Atlas, itemInfo.Icon);
             itemAry[i].Xiyoudu.spriteName = Games.Utils.GetColorIcon(itemInfo.Color);
