@@ -41,6 +41,10 @@ public class DrawCardLoading : MonoBehaviour
         {
             PlayReverse();
             m_Playing = false;
+            if (m_ShowLoading != null)
+            {
+                StopCoroutine(m_ShowLoading);
+            }
             m_ShowLoading = StartCoroutine(ShowLoading());
         }
     }
