@@ -937,7 +937,7 @@ public class DrawCardMyRoomWindow : MonoBehaviour
     // rejected.
     if (guid == ulong.MaxValue)
       return;
-    if (LoginData.user.guid != GetRoomLeaderGuid())
+    if (LoginData.user.guid != GetRoomLeaderGuid() && guid != GetRoomLeaderGuid())
       return;
     // 发包
     CG_DRAWCARD_ROOM_SWITCH_CAPTAIN_PAK msgpak = new CG_DRAWCARD_ROOM_SWITCH_CAPTAIN_PAK();
