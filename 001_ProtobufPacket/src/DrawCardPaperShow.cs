@@ -116,8 +116,11 @@ public class DrawCardPaperShow : MonoBehaviour {
                 {
                     return;
                 }
-                // The load callback hides the slot's object again once a head texture exists.
-                com.obj.SetActive(false);
+                // The load callback hides the fallback head sprite once a head texture exists.
+                if (com.headSprite != null)
+                {
+                    com.headSprite.gameObject.SetActive(false);
+                }
             },
         LoadTextureController.LoadImageStyle.MEDIUM);
 
