@@ -55,7 +55,7 @@ public class DrawParabola : MonoBehaviour
         float heightDif = posBeg.y - posEnd.y;
         // This is the dot of the two world positions, not of directions. Lerp clamps it, so any
         // value past 1 gives range.y.
-        float dot = Mathf.Pow(Vector3.Dot(posBeg, posEnd), smooth);
+        float dot = Mathf.Pow(Mathf.Max(0f, Vector3.Dot(posBeg, posEnd)), smooth);
         const float EPS = 0.001f;
         // The midpoint offset comes out as about -parabolaScale, so the arc bows up when beg is at
         // or above end and down otherwise. Range 0..1 with factor 0.5 and beg above end lifts the
