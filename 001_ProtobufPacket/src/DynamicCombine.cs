@@ -80,7 +80,7 @@ public class DynamicCombine : MonoBehaviour
     {
         combinedGroups = null;
         Dictionary<int, CombineGroup> combinedDic = new Dictionary<int, CombineGroup>();
-        Dictionary<int, CombineGroup> lightmapDic = new Dictionary<int, CombineGroup>();
+        Dictionary<long, CombineGroup> lightmapDic = new Dictionary<long, CombineGroup>();
 
         MeshFilter []filters = GetComponentsInChildren<MeshFilter>();
         foreach (MeshFilter filter in filters)
@@ -95,10 +95,11 @@ public class DynamicCombine : MonoBehaviour
             {
                 if (group.lightmapIndex != render.lightmapIndex)
                 {
-                    if (!lightmapDic.TryGetValue(render.lightmapIndex, out group))
+                    long lightmapKey = ((long)render.sharedMaterial.GetInstanceID() << 32) | (uint)render.lightmapIndex;
+                    if (!lightmapDic.TryGetValue(lightmapKey, out group))
                     {
                         group = new CombineGroup();
-                        lightmapDic[render.lightmapIndex] = group;
+                        lightmapDic[lightmapKey] = group;
                     }
                 }
             }
@@ -107,8 +108,8 @@ public class DynamicCombine : MonoBehaviour
                 group = new CombineGroup();
                 combinedDic[render.sharedMaterial.GetInstanceID()] = group;
             }
-            // The group takes the material and lightmap of the last renderer added, so a lightmap
-            // group with mixed materials ends up with the final one.
+            // The group takes the material and lightmap of the last renderer added; every renderer
+            // in a group shares both.
             group.sharedMat = render.sharedMaterial;
             group.filters.Add(filter);
             group.renderers.Add(render);
@@ -118,7 +119,7 @@ public class DynamicCombine : MonoBehaviour
         List<CombineGroup> compiledGropus = new List<CombineGroup>();
         foreach (KeyValuePair<int, CombineGroup> cg in combinedDic)
             compiledGropus.Add(cg.Value);
-        foreach (KeyValuePair<int, CombineGroup> cg in lightmapDic)
+        foreach (KeyValuePair<long, CombineGroup> cg in lightmapDic)
             compiledGropus.Add(cg.Value);
 
         combinedGroups = compiledGropus.ToArray();
