@@ -102,7 +102,7 @@ public class EffHitBack : MonoBehaviour
     {
         if (dir == Vector3.zero)
         {
-            dir = ObjTransform.forward * -1f;
+            dir = Vector3.back;
         }
 
         enabled = true;
