@@ -50,7 +50,7 @@ public class EffectBounceBall : MonoBehaviour
         {
             len = targets.Length;
         }
-        if (posList != null && posList.Length != 0)
+        else if (posList != null && posList.Length != 0)
         {
             len = posList.Length;
         }
@@ -104,6 +104,7 @@ public class EffectBounceBall : MonoBehaviour
                     yield return null;
                 }
             }
+            cachedTrans.position = endPos;
             if (onPosToTarget != null)
             {
                 onPosToTarget(i);
