@@ -81,10 +81,9 @@ public class EffectOption : MonoBehaviour
 
         for (int i = 0; i < effectItemList.Length; i++)
         {
-            // Both calls set the same item, so the second call decides its selected state. That
-            // state follows the player-effect match.
-            effectItemList[i].InitNormal(m_EffectList[index], m_CameraEffectInfo != null && m_EffectList[index].PhotoEffectId == m_CameraEffectInfo.PhotoEffectId);
-            effectItemList[i].InitNormal(m_EffectList[index], m_PlayerEffectInfo != null && m_EffectList[index].PhotoEffectId == m_PlayerEffectInfo.PhotoEffectId);
+            // The selected state follows either the camera-effect or the player-effect match.
+            effectItemList[i].InitNormal(m_EffectList[index], (m_CameraEffectInfo != null && m_EffectList[index].PhotoEffectId == m_CameraEffectInfo.PhotoEffectId)
+                || (m_PlayerEffectInfo != null && m_EffectList[index].PhotoEffectId == m_PlayerEffectInfo.PhotoEffectId));
         }
     }
 
@@ -112,8 +111,7 @@ public class EffectOption : MonoBehaviour
     }
 
     /// <summary>
-    /// Refreshes the cached infos for id. The camera and player infos are re-queried only when they
-    /// are already non-null.
+    /// Refreshes the cached infos for id. The camera and player infos are re-queried on every call.
     /// </summary>
     private void GetEffectInfo(int id)
     {
@@ -121,14 +119,8 @@ public class EffectOption : MonoBehaviour
         {
             m_EffectInfo = GameManager.PlayerDataPool.PhotoData.EffectOptionInfo.GetEffectInfo(id);
         }
-        if (m_CameraEffectInfo != null)
-        {
-            m_CameraEffectInfo = GameManager.PlayerDataPool.PhotoData.EffectOptionInfo.GetCameraEffectInfo(id);
-        }
-        if (m_PlayerEffectInfo != null)
-        {
-            m_PlayerEffectInfo = GameManager.PlayerDataPool.PhotoData.EffectOptionInfo.GetPlayerEffectInfo(id);
-        }
+        m_CameraEffectInfo = GameManager.PlayerDataPool.PhotoData.EffectOptionInfo.GetCameraEffectInfo(id);
+        m_PlayerEffectInfo = GameManager.PlayerDataPool.PhotoData.EffectOptionInfo.GetPlayerEffectInfo(id);
     }
 
 
@@ -141,12 +133,13 @@ public class EffectOption : MonoBehaviour
 
         // GetIndex can return -1, and its index into the child array assumes children follow the
         // same order as m_EffectList.
-        if (effectItemList[GetIndex()] == null)
+        int index = GetIndex();
+        if (index < 0 || index >= effectItemList.Length || effectItemList[index] == null)
         {
             return;
         }
 
-        effectItemList[GetIndex()].UpdateChoose(true);
+        effectItemList[index].UpdateChoose(true);
     }
 
     /// <summary>
