@@ -59,7 +59,8 @@ namespace ElviLix
         private void OnMsgFromSDKProxy(string strMsg)
         {
             LogModule.DebugLog("OnMsgFromSDKProxy:" + strMsg);
-            onMsgFromSDKProxy(strMsg);
+            if (onMsgFromSDKProxy != null)
+                onMsgFromSDKProxy(strMsg);
         }
 
         /// <summary>
@@ -205,6 +206,9 @@ namespace ElviLix
         public static bool IsSuccess(JsonData jsonObj)
         {
             JsonData jsonEventData = jsonObj["eventData"];
+
+            if (!jsonEventData.IsObject)
+                return false;
 
             IDictionary eventDataDic = (IDictionary)jsonEventData;
 
