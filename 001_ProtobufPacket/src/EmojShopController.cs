@@ -414,6 +414,9 @@ public class EmojShopController : MonoBehaviour
         // -1 marks a sticker with no shop pack, and such stickers never open the shop.
         if (itemId != -1 && !GameManager.PlayerDataPool.Emojs.HasEmoj(itemId))
         {
+            CurPackID = itemId;
+            if (Instance() != null)
+                Instance().UpdateRightUI();
             ShowEmojShop();
         }
     }
