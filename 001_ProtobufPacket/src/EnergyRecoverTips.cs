@@ -69,7 +69,7 @@ public class EnergyRecoverTips : MonoBehaviour
         {
             // Refills still needed after the pending one, e.g. max 100, energy 40, 10 per refill
             // gives 6 - 1 = 5 more intervals added to the remaining time.
-            int tempNum = (int)System.Math.Floor((float)(energyMax - energy) / (float)GlobeVar._GameConfig.m_nEnergyRecoverValue) - 1;
+            int tempNum = (int)System.Math.Ceiling((float)(energyMax - energy) / (float)GlobeVar._GameConfig.m_nEnergyRecoverValue) - 1;
             if (tempNum < 0)
             {
                 tempNum = 0;

@@ -82,9 +82,9 @@ public class StaminaRecoveryTips : MonoBehaviour
         // and the texts above are reused.
         if (maxStamina - currStamina > GlobeVar._GameConfig.m_nStaminaRecoverVal)
         {
-            // Example: max 120, current 100, amount 6 gives floor(20/6)-1 = 2 extra intervals
+            // Example: max 120, current 100, amount 6 gives ceil(20/6)-1 = 3 extra intervals
             // after the next point.
-            int divideResult = (int)System.Math.Floor((maxStamina - currStamina) / (float)GlobeVar._GameConfig.m_nStaminaRecoverVal) - 1;
+            int divideResult = (int)System.Math.Ceiling((maxStamina - currStamina) / (float)GlobeVar._GameConfig.m_nStaminaRecoverVal) - 1;
             if (divideResult < 0)
                 divideResult = 0;
 
@@ -113,7 +113,7 @@ public class StaminaRecoveryTips : MonoBehaviour
         // recovery amount, or when the amount is not positive.
         if (maxStamina - currStamina > GlobeVar._GameConfig.m_nStaminaRecoverVal && GlobeVar._GameConfig.m_nStaminaRecoverVal > 0)
         {
-            int divideResult = (int)System.Math.Floor((maxStamina - currStamina) / (float)GlobeVar._GameConfig.m_nStaminaRecoverVal) - 1;
+            int divideResult = (int)System.Math.Ceiling((maxStamina - currStamina) / (float)GlobeVar._GameConfig.m_nStaminaRecoverVal) - 1;
             if (divideResult < 0)
                 divideResult = 0;
 

@@ -70,10 +70,10 @@ public class VigourRecoverTips : MonoBehaviour {
             // already formatted above.
             if ((maxVigour - currentVigour) > recoverPerInterva)
             {
-                // Whole intervals still needed after the current one; for example, 25 missing at
-                // 10 per interval gives 1, so the full time is one interval plus the next recovery
+                // Intervals still needed after the current one; for example, 25 missing at 10
+                // per interval gives 2, so the full time is two intervals plus the next recovery
                 // time.
-                int interval = (int)(System.Math.Floor((float)(maxVigour - currentVigour) / recoverPerInterva)) - 1;
+                int interval = (int)(System.Math.Ceiling((float)(maxVigour - currentVigour) / recoverPerInterva)) - 1;
                 if (interval < 0)
                 {
                     interval = 0;
