@@ -147,7 +147,7 @@ public class FairController : MonoBehaviour
 	{
 		UIManager.SetMainCameraStatesOnUIChange(Games.GlobeDefine.MAINCAMERA_HIDE_UI.FAIR, false);
 		// Closing the UI mid-game still sends the leave packet.
-		if(m_PlayStatus != PlayStatus.Invalid)
+		if(m_PlayStatus != PlayStatus.Invalid && m_PlayStatus != PlayStatus.Finish)
 		{
 		    LeaveOK();
 		}
