@@ -83,11 +83,14 @@ public class FairRankItem : MonoBehaviour
                 bool bQQSVip = GameManager.ServerAnsiTime < item.QQSVipEndTime;
                 m_QQLoginIcon.SetActive(bQQSVip == false && item.IsTodayMSDKLoginPlat);
                 m_QQSVipIcon.SetActive(bQQSVip);
+                m_WXLoginIcon.SetActive(false);
             }
             else if (item.PlatId == (int)PlatformType.WEIXIN)
             {
                 // WX
                 m_WXLoginIcon.SetActive(item.IsTodayMSDKLoginPlat);
+                m_QQLoginIcon.SetActive(false);
+                m_QQSVipIcon.SetActive(false);
             }
         }
         else
