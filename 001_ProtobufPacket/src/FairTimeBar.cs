@@ -40,7 +40,7 @@ public class FairTimeBar : MonoBehaviour
 		}
 		if(m_CurTime >= m_ChanceTime)
 		{
-			m_ChanceProgressBar.value = 1f;
+			m_ChanceProgressBar.value = 0f;
 		}
 		else
 		{
@@ -87,7 +87,7 @@ public class FairTimeBar : MonoBehaviour
 		}
 		if(m_CurTime >= m_ChanceTime)
 		{
-			m_ChanceProgressBar.value = 1f;
+			m_ChanceProgressBar.value = 0f;
 		}
 		else
 		{
@@ -130,7 +130,7 @@ public class FairTimeBar : MonoBehaviour
 		}
 		if(m_CurTime >= m_ChanceTime)
 		{
-			m_ChanceProgressBar.value = 1f;
+			m_ChanceProgressBar.value = 0f;
 		}
 		else
 		{
@@ -155,7 +155,7 @@ public class FairTimeBar : MonoBehaviour
 	/// </summary>
 	public void UpdateFreezeFactor(int nFreezeFactor)
 	{
-		m_FreezeFactor = (float)nFreezeFactor;
+		m_FreezeFactor = Mathf.Max((float)nFreezeFactor, 1f);
 		
 		if(m_FreezeFactor <= 1f)
 		{
