@@ -351,8 +351,8 @@ void OnDestroy()
 
 
     /// <summary>
-    /// Sends one add request for the first candidates not already friends, capped at the slot
-    /// count. The window closes right after, without waiting for a reply.
+    /// Sends one add request for the displayed candidates not already friends, capped at the
+    /// visible count. The window closes right after, without waiting for a reply.
     /// </summary>
     public void OnClickAddAll()
     {
@@ -368,8 +368,21 @@ void OnDestroy()
         }
         CG_ADD_FRIEND_PAK send = new CG_ADD_FRIEND_PAK();
         send.data.guids = new List<ulong>();
+        // Only the candidates shown in the slots are sent, matching the visible count in UpdateUI.
+        int shownLimit = _friendRecommendItems.Length;
+        Games.Table.Tab_FriendRecommendTip tip = Games.Table.TableManager.GetFriendRecommendTipByID((int)_type, 0);
+        if (null != tip && tip.RecommendNum < shownLimit)
+        {
+            shownLimit = tip.RecommendNum;
+        }
+        int shownIndex = 0;
         foreach (Relation item in Relations)
         {
+            if (shownIndex >= shownLimit)
+            {
+                break;
+            }
+            ++shownIndex;
             if (GameManager.PlayerDataPool.Friends.IsExist(item.Guid))
             {
                 continue;
