@@ -55,7 +55,7 @@ public class GC_EMOJ_RESULT_Handler
             if (packet.OpResult == GC_EMOJ_RESULT.EMOJ_SHOP_OP_RET.SUCCESS/*0*/)
             {
                 GameManager.PlayerDataPool.Emojs.m_OwnEmoj = packet.EmojOwn;
-                   AddDefult();
+                   GameManager.PlayerDataPool.Emojs.SetEmoj(1);
                 if (null != EmojShopController.Instance())
                     EmojShopController.Instance().UpdateEmojShop();
 
