@@ -433,9 +433,9 @@ public class GC_SYNC_GAMECONFIG_Handler
             GlobeVar._GameConfig.m_bOpenAwakenMatCopyTeamBattle = packet.OpenAwakenMatCopyTeamBattle;
         if (packet.has_OpenAwakenMatCopyTeam10Battle)
             GlobeVar._GameConfig.m_bOpenAwakenMatCopyTeam10Battle = packet.OpenAwakenMatCopyTeam10Battle;
-        if (packet.has_OpenAwakenMatCopyTeamBattle)
+        if (packet.has_IsSoulStarCopySceneTeamBattleOpen)
             GlobeVar._GameConfig.m_bIsSoulStarCopySceneTeamBattleOpen = packet.IsSoulStarCopySceneTeamBattleOpen;
-        if (packet.has_OpenAwakenMatCopyTeam10Battle)
+        if (packet.has_IsSoulStarCopySceneTeam10BattleOpen)
             GlobeVar._GameConfig.m_bIsSoulStarCopySceneTeam10BattleOpen = packet.IsSoulStarCopySceneTeam10BattleOpen;
         if (packet.has_IsGuildBossTrailOpen)
             GlobeVar._GameConfig.IsGuildBossTrailOpen = packet.IsGuildBossTrailOpen;
@@ -970,7 +970,7 @@ public class GC_SYNC_GAMECONFIG_Handler
             GlobeVar._GameConfig.m_nCardBurnURDropPreviewID = packet.CardBurnURDropPreviewID;
         if (packet.has_CardBurnCheckStar)
             GlobeVar._GameConfig.m_nCardBurnCheckStar = packet.CardBurnCheckStar;
-        if (packet.has_ReCallLapsedDay)
+        if (packet.has_ReCallFriendLapsed)
             GlobeVar._GameConfig.m_nReCallFriendLapsed = packet.ReCallFriendLapsed;
         // The guild battle schedule and limits are written to GlobeVar fields rather than
         // _GameConfig. Code reading the other settings through _GameConfig will not find them
