@@ -55,7 +55,7 @@ public class GC_SYNC_STORY_DATA_Handler
                 // award, unless its row has no first-finish award or sends it automatically.
                 if (curStory != null && curStory.m_nFin > 0 && !curStory.m_bAwardAccepted)
                 {
-                    Tab_StoryLine row = TableManager.GetStoryLineByID(i, 0);
+                    Tab_StoryLine row = TableManager.GetStoryLineByID(packet.idx[i], 0);
                     if (row != null && row.FirstFinishAward != -1 && row.AutoSendAward == 0)
                     {
                         StoryHandler.ReqStoryAward(packet.idx[i]);
