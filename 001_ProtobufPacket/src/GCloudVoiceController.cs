@@ -355,8 +355,11 @@ public class GCloudVoiceController : MonoBehaviour
 				AddRealTimeVoiceMemberDic(item.memberId, item.guid);
 			}
 		}
-		// Unlike the member callback, this calls the delegate without a null check.
-		updateRealTimeStatus(realTimeVoiceMemberDic, realTimeVoiceStatus);
+		// Like the member callback, this calls the delegate only when it is set.
+		if(updateRealTimeStatus != null)
+		{
+			updateRealTimeStatus(realTimeVoiceMemberDic, realTimeVoiceStatus);
+		}
 	}
 	//设置房间成员的GUID列表
 	public static void SetRealTimeRoomMemberList(List<ulong> guidList)
