@@ -46,10 +46,16 @@ public class GVGDefendMemberItem : MonoBehaviour
             {
                 protoCard = GameManager.PlayerDataPool.GVGData.GetGuildCard(gvgMember.player, (ulong)gvgMember.cardList1[idx].cardGuid);
             }
-            else
+            else if (idx < gvgMember.cardList2.Count)
             {
                 protoCard = GameManager.PlayerDataPool.GVGData.GetGuildCard(gvgMember.player, (ulong)gvgMember.cardList2[idx].cardGuid);
             }
+            else
+            {
+                m_CardList[i].gameObject.SetActive(false);
+                continue;
+            }
+            m_CardList[i].gameObject.SetActive(true);
 
             Card card = new Card();
             card.BuildFromProtoCard(protoCard, GC_CARD_UPDATE.UPDATETYPE.NONE);
