@@ -200,9 +200,8 @@ public class GVGInterface
 
         for (int i = 0; i < day1List.Count; i++)
         {
-            // A rank of -1 also passes this test, so unranked guilds are kept along with ranks
-            // 0-3.
-            if (day1List[i].rank < 4)
+            // Only guilds with a knockout rank of 0-3 are kept; unranked guilds (-1) are left out.
+            if (day1List[i].rank != -1 && day1List[i].rank < 4)
             {
                 tmpList.Add(day1List[i]);
             }
@@ -321,14 +320,16 @@ public class GVGInterface
         if (left.areanRank < right.areanRank) { return 1; }
 
         GuildMember leftMember = null;
-        // Members missing from the local guild roster sort after found ones. If both are missing
-        // this returns 1 for either order, so the ordering is not consistent.
-        if (!GameManager.PlayerDataPool.GuildData.Members.TryGetValue(left.player, out leftMember))
-        {
-            return 1;
-        }
+        // Members missing from the local guild roster sort after found ones; two missing
+        // members compare equal.
+        bool leftFound = GameManager.PlayerDataPool.GuildData.Members.TryGetValue(left.player, out leftMember);
         GuildMember rightMember = null;
-        if (!GameManager.PlayerDataPool.GuildData.Members.TryGetValue(right.player, out rightMember))
+        bool rightFound = GameManager.PlayerDataPool.GuildData.Members.TryGetValue(right.player, out rightMember);
+        if (!leftFound)
+        {
+            return rightFound ? 1 : 0;
+        }
+        if (!rightFound)
         {
             return -1;
         }
