@@ -228,7 +228,7 @@ public class GVoiceManager : MonoBehaviour
 
         while (m_TmpVoiceQueue.Count > 0)
         {
-            GVoiceItem itemVoice = m_TmpVoiceQueue.Dequeue();
+            GVoiceItem itemVoice = m_TmpVoiceQueue.Peek();
             if (itemVoice != null)
             {
                 // Voice-on is checked when the clip is dequeued, not when it is queued, so
@@ -250,7 +250,9 @@ public class GVoiceManager : MonoBehaviour
                     yield return new WaitForSeconds(waitSeconds);
                 }
             }
+            m_TmpVoiceQueue.Dequeue();
         }
+        bPlayVoiceQueue = false;
     }
 
     private void UpdatePlayVoice()
@@ -263,9 +265,8 @@ public class GVoiceManager : MonoBehaviour
         if (m_TmpVoiceQueue.Count <= 0 && bPlayVoiceQueue)
         {
             bPlayVoiceQueue = false;
-            // Once the queue empties, stopping the coroutine cuts the wait on the clip still
-            // playing, so a clip queued right then starts at once and can overlap the one still
-            // audible.
+            // A clip leaves the queue only after its wait has run, so once the queue empties no
+            // clip is still waiting and stopping the coroutine cuts nothing short.
             StopCoroutine("PlayVoiceQueue");
         }
 
