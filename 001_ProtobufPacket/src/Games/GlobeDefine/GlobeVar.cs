@@ -798,7 +798,7 @@ namespace Games.GlobeDefine
         #region Cons
         public const int SUMMON_CARD_NUM_3 = 3;//3张卡牌
         public const int SUMMON_CARD_NUM_4 = 4;//4张卡牌
-        public const int SUMMON_CARD_NUM_5 = 6;//5张卡牌
+        public const int SUMMON_CARD_NUM_5 = 5;//5张卡牌
         #endregion
         #region scene botpos
         public const int BATTLE_POS_MODLE_ID = 80;
