@@ -7,7 +7,7 @@ namespace Games
         public int Compare(long x, long y)
         {
             // Equal values compare as -1, never 0, so no two keys are ever treated as equal.
-            long ret = x - y;
+            long ret = x.CompareTo(y);
             // 设置优先级较高的为优先级小的
             if (ret == 0) ret = -1;
 
