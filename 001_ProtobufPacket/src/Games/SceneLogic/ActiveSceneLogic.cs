@@ -105,9 +105,9 @@ namespace Games.SceneLogic
         /// <summary>
         /// NPC sound status, whether played or not
         /// </summary>
-        List<int> m_NPCSoundPlayedList;
+        List<int> m_NPCSoundPlayedList = new List<int>();
         /// <summary>
-        /// The list is never created in this class, so while it stays null this returns false and
+        /// The list is created with this component; should it ever be null, this returns false and
         /// the setter and clear do nothing.
         /// </summary>
         public bool IsNPCSoundPlayed(int nRoleBaseID)
