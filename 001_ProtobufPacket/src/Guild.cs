@@ -390,8 +390,8 @@ public class Guild
 
     public GuildBriefUsage CurBriefUsage
     {
-        get;
-        set;
+        get { return m_CurBriefUsage; }
+        set { m_CurBriefUsage = value; }
     }
 
     /// <summary>
@@ -709,6 +709,7 @@ public class Guild
             m_BriefList[i] = null;
             m_BriefTimeStamp[i] = 0;
         }
+        ResetPageData();
         if (m_InviteGuids != null) { m_InviteGuids.Clear(); }
         // -1 marks the integral as not yet synced.
         m_Info.MonsterFishTotalIntegral = -1;
@@ -735,6 +736,7 @@ public class Guild
         ClearBriefList();
 
         GuildBossTrailDataClear();
+        m_guildTrailData = null;
     }
 
     /// <summary>
@@ -1011,9 +1013,8 @@ public class Guild
 
     public List<_GuildBossTrailLevelData> m_guildTrailLevelData
     {
-        // Throws if no boss league data has arrived yet, since m_guildTrailData is not
-        // null-checked.
-        get { return m_guildTrailData.guildBossTrailLevelData; }
+        // Null until boss league data has arrived.
+        get { return m_guildTrailData != null ? m_guildTrailData.guildBossTrailLevelData : null; }
     }
 
     /// <summary>
