@@ -698,7 +698,21 @@ public class GuildBindQQOrWXGroupController : MonoBehaviour
                 }
                 else
                 {
-                    UpdateMemberStatus(ret.mQQGroupInfo);
+                    QQGroupInfo info = new QQGroupInfo();
+                    info.relation = ret.mQQGroupInfoV2._relation.ToString();
+                    Guild memberGuild = GetGuild();
+                    if (memberGuild != null)
+                    {
+                        foreach (var item in ret.mQQGroupInfoV2._qqGroups)
+                        {
+                            if (item._groupId == memberGuild.GroupId)
+                            {
+                                info.groupName = item._groupName;
+                                break;
+                            }
+                        }
+                    }
+                    UpdateMemberStatus(info);
                 }
             }
 
