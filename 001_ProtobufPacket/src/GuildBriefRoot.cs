@@ -372,6 +372,10 @@ public class GuildBriefRoot : MonoBehaviour
                     }
                     
                     break;
+                case ProtobufPacket.GuildBriefUsage.GBU_RECOMMAND_LOC_DISABLE_LIST:
+                    m_BriefList = guild.GetBriefList(usage);
+                    UpdateUIList();
+                    break;
                 default:
                     return;
             }
