@@ -26,8 +26,8 @@ public class GuildContributeFishYesterdayAwardItem : MonoBehaviour
         Guild guild = GameManager.PlayerDataPool.GuildData;
 
         // A chest that has already been claimed keeps the text and items it showed before.
-        if (guild == null || !guild.Valid || null == guild.YesterDayGetChest 
-            || guild.YesterDayGetChest.Contains(award))
+        if (guild == null || !guild.Valid 
+            || (null != guild.YesterDayGetChest && guild.YesterDayGetChest.Contains(award)))
         {
             return;
         }
