@@ -818,9 +818,9 @@ public class GuildMainRoot : MonoBehaviour
                 _treasureShadowLabel.text = txt;
             }
 
-            // Each tap sends its own report and does not clear isStartShadow. A second tap sends
-            // another packet, and if the timer is still running it can also send the 99999 timeout
-            // report.
+            // Each tap sends its own report and clears isStartShadow, so the countdown cannot send
+            // the 99999 timeout report afterwards. A second tap sends another packet.
+            isStartShadow = false;
             CG_GUILD_TREASURE_SHADOW_PAK packet = new CG_GUILD_TREASURE_SHADOW_PAK();
             packet.data.TableID = _treasureTableID;
             packet.data.Result = idx;
@@ -828,7 +828,6 @@ public class GuildMainRoot : MonoBehaviour
             packet.data.TreasureSeq = _treasureSeq;
             packet.SendPacket();
 
-            // Hiding the timer label does not stop the countdown in Update.
             NGUITools.SetActive(_treasureTime.gameObject, false);
 
             PlayRoleAnim();
