@@ -402,11 +402,11 @@ public class GuildRoomScene : RealTimeScene
             // towers.
             int npcID = GameManager.EnvManager.CurEvnTable.EnvirType == 1 ? coreTable.SceneNightNpcID : coreTable.SceneNpcID;
 
-            // This returns rather than continues, so any cores later in the list are not placed on
-            // this pass.
+            // A core with no NPC for this setting is skipped; cores later in the list are still
+            // placed on this pass.
             if (npcID == -1)
             {
-                return;
+                continue;
             }
 
             Obj_NPC npcObj = CreateNPC(npcID, coreTable.Name);
@@ -741,8 +741,13 @@ public class GuildRoomScene : RealTimeScene
         // sequence are still replaced above.
         if ((treasureEvent.SceneNpcID != -1) && (!_treasureEventNpcDic.ContainsKey(tableID)))
         {
-            // CreateNPC can return null, which the lines below do not guard.
+            // CreateNPC can return null, in which case no event NPC is tracked.
             Obj_NPC npc = CreateNPC(treasureEvent.SceneNpcID, treasureEvent.NpcName);
+
+            if (npc == null)
+            {
+                return;
+            }
 
             if (type == ETreasureBoxEvent.Monster)
             {
