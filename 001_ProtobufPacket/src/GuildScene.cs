@@ -335,12 +335,13 @@ public class GuildScene : Scene
             }
             return 0;
         });
-        // The sorted range is assigned only to the local parameter; when list.Count > nSortNum it
-        // is a copy from GetRange, so the caller's list keeps its old order and only the first
-        // branch (guildPos = list) sorts the caller's list in place.
-        list = guildPos;
-        if (other != null && other.Count > 0)
+        // When list.Count > nSortNum the sorted range is a copy from GetRange, so it is written
+        // back into the caller's list followed by the rest; otherwise guildPos is the caller's
+        // list and was sorted in place.
+        if (other != null)
         {
+            list.Clear();
+            list.AddRange(guildPos);
             list.AddRange(other);
         }
     }
@@ -674,7 +675,10 @@ public class GuildScene : Scene
     {
         // After a drag the camera stays where it was left; the next scene click switches back to
         // following.
-        TransState(State.NONE);
+        if (mState == State.DRAGGING)
+        {
+            TransState(State.NONE);
+        }
     }
 
     public void CreateGuild()
@@ -855,7 +859,11 @@ public class GuildScene : Scene
             else
             {
                 // Keyed by brief.Guid, not guildId; this assumes both are the same guild.
-                mGuildEntities[brief.Guid] = CreateEntity(brief, GuildPosNext());
+                GuildEntity created = CreateEntity(brief, GuildPosNext());
+                if (created != null)
+                {
+                    mGuildEntities[brief.Guid] = created;
+                }
             }
         }
         else
