@@ -391,9 +391,9 @@ public class GuildTools
     //计算PosId，需要输入pos。得到输入pos对应的id
     public static int GuildPos2PosId(Vector2 pos)
     {
-        // Positions are normalized to 0..1. Rows are staggered, so odd rows sit half a cell to the
-        // right.
-        float fX = Mathf.Clamp(pos.x, 0.0f, 1.0f);
+        // Positions are normalized to 0..1, except x on odd rows, which reaches 1.1. Rows are
+        // staggered, so odd rows sit half a cell to the right.
+        float fX = Mathf.Clamp(pos.x, 0.0f, 5.5f / 5.0f);
         float fY = Mathf.Clamp(pos.y, 0.0f, 1.0f);
         //计算横行
         int nLine = (int)Mathf.Round(fY * 5f);
