@@ -29,6 +29,7 @@ public class HeroLevelUpController : MonoBehaviour
 
     private static LevelUpInfo m_LevelUpInfo;
     private bool _isShow;
+    private Coroutine m_EffectCoroutine;
 
     void Awake()
     {
@@ -83,12 +84,14 @@ public class HeroLevelUpController : MonoBehaviour
     public void ShowUI()
     {
         if (null != m_LevelUpInfo)
-            StartCoroutine(PlayLevelUpEffect());
+            m_EffectCoroutine = StartCoroutine(PlayLevelUpEffect());
     }
 
     public void HideUI()
     {
-        StopCoroutine(PlayLevelUpEffect()); 
+        if (null != m_EffectCoroutine)
+            StopCoroutine(m_EffectCoroutine);
+        m_EffectCoroutine = null;
         m_offset.SetActive(false);
         _isShow = false;
     }
