@@ -43,10 +43,14 @@ public class HeroSkillTipsWindow : MonoBehaviour
         m_NameLabel.text = sTab_SkillBase.Name;
         m_FirstDescLabel.text = sTab_SkillDesc.SkillInfo.Replace( "#r", "\n" );
         // Bounded by both the table count and the label array, so extra damage types are dropped
-        // and extra labels keep their previous text.
+        // and extra labels are blanked.
         for ( int i = 0; i < sTab_SkillDesc.getDamageTypeCount() && i < m_DamageTypeLabel.Length; i++ )
         {
             m_DamageTypeLabel[i].text = Utils.GetSkillDamageTypeName( sTab_SkillDesc.GetDamageTypebyIndex( i ) );
+        }
+        for ( int i = sTab_SkillDesc.getDamageTypeCount(); i < m_DamageTypeLabel.Length; i++ )
+        {
+            m_DamageTypeLabel[i].text = string.Empty;
         }
         m_EnhanceDesc.SetActive( true );
         m_CardUpEnhance.SetActive( false );
