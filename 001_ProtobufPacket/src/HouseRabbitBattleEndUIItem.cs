@@ -145,7 +145,8 @@ public class HouseRabbitBattleEndUIItem : MonoBehaviour {
             m_HeadIcon.gameObject.SetActive(true);
             return;
         }
-        m_PlayerHead.gameObject.SetActive(false);
+        m_HeadIcon.gameObject.SetActive(false);
+        m_PlayerHead.gameObject.SetActive(true);
     }
 
     /// <summary>
