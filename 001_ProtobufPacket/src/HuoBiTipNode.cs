@@ -16,6 +16,8 @@ public class HuoBiTipLogic : MonoBehaviour
     public UISprite m_Quality;
     public UISprite m_BGSprite;
     public UILabel m_HaveNum;
+    private Vector3 m_OriginPos;
+    private bool m_OriginSaved;
     public void Init(int tipID, bool bAutoNotch)
     {
         if (m_HaveNum != null)
@@ -78,6 +80,12 @@ public class HuoBiTipLogic : MonoBehaviour
         {
             return;
         }
+        if (!m_OriginSaved)
+        {
+            m_OriginPos = transform.localPosition;
+            m_OriginSaved = true;
+        }
+        transform.localPosition = m_OriginPos;
         float pos = GameManager.CurScene.UICamera_Camera.WorldToViewportPoint(m_BGSprite.transform.position).x * UIRootAdapter.GetLogicWidth();
         float xOffset = pos + m_BGSprite.width / 2.0f - UIRootAdapter.GetLogicWidth();
 
