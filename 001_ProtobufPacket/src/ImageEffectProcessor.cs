@@ -128,7 +128,11 @@ public class ImageEffectProcessor
 
         // If the chain ended in src rather than dest, copy it across; with two effects the output
         // lands in src.
-        if (finalDest != null && destination != finalDest)
+        if (finalDest != null && length == 0)
+        {
+            Graphics.Blit(source, finalDest);
+        }
+        else if (finalDest != null && destination != finalDest)
         {
             Graphics.Blit(destination, finalDest);
         }
