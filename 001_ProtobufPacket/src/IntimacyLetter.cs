@@ -33,6 +33,8 @@ public class IntimacyLetter : MonoBehaviour
 
 	private int m_CardID = -1;
 
+	private bool m_ShareShifted = false;
+
 	public static void Show()
 	{
 		UIManager.ShowUI (UIInfo.IntimacyMaxLvLetter, null, null);
@@ -357,9 +359,13 @@ public class IntimacyLetter : MonoBehaviour
                 }
             }
 
-            // Must be matched by the -200 in OnShareFinished; a missed finish leaves the layout
-            // shifted.
-            m_OffsetTrans.localPosition = new Vector3(m_OffsetTrans.localPosition.x + 200, m_OffsetTrans.localPosition.y);
+            // Undone by the -200 in OnShareFinished, which OnShareEnd also calls if the share did
+            // not finish.
+            if (!m_ShareShifted)
+            {
+                m_OffsetTrans.localPosition = new Vector3(m_OffsetTrans.localPosition.x + 200, m_OffsetTrans.localPosition.y);
+            }
+            m_ShareShifted = true;
             ShareWindowControllor.Instance.CloudImageName = string.Empty;
             ShareWindowControllor.Instance.SetOnShareSuccessDelegate(OnShareFinished);
         }
@@ -385,7 +391,11 @@ public class IntimacyLetter : MonoBehaviour
             }
         }
 
-        m_OffsetTrans.localPosition = new Vector3(m_OffsetTrans.localPosition.x - 200, m_OffsetTrans.localPosition.y);
+        if (m_ShareShifted)
+        {
+            m_OffsetTrans.localPosition = new Vector3(m_OffsetTrans.localPosition.x - 200, m_OffsetTrans.localPosition.y);
+            m_ShareShifted = false;
+        }
     }
 
     /// <summary>
@@ -396,6 +406,10 @@ public class IntimacyLetter : MonoBehaviour
     {
         // m_sharePainterNormalizer must be assigned, as this runs on every disable even if nothing
         // was shared.
+        if (m_ShareShifted)
+        {
+            OnShareFinished();
+        }
         AssetManager.SetTexture(m_sharePainterNormalizer.UIMainTexture, null);
         m_shareBgTexture.gameObject.SetActive(false);
         m_sharePainterNormalizer.gameObject.SetActive(false);
