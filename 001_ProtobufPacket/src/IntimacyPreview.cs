@@ -43,9 +43,9 @@ public class IntimacyPreview : UIControllerBase<IntimacyPreview>
 		// Opens on the next level to reach, capped at 6; e.g. level 3 shows 4, level 6 shows 6.
 		m_CurChooseLevel = m_Card.Intimacy.IntimacyLevel + 1 > 6 ? 6 : m_Card.Intimacy.IntimacyLevel + 1;
 		m_Wrap.InitList (6, OnWrapScroll,false);
-		// Item idx shows level idx + 1 (see OnWrapScroll), so centring on the level number lands
-		// one item past that level's own.
-		m_Wrap.CenterOn (m_CurChooseLevel);
+		// Item idx shows level idx + 1 (see OnWrapScroll), so the chosen level's own item
+		// sits at index level - 1.
+		m_Wrap.CenterOn (m_CurChooseLevel - 1);
 
 		Refresh ();
 	}
