@@ -131,11 +131,12 @@ public class IntimacyQuickSend : UIControllerBase<IntimacyQuickSend>
 			return;
 		}
 
-		// Trims the count to what reaching level 6 needs. If GetMaxCount fails it returns -1, the
-		// packet still sends with -1, and the popup closes.
-		if (m_Count > GetMaxCount ())
+		// Trims the count to what reaching level 6 needs. If GetMaxCount fails it returns -1 and
+		// the chosen count is kept.
+		int nMaxCount = GetMaxCount ();
+		if (nMaxCount > 0 && m_Count > nMaxCount)
 		{
-			m_Count = GetMaxCount ();
+			m_Count = nMaxCount;
 		}
 
 		CG_INTIMACY_ADD_PAK mPak = new CG_INTIMACY_ADD_PAK ();
