@@ -86,6 +86,7 @@ public class ItemBagTipsController : MonoBehaviour
         }
 
         m_ItemIdList.Clear();
+        m_ItemCountList.Clear();
         m_ItemIdList.AddRange(itemIdList);
         if (null != itemCountList)
         {
