@@ -115,8 +115,8 @@ public class ItemGain
                 return false;
             }
             // Param 1 is a one-based stage level, so 0 or less is rejected. Branch ids are
-            // zero-based: level 3 gives branch 2, which needs branch 1 passed. Levels 1 and 2 need
-            // no earlier pass.
+            // zero-based: level 3 gives branch 2, which needs branch 1 passed. Level 1 needs no
+            // earlier pass.
             int level = tGain.GetIntParambyIndex(1);
             if (level <= 0)
             {
@@ -434,6 +434,7 @@ public class ItemGain
         }
 
         int nCSBaseId = m_JumpTabItemGain.GetIntParambyIndex(0);//寄灵副本id
+        nCSBaseId = GetNot4AwakenCopyScene(nCSBaseId);
 
         //已经开启副本
         int branchlevel = GameManager.PlayerDataPool.m_AwakenCopyScene.GetProgressLevel(nCSBaseId);//已达到的最高分支关卡id
