@@ -720,23 +720,23 @@ public class JiSiScene : Scene
             {
                 if (!Games.GlobeDefine.GlobeVar._GameConfig.m_IsDrawCardOpen)
                 {
-                    StopAllCoroutine();
-                    yield return new WaitForEndOfFrame();
                     MessageBoxController.OpenOK(StrDictionary.GetDicByID(5492), string.Empty, delegate ()
                     {
                         GameManager.EnterMainLobby();
                     });
+                    StopAllCoroutine();
+                    yield return new WaitForEndOfFrame();
                 }
                 if (m_drawCardType == Games.GlobeDefine.DrawCardType.UPWeightCombo || m_drawCardType == Games.GlobeDefine.DrawCardType.UPWeightSingle)
                 {
                     if (Games.Utils.GetServerDateTime() >= Games.Utils.GetNumeralDateTime(Games.GlobeDefine.GlobeVar._GameConfig.DrawCardAdvanceUpEndTime))
                     {
-                        StopAllCoroutine();
-                        yield return new WaitForEndOfFrame();
                         MessageBoxController.OpenOK(StrDictionary.GetDicByID(5492), string.Empty, delegate ()
                         {
                             GameManager.EnterMainLobby();
                         });
+                        StopAllCoroutine();
+                        yield return new WaitForEndOfFrame();
                     }
                 }
                 yield return new WaitForEndOfFrame();
@@ -986,7 +986,8 @@ public class JiSiScene : Scene
                         while(RoleDisplayController.Instance == null && DrawCardAdvanceWindow.Instance == null)
                             yield return new WaitForEndOfFrame();
 
-                        yield return new WaitForSeconds(DrawCardAdvanceWindow.Instance.m_uiDelayTime);
+                        if (DrawCardAdvanceWindow.Instance != null)
+                            yield return new WaitForSeconds(DrawCardAdvanceWindow.Instance.m_uiDelayTime);
                     }
                     break;
                 }
