@@ -73,6 +73,7 @@ public class LocationOperAndroid : LocationOper
     {
     	if(amap == null)
         {
+            Stop();
             isDone = true;
             return;
         }
@@ -80,6 +81,7 @@ public class LocationOperAndroid : LocationOper
         error = amap.Call<int>("getErrorCode");
         if(error != 0)
         {
+            Stop();
             isDone = true;
             return;
         }
