@@ -313,7 +313,7 @@ public class LoginController : UIControllerBase<LoginController>
 
         if (LoginSceneLogic.loginScene != null)
         {
-            LoginSceneLogic.loginScene.CameraToCreate(prevData == null ? -1 : roleCreateWindow.CurSelectRole.Index,
+            LoginSceneLogic.loginScene.CameraToCreate(prevData == null ? -1 : prevData.Index,
     selectData.Index, roleCreateWindow.PlayToCreateAnimation, TweenCreateWindow);
         }
     }
