@@ -201,7 +201,7 @@ public class LoginData
             if (columns.Length >= 11)
             {
                 if (int.TryParse(columns[0], out data.serverIndex) && int.TryParse(columns[1], out data.worldID) && int.TryParse(columns[4], out data.port)
-                    && int.TryParse(columns[6], out data.textState) && int.TryParse(columns[10], out data.channel))
+                    && int.TryParse(columns[5], out data.serverState) && int.TryParse(columns[6], out data.textState) && int.TryParse(columns[10], out data.channel))
                 {
                     data.serverName = columns[2];
                     data.ip = columns[3];
