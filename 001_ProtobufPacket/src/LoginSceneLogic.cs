@@ -260,6 +260,7 @@ public class LoginSceneLogic : Scene
     public IEnumerator CameraToCreateCore(int preIndex, int index, System.Action callback1, System.Action callback2)
     {
         yield return CameraToSelectCore(preIndex, callback1);
+        SetGroyCameraOpen(false);
         // If the select step stopped early, for example because Play failed, the create transition
         // is abandoned.
         if (cameraState != CameraState.Select)
