@@ -310,7 +310,7 @@ public class LuaClientBattleCtrl : BattleController
     private bool CheckFinish()
     {
         status = battleCore.GetBattleStatus();
-        return status.winSide != -1;
+        return status != null && status.winSide != -1;
     }
 
     public override BattleRecord GetRecord(bool fullEvents)
