@@ -48,7 +48,7 @@ public class LuckyGiftTool
     public static bool GetLongGestGift(out long nearTime)
     {
         nearTime = 0;
-        if (GameManager.PlayerDataPool.LuckyGiftManager == null || GameManager.PlayerDataPool.DrawCardData == null)
+        if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.LuckyGiftManager == null || GameManager.PlayerDataPool.DrawCardData == null)
         {
             return false;
         }
