@@ -152,6 +152,7 @@ public class MainUI : MonoBehaviour
 
         UIDelegate.OnUpdateCelebration -= UpdateCelebration;
         UIDelegate.OnUpdateLevel -= UpdateCelebration;
+        UIDelegate.OnUpdateFeatured -= UpdateFeatured;
 
         // The tween is marked done, so an animation cut short by disabling does not leave
         // SpreadMenu locked out when the screen returns.
