@@ -195,11 +195,10 @@ public class MapScene : Scene
 	{
 		if (lastData != null)
 		{
-			// A null name counts as "was focused", but the NPC is looked up only for a non-empty
-			// name. If the transform is no longer under sceneRoot, isFocusNPC stays true with no
-			// NPC selected.
-			isFocusNPC = (lastData.lastSelectedNpc != null);
-			if (isFocusNPC && !string.IsNullOrEmpty(lastData.lastSelectedNpc))
+			// The NPC is looked up only for a non-empty name. Focus is set by FocusSelectedNPC only
+			// when the transform is still found under sceneRoot.
+			isFocusNPC = false;
+			if (!string.IsNullOrEmpty(lastData.lastSelectedNpc))
 			{
 				Transform npcTrans = this.sceneRoot.Find(lastData.lastSelectedNpc);
 				if (npcTrans != null)
@@ -639,9 +638,11 @@ public class MapScene : Scene
 
 		if (npcSelected != null)
 		{
-			// Distance is checked again in full 3D. If the walk ended short, for example when
-			// blocked, nothing opens.
-			float distance = Vector3.Distance(npcSelected.Position, mainPlayer.Position);
+			// Distance is checked again on the player's plane. If the walk ended short, for example
+			// when blocked, nothing opens.
+			Vector3 npcPos = npcSelected.Position;
+			npcPos.y = mainPlayer.Position.y;
+			float distance = Vector3.Distance(npcPos, mainPlayer.Position);
 			if (distance > npcSelected.range)
 			{
 				return;
