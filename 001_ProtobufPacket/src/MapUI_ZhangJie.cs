@@ -98,7 +98,6 @@ public class MapUI_ZhangJie : MonoBehaviour
             GameObject go = NGUITools.AddChild(grid.gameObject, item);
             if (null == go)
                 continue;
-            NGUITools.AddChild(grid.gameObject, go.transform);
             DelOnUpdateItem(go, i);
         }
     }

@@ -19,13 +19,6 @@ public static class NGUITools
         return go;
     }
 
-    // Moves an existing object under parent, as a fresh child.
-    public static void AddChild(GameObject parent, Transform child)
-    {
-        if (child != null)
-            Attach(parent, child.gameObject);
-    }
-
     private static void Attach(GameObject parent, GameObject go)
     {
         if (parent == null)
