@@ -86,11 +86,14 @@ public class Maple
         info.Url = url;
         info.OpenID = openID;
         // Only a successful Initialize marks the query as in progress. Update does nothing while
-        // this stays false, so a failed Initialize leaves the step at Init with no further
-        // polling.
+        // this stays false, so a failed Initialize makes Init return false.
         Maple.isInMapleProgress = m_Tdir.Initialize(info);
 
         LogModule.DebugLog("isInMapleProgress Initialize:" + Maple.isInMapleProgress, true);
+        if (!Maple.isInMapleProgress)
+        {
+            return false;
+        }
         m_Step = Step.Init;
         m_ConnectingTime = 0f;
 
@@ -160,7 +163,10 @@ public class Maple
                     if (m_ConnectingTime > 10.0f)
                     {
                         Maple.isInMapleProgress = false;
-                        Init(m_Del);
+                        if (!Init(m_Del))
+                        {
+                            m_Del(false);
+                        }
                     }
                 }
                 break;
@@ -179,14 +185,15 @@ public class Maple
         }
         else
         {
-            // This failure path and the null-tree path below return without calling m_Del, so the
-            // listener is not notified of a failed query.
+            // This failure path and the null-tree path below notify the listener with false.
             m_Step = Step.QueryTreeFail;
+            m_Del(false);
             return;
         }
         if (tree == null)
         {
             m_Step = Step.QueryTreeFail;
+            m_Del(false);
             return;
         }
 
