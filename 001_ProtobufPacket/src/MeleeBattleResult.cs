@@ -270,7 +270,7 @@ public class MeleeBattleResult : MonoBehaviour
 
 
 	/// <summary>
-	/// Runs whatever bSucc is; the hero texture object is hidden once loading ends.
+	/// Runs whatever bSucc is; once loading ends the placeholder sprite is hidden on success, the hero texture object otherwise.
 	/// </summary>
 	private void OnLoadTextureFinish(bool bSucc, string textureName)
 	{	
@@ -282,7 +282,7 @@ public class MeleeBattleResult : MonoBehaviour
 			return;
 		}
 		
-		m_myHero.gameObject.SetActive(false);
+		(bSucc && m_myIcon != null ? m_myIcon.gameObject : m_myHero.gameObject).SetActive(false);
 	}
 
 	private void OnLoadEnemyTextureFinish(bool bSucc, string textureName)
@@ -295,6 +295,6 @@ public class MeleeBattleResult : MonoBehaviour
 			return;
 		}
 
-		m_enemyHero.gameObject.SetActive(false);
+		(bSucc && m_enemyIcon != null ? m_enemyIcon.gameObject : m_enemyHero.gameObject).SetActive(false);
 	}
 }
