@@ -98,8 +98,8 @@ public class MeleeCardSkillDetail : MonoBehaviour {
 		
 		m_TipSkillNameLabel.text = sBase.Name;
 		
-		for(int i = 0; (i < sDesc.getDamageTypeCount()) && (i < m_SkillDamageTypeLabel.Length); ++i) {
-			m_SkillDamageTypeLabel[i].text = Utils.GetSkillDamageTypeName( sDesc.GetDamageTypebyIndex(i) );
+		for(int i = 0; i < m_SkillDamageTypeLabel.Length; ++i) {
+			m_SkillDamageTypeLabel[i].text = (i < sDesc.getDamageTypeCount()) ? Utils.GetSkillDamageTypeName( sDesc.GetDamageTypebyIndex(i) ) : "";
 		}
 		
 		// "#r" in table text stands for a line break.
