@@ -204,8 +204,8 @@ public class MeleeFormationScene : LobbyScene
     {
         base.Update();
 
-		// Head badge refresh stops for good once RefreshHeadInfo has set _init; HideAllNPCEffect
-		// is the only other caller after that.
+		// Head badge refresh stops once RefreshHeadInfo has set _init, until DestoryFakeObj removes
+		// a model and clears it; HideAllNPCEffect is the only other caller meanwhile.
 		if (_init)
 			return;
 
@@ -348,6 +348,9 @@ public class MeleeFormationScene : LobbyScene
 			{
 				_cardDic.Remove(Pos);
 			}
+
+			_npcHeadConversionHeadInfo.Remove(Pos);
+			_init = false;
 		}
 	}
 
