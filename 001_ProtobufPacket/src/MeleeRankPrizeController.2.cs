@@ -29,6 +29,15 @@ public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeC
     {
         UIManager.CloseUI(UIInfo.MeleeRankPrizeRoot);
     }
+
+    private void HideRewards(GameObject fakeItem)
+    {
+        foreach (Transform child in fakeItem.transform)
+        {
+            if (child.name.StartsWith("2_"))
+                child.gameObject.SetActive(false);
+        }
+    }
     
     void InitQualityButton()
     {
@@ -228,6 +237,7 @@ public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeC
                             {
                                 continue;
                             }
+                            HideRewards(fakeItem);
                             // Each preview item holds one pre-made child per item id, named "2_"
                             // plus the id, and a count label named "3".
                             Transform reward = fakeItem.transform.FindChild("2_" + itemId.ToString());
@@ -252,6 +262,7 @@ public partial class MeleeRankPrizeController : UIControllerBase<MeleeRankPrizeC
                             {
                                 continue;
                             }
+                            HideRewards(fakeItem);
                             Transform reward = fakeItem.transform.FindChild("2_" + itemId.ToString());
                             Transform num = fakeItem.transform.FindChild("3");
                             if(reward != null)
