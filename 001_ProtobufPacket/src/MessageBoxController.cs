@@ -441,6 +441,7 @@ public class MessageBoxController : MonoBehaviour {
             return;
         }
 
+        m_Instance.CancelInvoke();
         m_Instance.m_InitInfo = init;
         m_Instance.m_ContentLabel.text = init.Content;
         m_Instance.m_TitleLabel.text = (string.IsNullOrEmpty(init.Title)) ? StrDictionary.GetDicByID(38) : init.Title;
@@ -547,17 +548,17 @@ public class MessageBoxController : MonoBehaviour {
     }
 
     /// <summary>
-    /// Unlike OK, the cancel callback runs before the box closes.
+    /// Like OK, the box closes before the cancel callback runs.
     /// </summary>
     public void OnCancelBtnClick()
     {
+        CancelInvoke("UpdateAutoCancelTime");
+        UIManager.CloseUI(UIInfo.MessageBox,false);
+
         if (m_InitInfo != null && m_InitInfo.delOnCancelClick != null)
         {
             m_InitInfo.delOnCancelClick();
         }
-
-        CancelInvoke("UpdateAutoCancelTime");
-        UIManager.CloseUI(UIInfo.MessageBox,false);
     }
 
     public void OnCloseBtnClick()
