@@ -283,9 +283,9 @@ public class MonsterFishController : UIControllerBase<MonsterFishController>
         if (index < 0 || index >= m_MonsterFishTab.getMonsterIDCount()) return;
         Tab_Monster boss = TableManager.GetMonsterByID(m_MonsterFishTab.GetMonsterIDbyIndex(index), 0);
         if (boss == null) return;
-        // All skill slots the boss could use are hidden first. Slots at or beyond the boss's skill
-        // count are not touched by either loop.
-        for (int i = 0; i < boss.getSkillCount() && i < m_SkillItesmArr.Length; ++i)
+        // All skill slots are hidden first. Slots at or beyond the boss's skill
+        // count stay hidden.
+        for (int i = 0; i < m_SkillItesmArr.Length; ++i)
         {
             m_SkillItesmArr[i].gameObject.SetActive(false);
         }
