@@ -461,8 +461,11 @@ public class MonthPoemData
                 continue;
             }
             int reqNum = data.GetNeedParambyIndex(0);
-            // Unlike IsHasScoreToLevelup there is no check on reqNum here, so a table row with
-            // need 0 divides by zero.
+            // A table row with need 0 has no repeats to count, so it is skipped.
+            if (reqNum == 0)
+            {
+                continue;
+            }
             int unGetNum = (p.curProgress - p.GotProgress) / reqNum;
             int uggScore = unGetNum * data.Score;
             if (uggScore > 0)
