@@ -452,8 +452,7 @@ public class MonthWineDataManager
 	}
 
 	/// <summary>
-	/// The loop starts at the done count of step 0, not of stepId, so the first missions of a step
-	/// can be left out.
+	/// The loop covers every mission slot of the step, skipping empty (-1) slots.
 	/// </summary>
 	public Dictionary<int, Tab_MonthWineMission> GetWineStepMissions(int stepId)
     {
@@ -462,7 +461,7 @@ public class MonthWineDataManager
         Tab_MonthWineStep step = GetWineStep(stepId);
         if(step != null)
         {
-            for (int i = GetStepDoneMissionCount(0); i < step.getMissionCount(); i++)
+            for (int i = 0; i < step.getMissionCount(); i++)
             {
                 int missionId = step.GetMissionbyIndex(i);
                 if (missionId == -1)
@@ -580,8 +579,7 @@ public class MonthWineDataManager
 	}
 
 	/// <summary>
-	/// This calls GetWineStepMissions, which in turn calls back into this method with step 0, so
-	/// the two depend on each other's results.
+	/// This calls GetWineStepMissions to get the missions of the step being counted.
 	/// </summary>
 	public int GetStepDoneMissionCount(int stepId)
 	{
