@@ -140,8 +140,8 @@ public class NPCMiscClickAndChange : NPCMiscBase
         Tab_SceneNpc tabSceneNpc = TableManager.GetSceneNpcByID(NewNPCSceneNPCID2, 0);
         if (tabSceneNpc != null && GameManager.CurScene != null)
         {
-            // The second spawn replaces newNpc only when the first spawn succeeded, so the server
-            // message goes to the second NPC in that case and to none otherwise.
+            // The second spawn replaces newNpc whether or not the first spawn succeeded, so the
+            // server message goes to the second NPC.
             if (newNpc != null)
             {
                 // 创建新的NPC
@@ -149,7 +149,7 @@ public class NPCMiscClickAndChange : NPCMiscBase
             }
             else
             {
-                GameManager.CurScene.CreateNpcByMisc(tabSceneNpc);
+                newNpc = GameManager.CurScene.CreateNpcByMisc(tabSceneNpc);
             }
         }
 
