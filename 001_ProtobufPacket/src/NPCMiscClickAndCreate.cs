@@ -307,7 +307,11 @@ public class NPCMiscClickAndCreate : NPCMiscBase
         // Dialog-driven nodes were not selected in HandleOnClick, so the selection happens here.
         if (MiscDialogId != -1)
         {
-            lineupData.Select(this.Tab);
+            if (!lineupData.Select(this.Tab))
+            {
+                OnFailed();
+                return;
+            }
         }
         SendSuccTip();
         StartCoroutine(_Create());
