@@ -17,6 +17,8 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
     /// </summary>
     public Tab_NpcMiscDialogAndDisappear TabDialogAndDisappear = null;
     public LineupData3 lineupData = null;
+    // Set while OnFailed runs after a wrong-order step that had gone past the first node.
+    private bool mFailedPastFirst = false;
 
     void Awake()
     {
@@ -81,9 +83,12 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
     {
         // Select advances the lineup only when this misc id is the next expected node; a wrong
         // order restarts the lineup and counts as a failure.
+        bool pastFirst = !lineupData.IsFirst();
         if (!lineupData.Select(Tab))
         {
+            mFailedPastFirst = pastFirst;
             OnFailed();
+            mFailedPastFirst = false;
         }
         else
         {
@@ -106,7 +111,7 @@ public class NPCMiscDialogAndDisappear : NPCMiscBase
         {
             // On a failure past the first step, this NPC is removed, so a broken sequence does not
             // leave a middle NPC standing in the scene.
-            if (!lineupData.IsFirst())
+            if (mFailedPastFirst || !lineupData.IsFirst())
             {
                 GameManager.CurScene.RemoveSceneCommonNpc(objNpc);
             }
@@ -271,6 +276,8 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
 {
     public Tab_NpcMiscDialogAndDisappear2 TabDialogAndDisappear = null;
     public LineupData4 lineupData = null;
+    // Set while OnFailed runs after a wrong-order step that had gone past the first node.
+    private bool mFailedPastFirst = false;
 
     void Awake()
     {
@@ -361,9 +368,12 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
 
     public override void OnSucceed()
     {
+        bool pastFirst = !lineupData.IsFirst();
         if (!lineupData.Select(Tab))
         {
+            mFailedPastFirst = pastFirst;
             OnFailed();
+            mFailedPastFirst = false;
         }
         else
         {
@@ -386,7 +396,7 @@ public class NPCMiscDialogAndDisappear2 : NPCMiscBase
 
         if (GameManager.CurScene != null && lineupData != null)
         {
-            if (!lineupData.IsFirst() && TabDialogAndDisappear != null)
+            if ((mFailedPastFirst || !lineupData.IsFirst()) && TabDialogAndDisappear != null)
             {
                 GameManager.CurScene.RemoveSceneCommonNpc(objNpc);
                 // Removes both this NPC and the one it would have changed into, so a failed chain
