@@ -491,6 +491,7 @@ public class NPCMiscPatrol : NPCMiscBase
         // Resetting the wait timer at each new row keeps a new point from inheriting time already
         // spent waiting.
         curWaitingTime = 0;
+        curPlayAnimTimes = 0;
     }
 
     void MoveToPoint()
