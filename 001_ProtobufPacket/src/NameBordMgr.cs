@@ -66,7 +66,7 @@ public class NameBordMgr : MonoBehaviour
 
         // Sorts far to near: nulls go last, and farther boards get lower indices and so lower
         // depths.
-        return Mathf.CeilToInt((n2.SqrDistanceToCamera - n1.SqrDistanceToCamera) * 1000);
+        return n2.SqrDistanceToCamera.CompareTo(n1.SqrDistanceToCamera);
     }
 
     Vector3 lastCamPos;
