@@ -124,6 +124,7 @@ public class NpcMiscDialogController : UIControllerBase<NpcMiscDialogController>
     private void Init()
     {
         LogModule.DebugLog("NpcMiscDialogId use:" + NpcMiscDialogId);
+        _canClickMask = true;
 
         var map = TableManager.GetMiscDialogByID(NpcMiscDialogController.NpcMiscDialogId, 0);
         if (null == map)
