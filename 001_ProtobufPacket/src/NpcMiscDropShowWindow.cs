@@ -175,6 +175,7 @@ public class NpcMiscDropShowWindow: MonoBehaviour
 
         // The packet must be stored before ShowUI so that OnEnable finds it.
         m_DropListData = packet;
+        NpcMiscYellingAndLetterPaperID = -1;
         UIManager.ShowUI(UIInfo.NpcMiscDropShowWindow);
 
         if (GameManager.CurScene != null)
@@ -185,8 +186,7 @@ public class NpcMiscDropShowWindow: MonoBehaviour
 
     public static void Show(int id)
     {
-        // The id is never cleared here, so a later Show(packet) still opens in letter mode until
-        // the window is destroyed.
+        // The id is never cleared here; a later Show(packet) resets it so that drop mode is used.
         NpcMiscYellingAndLetterPaperID = id;
 
         UIManager.ShowUI(UIInfo.NpcMiscDropShowWindow);
