@@ -477,7 +477,6 @@ public class PandoraController : MonoBehaviour
 			 dataDict["origin"] == "store")
 		{
 			//购买结果回掉成功之后掉起结算界面
-			LogModule.DebugLog(dataDict["goods_data"] + "\n" + dataDict["buyNum"] + "\n" + dataDict["state"]);
 			if (!dataDict.ContainsKey("goods_data") || string.IsNullOrEmpty(dataDict["goods_data"]))
 			{
 				LogModule.DebugLog("goods_data is null!");
@@ -489,6 +488,7 @@ public class PandoraController : MonoBehaviour
 				// A present but unparsable buyNum becomes 0, which gives zero-sized stacks.
 				int.TryParse(dataDict["buyNum"], out buyNum);
 			}
+			LogModule.DebugLog(dataDict["goods_data"] + "\n" + buyNum + "\n" + dataDict["state"]);
 			// States other than "succ" or "fail" show nothing.
 			if (dataDict["state"] == "succ")
 			{
@@ -746,8 +746,8 @@ public class PandoraController : MonoBehaviour
 	/// </summary>
 	public void OnPandoraEvent_Featured(Dictionary<string, string> dataDict)
 	{
-		// "content" is read for every event, so any event without it throws here.
-		if (dataDict["content"] == "featured" && dataDict["origin"] == "activity")
+		// "content" is checked for presence first, so events without it skip the featured branch.
+		if (dataDict.ContainsKey("content") && dataDict["content"] == "featured" && dataDict["origin"] == "activity")
 		{
 			if (dataDict["type"] == "showEntrance")
 			{
