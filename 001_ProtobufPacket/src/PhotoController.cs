@@ -68,7 +68,7 @@ public class PhotoController : MonoBehaviour
 
     /// <summary>
     /// The flag flips before the null check, so it flips even when there is no menu node. Opening
-    /// the menu also shows the first page.
+    /// the menu also shows the page of the selected tab.
     /// </summary>
     public void OnSpreadMenuClick()
     {
@@ -82,10 +82,7 @@ public class PhotoController : MonoBehaviour
         {
             m_PhotoMenuNode.SetActive(true);
 
-            if(m_options[0] != null)
-            {
-                m_options[0].gameObject.SetActive(true);
-            }
+            ActiveTabContent(m_CurPage);
         }
         else
         {
