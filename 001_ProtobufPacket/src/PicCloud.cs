@@ -91,7 +91,7 @@ public class PicCloud : MonoBehaviour
         {
             return "-1";
         }
-        TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
+        TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         int now = (int)ts.TotalSeconds;
         string stringToSignature = String.Format(@"a={0}&b={1}&k={2}&t={3}&e={4}&l={5}", appId, bucketName, secretId, now, expired, url);
 
