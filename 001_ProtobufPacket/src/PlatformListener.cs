@@ -319,8 +319,8 @@ public class PlatformListener : MonoBehaviour
 
                 uid = data["uid"].ToString();
                 token = data["token"].ToString();
-                uname = data["name"].ToString();
-                loginType = data["loginType"].ToString();
+                uname = data.Keys.Contains("name") ? data["name"].ToString() : string.Empty;
+                loginType = data.Keys.Contains("loginType") ? data["loginType"].ToString() : string.Empty;
                 // The account is stored before the login window is hidden and before voice is set
                 // up with the same uid.
                 LoginData.SetAccountInfo(uid, token);
