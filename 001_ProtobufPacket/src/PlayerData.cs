@@ -1418,7 +1418,7 @@ public class PlayerData
         }
         // A negative PreStoryLevelSub on the hard sub-level lets it open without that sub-level
         // being finished.
-        if (highLevel.PreStoryLevelSub >= 0 && !GameManager.PlayerDataPool.IsStoryLevelFinish(highLevel.Id))
+        if (highLevel.PreStoryLevelSub >= 0 && !GameManager.PlayerDataPool.IsStoryLevelFinish(highLevel.PreStoryLevelSub))
         {
             return false;
         }
@@ -3014,6 +3014,11 @@ public class PlayerData
                   if (a.Priority > b.Priority)
                   {
                       return -1;
+                  }
+
+                  if (a.Priority < b.Priority)
+                  {
+                      return 1;
                   }
 
                   return 0;
