@@ -206,7 +206,7 @@ public class RichmanWheelWindow : MonoBehaviour
 
 		// 2. 匀速阶段
 		// m_SpeedConstantWheelCount
-		int nConstantEndIndex = m_FinalWheelId - m_SpeedDownWheelCount;
+		int nConstantEndIndex = m_FinalWheelId - m_SpeedDownWheelCount + 1;
 		if(nConstantEndIndex < 0)
 		{
 			nConstantEndIndex += m_WheelItem.Length;
