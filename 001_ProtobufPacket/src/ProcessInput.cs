@@ -142,7 +142,7 @@ public class ProcessInput : MonoBehaviour
             //优先处理前面的物体
             Array.Sort<RaycastHit>(hits, 
                 delegate(RaycastHit a, RaycastHit b){
-                    return Mathf.FloorToInt( ( a.distance - b.distance ) );
+                    return a.distance.CompareTo(b.distance);
             });
 
             foreach (RaycastHit hit in hits)
