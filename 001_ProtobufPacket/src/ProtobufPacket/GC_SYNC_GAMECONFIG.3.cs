@@ -127,8 +127,8 @@ namespace ProtobufPacket
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
 					// Field 18 as a varint: key bytes 0x90 0x01.
 					case 18:
-						// If the wire type does not match, break leaves the switch and ends this
-						// pass of the loop. The value is not read here.
+						// If the wire type does not match, break leaves the switch and the value
+						// is skipped after it. The value is not read here.
 						if (key.WireType != Wire.Varint)
 							break;
 						// Same unchecked narrowing to int as in the fast path, so negative int32
@@ -2510,8 +2510,9 @@ namespace ProtobufPacket
 						// fixed bytes, or a length prefix and its bytes. That leaves the stream at
 						// the next key.
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
 			}
 
 			// The same object that was passed in, now filled in. There is no new allocation, and

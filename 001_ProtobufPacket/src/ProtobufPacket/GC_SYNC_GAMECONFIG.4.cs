@@ -2004,8 +2004,9 @@ namespace ProtobufPacket {
             // Unknown field numbers are skipped according to their wire type, so the message keeps
             // decoding when new fields are added. Skipped fields leave the instance untouched.
             ProtocolParser.SkipKey(stream, key);
-            break;
+            continue;
         }
+        ProtocolParser.SkipKey(stream, key);
       }
       // This is reached only when the stream position equals the limit exactly.
       return instance;

@@ -3433,8 +3433,9 @@ namespace ProtobufPacket
 					// Unknown fields are skipped according to their wire type. This lets a newer
 					// server add fields without breaking this reader.
 					ProtocolParser.SkipKey(stream, key);
-					break;
+					continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
 			}
 			// The object returned is the same one passed in. It is filled in place, with no copy
 			// made.
