@@ -155,7 +155,8 @@ namespace ProtobufPacket {
                 instance.redImpacts = new global::System.Collections.Generic.List<int>();
             // The message begins with its byte length as a varint, so the end position is fixed
             // before any field is read. Stream.Position is used, so the stream must support it.
-            long limit = stream.Position + SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             while (true)
             {
                 // Landing exactly on the limit ends the message. Going past it means the last
