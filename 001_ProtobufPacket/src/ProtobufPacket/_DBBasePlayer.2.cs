@@ -1088,8 +1088,11 @@ namespace ProtobufPacket
               // without breaking this reader.
               default:
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            // A known field that arrived with another wire type gets here, and its payload is
+            // skipped so the next key is read from the right position.
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             // Leaving the outer switch falls through to the next pass of the while loop, which
             // reads the next key.
             break;

@@ -766,8 +766,9 @@ namespace ProtobufPacket {
               continue;
             default:
               global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key1);
-              break;
+              continue;
           }
+          global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key1);
         }
       return instance;
     }

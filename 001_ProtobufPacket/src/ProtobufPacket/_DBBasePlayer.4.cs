@@ -190,6 +190,7 @@ namespace ProtobufPacket
                 // The byte already consumed is handed to ReadKey, so it can continue any
                 // multi-byte varint key from there. Fields 16 and above always land here.
                 Key key = ProtocolParser.ReadKey((byte)num, stream);
+                long valueStart = stream.Position;
                 switch (key.Field)
                 {
                     case 0:
@@ -1095,6 +1096,12 @@ namespace ProtobufPacket
                         // dropped.
                         ProtocolParser.SkipKey(stream, key);
                         break;
+                }
+                // A known field that arrived with another wire type left its value unread, so it
+                // is skipped here and the next key is read from the right position.
+                if (stream.Position == valueStart)
+                {
+                    ProtocolParser.SkipKey(stream, key);
                 }
             }
             // The loop can only overshoot the end offset when the last value read crossed it, for
