@@ -173,9 +173,10 @@ namespace ProtobufPacket {
       // never cleared, so reusing an instance appends cards to those already there.
       if(instance.UseCard == null)
         instance.UseCard = new global::System.Collections.Generic.List<_CARD>();
-      // This sets ContributeTime to zero and marks it present before any field is read. After any
-      // Deserialize call has_ContributeTime is therefore true, even when the data has no field 10.
-      instance.ContributeTime = 0L;
+      // This clears ContributeTime and its presence flag before any field is read, so
+      // has_ContributeTime is true only when the data has field 10.
+      instance.m_ContributeTime = 0L;
+      instance.m_isHave_ContributeTime = false;
       while (true)
       {
         // Plain Deserialize reads until end of stream, so the whole stream must hold exactly one
@@ -258,7 +259,8 @@ namespace ProtobufPacket {
     {
       if(instance.UseCard == null)
         instance.UseCard = new global::System.Collections.Generic.List<_CARD>();
-      instance.ContributeTime = 0L;
+      instance.m_ContributeTime = 0L;
+      instance.m_isHave_ContributeTime = false;
       // The length prefix gives the message size. Adding the current position turns it into an
       // absolute end offset. For example, prefix 12 at position 5 means the message stops at 17.
       long limit = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
@@ -337,7 +339,8 @@ namespace ProtobufPacket {
     {
       if(instance.UseCard == null)
         instance.UseCard = new global::System.Collections.Generic.List<_CARD>();
-      instance.ContributeTime = 0L;
+      instance.m_ContributeTime = 0L;
+      instance.m_isHave_ContributeTime = false;
       // Here the caller supplies the length, so the stream holds no prefix to read. Otherwise this
       // behaves like DeserializeLengthDelimited.
       long limit = stream.Position + length;
@@ -473,8 +476,7 @@ namespace ProtobufPacket {
         stream.WriteByte(72); //field 9, type 0
         global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt64(stream, (ulong)instance.Agree);
       }
-      // Any instance that has been through Deserialize writes field 10, and writes zero when the
-      // source had none.
+      // Field 10 is written only when ContributeTime was set or was read from the source.
       if(instance.has_ContributeTime)
       {
         stream.WriteByte(80); //field 10, type 0
