@@ -263,6 +263,9 @@ namespace ProtobufPacket
                                     _DBCosplyData.DeserializeLengthDelimited(stream, instance.CosplyData);
                             continue;
                         }
+                        // A known field that arrived with another wire type is skipped by that wire type.
+                        if (k.Field >= 17 && k.Field <= 30 && k.Field != 19)
+                            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
                         break;
                 }
                 
@@ -468,6 +471,9 @@ namespace ProtobufPacket
                                     _DBCosplyData.DeserializeLengthDelimited(stream, instance.CosplyData);
                             continue;
                         }
+                        // A known field that arrived with another wire type is skipped by that wire type.
+                        if (key.Field >= 17 && key.Field <= 30 && key.Field != 19)
+                            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                         break;
 				}
 					
@@ -665,6 +671,9 @@ namespace ProtobufPacket
                                     _DBCosplyData.DeserializeLengthDelimited(stream, instance.CosplyData);
                             continue;
                         }
+                        // A known field that arrived with another wire type is skipped by that wire type.
+                        if (key.Field >= 17 && key.Field <= 30 && key.Field != 19)
+                            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                         break;
 				}
 					
