@@ -241,7 +241,7 @@ namespace ProtobufPacket
 		{
             // Defaults are assigned through the setters, so after any deserialize these eight
             // fields report has_ true even when the stream lacked them. RabbitTotalGrowthValue and
-            // the two feed counts are not reset, and keep has_ false unless read.
+            // the two feed counts are cleared without the setters, and keep has_ false unless read.
             instance.CurrRabbitState = _YardFeedRabbit.RabbitStateType.CanFeed;
             // Reusing an instance works only because of these resets: a field missing from the new
             // stream would otherwise keep the value from the previous message.
@@ -252,6 +252,12 @@ namespace ProtobufPacket
             instance.CurrMoodValue = 0;
             instance.CurrDailyGrowthValue = 0;
             instance.CurrFeedFineFoodTimes = 0;
+            instance.m_RabbitTotalGrowthValue = default(Int32);
+            instance.m_isHave_RabbitTotalGrowthValue = false;
+            instance.m_OwnerFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OwnerFeedRabbitTimes = false;
+            instance.m_OtherFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OtherFeedRabbitTimes = false;
 			// Unframed read: the message ends at end of stream, so this overload must get a stream
 			// holding exactly one message.
 			while (true)
@@ -328,6 +334,12 @@ namespace ProtobufPacket
             instance.CurrMoodValue = 0;
             instance.CurrDailyGrowthValue = 0;
             instance.CurrFeedFineFoodTimes = 0;
+            instance.m_RabbitTotalGrowthValue = default(Int32);
+            instance.m_isHave_RabbitTotalGrowthValue = false;
+            instance.m_OwnerFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OwnerFeedRabbitTimes = false;
+            instance.m_OtherFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OtherFeedRabbitTimes = false;
 			// Length prefix counts only the body bytes that follow it, not its own varint bytes.
 			long length = ProtocolParser.ReadUInt32(stream);
 			long limit = stream.Position + length;
@@ -408,6 +420,12 @@ namespace ProtobufPacket
             instance.CurrMoodValue = 0;
             instance.CurrDailyGrowthValue = 0;
             instance.CurrFeedFineFoodTimes = 0;
+            instance.m_RabbitTotalGrowthValue = default(Int32);
+            instance.m_isHave_RabbitTotalGrowthValue = false;
+            instance.m_OwnerFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OwnerFeedRabbitTimes = false;
+            instance.m_OtherFeedRabbitTimes = default(Int32);
+            instance.m_isHave_OtherFeedRabbitTimes = false;
 			// Same as the length-delimited read, but the caller supplies the length, so no prefix
 			// is read from the stream. Stream.Position must be supported.
 			long limit = stream.Position + length;
