@@ -208,7 +208,7 @@ public class QuartzSchemeWindow : MonoBehaviour
         // editScheme and input are read at callback time.
         schemeData.CheckTextFilter(input.value, isDirty =>
                                         {
-                                            if (!isDirty)
+                                            if (!isDirty && editScheme != null)
                                             {
                                                 inputNameWindow.gameObject.SetActive(false);
                                                 schemeData.EditQuartzScheme(editScheme.schemeId, input.value);
