@@ -352,6 +352,34 @@ public class Activity2Tests : IClassFixture<LobbyFixture>
         }
     }
 
+    // Two tabs of the events window pressed one after the other, before the first one's page has loaded: only the
+    // second one's page shows, and the first one's shows under its own tab.
+    [Fact]
+    public void TabPressedWhileAnotherPageLoadsShowsOnlyItsOwnPage()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null, 5), "the events window");
+        try
+        {
+            ActivityTabButton Tab(int id) => ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == id);
+            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab(27) != null, 5), "the tabs");
+            Transform pages = ActivityRootController.Instance.m_TargetParent.transform;
+
+            Tab(1701).OnTabClick();
+            Tab(27).OnTabClick();
+            Assert.True(LobbyFixture.RunFrames(() => pages.GetComponentInChildren<WelfareShareController>() != null, 5), "the welfare share's page");
+            Assert.Null(pages.GetComponentInChildren<BlessBagController>());
+
+            Tab(1701).OnTabClick();
+            Assert.True(LobbyFixture.RunFrames(() => pages.GetComponentInChildren<BlessBagController>() != null, 5), "the bless bag's page");
+            Assert.Null(pages.GetComponentInChildren<WelfareShareController>());
+        }
+        finally
+        {
+            CloseEvents();
+        }
+    }
+
     // The celebration: a personal goal whose items are held gives its award for them; another, its items lacking,
     // shows what it needs and sends nothing.
     [Fact]
