@@ -108,6 +108,34 @@ public class CardThemeTests : IClassFixture<LobbyFixture>
         window.OnClicClose();
         Assert.True(LobbyFixture.RunFrames(() => CraftCardQuestWindow.Ins == null, 5));
     }
+
+    // the list's view of a craft's quests: a craft of one quest (CraftCard row 2), then one of two (row 1), whose second
+    // quest shows in the row that the first craft hid
+    [Fact]
+    public void TheCraftsQuestsViewShowsEveryQuestOfACraftChosenAfterOneWithFewer()
+    {
+        MainUI.Ins.OnClickCraftCard();
+        CraftCardQuestWindow going = null;
+        if (GameManager.PlayerDataPool.m_CraftCardData.goingCraftCardId != -1)
+        {
+            // a craft that another case started: its compose window, and the list from its change button
+            Assert.True(LobbyFixture.RunFrames(() => (going = CraftCardQuestWindow.Ins) != null, 5));
+            going.OnClickChangeCard();
+        }
+        CraftCardList list = null;
+        Assert.True(LobbyFixture.RunFrames(() => (list = CraftCardList.Ins) != null, 5));
+        CraftCardEntryItem[] entries = list.listRoot.GetComponentsInChildren<CraftCardEntryItem>();
+        entries[1].OnClick();
+        Assert.Equal(new[] { "收集三张" }, list.questWindow.questListRoot.GetComponentsInChildren<CraftCardQuestItem>().Select(q => q.questName.text));
+        entries[0].OnClick();
+        Assert.Equal(new[] { "战斗三次", "升级三次" }, list.questWindow.questListRoot.GetComponentsInChildren<CraftCardQuestItem>().Select(q => q.questName.text));
+        list.OnClickClose();
+        if (going != null)
+        {
+            going.OnClicClose();
+        }
+        Assert.True(LobbyFixture.RunFrames(() => CraftCardList.Ins == null && CraftCardQuestWindow.Ins == null, 5));
+    }
 }
 
 // The craft's final step, with a program of its own: the second craft (CraftCard row 2, its quest's award to take,
