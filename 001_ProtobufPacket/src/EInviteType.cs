@@ -1,7 +1,7 @@
 public enum EInviteType
 {
-    Team = 0,
-    DrawCard,
+    DrawCard = 0,
+    Team,
     MonsterFish,
     Recall,
     ShareEmojShop,
