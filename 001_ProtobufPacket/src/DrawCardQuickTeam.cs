@@ -64,7 +64,8 @@ public class DrawCardQuickTeam
 
     private void ProcessWeiXinAction(string data)
     {
-        // Expected fields: index 1 server id, 2 room type, 3 room id; index 0 is not read.
+        // Expected fields: index 1 server id, 2 room id, 3 room type (as DrawCardFriendInviteLogic
+        // writes them); index 0 is not read.
         string[] dataArray = data.Split(new char[] { ',' });
         if (dataArray.Length < 4)
             return;
@@ -87,8 +88,8 @@ public class DrawCardQuickTeam
             if (int.TryParse(dataArray[3], out roomID))
             {
                 
-                // Arguments go by position into (roomID, roomType), so room type lands in the
-                // roomID parameter.
+                // Field 2, the room id, is read into roomType and goes by position into the roomID
+                // parameter.
                 EnterDrawCardRoom(roomType, roomID);
             }
         }
