@@ -45,8 +45,7 @@ public class BattleCutsceneMgr : MonoBehaviour
 	{
         if (curCutscene != null && curCutscene != cutscene)
         {
-            StopAllCoroutines();
-            OnFinish();
+            Stop();
         }
 
         this.curCutscene = cutscene;
