@@ -154,8 +154,11 @@ public class CraftCardFinalTests : IClassFixture<LobbyFixture>
         list.listRoot.GetComponentsInChildren<CraftCardEntryItem>()[1].OnClick();
         list.questWindow.OnClickStart();
         CraftCardQuestWindow window = null;
-        Assert.True(LobbyFixture.RunFrames(() => (window = CraftCardQuestWindow.Ins) != null && craft.goingCraftCardId == 2, 5), "the craft");
-        window.questListRoot.GetComponentsInChildren<CraftCardQuestItem>()[0].OnClickGetAward();
+        CraftCardQuestItem quest = null;
+        // the quest's award button shows once the craft's quests have come (a packet after the craft's)
+        Assert.True(LobbyFixture.RunFrames(() => (window = CraftCardQuestWindow.Ins) != null && craft.goingCraftCardId == 2
+            && (quest = window.questListRoot.GetComponentsInChildren<CraftCardQuestItem>().FirstOrDefault()) != null && quest.btnToggle.Index == 2, 5), "the craft");
+        quest.OnClickGetAward();
         Assert.True(LobbyFixture.RunFrames(() => craft.IsGoingQusetAllFinish(), 5), "its quest done");
 
         window.OnClickEnterFinal();
