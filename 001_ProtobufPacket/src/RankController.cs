@@ -204,6 +204,7 @@ public class RankController : MonoBehaviour
 
         if (m_delTypeButtonClick[nRankType] != null)
         {
+            m_nCSRankID = -1;
             m_delTypeButtonClick[nRankType]();
 
             // The list is cleared after the handler runs, so old rows do not stay on screen while
