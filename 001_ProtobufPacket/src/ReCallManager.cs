@@ -216,23 +216,14 @@ public class ReCallManager
     }
 
     /// <summary>
-    /// Returns 1 when the checked side is already recalled and -1 otherwise. It never returns 0 and
-    /// only looks at one argument.
+    /// Orders friends not yet recalled before those already recalled. A null entry counts as not
+    /// recalled, and two entries with the same state compare equal.
     /// </summary>
     public int sortFriend(_AccountRole l,_AccountRole r)
     {
-        if (l == null)
-        {
-            if (IsReCallSucceed(r.Guid))
-                return 1;
-            return -1;
-        }
-        else
-        {
-            if (IsReCallSucceed(l.Guid))
-                return 1;
-            return -1;
-        }
+        int lRecalled = (l != null && IsReCallSucceed(l.Guid)) ? 1 : 0;
+        int rRecalled = (r != null && IsReCallSucceed(r.Guid)) ? 1 : 0;
+        return lRecalled.CompareTo(rRecalled);
     }
 
     public _AccountRole GetFriendByGuid(ulong guid)
@@ -458,7 +449,7 @@ public class ReCallManager
 
         // IsOpenRegression has passed here, but RegressionQuest may still be null if the quest
         // packet has not arrived.
-        List<_Quest> questList = RegressionQuest.Quests;
+        List<_Quest> questList = RegressionQuest == null ? null : RegressionQuest.Quests;
         if (questList == null)
         {
             return false;
