@@ -253,7 +253,7 @@ public class ReplacementData
     }
 
     /// <summary>
-    /// Returns -1 only when a has the higher Priority and 0 otherwise, never 1. Null bags,
+    /// Returns -1 when a has the higher Priority, 1 when b has the higher Priority and 0 otherwise. Null bags,
     /// functionID -1 and missing tables all compare as equal.
     /// </summary>
     public int SortReplacementBag(ProtobufPacket._DBReplacementBag a, ProtobufPacket._DBReplacementBag b)
@@ -292,6 +292,10 @@ public class ReplacementData
         if (tableA.Priority > tableB.Priority)
         {
             return -1;
+        }
+        if (tableA.Priority < tableB.Priority)
+        {
+            return 1;
         }
         return 0;
     }
