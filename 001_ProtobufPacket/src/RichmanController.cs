@@ -193,6 +193,13 @@ public class RichmanController : MonoBehaviour
 
     void InitMap()
     {
+        foreach (RichmanCellItem oOldCell in m_MapCellInfo.Values)
+        {
+            if (oOldCell != null)
+            {
+                Destroy(oOldCell.gameObject);
+            }
+        }
         m_MapCellInfo.Clear();
         foreach (System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<Tab_RichmanMap>> item in TableManager.GetRichmanMap())
         {
@@ -1004,6 +1011,7 @@ public class RichmanController : MonoBehaviour
 
     public void HandleRichmanSync()
     {
+        m_CellId = GameManager.PlayerDataPool.RichmanData.ProRichmanData.CellId;
         InitMap();
         InitDice();
         InitScore();
