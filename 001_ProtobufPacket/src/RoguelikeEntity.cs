@@ -587,9 +587,9 @@ public partial class Roguelike
         /// </summary>
         public static void RoguelikeCardCopy(_RoguelikeCard destCard, _RoguelikeCard resourceCard)
         {
-            // A source card without equipment aborts the whole copy, so the destination keeps all
-            // of its old fields.
-            if (destCard == null || resourceCard == null || resourceCard.Equip == null)
+            // A missing card on either side aborts the copy, so the destination keeps all of its
+            // old fields.
+            if (destCard == null || resourceCard == null)
             {
                 return;
             }
@@ -599,7 +599,11 @@ public partial class Roguelike
             destCard.Awakening = resourceCard.Awakening;
             destCard.Health = resourceCard.Health;
             destCard.AwakeningSkill = resourceCard.AwakeningSkill;
-            if (destCard.Equip == null)
+            if (resourceCard.Equip == null)
+            {
+                destCard.Equip = null;
+            }
+            else if (destCard.Equip == null)
             {
                 // The destination reuses its existing equipment object when it has one, and only
                 // guid and equip id are overwritten.
