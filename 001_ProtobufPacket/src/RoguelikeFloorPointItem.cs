@@ -76,6 +76,7 @@ public class RoguelikeFloorPointItem : MonoBehaviour
             return;
         }
 
+        m_PointIcon.gameObject.SetActive(true);
         m_PointIcon.spriteName = RoguelikePlayWindow.Instance.GetEventTypeIcon(point.EventId);
 
         // Road index i means the road into column i on the next floor: the point's own column and
