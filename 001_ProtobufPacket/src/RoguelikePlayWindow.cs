@@ -101,6 +101,8 @@ public class RoguelikePlayWindow : MonoBehaviour
         // time the window opens.
         m_FirstOpen = true;
         m_AllFloorItemList.Clear();
+        if (m_MapPlayerAnim != null)
+            Destroy(m_MapPlayerAnim.gameObject);
         m_MapPlayerAnim = null;
     }
 
@@ -650,7 +652,6 @@ public class RoguelikePlayWindow : MonoBehaviour
     public void HandleRoguelikeSync()
     {
         InitCardList();
-        InitPlayerFloorPos();
         InitMap();
         InitPlaySlider();
         InitAwardPos();
@@ -658,6 +659,7 @@ public class RoguelikePlayWindow : MonoBehaviour
         // The floor list is rebuilt before RefreshFloorListView, because the refresh reads the
         // items it makes.
         InitFloorList();
+        InitPlayerFloorPos();
         RefreshFloorListView();
     }
 
