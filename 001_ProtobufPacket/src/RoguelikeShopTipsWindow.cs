@@ -41,6 +41,7 @@ public class RoguelikeShopTipsWindow : MonoBehaviour
         // The popup is shown before the type lookups, so a missing equip or card row leaves it
         // open with the previous goods' text and index.
         gameObject.SetActive(true);
+        m_GoodsName = string.Empty;
         if (shopGoods.Type == (int)ROGUELIKE_SHOP_TYPE.EQUIP)
         {
             Tab_RoguelikeEquip equip = TableManager.GetRoguelikeEquipByID(shopGoods.Param, 0);
