@@ -170,11 +170,11 @@ public class RoleCreateWindow : MonoBehaviour
         curSelectRole = selectData;
         CurIndex = selectData.Index;
 
-        // Any table Id other than 0 counts as locked; with no table the hero is treated as
-        // unlocked.
+        // A hero whose IsOpen is 1 has an unlock condition and counts as locked; with no table the
+        // hero is treated as unlocked.
         bool isLock = false;
         if (selectData.tab != null)
-            isLock = selectData.tab.Id != 0;
+            isLock = selectData.tab.IsOpen == 1;
 
         m_unLockCreate.SetActive(!isLock);
         inputName.enabled = !isLock;
@@ -846,7 +846,7 @@ public class RoleCreateWindow : MonoBehaviour
     /// </summary>
     void InitRoleTouchBox()
     {
-        if (CurTab == null)
+        if (CurTab == null || curSelectRole == null)
         {
             return;
         }
