@@ -25,7 +25,7 @@ public class RoleListItem : MonoBehaviour
         {
             // The list is closed before the connection coroutine starts.
             UIManager.CloseUI(UIInfo.RoleListWindow, false);
-            StartCoroutine(ServerChooseWindow.Instance().BeginConnectToServer());
+            ServerChooseWindow.Instance().StartCoroutine(ServerChooseWindow.Instance().BeginConnectToServer());
         }
     }
 }
