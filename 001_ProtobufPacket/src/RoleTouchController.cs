@@ -261,8 +261,7 @@ public class RoleTouchController : MonoBehaviour
         {
             return;
         }
-        // m_SkinId can still hold a skin of the previously shown hero, for example right after a
-        // hero switch. Touch boxes are only rebuilt when the skin belongs to the current hero.
+        // Touch boxes are only rebuilt when the skin belongs to the current hero.
         if (skinData.HeroId != m_Hero.HeroId)
         {
             return;
@@ -896,6 +895,7 @@ public class RoleTouchController : MonoBehaviour
         {
             return;
         }
+        m_SkinId = m_Hero.CurSkinId;
 
         // Plays the switch effect, then rebuilds the touch info and the skin list for the new
         // hero.
