@@ -37,6 +37,7 @@ public class SI_Card_Talk : SI_My_Talk
         if (info.chatHistory.m_type != ProtobufPacket.CHANNELTYPE.CHANNEL_CARD)
             return;
         this.info = info;
+        gameObject.SetActive(true);
 
         // 初始化一次
         if (!IsInit)
