@@ -203,11 +203,11 @@ public abstract class SI_TalkBase : HyperlinkBase
         voiceSprite.SetActive(true);
         if (info.m_SenderGuid == LoginData.user.guid)
     {
-        word.text = StrDictionary.GetClientDictionaryString("#{6072}", preText);
+        word.text = StrDictionary.GetClientDictionaryString("#{6072}", preText) + "\n" + showText;
     }
     else
     {
-        word.text = StrDictionary.GetClientDictionaryString("#{6092}", preText);
+        word.text = StrDictionary.GetClientDictionaryString("#{6092}", preText) + "\n" + showText;
     }
 
 
