@@ -184,6 +184,9 @@ public class SceneAnimAction
         float distance = realSpeed * deltaTime;
         animObj.CachedTrans.position = Vector3.MoveTowards(animObj.CachedTrans.position, targetPos, distance);
         // faceToSpeed is degrees per call, not per second, so turning speed follows frame rate.
-        animObj.CachedTrans.rotation = Quaternion.RotateTowards(animObj.CachedTrans.rotation, targetRot, faceToSpeed);
+        if (faceToTargetPos)
+        {
+            animObj.CachedTrans.rotation = Quaternion.RotateTowards(animObj.CachedTrans.rotation, targetRot, faceToSpeed);
+        }
     }
 }
