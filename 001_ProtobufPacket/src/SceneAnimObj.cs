@@ -106,14 +106,14 @@ public class SceneAnimObj : MonoBehaviour
         foreach (var item in list)
         {
             fixSum += item.chance;
-            // Uses >=, so rand 0 always picks the first item even when its chance is 0.
-            if (fixSum >= rand)
+            // Uses <, so an item whose chance is 0 is never picked.
+            if (rand < fixSum)
             {
                 return item;
             }
         }
 
-        // Reached only when the list is empty; Run then retries every frame.
+        // Reached only when the list is empty or every chance is 0; Run then retries every frame.
         return null;
     }
 
