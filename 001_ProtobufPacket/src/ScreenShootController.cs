@@ -220,9 +220,9 @@ public class ScreenShootController : UIControllerBase<ScreenShootController>
     {
         if (null != CameraPipeline.MainCamera)
         {
-            // Detach the camera before destroying its parent node, otherwise DestroyImmediate
-            // would also destroy the camera.
-            CameraPipeline.MainCamera.transform.parent = null;
+            // Return the camera to its original parent before destroying the inserted node,
+            // otherwise DestroyImmediate would also destroy the camera.
+            CameraPipeline.MainCamera.transform.parent = null != m_CamNode ? m_CamNode.parent : CameraPipeline.MainCamera.transform.parent;
         }
         if (null != m_CamNode)
         {
