@@ -24,11 +24,11 @@ public class SculpOptionInfo
 
  
     /// <summary>
-    /// Each call appends again without clearing, so repeated calls create duplicate entries until
-    /// Clear runs.
+    /// Each call rebuilds the list from the table, replacing the entries of the previous call.
     /// </summary>
     public List<SculpOptionInfo> GetSculptList()
     {
+        m_SculptOptionList.Clear();
         BuildFromTableEffect();
         return m_SculptOptionList;
     }
