@@ -18,6 +18,8 @@ public class ServerChooseFriendItem : MonoBehaviour
             return;
         }
 
+        m_RoleInfo = info;
+
         // Both icon widgets are hidden until the texture loader decides which one to show.
         m_RoleIcon.gameObject.SetActive(false);
         m_RoleTexutre.gameObject.SetActive(false);
@@ -33,7 +35,7 @@ public class ServerChooseFriendItem : MonoBehaviour
             return;
         }
 
-        // m_RoleInfo is never assigned in this class, so this check always returns early.
+        // m_RoleInfo is assigned in Init; without it there is nothing to show.
         if (m_RoleInfo == null)
         {
             return;
@@ -44,6 +46,6 @@ public class ServerChooseFriendItem : MonoBehaviour
             return;
         }
 
-        m_RoleIcon.gameObject.SetActive(false);
+        m_RoleIcon.gameObject.SetActive(!bSucc);
     }
 }
