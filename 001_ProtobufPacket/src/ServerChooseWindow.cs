@@ -412,11 +412,15 @@ public class ServerChooseWindow : MonoBehaviour
     {
         if (m_curSelectServer < 0)
         {
+            ResumeEnterGameButton();
+            LoginController.HideWatting();
             yield break;
         }
 
         if (!LoginData.dicServerList.ContainsKey(m_curSelectServer))
         {
+            ResumeEnterGameButton();
+            LoginController.HideWatting();
             yield break;
         }
 
