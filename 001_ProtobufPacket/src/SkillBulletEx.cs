@@ -182,6 +182,7 @@ public class SkillBulletEx : SkillEvent
             }
         }
         bullets.Clear();
+        CancelInvoke("DelayActiveHit");
         // If the delayed hit never ran, it is toggled on and off so its OnEnable still processes
         // the hit.
         if (activeHit != null)
@@ -210,6 +211,10 @@ public class SkillBulletEx : SkillEvent
         {
             if (bullet.trans == null)
             {
+                if (bullet.move != null)
+                {
+                    ++finishedCount;
+                }
                 continue;
             }
             if (UpdateBullet(bullet))
