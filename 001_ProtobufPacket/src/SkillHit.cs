@@ -161,7 +161,7 @@ public class SkillHit : SkillEvent
             }
         }
 
-        if (soundID != -1)
+        if (soundID != -1 && Logic.Caster != null)
         {
             // Sound plays at the caster, not at the targets.
             SoundManager.PlaySoundAtPosForSkill(soundID, Logic.Caster.Position);
