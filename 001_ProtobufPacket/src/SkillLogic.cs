@@ -707,7 +707,7 @@ public class SkillLogic : MonoBehaviour
         if ((RealTime.time - CameraTraceMgr.Ins.lastPlayTime) <= 3.0)
             return;
 
-        CameraTraceMgr.Ins.GlobalOffset = new Vector3(tab.OffsetX, tab.OffsetX, tab.OffsetZ);
+        CameraTraceMgr.Ins.GlobalOffset = new Vector3(tab.OffsetX, tab.OffsetY, tab.OffsetZ);
 
         switch ((SkillCamTraceScaleType)tab.ScaleType)
         {
