@@ -31,7 +31,7 @@ public class SocialAddFriendWindow : MonoBehaviour {
     /// be restored without a new request.
     /// </summary>
     private GC_FIND_PLAYER _findPlayerPack;     //上一次请求的最后数据
-    private GC_FIND_PLAYER _findPlayerPackRecommend;
+    private static GC_FIND_PLAYER _findPlayerPackRecommend;
     public GC_FIND_PLAYER _findFriendCur;      //当前池子数据
     public GameObject NextPage;
     public UIGrid FunctionBtnGrid;
@@ -118,7 +118,7 @@ public class SocialAddFriendWindow : MonoBehaviour {
                     break;
                 case FINDPLAYERTYPE.FINDPLAYER_BY_RECOMMEND:  //请求更新推荐
                 case FINDPLAYERTYPE.FINDPLAYER_BY_RECOMMEND_USER:  //下一页的推荐玩家
-                    this._findPlayerPackRecommend = packet;
+                    _findPlayerPackRecommend = packet;
                     this._findFriendCur = packet;
                     BackGrayBtn.SetActive(true);
                     break;
