@@ -85,8 +85,8 @@ public class SocialCircleListItemSpaceDetail : MonoBehaviour
             return;
         }
 
-		// The sprite icon is hidden once the texture load finishes, whether or not it succeeded.
-		m_HeadIcon.gameObject.SetActive(false);
+		// The sprite icon is hidden once the texture load succeeds, and stays shown when it fails.
+		m_HeadIcon.gameObject.SetActive(!bSucc);
 	}
 	
 	void OnClick()
