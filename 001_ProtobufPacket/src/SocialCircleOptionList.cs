@@ -251,9 +251,10 @@ public class SocialCircleOptionList : MonoBehaviour
 		Transform parent = m_SpaceItemGrid.transform;
 		if (null != parent)
 		{
+			int nRow = 1;
 			for (int i = 0; i < GuestList.Count; i++)
 			{
-				if (m_AllSpaceItem.Count >= SpaceItemCount)
+				if (nRow >= SpaceItemCount)
 					break;
 					
 				if (GuestList[i] == null || GuestList[i].UserInfo == null)
@@ -263,7 +264,7 @@ public class SocialCircleOptionList : MonoBehaviour
 					continue;
 				
 				//访客个数不够则实例化一个添加进去
-				int nId = i + 1;
+				int nId = nRow;
 				if (nId >= m_AllSpaceItem.Count)
 				{
 					GameObject itemObj = AssetManager.InstantiateObjToParent(m_SpaceItem, parent, "0");
@@ -283,6 +284,7 @@ public class SocialCircleOptionList : MonoBehaviour
 					m_AllSpaceItem[nId].gameObject.SetActive(true);
 					m_AllSpaceItem[nId].InitOtherPlayer(GuestList[i], m_ItemWordsCache[GuestList[i].UserInfo.guid.ToString()], m_ChooseGuid == GuestList[i].UserInfo.guid);
 				}
+				nRow++;
 			}
 		}
 		
