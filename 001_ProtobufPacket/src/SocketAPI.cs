@@ -44,7 +44,12 @@ public class SocketAPI
                     else
                     {
                         System.Random r = new System.Random();
-                        strIP = ipHost.AddressList[r.Next(0, ipHost.AddressList.Length)].ToString();
+                        IPAddress[] v4List = Array.FindAll(ipHost.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
+                        if (v4List.Length <= 0)
+                        {
+                            v4List = ipHost.AddressList;
+                        }
+                        strIP = v4List[r.Next(0, v4List.Length)].ToString();
                     }
                 }
             }
