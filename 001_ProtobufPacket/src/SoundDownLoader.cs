@@ -381,10 +381,10 @@ public class SoundDownLoader : DownLoader
             {
                 var asset = AssetInfo.FromString(line);
                 // An entry is kept only if its file still exists, and the file contents aren't
-                // rehashed. The first line for a path wins.
-                if (asset != null && File.Exists(m_clientPath + asset.path) && !m_clientDownloadeds.ContainsKey(asset.path))
+                // rehashed. The last line for a path wins.
+                if (asset != null && File.Exists(m_clientPath + asset.path))
                 {
-                    m_clientDownloadeds.Add(asset.path, asset);
+                    m_clientDownloadeds[asset.path] = asset;
                 }
             }
         }
