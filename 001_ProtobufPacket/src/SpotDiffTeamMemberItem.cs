@@ -40,12 +40,16 @@ public class SpotDiffTeamMemberItem : MonoBehaviour
             OnLoadTextureFinish,
             LoadTextureController.LoadImageStyle.MEDIUM);
 
-        // Offline members are tinted cyan; nothing in this method resets the tint, so a member who
-        // comes back online keeps it.
+        // Offline members are tinted cyan; online members get the default white tint back.
         if (!member.IsOnline)
         {
             m_MemberIcon.color  = Color.cyan;
             m_MemberTexture.color=Color.cyan;
+        }
+        else
+        {
+            m_MemberIcon.color  = Color.white;
+            m_MemberTexture.color=Color.white;
         }
         HeadFrameHandler.UpdateHeadFrameUI(m_HeadFrame, member.PlayerHeadFrame);
 
