@@ -78,9 +78,9 @@ public class StaminaExpStoreExpWindow : MonoBehaviour
             }
             else
             {
-                // Remaining usage cap measured in portions sets the slider, e.g. 5000 left at
-                // 10000 gives 0.5.
-                Slider.value = CanUseNum * 1.0f / ExchangeNeedExp;
+                // Remaining usage cap measured in portions, as a share of the exchangeable portions,
+                // sets the slider, e.g. 5000 left at 10000 with 2 portions gives 0.25.
+                Slider.value = CanUseNum * 1.0f / ExchangeNeedExp / CanExchangeNum;
             }
         }
         else
