@@ -34,6 +34,7 @@ public class StaminaExpStoreLvUpWindow : MonoBehaviour
     public void Refresh()
     {
         Cost.text = string.Empty;
+        _costValue = 0;
         if (GameManager.PlayerDataPool == null || GameManager.PlayerDataPool.StaminaExpStore == null)
             return;
         var lv = GameManager.PlayerDataPool.StaminaExpStore.lv;
@@ -46,7 +47,7 @@ public class StaminaExpStoreLvUpWindow : MonoBehaviour
         Stamina1.text = tab1.StaminaMax.ToString();
         var tab2 = TableManager.GetStaminaExpStoreLvByID(lv + 1, 0);
         // No row for the next level means the store is at its cap: the right column is blanked and
-        // _costValue is left as it was.
+        // _costValue stays at zero.
         if (tab2 == null)
         {
             Lv2.text = string.Empty;
