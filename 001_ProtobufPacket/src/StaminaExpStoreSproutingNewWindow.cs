@@ -77,7 +77,7 @@ public class StaminaExpStoreSproutingNewWindow : MonoBehaviour
             if (useNum <= 0)
                 Slider.value = 0;
             else
-                Slider.value = useNum * 1f / ExchangeNeedExp;
+                Slider.value = useNum * 1f / ExchangeNeedExp / canExchangeNum;
 
         }
         else
