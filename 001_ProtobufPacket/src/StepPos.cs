@@ -107,7 +107,7 @@ public class StepPos : StepBase
             // -0.08, and at pLen 5 y = 5 * -5 * -0.08 = 2.
             float f = GetParam(0) / (0.25f * totalLen * totalLen) * -1f; // 根据经验公式，就是s = length^2 / (4*depth)
             // 总的投影的y的高度
-            float y = pLen * (pLen - totalLen) * f;
+            float y = totalLen > 0.0001f ? pLen * (pLen - totalLen) * f : 0f;
             
             // 加入高度，根据这个投影方向进行插值，再计算
             Vector3 ptYOffset = Quaternion.Euler(0f,0f,GetParam(1)) * new Vector3(0f,y,0f);
