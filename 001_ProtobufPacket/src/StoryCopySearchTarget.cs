@@ -129,7 +129,8 @@ public class StoryCopySearchTarget
 
         // For money, exp or drop modes, the nearest unvisited monster whose wave matches the mode
         // wins; monsters fought against fake players are skipped.
-        switch ((StoryCopyAssistantRoot.StoryCopyAssistantSelectType)_SelectType)
+        int selectType = GetSelectType(isAssisting);
+        switch ((StoryCopyAssistantRoot.StoryCopyAssistantSelectType)selectType)
         {
             case StoryCopyAssistantRoot.StoryCopyAssistantSelectType.SelectType_money:
             case StoryCopyAssistantRoot.StoryCopyAssistantSelectType.SelectType_exp:
@@ -138,7 +139,7 @@ public class StoryCopySearchTarget
                 {
                     if (_battleHistory.Contains(item.monsterId) || GameManager.PlayerDataPool.m_StoryLevelData.IsFightWithFakePlayer(item.monsterId))
                         continue;
-                    if (scene.GetStorylevelWaveType(item.monsterId, _SelectType))
+                    if (scene.GetStorylevelWaveType(item.monsterId, selectType))
                     {
                         IsMoving2Target = true;
                         ObjManager.MainPlayer.MoveTo(item.npc, -1, 1004);
@@ -150,7 +151,7 @@ public class StoryCopySearchTarget
         }
 
         // With default searching off and a mode set, no match means no move.
-        if (!IsSearchDefDear && _SelectType != 0)
+        if (!IsSearchDefDear && selectType != 0)
             return false;
 
         // Fallback: the nearest unvisited monster of any kind.
