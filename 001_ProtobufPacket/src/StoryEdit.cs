@@ -408,6 +408,9 @@ public class StoryEdit : MonoBehaviour {
 	/// is written first.
 	/// </summary>
 	public void exportToOriginalTable() {
+		if (!isOpenStory) {
+			return;
+		}
 		currentStoryName = "/../../Public/PublicTables/Story.txt";
 		saveStoryTxt(false);
 		saveStoryEventTxt(false);
@@ -1348,6 +1351,10 @@ public class StoryEdit : MonoBehaviour {
 	/// not shown.
 	/// </summary>
 	public void showSceneInfoData(string data) {
+		if (data == string.Empty) {
+			initSceneInfoPanel();
+			return;
+		}
 		GameObject inputText1 = base.gameObject.transform.Find("Panel_menu/" + "Panel_2/" +"input_1").gameObject;
 		InputField uiInputText1 = inputText1.GetComponent<InputField>();
 		GameObject inputText2 = base.gameObject.transform.Find("Panel_menu/" + "Panel_2/" +"input_2").gameObject;
@@ -1377,8 +1384,8 @@ public class StoryEdit : MonoBehaviour {
 		GameObject inputText14 = base.gameObject.transform.Find("Panel_menu/" + "Panel_2/" +"input_14").gameObject;
 		InputField uiInputText14 = inputText14.GetComponent<InputField>();
 
-		// An empty data string splits to a single field, so indexing past 0 throws when the scene
-		// id is not found.
+		// An empty data string, meaning the scene id was not found, resets the form above instead
+		// of being split.
 		string[] lineArray = data.Split('\t');
 		// static
 		uiInputText1.text = lineArray[0];
@@ -2701,6 +2708,9 @@ public class StoryEdit : MonoBehaviour {
 	/// nothing is linked. otherEventIndex must be 1..10.
 	/// </summary>
 	public void selectOtherEventConfirm() {
+		if (otherEventIndex < 1) {
+			return;
+		}
 		int totalOffset = 4;
 		int pageNum = 10;
 		string[] lineArray = storyEventLines[totalOffset + otherEventIndex + pageNum * (otherEventPage - 1)].Split('\t');
