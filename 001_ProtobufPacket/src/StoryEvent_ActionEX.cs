@@ -6,6 +6,7 @@ public class StoryEvent_ActionEX : StoryEvent
 	Obj_Char m_Obj;
 	Obj_Char m_HeadLockTarget;
 	float m_memHeadMoveSpeed;
+	bool m_bHeadSpeedSaved;
 
 	public override Games.GlobeDefine.STORY_EVENT GetStoryEventType()
 	{
@@ -24,6 +25,7 @@ public class StoryEvent_ActionEX : StoryEvent
 
 		base.Enter();
 		m_Obj = null;
+		m_bHeadSpeedSaved = false;
 		if (m_IntParam[0] == (int)StoryEventCommon.ENSTORYOBJTYPE.MAINPLAYER)
 		{
 			m_Obj = ObjManager.MainPlayer;
@@ -79,6 +81,7 @@ public class StoryEvent_ActionEX : StoryEvent
 				if (bHeadLook && m_FloatParam[3] > 0 && null != m_Obj.HeadMove)
 				{
 					m_memHeadMoveSpeed = m_Obj.HeadMove.headRotSpeed;
+					m_bHeadSpeedSaved = true;
 					m_Obj.HeadMove.headRotSpeed = m_FloatParam[3];
 				}
 			}
@@ -117,11 +120,12 @@ public class StoryEvent_ActionEX : StoryEvent
 		base.Leave();
 		if (null != m_Obj) 
 		{
-			// This check must match the one that saved the speed, or a stale value would be
+			// The speed is written back only if it was saved, or a stale value would be
 			// written back.
 			if (m_FloatParam[3] > 0 && null != m_Obj.HeadMove)
 			{
-				m_Obj.HeadMove.headRotSpeed = m_memHeadMoveSpeed;
+				if (m_bHeadSpeedSaved)
+					m_Obj.HeadMove.headRotSpeed = m_memHeadMoveSpeed;
 				m_Obj.StopHeadLookAt(false);
 			}
 			else
