@@ -38,8 +38,8 @@ public class StoryMemoryChapterDetail : UnityEngine.MonoBehaviour
             m_storyMemoryLvItems[j].InitData(lvStories[j]);
         }
 
-        // Extra items are cloned from the first serialized item; clones are not added to the
-        // array, so they are not cleared on later calls.
+        // Extra items are cloned from the first serialized item; clones are added to the
+        // array, so they are reused and cleared on later calls.
         if (lvStories.Count > m_storyMemoryLvItems.Length)
         {
             var tmpParentTransf = m_storyLevelGrid.transform;
@@ -55,6 +55,8 @@ public class StoryMemoryChapterDetail : UnityEngine.MonoBehaviour
                     if (null == storyLvItem)
                         continue;
 
+                    System.Array.Resize(ref m_storyMemoryLvItems, m_storyMemoryLvItems.Length + 1);
+                    m_storyMemoryLvItems[m_storyMemoryLvItems.Length - 1] = storyLvItem;
                     storyLvItem.InitData(lvStories[j]);
                 }
             }
