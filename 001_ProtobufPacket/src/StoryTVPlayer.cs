@@ -46,8 +46,8 @@ public class StoryTVPlayer : MonoBehaviour
             // one, but only when player data is present.
             dyeColorId = GameManager.PlayerDataPool.PlayerHeroData.GetHeroDyeColor(heroId);
         }
-		// If neither branch above created loadInfo but a dye colour is set, loadInfo is null here.
-		if( dyeColorId != -1 )
+		// The dye colour is skipped while neither branch above gave a loadInfo.
+		if( dyeColorId != -1 && loadInfo != null )
 		{
 			Tab_DyeColor baseDyeColor = Games.Table.TableManager.GetDyeColorByID(dyeColorId, 0);
 			if(baseDyeColor != null)
