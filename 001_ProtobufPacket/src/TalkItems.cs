@@ -55,10 +55,7 @@ public class TalkItems
 
             if (null != item)
             {
-                if (talkItems.ContainsKey(info.m_TargetGuid) == false)
-                {
-                    talkItems.Add(info.m_TargetGuid, item);
-                }
+                talkItems[info.m_TargetGuid] = item;
             }
             else
             {
