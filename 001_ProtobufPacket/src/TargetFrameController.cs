@@ -240,8 +240,18 @@ public class TargetFrameController : MonoBehaviour {
         }
 
         //如果已经不指向头像了，直接return
-        if (m_PlayerHead == null)
+        if (m_PlayerHead == null || m_PlayerHeadIcon == ulong.MaxValue)
         {
+            return;
+        }
+
+        if (!bSucc)
+        {
+            if (m_HeadIcon != null)
+            {
+                m_HeadIcon.gameObject.SetActive(true);
+            }
+            m_PlayerHead.gameObject.SetActive(false);
             return;
         }
         
