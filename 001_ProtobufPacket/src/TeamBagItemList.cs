@@ -150,7 +150,7 @@ public class TeamBagItemList : MonoBehaviour {
         }
 
         // Removes the null results of InitFromDrop one at a time until none are left.
-        for (int i = 0; i < m_items.Count; i++)
+        while (m_items.Count > 0)
         {
             if (!m_items.Remove(null)) break;
         }
