@@ -85,7 +85,7 @@ public class TeamBriefMember : MonoBehaviour
             return;
 
         // Once the texture has loaded, the fallback sprite icon is hidden.
-        My_Icon.gameObject.SetActive(false);
+        My_Icon.gameObject.SetActive(!bSucc);
     }
 
     public void OnClickLeave()
