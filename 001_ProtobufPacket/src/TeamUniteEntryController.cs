@@ -416,7 +416,7 @@ public class TeamUniteEntryController : MonoBehaviour
   
     public void UpdateMyTeam(ProtobufPacket._TEAMINFO info)  
     {  
-        if (info == null)  
+        if (info == null || _infos == null)  
             return;  
         // This replaces only a team already in the list that has the same id. A team that is not
         // listed is ignored.
