@@ -113,7 +113,7 @@ public class TencentUIC : MonoBehaviour
         string worldid = PlayerPreferenceData.LastServer.ToString();
         string platid = "1";
 
-        string url = "http://uic.gamesafe.qq.com/uiccgi.cgi?" + "accounttype=1" + "&account=" + openid + "&gameid=YOUR_GAME_ID" + "&platid=" + platid + "&world=" + worldid + "&busi_sign=YOUR_BUSI_SIGN" + "&cmd=2" + "&callbackdata=DATA" + "&textcategory=6" + "&text=" + str;
+        string url = "http://uic.gamesafe.qq.com/uiccgi.cgi?" + "accounttype=1" + "&account=" + openid + "&gameid=YOUR_GAME_ID" + "&platid=" + platid + "&world=" + worldid + "&busi_sign=YOUR_BUSI_SIGN" + "&cmd=2" + "&callbackdata=DATA" + "&textcategory=6" + "&text=" + WWW.EscapeURL(str);
 
         var www = new WWW(url);
         yield return www;
