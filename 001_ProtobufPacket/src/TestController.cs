@@ -489,12 +489,11 @@ public class TestController : MonoBehaviour
                 m_LastDrag = delatPosX;
                 return;
             }
-            // m_LastDrag keeps the drag's first sample until the drag ends. Each later sample that
-            // differs from it turns the camera by a fixed m_RotateSpeed degrees, in the direction
-            // of the difference.
-            if (delatPosX != m_LastDrag)
+            // m_LastDrag keeps the latest sample until the drag ends. Each later nonzero sample
+            // turns the camera by a fixed m_RotateSpeed degrees, in the direction of the drag.
+            if (delatPosX != 0)
             {
-                delatPosX -= m_LastDrag;
+                m_LastDrag = delatPosX;
             }
             else
             {
