@@ -145,12 +145,12 @@ public class TitleData
         {
             foreach (_TitleData item in expiredTitles)
             {
+                _TitleData heroTitleData = GetHeroTitle(GameManager.PlayerDataPool.PlayerHeroData.CurHeroId);
                 RemoveOwnedTitle(item);
 
                 if (ObjManager.MainPlayer != null && ObjManager.MainPlayer.PlayerHeadInfoLogic != null)
                 {
-                    _TitleData heroTitleData = GetHeroTitle(GameManager.PlayerDataPool.PlayerHeroData.CurHeroId);
-                    if (Equal(heroTitleData, item))
+                    if (heroTitleData != null && Equal(heroTitleData, item))
                     {
                         ObjManager.MainPlayer.PlayerHeadInfoLogic.UpdateTitle(-1, string.Empty);
                     }
