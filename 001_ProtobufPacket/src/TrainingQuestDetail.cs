@@ -84,6 +84,9 @@ public class TrainingQuestDetail : MonoBehaviour
                 case 3:
                     mStatus.text = StrDictionary.GetDicByID(9409);
                     break;
+                case 0:
+                    mStatus.text = StrDictionary.GetDicByID(9410);
+                    break;
                 default:
                     break;
             }
