@@ -234,7 +234,10 @@ public class TransparentController : MonoBehaviour
 
             foreach (var info in m_AllEffs)
             {
-                info.Value.renderer.sharedMaterials = info.Value.orgMats;
+                if (null != info.Value.renderer)
+                {
+                    info.Value.renderer.sharedMaterials = info.Value.orgMats;
+                }
             }
             m_AllEffs.Clear();
         }
@@ -292,7 +295,12 @@ public class TransparentController : MonoBehaviour
 
         info.delta = -1;
         // Original materials are restored only after the fade-in finishes.
-        yield return StartCoroutine(TweenAlpha(info));
+        info.curCoroutine = StartCoroutine(TweenAlpha(info));
+        yield return info.curCoroutine;
+        if (info.delta > 0)
+        {
+            yield break;
+        }
         //中间等待可能被销毁了
         if (null == r)
         {
@@ -329,7 +337,7 @@ public class TransparentController : MonoBehaviour
         }
 
         info.delta = 1;
-        StartCoroutine(TweenAlpha(info));
+        info.curCoroutine = StartCoroutine(TweenAlpha(info));
     }
 
     private void StopCor(TweenEffectInfo info)
