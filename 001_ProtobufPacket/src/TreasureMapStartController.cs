@@ -50,6 +50,8 @@ public class TreasureMapStartController : MonoBehaviour {
 
     private void Init()
     {
+        haveItem = false;
+        haveAssist = false;
         Games.Table.Tab_TreasureMapQstin table = GameManager.PlayerDataPool.TreasureMap.GetQstin();
         if (table != null)
         {
