@@ -151,6 +151,8 @@ public class UIActivitySugarCruise : MonoBehaviour
         send.SendPacket();
     }
 
+    private Coroutine m_LeftTimeCoroutine;
+
     private void UpdateLeftTime()
     {
         // The countdown label is shown only while at least one task is Close, counting down to the
@@ -162,8 +164,8 @@ public class UIActivitySugarCruise : MonoBehaviour
         
         DateTime dtarget = DateTime.Today.AddDays(1d).Date;
         // Stops any earlier countdown so two coroutines never write the same label.
-        StopAllCoroutines();
-        StartCoroutine(RefreshOverTime(dtarget));
+        if (m_LeftTimeCoroutine != null) StopCoroutine(m_LeftTimeCoroutine);
+        m_LeftTimeCoroutine = StartCoroutine(RefreshOverTime(dtarget));
     }
 
     private IEnumerator RefreshOverTime(DateTime targetTime)
