@@ -1040,7 +1040,7 @@ public class UIBattle : MonoBehaviour
     {
         this.gameObject.SetActive(true);
         BattleController controller = BattleController.CurBattleController;
-        this.ActQueueRoot.SetActive(true);
+        this.ActQueueRoot.gameObject.SetActive(true);
         this.DayNightRoot.SetActive(true);
 
         if (controller != null)
