@@ -37,7 +37,11 @@ public class UIBattleDamageToGold : MonoBehaviour
         if(awardItem == null || awardItem.numlb == null)        return;
         if(damage2GoldRoot == null) return;
 
-        if (!battleCtrl.IsWaveDamage2Gold())  return;
+        if (!battleCtrl.IsWaveDamage2Gold())
+        {
+            damage2GoldRoot.SetActive(false);
+            return;
+        }
 
         // This is only reached when conversion is on, so the root is always shown here.
         damage2GoldRoot.SetActive(battleCtrl.IsWaveDamage2Gold());  
