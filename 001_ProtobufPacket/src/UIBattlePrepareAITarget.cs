@@ -30,6 +30,7 @@ public class UIBattlePrepareAITarget : UnityEngine.MonoBehaviour
     {
 		m_nBattleId = nBattleId;
 
+        m_PartsDic.Clear();
         FillParts(ref m_PartsDic, nBattleId);
         // The slot index doubles as the part type, so m_PartsItem[i] shows part (E_AvatarPart)i.
         // Slots with no matching boss part are hidden.
