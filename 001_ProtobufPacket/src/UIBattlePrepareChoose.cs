@@ -579,14 +579,13 @@ public class UIBattlePrepareChoose : MonoBehaviour
             }
         }
 
-        // The card0 test runs before the card1 test, so two hire cards compare as -1 in either
-        // order.
-        if (CardThemeTool.IsHireCard(card0.Guid))
+        // Two hire cards fall through to the remaining rules.
+        if (CardThemeTool.IsHireCard(card0.Guid) && !CardThemeTool.IsHireCard(card1.Guid))
         {
             return -1;
         }
 
-        if (CardThemeTool.IsHireCard(card1.Guid))
+        if (CardThemeTool.IsHireCard(card1.Guid) && !CardThemeTool.IsHireCard(card0.Guid))
         {
             return 1;
         }
