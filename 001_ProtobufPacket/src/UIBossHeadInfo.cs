@@ -176,10 +176,11 @@ public class UIBossHeadInfo : MonoBehaviour
         //然后添加自已的技能信息
         for (int i = 0; i < selfCount; i++)
         {
-            // The boss's own skills advance the index even when the ID is -1, while part skills
-            // advance only when placed.
-            SetSkillIconData(bossRoleData.Skills[i], skillIconIndex, m_objChar);
-            skillIconIndex++;
+            // The boss's own skills, like part skills, advance the index only when placed.
+            if (SetSkillIconData(bossRoleData.Skills[i], skillIconIndex, m_objChar))
+            {
+                skillIconIndex++;
+            }
         }
 
         //-------------------------------------------
