@@ -10,6 +10,7 @@ public class UICardChoose : MonoBehaviour
 	public ListWrapController m_ListWrap;
 	public UIScrollView m_ScrollView;
 	CardBagItemLogic m_ChooseItem = null;
+	ulong m_ChooseGuid = ulong.MaxValue;
 	List<Card> m_CardList = new List<Card>();
 
 	void Awake()
@@ -42,7 +43,12 @@ public class UICardChoose : MonoBehaviour
 
 		// An item shows as selected only when its card's Guid matches the stored choice, which
 		// keeps the mark right as items are recycled while scrolling.
-		itemLogic.InitNormal(m_CardList[index], null == m_ChooseItem ? false : m_ChooseItem.GetGuid() == m_CardList[index].Guid, CardBagItemLogic.ItemType.CardLove);
+		bool isChosen = null != m_ChooseItem && m_ChooseGuid == m_CardList[index].Guid;
+		if (isChosen)
+		{
+			m_ChooseItem = itemLogic;
+		}
+		itemLogic.InitNormal(m_CardList[index], isChosen, CardBagItemLogic.ItemType.CardLove);
 
 	}
 
@@ -63,6 +69,7 @@ public class UICardChoose : MonoBehaviour
 			m_ChooseItem.UpdateChoose(false);
 		}
 		m_ChooseItem = cardItem;
+		m_ChooseGuid = cardItem.GetGuid();
 		m_ChooseItem.UpdateChoose(true);
 
 	}
@@ -92,7 +99,7 @@ public class UICardChoose : MonoBehaviour
 
 		if (CardLoveController.Instance() != null)
 		{
-			CardLoveController.Instance().OnChooseCard(m_ChooseItem.GetGuid());
+			CardLoveController.Instance().OnChooseCard(m_ChooseGuid);
 		}
 	}
 
