@@ -202,7 +202,17 @@ public class UICopySceneStrategy : MonoBehaviour
 
         //  item and desc
         int itemCount = 0;
-        // Slots past the item count are not hidden here, so they keep whatever they showed before.
+        // Every slot is hidden first, so slots past the item count do not keep what they showed before.
+        foreach (CardCom slot in _itemArray)
+        {
+            if (slot != null && slot.go != null)
+                NGUITools.SetActive(slot.go, false);
+        }
+        foreach (DescCom slot in _descArray)
+        {
+            if (slot != null && slot.go != null)
+                NGUITools.SetActive(slot.go, false);
+        }
         for (int i = 0; i < copySceneStrategy.getItemCount() && i < _itemArray.Length && i < _descArray.Length; i++ )
         {
             int itemId = copySceneStrategy.GetItembyIndex(i);
@@ -470,6 +480,12 @@ public class UICopySceneStrategy : MonoBehaviour
     /// </summary>
     void RefreshScenesOptionData(int tableId, bool menu = false)
     {
+        // All scene slots are hidden first; the branches below show the ones in use.
+        foreach (OptionItem slot in _scenesOptionItems)
+        {
+            if (slot != null && slot.go != null)
+                slot.go.SetActive(false);
+        }
         if (_showStrategyType == CSRankController.CSRankType.AwakenMaterial)
         {
             //tableId 为 -1 
@@ -537,8 +553,8 @@ public class UICopySceneStrategy : MonoBehaviour
                     _copySceneId = copySceneId;
                 }
 
-                // Slots past the scene count are not hidden, so entries from a longer list picked
-                // before can stay visible.
+                // Slots past the scene count were hidden above, so entries from a longer list picked
+                // before do not stay visible.
                 scenesItem.go.SetActive(true);
                 scenesItem.go.name = copySceneId.ToString();
                 scenesItem.nameLabel.text = copyScene.CopySceneName;
@@ -852,6 +868,11 @@ public class UICopySceneStrategy : MonoBehaviour
         }
 
         // boss skill and info
+        foreach (SkillCom slot in _skillsArray)
+        {
+            if (slot != null && slot.go != null)
+                slot.go.SetActive(false);
+        }
         for (int i = 0; i < bossPreview.getSkillIdCount(); i++)
         {
             // Bosses with more skills than slots show only as many as there are slots.
