@@ -324,7 +324,7 @@ public class UICraftCardFinal : MonoBehaviour
             return -1;
         }
 
-        if (null != tmpSelectedCard)
+        if (null != tmpSelectedCard && x.Guid != y.Guid)
         {
             if (x.Guid == tmpSelectedCard.Guid)
             {
@@ -387,13 +387,13 @@ public class UICraftCardFinal : MonoBehaviour
             return 1;
         }
 
-        // Equal guids, or a greater x guid, both return 0 here.
+        // Equal guids return 0 here; a greater x guid returns 1.
         if (x.Guid < y.Guid)
         {
             return -1;
         }
 
-        return 0;
+        return x.Guid == y.Guid ? 0 : 1;
     }
 
     private void DelOnUpdateItem(GameObject item, int index)
@@ -417,7 +417,7 @@ public class UICraftCardFinal : MonoBehaviour
         {
             // Reference comparison: only the same Card instance as the pick counts as selected.
             filterItem.Refreh(fillCard, (object)fillCard == (object)tmpSelectedCard);
-            if ((object)fillCard == (object)tmpSelectedCard)
+            if ((object)fillCard == (object)tmpSelectedCard && lastSelectedCardItem != filterItem)
             {
                 // Re-selects the pick as rows are refilled so the highlight and
                 // lastSelectedCardItem follow the visible row.
