@@ -435,6 +435,9 @@ public class UIDyeColorPanel : MonoBehaviour
         int buyingId = m_nBuyingDyeColorId;
         m_nBuyingDyeColorId = -1;
 
+        if (buyingId == -1)
+            return;
+
         UpdateFirstSelectIndex(buyingId);
 
         bool isUsePreview = true;
