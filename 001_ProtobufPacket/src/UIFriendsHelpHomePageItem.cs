@@ -20,6 +20,7 @@ public class UIFriendsHelpHomePageItem : MonoBehaviour
     public UILabel m_LastTime;
 
     private CurrState m_state = CurrState.NoActive;
+    private Coroutine m_LeftTimeCoroutine = null;
 
     private enum CurrState
     {
@@ -29,8 +30,8 @@ public class UIFriendsHelpHomePageItem : MonoBehaviour
     }
 
     /// <summary>
-    /// The order matters here. The remote query later sets m_state, but UpdateLeftTime runs right
-    /// away with the previous state, NoActive on first init.
+    /// UpdateLeftTime runs right away with the previous state, NoActive on first init, and again
+    /// once the remote query has set m_state.
     /// </summary>
     public void InitData(Tab_FriendHelp tab)
     {
@@ -124,8 +125,11 @@ public class UIFriendsHelpHomePageItem : MonoBehaviour
             dTime = Games.Utils.GetServerAnsiDateTime(info.endTime);
         }
         // Stops earlier countdowns so repeated inits do not run two timers on one label.
-        StopAllCoroutines();
-        StartCoroutine(RefreshOverTime(dTime));
+        if (null != m_LeftTimeCoroutine)
+        {
+            StopCoroutine(m_LeftTimeCoroutine);
+        }
+        m_LeftTimeCoroutine = StartCoroutine(RefreshOverTime(dTime));
     }
 
     IEnumerator RefreshOverTime(System.DateTime targetTime)
@@ -285,6 +289,7 @@ public class UIFriendsHelpHomePageItem : MonoBehaviour
             m_state = CurrState.NoActive;
             LogModule.DebugLog(www.error);
         }
+        UpdateLeftTime();
     }
 
     #endregion
