@@ -19,6 +19,7 @@ public class UIGVoiceStyle : MonoBehaviour
     void Awake()
     {
         _instance = this;
+        m_SelectSoundEffect = MsdkController.soundEffect;
     }
 
     void Start()
