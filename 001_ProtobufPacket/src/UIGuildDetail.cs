@@ -245,6 +245,7 @@ public class UIGuildDetail : MonoBehaviour
     public void OnEnable()
     {
         UIManager.SetMainCameraStatesOnUIChange(Games.GlobeDefine.MAINCAMERA_HIDE_UI.GUILDDETAIL, true);
+        m_Instance = this;
         Guild.sDelGuildInfoUpdated += OnGuildInfoUpdated;
         Guild.sDelMemberUpdated += OnMemberUpdated;
         // Multi-touch is turned off while this screen is open; the previous value is kept so
