@@ -254,9 +254,8 @@ public class UIHeroSkillOrder : MonoBehaviour
         gameObject.SetActive(false);
         if (m_Hero != null)
         {
-            // The hero now holds this same list instance, so later edits here change it directly
-            // until InitOrder makes a new copy.
-            m_Hero.SkillOrder = m_IndexOrder;
+            // The hero gets its own copy, so later edits here do not change it until confirmed.
+            m_Hero.SkillOrder = new List<int>(m_IndexOrder);
         }
     }
 
@@ -274,7 +273,7 @@ public class UIHeroSkillOrder : MonoBehaviour
         {
             return false;
         }
-        // Same instance means no change, which happens after DoConfirm has assigned the list.
+        // Same instance means no change.
         if (m_Hero.SkillOrder == m_IndexOrder)
         {
             return false;
