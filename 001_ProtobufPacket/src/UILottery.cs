@@ -104,6 +104,9 @@ public class UILottery : UIControllerBase<UILottery>
     {
         UIDelegate.OnUpdateItem -= OnUpdateItem;
 
+        // Coroutines stop when the screen is disabled, so the drawing state and mask are cleared here.
+        Drawing = false;
+
         // Also called on close so the red-dot state is refreshed for the current server day.
         UpdateOpenDay();
     }
