@@ -56,7 +56,7 @@ public class UIPlayBG : MonoBehaviour
             AssetManager.SetTexture(m_Texture, m_BGs[nCurIdx]);
 
             if (null == m_Texture)
-            { continue; }
+            { yield break; }
 
             m_Texture.gameObject.SetActive(true);
 
