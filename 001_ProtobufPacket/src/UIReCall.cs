@@ -366,7 +366,7 @@ public class UIReCall : MonoBehaviour
             Tab_RecallProcessAward recallProcessAward = _recallMgr.GetRecallProcessAwardTable(infoUser);
             if (recallProcessAward != null)
             {
-                InitDropPreview(recallProcessAward.DropPreviewID);
+                InitDropPreview(recallProcessAward.Id);
             }
             else
             {
