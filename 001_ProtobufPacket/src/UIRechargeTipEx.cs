@@ -125,10 +125,10 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         {
             return;
         }
-        // Cost is static and only set by ShowTips, so this compares against the last requested
-        // cost; if the player already has enough, the box closes immediately.
+        // Cost is static and only non-zero when set by ShowTips; if the player already has enough
+        // for that cost, the box closes immediately.
         int nLost = (int)(Cost - pd.GetGold());
-        if (nLost <= 0)
+        if (Cost > 0 && nLost <= 0)
         {
             // 钱够关闭这个界面
             UIManager.CloseUI(UIInfo.CurrencyBox);
@@ -427,6 +427,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         }
         m_ToCurrencyitemId = 28;
         _commodityId = GoldCoinCommodityId;
+        Cost = 0;
         if (GetLeftNum() <= 0)
         {
             // 剩余次数为0，提示玩家
@@ -450,6 +451,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
     public static void ShowExchangeBindYuanbaoTips()
     {
         _commodityId = BindYuanbaoCommodityId;
+        Cost = 0;
         m_ToCurrencyitemId = 644;
 
         if (GetLeftNum() <= 0)
@@ -490,6 +492,7 @@ public class UIRechargeTipEx : UIControllerBase<UIRechargeTipEx>
         }
         _commodityId = tEasyBuy.CommondityId;
         m_ToCurrencyitemId = -1;
+        Cost = 0;
        
         int nCurDay = UIRechargeCard.GetCurDay();
 
