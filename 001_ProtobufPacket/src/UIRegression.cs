@@ -97,6 +97,7 @@ public class UIRegression : MonoBehaviour
                 // index.
                 if (int.TryParse(targetToggle.gameObject.name, out day))
                 {
+                    _curSelectDay = day;
                     _questList = recallMgr.GetQuestByDay(day);
                     if (_questList == null)
                     {
