@@ -76,6 +76,10 @@ public class UIReplacementItem : MonoBehaviour
             }
         }
 
+        if (_repMgr == null)
+        {
+            _repMgr = GameManager.PlayerDataPool.m_ReplacementMgr;
+        }
         // Reclaimable count; costs are per-time price times this, and the preview is capped by it.
         int maxCount = _repMgr.GetFindNumberByType((EReplacementType)(table.FunctionID));
 
