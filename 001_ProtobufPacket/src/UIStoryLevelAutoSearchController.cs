@@ -98,8 +98,12 @@ public class UIStoryLevelAutoSearchController : MonoBehaviour
 
     IEnumerator StartAutoSearchTarget()
     {
+        // Let StartAutoSearch store the handle before any path below can end the search.
+        yield return null;
+
         if (GameManager.PlayerDataPool == null)
         {
+            m_autoSearchCoroutine = null;
             yield break;
         }
 
