@@ -162,7 +162,7 @@ public class UIWWWTexture : MonoBehaviour
 			{
 				assetRef.UnRef();
 			}
-			if(!isCacheToMemory && assetRef != null && assetRef.HasRef() && oldTexture != defaultTex)
+			if(!isCacheToMemory && oldTexture != null && oldTexture != defaultTex)
 			{
 				Destroy(oldTexture);
 			}
