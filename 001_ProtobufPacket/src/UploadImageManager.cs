@@ -123,9 +123,10 @@ public class UploadImageManager : MonoBehaviour {
         {
             string qcloudReturn = PicCloud._instance.Upload(bucketName, appid, filePath, sign, fileid);
 
-            while (string.IsNullOrEmpty(qcloudReturn))
+            if (string.IsNullOrEmpty(qcloudReturn))
             {
-                yield return null;
+                Utils.CenterNotice(StrDictionary.GetDicByID(5821));
+                yield break;
             }
 
             LogModule.DebugLog("签名返回:" + qcloudReturn);
