@@ -27,6 +27,7 @@ public class WelfareShareItem : MonoBehaviour
     public void Show(int id)
     {
         m_id = id;
+        m_previews.Clear();
         Tab_WelfareShare config = TableManager.GetWelfareShareByID(m_id, 0);
         if (null == config)
         {
