@@ -540,8 +540,14 @@ public class BombSquare {
     }
 
     public void Clean() {
-        MonoBehaviour.DestroyImmediate(mEffWarning);
-        MonoBehaviour.DestroyImmediate(mEffExplode);
+        if (mEffWarning != null) {
+            MonoBehaviour.DestroyImmediate(mEffWarning.gameObject);
+        }
+        if (mEffExplode != null) {
+            MonoBehaviour.DestroyImmediate(mEffExplode.gameObject);
+        }
+        mEffWarning = null;
+        mEffExplode = null;
     }
 
     public void Hide() {
