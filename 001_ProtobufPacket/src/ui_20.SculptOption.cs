@@ -102,6 +102,7 @@ public class SculptOption : MonoBehaviour
     /// </summary>
     public void CancelSculptItemClick(int id)
     {
+        m_SculptInfo = null;
         CancelChoose();
         CancelAnim();
     }
