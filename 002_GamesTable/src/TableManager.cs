@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Games.Table;
 
 namespace Games.Table
@@ -41,14 +42,14 @@ namespace Games.Table
 		}
 
 		/// <summary>
-		/// The float version of ConvertToInt32. Unparseable input gives 0. float.TryParse with no
-		/// format provider reads the current culture, so a value like "1.5" can fail to parse, and
-		/// give 0, where the decimal separator is a comma.
+		/// The float version of ConvertToInt32. Unparseable input gives 0. Text is read with the
+		/// invariant culture, so a value like "1.5" parses the same whatever the machine's
+		/// decimal separator is.
 		/// </summary>
 		public static float ConvertToSingle(string value)
 		{
 			float result = -1;
-			float.TryParse(value, out result);
+			float.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result);
 			return result;
 		}
 
