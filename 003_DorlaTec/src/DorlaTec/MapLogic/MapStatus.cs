@@ -115,8 +115,7 @@ namespace DorlaTec.MapLogic
 			currentNode.SetZoomLevel (defaultZoomLevel);
 			currentNode.SetRotation (0);
 			currentNode.SetOverlooking (0);
-			// lastNode and prevNode start as copies, but the copy constructor takes only zoom and
-			// map point, so their rotation and tilt start at zero rather than being copied.
+			// lastNode and prevNode start as copies of the current node.
 			lastNode = new MapStatusNode (currentNode);
 			prevNode = new MapStatusNode (currentNode);
 

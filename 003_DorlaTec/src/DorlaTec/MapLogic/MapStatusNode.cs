@@ -21,8 +21,10 @@ namespace DorlaTec.MapLogic
 		{
 			zoomLevel = node.zoomLevel;
 			// A new MapPoint is created so the copy does not share its point with the source;
-			// rotation and tilt are left at their default of zero.
+			// rotation and tilt are copied from the source.
 			mapPoint = MapPoint.CreateMapPoint (node.mapPoint);
+			rotation = node.rotation;
+			overlooking = node.overlooking;
 		}
 
 		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
