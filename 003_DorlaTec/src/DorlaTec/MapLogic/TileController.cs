@@ -329,9 +329,9 @@ namespace DorlaTec.MapLogic
 					return false;
 				//如果有iconIndex，就显示点，没有的话，就显示线。
 				bool isPoint = style.iconIndex != -1;
-				// A point marker needs more than one point; a line-style label needs at least one.
+				// A point marker needs at least one point; a line-style label needs more than one.
 				// Both need text.
-				bool isValid = isPoint ? feature.points.Count > 1 : feature.points.Count >= 1;
+				bool isValid = isPoint ? feature.points.Count >= 1 : feature.points.Count > 1;
 				isValid = isValid && feature.words.Length > 0;
 				if(!isValid)
 					return false;
