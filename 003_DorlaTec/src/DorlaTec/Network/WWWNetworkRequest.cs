@@ -28,24 +28,22 @@ namespace DorlaTec.Network
 		
 		public void Cancel()
 		{
+			// The running request sees this flag, stops waiting and disposes the download itself.
 			this.m_isCancelled = true;
-			if (this.m_request != null)
-			{
-				this.m_request.Dispose();
-			}
 		}
 		
 		
 		private IEnumerator DoRequest(string url)
 		{
 			this.m_request = new WWW(url);
-			while (!this.m_request.isDone)
+			float startTime = Time.realtimeSinceStartup;
+			while (!this.m_isCancelled && !this.m_request.isDone && Time.realtimeSinceStartup - startTime < this.m_timeout)
 			{
 				yield return null;
 			}
 			// A cancelled request still reaches the callback, with a cancellation exception in its
 			// response.
-			WWWNetworkResponse wWWNetworkResponse = WWWNetworkResponse.FromServerResponse(this, this.m_request, this.m_isCancelled ? new Exception("Request is Cancelled") : null);
+			WWWNetworkResponse wWWNetworkResponse = WWWNetworkResponse.FromServerResponse(this, this.m_request, this.m_isCancelled ? new Exception("Request is Cancelled") : (!this.m_request.isDone ? new Exception("Request timed out") : null));
 			this.m_callback(wWWNetworkResponse);
 			this.m_request.Dispose();
 			this.m_request = null;
