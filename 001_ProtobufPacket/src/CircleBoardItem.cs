@@ -116,8 +116,8 @@ public class CircleBoardItem : MonoBehaviour
             return;
         }
 
-        // Once the texture exists, the sprite fallback is hidden.
-        m_HeadIcon.gameObject.SetActive(false);
+        // Once the texture loads, the sprite fallback is hidden; it stays shown when the load fails.
+        m_HeadIcon.gameObject.SetActive(!bSucc);
     }
 
     // 点击显示全部

@@ -257,7 +257,7 @@ public class CircleMineItem : MonoBehaviour
         if (this == null || m_HeadTexture == null)
             return;
 
-        m_HeadIcon.gameObject.SetActive(false);
+        m_HeadIcon.gameObject.SetActive(!bSucc);
     }
 
     //********************************
