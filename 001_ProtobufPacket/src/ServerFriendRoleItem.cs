@@ -67,9 +67,8 @@ public class ServerFriendRoleItem : MonoBehaviour
             return;
         }
 
-        // Hide the sprite placeholder once the texture load reports back, whether bSucc is true or
-        // false.
-        m_RoleIcon.gameObject.SetActive(false);
+        // Hide the sprite placeholder once the texture load succeeds; it stays shown when it fails.
+        m_RoleIcon.gameObject.SetActive(!bSucc);
     }
 
     public void OnChooseClick()

@@ -55,8 +55,8 @@ public class ServerMyRoleItem : MonoBehaviour
             return;
         }
 
-        // The placeholder sprite is hidden whether or not the load succeeded.
-        m_RoleIcon.gameObject.SetActive(false);
+        // The placeholder sprite is hidden once the load succeeds, and stays shown when it fails.
+        m_RoleIcon.gameObject.SetActive(!bSucc);
     }
 
     public void OnChooseClick()
