@@ -180,6 +180,31 @@ public class SocialTests : IClassFixture<LobbyFixture>
         Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");
     }
 
+    // the first recommended player that the add-friend page shows, or null
+    static string Recommended()
+    {
+        SocialAddFriendWindow add = SocialAddFriendWindow.Ins;
+        if (add == null || add.FindFriendCur == null || add.FindFriendCur.guid.Count == 0)
+            return null;
+        return add.AddFriendGridItemWrap.m_WrapContent.transform.GetChild(0).GetComponent<AddFriendItem>().Name.text;
+    }
+
+    // Friends: the window opened again within the 30 seconds in which it asks for no new recommendation still shows
+    // the players recommended before.
+    [Fact]
+    public void RecommendedPlayersStayListedWhenTheFriendsWindowOpensAgain()
+    {
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => Recommended() != null, 5), "recommended");
+        string first = Recommended();
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialAddFriendWindow.Ins == null, 5), "closed");
+        MainUI.Ins.OpenSocialIntercourseRoot();
+        Assert.True(LobbyFixture.RunFrames(() => Recommended() == first, 5), "recommended again");
+        UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
+        Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed again");
+    }
+
     // Chat: the quick chat button opens the world channel; a line with an emoji goes out, comes back as the player's own
     // and another player answers; a second world line within the limit gives its notice and sends nothing; a voice
     // message is recorded and goes up to the voice service; a private line and a big emoji go to a friend, a group line
