@@ -203,18 +203,18 @@ public class TeamFriendInviteLogic : BaseInviteLogic
             return;
         }
         int extNum = 0;
-        // Only PlatformHelper.RetData.platform is checked here, not whether the app is installed
-        // as in InitShowList.
-        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && PlatformHelper.RetData != null
-            && (PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM || PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM))
+        // The share row is counted under the same conditions as in InitShowList.
+        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && WGPlatform.Instance != null && PlatformHelper.RetData != null
+            && ((WGPlatform.Instance.WGIsPlatformInstalled(ePlatform.ePlatform_Weixin) && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
+            || (WGPlatform.Instance.WGIsPlatformInstalled(ePlatform.ePlatform_QQ) && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM)))
         {
             extNum += 1;
         }
-        if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
+        if (extNum > 0 && nIdx == 0 && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
         {
             iteml.InitWeChat(_OnInvited, false == SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
-        else if (GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM)
+        else if (extNum > 0 && nIdx == 0 && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM)
         {
             iteml.InitQQ(_OnInvited, false == SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
