@@ -47,8 +47,8 @@ public class TeamMateMember : MonoBehaviour
         {
             return;
         }
-        // The texture has loaded, so the fallback sprite icon is hidden.
-        this.My_Icon.gameObject.SetActive(false);
+        // Once the texture has loaded, the fallback sprite icon is hidden.
+        this.My_Icon.gameObject.SetActive(!bSucc);
     }
 
     /// <summary>
