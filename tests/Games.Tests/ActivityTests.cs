@@ -372,4 +372,35 @@ public class ActivityTests : IClassFixture<LobbyFixture>
         int network = Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork ? 0 : 2;
         Assert.Equal(new[] { network }, Enumerable.Range(0, 4).Where(i => frame.m_SignalIcon[i].activeSelf));
     }
+
+    // The lottery's page of the events window left for another tab while a cell opens, and shown again: the page
+    // takes presses again (no ticket left: the offer). Here, as Activity2Tests' lottery test draws the one ticket too.
+    [Fact]
+    public void LotteryPageLeftWhileACellOpensTakesPressesAgain()
+    {
+        MainUI.Ins.OnClickLevelFund();
+        ActivityTabButton Tab(int id) => ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == id);
+        Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null && Tab(1301) != null && Tab(1701) != null, 5), "the tabs");
+        try
+        {
+            Tab(1301).OnTabClick();
+            UILottery lottery = null;
+            Assert.True(LobbyFixture.RunFrames(() => (lottery = UILottery.Instance()) != null, 5), "the lottery's page");
+            UILotteryItem[] cells = lottery.m_LotteryGrid.GetComponentsInChildren<UILotteryItem>(true);
+            cells[4].OnClick();
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.PlayerDataPool.Lottery.IsLotteryDraw(4) && lottery.m_MaskObj.activeSelf, 5), "the cell opens");
+
+            Tab(1701).OnTabClick();
+            Tab(1301).OnTabClick();
+            Assert.False(lottery.m_MaskObj.activeSelf);
+            cells[0].OnClick();
+            Assert.True(LobbyFixture.RunFrames(() => UIRechargeTipEx.Instance() != null && UIRechargeTipEx.Instance().m_ContentLabel.text == "体验券不足，是否用竞技币兑换？", 5), "the offer");
+            UIRechargeTipEx.Instance().OnClickCancle();
+        }
+        finally
+        {
+            ActivityRootController.Instance.Close();
+            Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance == null, 2), "the events window closes");
+        }
+    }
 }
