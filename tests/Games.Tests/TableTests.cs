@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -75,6 +76,26 @@ public class TableTests
         }
         finally
         {
+            File.Delete(path);
+        }
+    }
+
+    // A decimal cell reads the same on a machine whose culture writes a comma for the decimal point.
+    [Fact]
+    public void ADecimalCellReadsTheSameUnderACommaCulture()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        string path = WriteTable("#ID\tDESC\tFADEINTIME\tFADEOUTTIME\n5\ta\t1.5\t2\n");
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var hash = new Dictionary<int, List<Tab_Sounds>>();
+            Assert.True(TableManager.ReaderPList<Tab_Sounds>(path, Tab_Sounds.SerializableTable, hash));
+            Assert.Equal(1.5f, hash[5][0].FadeInTime);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
             File.Delete(path);
         }
     }
