@@ -124,6 +124,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
             Assert.True(LobbyFixture.RunFrames(() => LoginSceneLogic.loginScene.m_CameraState == LoginSceneLogic.CameraState.Create, 5));
             Assert.True(create.isActiveAndEnabled);
             Assert.Same(role, create.CurSelectRole);
+            Assert.True(create.nameRootGo.activeSelf && create.inputName.enabled, "the name input");
 
             // an empty name gives its notice and creates nothing
             create.inputName.value = string.Empty;
