@@ -227,7 +227,11 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         }
         bool hadCloudSummon = DrawCardMyRoomWindow.Instance != null
                             && DrawCardMyRoomWindow.Instance.GetDrawCardRoomType() == DrawCardRoomType.Leader;
-        int nBase = (PlatformHelper.RetData != null && (PlatformHelper.RetData.platform == 1 || PlatformHelper.RetData.platform == 2)) ? 1 : 0;
+        // The share row is counted under the same conditions as in InitShowList.
+        bool bShare = Games.GlobeDefine.GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && Msdk.WGPlatform.Instance != null && PlatformHelper.RetData != null
+            && ((Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_Weixin) && PlatformHelper.RetData.platform == 1)
+            || (Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_QQ) && PlatformHelper.RetData.platform == 2));
+        int nBase = bShare ? 1 : 0;
         if (hadCloudSummon && GameManager.PlayerDataPool.DrawCardData.IsOpenCloudSummon() && PlatformHelper.RetData != null)
         {
             nBase += 1;
@@ -242,11 +246,11 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
             
             // When cloud summon is active, the world/guild branches below are reached only when
             // the index-1 platform checks fail, because those checks are chained with else-if.
-            else if (nIdx == 1 && PlatformHelper.RetData.platform == 1)
+            else if (nIdx == 1 && bShare && PlatformHelper.RetData.platform == 1)
             {
                 inviteItem.InitWeChat(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
-            else if (nIdx == 1 && PlatformHelper.RetData.platform == 2)
+            else if (nIdx == 1 && bShare && PlatformHelper.RetData.platform == 2)
             {
                 inviteItem.InitQQ(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
             }
@@ -293,11 +297,11 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
                 OnUpdateInviteItemOthor(item, nIdx);
             }
         }
-        else if (nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == 1)
+        else if (nIdx == 0 && bShare && PlatformHelper.RetData.platform == 1)
         {
             inviteItem.InitWeChat(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
-        else if (nIdx == 0 && PlatformHelper.RetData != null && PlatformHelper.RetData.platform == 2)
+        else if (nIdx == 0 && bShare && PlatformHelper.RetData.platform == 2)
         {
             inviteItem.InitQQ(new Action<InviteItem, object>(_OnInvited), !SelectGuids.Contains(GameManager.PlayerDataPool.GuildData.Guid));
         }
