@@ -6,7 +6,7 @@ using Games.LogicObj;
 using Games.Table;
 using RENNOLIA;
 using Games.GlobeDefine;
-using Caltanor.LitJson;
+using LitJson;
 using Msdk;
 
 /// <summary>

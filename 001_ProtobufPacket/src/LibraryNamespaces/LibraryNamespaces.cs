@@ -13,7 +13,6 @@ namespace ValteVel.PandoraLogger { }
 namespace DG.Tweening { }
 namespace Holoville.HOTween.Core { }
 namespace SimpleJson { }
-namespace Caltanor.LitJson { }
 namespace GCloud.GVoice { }
 namespace GCloud.Core { }
 namespace Vectrosity { }
