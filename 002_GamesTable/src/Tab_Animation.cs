@@ -28,7 +28,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_Animation> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_Animation>(GetInstanceFile(), (SerializableTable<Tab_Animation>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_Animation>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -28,7 +28,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_AnimationCurve> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_AnimationCurve>(GetInstanceFile(), (SerializableTable<Tab_AnimationCurve>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_AnimationCurve>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -74,7 +74,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_CardStar> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_CardStar>(GetInstanceFile(), (SerializableTable<Tab_CardStar>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_CardStar>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -33,7 +33,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_Channel> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_Channel>(GetInstanceFile(), (SerializableTable<Tab_Channel>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_Channel>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

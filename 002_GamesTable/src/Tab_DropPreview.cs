@@ -66,7 +66,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_DropPreview> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_DropPreview>(GetInstanceFile(), (SerializableTable<Tab_DropPreview>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_DropPreview>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -208,7 +208,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_Effect> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_Effect>(GetInstanceFile(), (SerializableTable<Tab_Effect>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_Effect>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -175,7 +175,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_Item> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_Item>(GetInstanceFile(), (SerializableTable<Tab_Item>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_Item>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

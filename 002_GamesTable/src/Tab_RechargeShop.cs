@@ -181,7 +181,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_RechargeShop> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_RechargeShop>(GetInstanceFile(), (SerializableTable<Tab_RechargeShop>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_RechargeShop>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -155,7 +155,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SceneClass> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SceneClass>(GetInstanceFile(), (SerializableTable<Tab_SceneClass>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SceneClass>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

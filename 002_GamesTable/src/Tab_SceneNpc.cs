@@ -244,7 +244,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SceneNpc> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SceneNpc>(GetInstanceFile(), (SerializableTable<Tab_SceneNpc>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SceneNpc>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

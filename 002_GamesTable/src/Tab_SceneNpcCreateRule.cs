@@ -47,7 +47,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SceneNpcCreateRule> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SceneNpcCreateRule>(GetInstanceFile(), (SerializableTable<Tab_SceneNpcCreateRule>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SceneNpcCreateRule>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

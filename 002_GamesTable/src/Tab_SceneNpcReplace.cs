@@ -68,7 +68,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SceneNpcReplace> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SceneNpcReplace>(GetInstanceFile(), (SerializableTable<Tab_SceneNpcReplace>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SceneNpcReplace>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -54,7 +54,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_Sounds> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_Sounds>(GetInstanceFile(), (SerializableTable<Tab_Sounds>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_Sounds>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

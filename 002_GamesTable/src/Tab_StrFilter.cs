@@ -51,7 +51,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_StrFilter> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_StrFilter>(GetInstanceFile(), (SerializableTable<Tab_StrFilter>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_StrFilter>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -99,7 +99,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SystemMail> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SystemMail>(GetInstanceFile(), (SerializableTable<Tab_SystemMail>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SystemMail>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

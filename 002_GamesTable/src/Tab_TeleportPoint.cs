@@ -55,7 +55,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_TeleportPoint> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_TeleportPoint>(GetInstanceFile(), (SerializableTable<Tab_TeleportPoint>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_TeleportPoint>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
