@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_BattleScript._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_BattleScript _item = new Tab_BattleScript();
-
-            return _item;
+            return new Tab_BattleScript();
         }
 
     }

@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_CoolDownTimeInfo._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_CoolDownTimeInfo _item = new Tab_CoolDownTimeInfo();
-
-            return _item;
+            return new Tab_CoolDownTimeInfo();
         }
 
     }

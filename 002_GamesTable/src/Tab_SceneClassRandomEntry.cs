@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_SceneClassRandomEntry._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_SceneClassRandomEntry _item = new Tab_SceneClassRandomEntry();
-
-            return _item;
+            return new Tab_SceneClassRandomEntry();
         }
 
     }
