@@ -28,7 +28,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_AnimationCurve> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_AnimationCurve>(GetInstanceFile(), (SerializableTable<Tab_AnimationCurve>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_AnimationCurve>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_AnimationCurve._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_AnimationCurve _item = new Tab_AnimationCurve();
-
-            return _item;
+            return new Tab_AnimationCurve();
         }
 
     }

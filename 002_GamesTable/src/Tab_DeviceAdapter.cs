@@ -28,7 +28,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_DeviceAdapter> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_DeviceAdapter>(GetInstanceFile(), (SerializableTable<Tab_DeviceAdapter>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_DeviceAdapter>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_DeviceAdapter._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_DeviceAdapter _item = new Tab_DeviceAdapter();
-
-            return _item;
+            return new Tab_DeviceAdapter();
         }
 
     }

@@ -28,7 +28,7 @@ namespace Games.Table
         //加载整个表数据到内存
         public static bool LoadTable(Dictionary<int, List<Tab_SceneClassRandomEntry> > _tab)
         {
-            if(! TableManager.ReaderPList<Tab_SceneClassRandomEntry>(GetInstanceFile(), (SerializableTable<Tab_SceneClassRandomEntry>)SerializableTable, _tab))
+            if(! TableManager.ReaderPList<Tab_SceneClassRandomEntry>(GetInstanceFile(), SerializableTable, _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
@@ -42,9 +42,7 @@ namespace Games.Table
                 throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(),Tab_SceneClassRandomEntry._ID.MAX_RECORD, valuesList.Length);
             }
             
-            Tab_SceneClassRandomEntry _item = new Tab_SceneClassRandomEntry();
-
-            return _item;
+            return new Tab_SceneClassRandomEntry();
         }
 
     }
