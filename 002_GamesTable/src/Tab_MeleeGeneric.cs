@@ -237,9 +237,6 @@ namespace Games.Table
                 return m_OpenRule;
             }
         }
-        /// <summary>
-        /// Fixed at 5 to match the length of m_RankDrop and the five tier columns.
-        /// </summary>
         public int getRankSchemeNameCount()
         {
             return 4;
@@ -292,6 +289,9 @@ namespace Games.Table
             }
             return -1;
         }
+        /// <summary>
+        /// Fixed at 5 to match the length of m_RankDrop and the five tier columns.
+        /// </summary>
         public int getRankDropCount()
         {
             return 5;
