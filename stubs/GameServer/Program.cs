@@ -56,7 +56,7 @@ namespace GameServer
         }
     }
 
-    // the player's state; a job's own file (Jobs/*.cs) adds what its answers keep
+    // the player's state; a game part's own file (Answers/*.cs) adds what its answers keep
     partial class Player
     {
         public _User User;
@@ -183,7 +183,7 @@ namespace GameServer
             }
         }
 
-        // a job's own file (Jobs/*.cs) adds to a connection, found by name:
+        // a game part's own file (Answers/*.cs) adds to a connection, found by name:
         //   void On_CG_X(CG_X request, GC_X reply)  changes the generic reply before it goes, and may send more;
         //   void On_CG_X(CG_X request)              answers a request that has no paired reply;
         //   void SyncX()                            sends what the player's entry into the main scene needs
@@ -490,7 +490,7 @@ namespace GameServer
                 {
                     if (answer != null)
                         answer.Invoke(this, new[] { request, reply });
-                    // under its case in PacketDispatcher: the request's number plus one, unless a job names it (GC_X_ID)
+                    // under its case in PacketDispatcher: the request's number plus one, unless a game part's file names it (GC_X_ID)
                     FieldInfo replyId = typeof(Server).GetField(replyType.Name + "_ID");
                     Send(replyId != null ? (int)replyId.GetValue(null) : id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);
