@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, third pass): the bless bag (the game config opens its
+// The activities' answers of the game server stand-in: the bless bag (the game config opens its
 // phase 1 from yesterday for a month; the player's bags of GameServer.txt blessBags), the welfare share (open from
 // yesterday for a month; its items' stages, welfareShares) and the regression, whose returning player's state
 // (GC_RECAll_LOGIN, begun today) is sent only when GameServer.txt says that the player returns (regressionReturns).

@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21): the daily sign's boxes (GameServer.txt signBoxes, each
+// The activities' answers of the game server stand-in: the daily sign's boxes (GameServer.txt signBoxes, each
 // showing the item of its DailySign row), and the sign, which opens the first box still closed and gives the row's first drop item;
 // the month's daily sign (GameServer.txt monthSignDay, monthSignDays), today's day signed for the item of its ActivityDailySign row.
 using System;

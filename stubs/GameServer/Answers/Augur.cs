@@ -1,4 +1,4 @@
-// The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
+// The augur's answers of the game server stand-in: the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
 // The draw also gives the common augurs (augurCommon) and the day's luck (augurLuck) with its reward (augurLuckDrop, drop channel 61); a won fight with the main augur switched on gives its surprise drop (augurDrop, channel 53).
 using System;
 using ProtobufPacket;

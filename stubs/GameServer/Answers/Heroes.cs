@@ -1,4 +1,4 @@
-// The server stand-in's answers for the heroes, second pass: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on,
+// The server stand-in's answers for the heroes: the skins of the hero in use (GameServer.txt heroSkins) and a skin put on,
 // a trait skill's level; the exp of a won fight, which fills the hero's levels; a dye colour unlocked and taken.
 using System.Collections.Generic;
 using ProtobufPacket;

@@ -1,4 +1,4 @@
-// The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
+// The server stand-in's answers for the timed modes: the world boss, the luck emperor, the
 // wild treasure, the roguelike, spot the difference, the treasure hunt and the richman board.
 using System;
 using System.Collections.Generic;

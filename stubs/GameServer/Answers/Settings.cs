@@ -1,4 +1,4 @@
-// The settings' answers of the game server stand-in (job 25): the questionnaire's address for a player who enters (GameServer.txt questionnaireUrl), and a redeem code, which the code of GameServer.txt (cdKey) pays in gold (cdKeyGold), and any other is refused, each with its notice.
+// The settings' answers of the game server stand-in: the questionnaire's address for a player who enters (GameServer.txt questionnaireUrl), and a redeem code, which the code of GameServer.txt (cdKey) pays in gold (cdKeyGold), and any other is refused, each with its notice.
 using ProtobufPacket;
 
 namespace GameServer

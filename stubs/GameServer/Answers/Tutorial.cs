@@ -1,4 +1,4 @@
-// The server stand-in's answers for the tutorial (job 11): the steps done and the groups finished, kept for the player and sent
+// The server stand-in's answers for the tutorial: the steps done and the groups finished, kept for the player and sent
 // at login; the step that ends a group (GameServer.txt tutorialGroups=group:its last step,...) finishes it; the quests of the
 // quest ball, the tutorial's entry (tutorialQuests=id:status,... and tutorialBranchQuests, the first branch's), done as the player
 // opens the window that a guide quest's update names.

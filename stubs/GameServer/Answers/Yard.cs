@@ -1,4 +1,4 @@
-// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened and measured by the game config (GameServer.txt yardRabbit*, yardFoodValue), a feed, which takes its food from the bag, raises the rabbit's meters and counts, and fine food bought.
+// The yard's answers of the game server stand-in: the rabbit of the player's own yard, opened and measured by the game config (GameServer.txt yardRabbit*, yardFoodValue), a feed, which takes its food from the bag, raises the rabbit's meters and counts, and fine food bought.
 using ProtobufPacket;
 
 namespace GameServer
