@@ -80,6 +80,8 @@ namespace GameServer
         public const int GC_SYN_ATTR_ID = 19, CG_CREATE_USER_ID = 20, GC_CREATE_USER_RET_ID = 21;
         public const int GC_STAMINA_ID = 61, GC_ENTER_CONTAINER_ID = 69, GC_CHANGE_SCENE_ID = 471;
         public const int GC_MAIL_ID = 71, GC_CARD_SYNC_ID = 136, GC_HERO_SYNC_ID = 167;
+        // the game config, which the answers of several game parts send with their settings
+        public const int GC_SYNC_GAMECONFIG_ID = 153;
 
         readonly Settings m_settings;
         readonly TcpListener m_listener;

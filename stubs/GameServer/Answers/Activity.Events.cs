@@ -73,7 +73,6 @@ namespace GameServer
             // the level fund and the first purchase reward: their switches, and neither bought
             void SyncFunds()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsChargeFundOpen = s.Get("chargeFundOpen", "false") == "true";
@@ -99,7 +98,6 @@ namespace GameServer
             // the month poem: its dates (numeral times as Utils reads them, 20240131235959) and price (the game config), the player's score and missions (id:progress)
             void SyncMonthPoem()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.MonthPoemBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));

@@ -16,7 +16,6 @@ namespace GameServer
             // the bless bag's phase and dates, and the bags (quest:status:progress)
             void SyncBlessBag()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsOpenBlessBag = true;
@@ -43,7 +42,6 @@ namespace GameServer
             // the welfare share's dates, the level it opens at, and its items' stages (id:stage)
             void SyncWelfareShare()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsOpenWelfareShare = true;
@@ -65,7 +63,6 @@ namespace GameServer
             // a returning player: the regression open for its days, begun now, and its quests (quest:status:progress)
             void SyncRegression()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 if (s.Get("regressionReturns", "false") != "true")
                     return;

@@ -56,7 +56,7 @@ namespace GameServer
                 config.IsActivityDailySignOpen = day > 0;
                 config.ActivityDailySignBeginTime = long.Parse(DateTime.Now.AddDays(1 - day).ToString("yyyyMMdd000000"));
                 config.ActivityDailySignEndTime = long.Parse(DateTime.Now.AddDays(1 - day + s.GetInt("monthSignDays", 0)).ToString("yyyyMMdd000000"));
-                Send(153, Serialize(config));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));
                 if (m_player.MonthSign == null)
                     m_player.MonthSign = new _DBActivityDailySign { ActivityDays = day, SaveSignTimes = 0, TodaySaveSignTimes = 0 };
                 Send(GC_ACTIVITY_DAILY_SIGN_SYNC_ID, Serialize(new GC_ACTIVITY_DAILY_SIGN_SYNC { DailySign = m_player.MonthSign }));

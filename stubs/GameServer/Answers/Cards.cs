@@ -184,7 +184,7 @@ namespace GameServer
                 config.IsDrawCardOpen_Advance_UP = m_server.m_settings.Get("drawCardUp", "false") == "true";
                 config.DrawCardAdvanceUpBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
                 config.DrawCardAdvanceUpEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd000000"));
-                Send(153, Serialize(config));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));
             }
 
             // the card pieces of GameServer.txt (cardPieces=card:count,...) that a new player starts with
@@ -370,7 +370,7 @@ namespace GameServer
             void SyncCloudSummon()
             {
                 Settings s = m_server.m_settings;
-                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsOpenCloudSummon = s.Values.ContainsKey("cloudSummonBegin"), CloudSummonBeginTime = long.Parse(s.Get("cloudSummonBegin", "0")), CloudSummonEndTime = long.Parse(s.Get("cloudSummonEnd", "0")) }));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(new GC_SYNC_GAMECONFIG { IsOpenCloudSummon = s.Values.ContainsKey("cloudSummonBegin"), CloudSummonBeginTime = long.Parse(s.Get("cloudSummonBegin", "0")), CloudSummonEndTime = long.Parse(s.Get("cloudSummonEnd", "0")) }));
                 if (m_player.CloudSummonState < 0)
                     m_player.CloudSummonState = s.GetInt("cloudSummonState", 0);
                 Send(GC_CLOUDSUMMON_AWARD_ID, Serialize(new GC_CLOUDSUMMON_AWARD { awardState = m_player.CloudSummonState }));

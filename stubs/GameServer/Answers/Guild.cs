@@ -57,7 +57,7 @@ namespace GameServer
                 config.DefenderStartTime = m_server.m_settings.GetInt("defenderStartTime", 1930);
                 config.DefenderEndTime = m_server.m_settings.GetInt("defenderEndTime", 2000);
                 config.DefenderOpenDayRange = m_server.m_settings.GetInt("defenderOpenDayRange", 67);
-                Send(153, Serialize(config));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));
             }
 
             _GuildMember Member(ulong guildId, ulong guid, string name, int level, int job)

@@ -38,7 +38,6 @@ namespace GameServer
             // the world boss's open time (the game config), and the player's energy and score; spot the difference's counts
             void SyncWorldBoss()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.WorldBossBeginTime = long.Parse(s.Get("worldBossBegin", "0"));

@@ -71,14 +71,13 @@ namespace GameServer
             // the price of the stamina bought (the game config), and the player's bound diamonds
             void SyncStaminaBuy()
             {
-                const int GC_SYNC_GAMECONFIG_MSG = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.StaminaBuyValue = s.GetInt("staminaBuyValue", 0);
                 config.StaminaBuyTimesPerday = s.GetInt("staminaBuyTimes", 0);
                 config.StaminaBuyParam1 = s.GetInt("staminaBuyStep", 0);
                 config.StaminaBuyParam2 = s.GetInt("staminaBuyCost", 0);
-                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
                 if (m_player.StaminaBuys == 0)
                     m_player.BindYuanBao = s.GetInt("bindYuanbao", 0);
                 GC_SYN_ATTR attr = new GC_SYN_ATTR();

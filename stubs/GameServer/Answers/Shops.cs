@@ -36,7 +36,7 @@ namespace GameServer
             // (longTimeRebate<N>=the recharge it needs,its name) against the player's recharge: none, as billing answers unpaid
             void SyncLongTimeRebate()
             {
-                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsLongTimeRebateOpen = m_server.m_settings.Get("longTimeRebateOpen", "false") == "true" }));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(new GC_SYNC_GAMECONFIG { IsLongTimeRebateOpen = m_server.m_settings.Get("longTimeRebateOpen", "false") == "true" }));
                 On_CG_ASK_LONGTIME_REBATE_DATA(null);
             }
 
@@ -213,7 +213,6 @@ namespace GameServer
             // bought yet
             void SyncTreasuresShop()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.TreasuresShopDuration = m_server.m_settings.GetInt("treasuresShopTime", 0);
                 Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));

@@ -92,7 +92,7 @@ namespace GameServer
             // the social function is open (the game config; GameServer.txt socialOpen)
             void SyncSocialOpen()
             {
-                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsSocialOpen = m_server.m_settings.Get("socialOpen", "false") == "true" }));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(new GC_SYNC_GAMECONFIG { IsSocialOpen = m_server.m_settings.Get("socialOpen", "false") == "true" }));
             }
 
             // a visit to a space: the player's own (its popularity, flowers and gifts from the settings) or another player's

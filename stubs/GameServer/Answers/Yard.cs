@@ -16,7 +16,6 @@ namespace GameServer
         {
             void SyncYardRabbit()
             {
-                const int GC_SYNC_GAMECONFIG_MSG = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsYardFeedRabbitOpen = s.Get("yardRabbitOpen", "false") == "true";
@@ -24,7 +23,7 @@ namespace GameServer
                 config.TodayYardRabbitOwnerFeedMaxTimes = s.GetInt("yardRabbitFeeds", 2);
                 config.YardRabbitSatietyMaxValue = config.YardRabbitNutritionMaxValue = config.YardRabbitMoodMaxValue = s.GetInt("yardRabbitMeterMax", 100);
                 config.YardPerFineFoodAddValue = s.GetInt("yardFoodValue", 0);
-                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
 
                 if (m_player.Rabbit == null)
                 {
