@@ -171,7 +171,7 @@ namespace GameServer
                 evaluate.playerGuid = m_player.User.guid;
                 evaluate.playerName = m_player.User.name;
                 evaluate.playerLv = m_player.User.level;
-                evaluate.playerIcon = (ulong)m_player.User.icon;
+                evaluate.playerIcon = m_player.User.icon;
                 evaluate.time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 GC_CARD_EVALUATE board = new GC_CARD_EVALUATE { guid = m_player.User.guid, cardId = request.cardId };
                 On_CG_CARD_EVALUATE(new CG_CARD_EVALUATE { cardId = request.cardId }, board);

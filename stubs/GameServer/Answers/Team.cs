@@ -106,7 +106,7 @@ namespace GameServer
                     return;
                 }
                 _DBRelation other = m_server.Others().Find(o => o.guid == request.SpaceOwnerGuid);
-                reply.UserInfo = other == null ? new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = (ulong)m_player.User.icon }
+                reply.UserInfo = other == null ? new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = m_player.User.icon }
                     : new _DBSocialSpaceUserInfo { guid = other.guid, Name = other.name, Level = other.level, icon = other.icon };
                 reply.SpaceInfo = space;
                 reply.GiftDropPreviewID = -1;
