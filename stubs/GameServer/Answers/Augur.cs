@@ -69,7 +69,7 @@ namespace GameServer
                 augur.LuckAugur = new _DBLuckAugur { PoemId = int.Parse(luck[0]), GoodId = int.Parse(luck[1]), BadId = int.Parse(luck[2]) };
                 augur.Effect = augur.LuckAugur.GoodId;
                 Send(GC_AUGUR_SYNC_ID, Serialize(new GC_AUGUR_SYNC { SyncType = AUGUR_SYNC_TYPE.AUGUR_DATA, AugurData = augur }));
-                SendAugurDrop(61, "augurLuckDrop");
+                SendAugurDrop((int)Games.GlobeDefine.DROP_CHANNEL.DROP_CHANEL_LUCK_AUGUR, "augurLuckDrop");
             }
 
             // the item of GameServer.txt (id:count) into the bag, told on the drop list's channel
@@ -86,7 +86,7 @@ namespace GameServer
             void AugurSurprise()
             {
                 if (m_player.Augur != null && m_player.Augur.MainAugur != null && m_player.Augur.MainAugur.Open)
-                    SendAugurDrop(53, "augurDrop");
+                    SendAugurDrop((int)Games.GlobeDefine.DROP_CHANNEL.DROP_CHANNEL_AUGUR_EXTRA, "augurDrop");
             }
 
             // an augur of the player's switched on or off

@@ -217,7 +217,7 @@ namespace GameServer
                 prepare.blues.Add(Role(OUR_ROLE, 0, m_player.Card.CardId, USER_OBJ));
                 prepare.reds.Add(Role(ENEMY_ROLE, 1, m_server.m_settings.GetInt("storyEnemyRole", 2), 0));
                 BattleMsg msg = new BattleMsg();
-                msg.events.Add(new BattleEvent { type = 17, prepareEvent = prepare });
+                msg.events.Add(new BattleEvent { type = (int)BattleEventType.Prepare, prepareEvent = prepare });
                 SendEvents(msg);
             }
 
@@ -228,8 +228,8 @@ namespace GameServer
                 if (!m_player.InBattle)
                     return;
                 BattleMsg msg = new BattleMsg();
-                msg.events.Add(new BattleEvent { type = 30, battleStartEvent = new BattleStartEvent { hasDefaultEnv = true, envID = -1 } });
-                msg.events.Add(new BattleEvent { type = 12, roundBeginEvent = new RoundBeginEvent { roundRoleID = OUR_ROLE, isNeedPlayerInput = true, roundCount = 1, userObjId = USER_OBJ } });
+                msg.events.Add(new BattleEvent { type = (int)BattleEventType.BattleStart, battleStartEvent = new BattleStartEvent { hasDefaultEnv = true, envID = -1 } });
+                msg.events.Add(new BattleEvent { type = (int)BattleEventType.RoundBegin, roundBeginEvent = new RoundBeginEvent { roundRoleID = OUR_ROLE, isNeedPlayerInput = true, roundCount = 1, userObjId = USER_OBJ } });
                 SendEvents(msg);
             }
 
@@ -278,14 +278,14 @@ namespace GameServer
                 List<int> skills = Skills(m_player.Card.CardId);
                 int index = chosen != null ? chosen.skillSelected : 0;
                 HitResult result = new HitResult { targetID = target };
-                result.events.Add(new BattleEvent { type = 3, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = target, hitType = 0, val = 100 } });
-                result.events.Add(new BattleEvent { type = 6, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = target } });
+                result.events.Add(new BattleEvent { type = (int)BattleEventType.Hit, hitEvent = new HitEvent { senderID = OUR_ROLE, targetID = target, hitType = 0, val = 100 } });
+                result.events.Add(new BattleEvent { type = (int)BattleEventType.Kill, killRoleEvent = new KillRoleEvent { killerID = OUR_ROLE, roleID = target } });
                 UseSkillEvent use = new UseSkillEvent { casterID = OUR_ROLE, targetID = target, usedSkillID = index >= 0 && index < skills.Count ? skills[index] : -1 };
                 use.hits.Add(new Hit { isAnimHit = false });
                 use.hits[0].hitResults.Add(result);
                 BattleMsg msg = new BattleMsg();
-                msg.events.Add(new BattleEvent { type = 13, roundEvent = new RoundEvent { roundRoleID = OUR_ROLE, roundCount = 1, totalRoundCount = 1 } });
-                msg.events.Add(new BattleEvent { type = 2, skillEvent = use });
+                msg.events.Add(new BattleEvent { type = (int)BattleEventType.Round, roundEvent = new RoundEvent { roundRoleID = OUR_ROLE, roundCount = 1, totalRoundCount = 1 } });
+                msg.events.Add(new BattleEvent { type = (int)BattleEventType.UseSkill, skillEvent = use });
                 SendEvents(msg);
                 Finish((int)(target == ENEMY_ROLE ? Games.GlobeDefine.BattleSide.bs_Blue : Games.GlobeDefine.BattleSide.bs_Red));
             }

@@ -158,10 +158,10 @@ namespace GameServer
             }
 
             // a quartz's flags (QuartzTool: 1 locked, 2 to throw away) set or cleared
-            void On_CG_QUARTZ_LOCK(CG_QUARTZ_LOCK request) { FlagQuartz(request.QuartzGuid, 1, true); }
-            void On_CG_QUARTZ_UNLOCK(CG_QUARTZ_UNLOCK request) { FlagQuartz(request.QuartzGuid, 1, false); }
-            void On_CG_QUARTZ_THROW(CG_QUARTZ_THROW request) { FlagQuartz(request.QuartzGuid, 2, true); }
-            void On_CG_QUARTZ_UNTHROW(CG_QUARTZ_UNTHROW request) { FlagQuartz(request.QuartzGuid, 2, false); }
+            void On_CG_QUARTZ_LOCK(CG_QUARTZ_LOCK request) { FlagQuartz(request.QuartzGuid, QuartzTool.QUARTZ_FLAG_LOCK, true); }
+            void On_CG_QUARTZ_UNLOCK(CG_QUARTZ_UNLOCK request) { FlagQuartz(request.QuartzGuid, QuartzTool.QUARTZ_FLAG_LOCK, false); }
+            void On_CG_QUARTZ_THROW(CG_QUARTZ_THROW request) { FlagQuartz(request.QuartzGuid, QuartzTool.QUARTZ_FLAG_THROW, true); }
+            void On_CG_QUARTZ_UNTHROW(CG_QUARTZ_UNTHROW request) { FlagQuartz(request.QuartzGuid, QuartzTool.QUARTZ_FLAG_THROW, false); }
             void FlagQuartz(ulong guid, int flag, bool on)
             {
                 _QUARTZ quartz = m_player.QuartzOff.Find(q => q.Guid == guid) ?? (m_player.Card.Orbment == null ? null : m_player.Card.Orbment.QuartzSlot.Find(q => q.Guid == guid));

@@ -250,7 +250,7 @@ namespace GameServer
             {
                 if (m_player.Guild == null)
                     return;
-                m_player.Guild.DefenderData.Status = 3;
+                m_player.Guild.DefenderData.Status = (int)Games.GlobeDefine.DefenderGuildStatus.EXPECT_OPEN;
                 m_player.Guild.DefenderData.OpenDay = request.OpenDay;
                 _Guild alter = new _Guild();
                 alter.DefenderData = m_player.Guild.DefenderData;
