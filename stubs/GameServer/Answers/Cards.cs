@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Games.GlobeDefine;
 using ProtobufPacket;
 
 namespace GameServer
@@ -246,10 +247,10 @@ namespace GameServer
             // are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {
-                int type = request.DrawCardType;
-                int count = type == 4 || type == 6 ? 10 : 1;
-                _ITEM ticket = m_player.Items.Find(t => t.dataid == (type == 0 ? 194 : 195));
-                int slot = type == 2 || type == 3 || ticket == null ? -1 : TakeItem(ticket.guid, count);
+                DrawCardType type = (DrawCardType)request.DrawCardType;
+                int count = type == DrawCardType.Advance_combo || type == DrawCardType.UPWeightCombo ? 10 : 1;
+                _ITEM ticket = m_player.Items.Find(t => t.dataid == (int)(type == DrawCardType.Normal ? DrawCardMatType.PuTongXingYao : DrawCardMatType.GaoJiXingYao));
+                int slot = type == DrawCardType.Leader || type == DrawCardType.Team || ticket == null ? -1 : TakeItem(ticket.guid, count);
                 if (slot < 0)
                     return;
                 SendItemSlot(slot);
@@ -258,17 +259,17 @@ namespace GameServer
                 GC_DRAWCARD_FINISH finish = new GC_DRAWCARD_FINISH();
                 // the result's kind, as the client reads it: a ten-pull's is Advance_10 (8), an UP draw's the second kind
                 // (Advance_2 7, Advance_10_2 9)
-                finish.DrawCardType = type == 4 ? 8 : type == 5 ? 7 : type == 6 ? 9 : type;
+                finish.DrawCardType = (int)(type == DrawCardType.Advance_combo ? DrawCardType.Advance_10 : type == DrawCardType.UPWeightSingle ? DrawCardType.Advance_2 : type == DrawCardType.UPWeightCombo ? DrawCardType.Advance_10_2 : type);
                 finish.DrawCardInfo = new _DrawCard();
                 for (int i = 0; i < count; i++)
                 {
                     _CARD card = NewCard(m_server.m_settings.GetInt("drawCard", 1));
                     add.CardInfo.Add(card);
-                    (type == 0 ? finish.NormalCard : finish.AdvanceCard).Add(card);
+                    (type == DrawCardType.Normal ? finish.NormalCard : finish.AdvanceCard).Add(card);
                 }
                 Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
-                if (type == 5 || type == 6)
+                if (type == DrawCardType.UPWeightSingle || type == DrawCardType.UPWeightCombo)
                     Send(GC_DRAWCARDUP_AWARD_ID, Serialize(new GC_DRAWCARDUP_AWARD { number = m_player.DrawCardUpNumber += count }));
             }
 
