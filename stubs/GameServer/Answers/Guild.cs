@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Games.GlobeDefine;
 using ProtobufPacket;
 
 namespace GameServer
@@ -32,8 +33,6 @@ namespace GameServer
         public const int GC_SYNC_USER_GUILD_SHOP_ID = 590, GC_SYNC_GUILD_SHOP_ID = 600;
         public const int GC_GUILD_CONTRIBUTE_SYNC_ID = 544, GC_GUILD_ANSWER_ID = 678, GC_GUILD_ANSWER_RIGHT_RET_ID = 680;
         public const int GC_SYNC_GUILDBOSSTRAIL_ID = 718, GC_GUILDBOSSTRAIL_BATTLEFINISH_ID = 766, GC_RET_GVG_STATIC_INFO_ID = 1825;
-        // the jobs of GuildJob.txt: the owner and a member (0 is an applicant)
-        const int JOB_OWNER = 1, JOB_MEMBER = 3;
 
         partial class Connection
         {
@@ -148,7 +147,7 @@ namespace GameServer
                 if (request.Page <= 0)
                 {
                     if (m_player != null && m_player.Guild != null)
-                        list.List.Add(Brief(m_player.Guild, m_player.User.name, m_player.GuildMembers.Count(m => m.Job != 0)));
+                        list.List.Add(Brief(m_player.Guild, m_player.User.name, m_player.GuildMembers.Count(m => m.Job != (int)GuildJob.APPLYCANT)));
                     foreach (string[] row in OtherGuilds())
                         list.List.Add(Brief(OtherGuild(row), row[3], 1));
                     if (!string.IsNullOrEmpty(request.NameFilter))
@@ -179,11 +178,11 @@ namespace GameServer
                 m_player.Guild = g;
                 m_player.GuildApplied.Clear();
                 m_player.GuildMembers.Clear();
-                m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, JOB_OWNER));
+                m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, (int)GuildJob.OWNER));
                 for (int i = 1; m_server.m_settings.Values.ContainsKey("guildApplicant" + i); i++)
                 {
                     string[] row = m_server.m_settings.Get("guildApplicant" + i, string.Empty).Split(',');
-                    m_player.GuildMembers.Add(Member(g.Guid, ulong.Parse(row[0]), row[1], int.Parse(row[2]), 0));
+                    m_player.GuildMembers.Add(Member(g.Guid, ulong.Parse(row[0]), row[1], int.Parse(row[2]), (int)GuildJob.APPLYCANT));
                 }
                 SendGuild(GuildInfoSyncType.GIST_CREATE, g);
                 SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
@@ -214,8 +213,8 @@ namespace GameServer
                     m_player.Guild = g;
                     m_player.GuildApplied.Clear();
                     m_player.GuildMembers.Clear();
-                    m_player.GuildMembers.Add(Member(g.Guid, g.Guid + 1, row[3], 10, JOB_OWNER));
-                    m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, JOB_MEMBER));
+                    m_player.GuildMembers.Add(Member(g.Guid, g.Guid + 1, row[3], 10, (int)GuildJob.OWNER));
+                    m_player.GuildMembers.Add(Member(g.Guid, m_player.User.guid, m_player.User.name, m_player.User.level, (int)GuildJob.REGULAR));
                     SendApplied();
                     SendGuild(GuildInfoSyncType.GIST_JOIN, g);
                     SendMembers(GuildOperation.GO_SYNC_MEM, m_player.GuildMembers);
@@ -227,7 +226,7 @@ namespace GameServer
                     SendGuild(GuildInfoSyncType.GIST_LEAVE, new _Guild());
                     return;
                 case GuildOperation.GO_DEL_MEM:
-                    _GuildMember kicked = m_player.GuildMembers.FirstOrDefault(m => m.Guid == request.ParamUint64_2 && m.Job != JOB_OWNER);
+                    _GuildMember kicked = m_player.GuildMembers.FirstOrDefault(m => m.Guid == request.ParamUint64_2 && m.Job != (int)GuildJob.OWNER);
                     if (kicked == null)
                         return;
                     m_player.GuildMembers.Remove(kicked);
@@ -250,7 +249,7 @@ namespace GameServer
             {
                 if (m_player.Guild == null)
                     return;
-                m_player.Guild.DefenderData.Status = (int)Games.GlobeDefine.DefenderGuildStatus.EXPECT_OPEN;
+                m_player.Guild.DefenderData.Status = (int)DefenderGuildStatus.EXPECT_OPEN;
                 m_player.Guild.DefenderData.OpenDay = request.OpenDay;
                 _Guild alter = new _Guild();
                 alter.DefenderData = m_player.Guild.DefenderData;
@@ -276,7 +275,7 @@ namespace GameServer
             // the owner takes an applicant in as a member, or turns the application down
             void On_CG_GUILD_APPLICATION_REPLY(CG_GUILD_APPLICATION_REPLY request)
             {
-                _GuildMember m = m_player.GuildMembers.FirstOrDefault(x => x.Guid == request.ApplicantId && x.Job == 0);
+                _GuildMember m = m_player.GuildMembers.FirstOrDefault(x => x.Guid == request.ApplicantId && x.Job == (int)GuildJob.APPLYCANT);
                 if (m == null)
                     return;
                 if (!request.Agree)
@@ -285,7 +284,7 @@ namespace GameServer
                     SendMembers(GuildOperation.GO_DEL_MEM, new[] { m });
                     return;
                 }
-                m.Job = JOB_MEMBER;
+                m.Job = (int)GuildJob.REGULAR;
                 m.JoinTime = Now();
                 SendMembers(GuildOperation.GO_ADD_MEM, new[] { m });
             }
@@ -388,7 +387,7 @@ namespace GameServer
                 m_player.TrailTickets--;
                 m_player.TrailFight = request.level;
                 SendTrailTickets();
-                StartBattle((int)Games.GlobeDefine.BattleRetType.GuildBossTrail);
+                StartBattle((int)BattleRetType.GuildBossTrail);
             }
 
             // the fight's end: a won fight hits the boss for guildBossTrailHit of its HP, and the guild's trail comes again
@@ -396,7 +395,7 @@ namespace GameServer
             {
                 _GuildBossTrailLevelData level = m_player.Guild == null ? null : m_player.Guild._guildBossTrail.guildBossTrailLevelData.FirstOrDefault(l => l.level == m_player.TrailFight);
                 m_player.TrailFight = 0;
-                if (level == null || winSide != (int)Games.GlobeDefine.BattleSide.bs_Blue)
+                if (level == null || winSide != (int)BattleSide.bs_Blue)
                     return;
                 int hit = Math.Min(level.bossBloodVolume, m_server.m_settings.GetInt("guildBossTrailHit", 0));
                 level.bossBloodVolume -= hit;
@@ -420,7 +419,7 @@ namespace GameServer
                 if (m_player.Gvg == null || m_player.Gvg.guild != m_player.Guild.Guid)
                 {
                     m_player.Gvg = new _DBGuildBattle_Guild { guild = m_player.Guild.Guid, guildName = m_player.Guild.Name };
-                    foreach (_GuildMember m in m_player.GuildMembers.Where(x => x.Job != 0))
+                    foreach (_GuildMember m in m_player.GuildMembers.Where(x => x.Job != (int)GuildJob.APPLYCANT))
                     {
                         _DBGuildBattle_Member gm = new _DBGuildBattle_Member { player = m.Guid, playerName = m.Name, state = _DBGuildBattle_Member.GUILD_BATTLE_MSTATE.ATTACK };
                         gm.cardList1.Add(new _DBGuildBattle_Card { cardGuid = (long)m.Guid });
