@@ -169,9 +169,9 @@ namespace GameServer
             void On_CG_FESTIVAL_QUEST_AWARD(CG_FESTIVAL_QUEST_AWARD request, GC_FESTIVAL_QUEST_AWARD reply)
             {
                 _CommonQuest quest = m_player.FestivalQuests.Find(q => q.quest.id == request.CommonQuestId);
-                if (quest == null || quest.quest.status != 1)
+                if (quest == null || quest.quest.status != (int)ENUM_QUEST_STATUS.ENUM_QUEST_STATUS_FINISH)
                     return;
-                quest.quest.status = 2;
+                quest.quest.status = (int)ENUM_QUEST_STATUS.ENUM_QUEST_STATUS_AWARD;
                 GiveDropPreview(int.Parse(TableRow("CommonQuest", quest.quest.id)[14]), 1);
                 GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
                 sync.quests.Add(quest);

@@ -87,9 +87,9 @@ namespace GameServer
             void On_CG_GET_CRAFT_QUEST_AWARD(CG_GET_CRAFT_QUEST_AWARD request)
             {
                 _CommonQuest quest = m_player.CraftQuests.Find(c => c.quest.id == request.questId);
-                if (quest == null || quest.quest.status != 2)
+                if (quest == null || quest.quest.status != (int)Games.GlobeDefine.CommonQuestStatus.COMPLETED)
                     return;
-                quest.quest.status = 3;
+                quest.quest.status = (int)Games.GlobeDefine.CommonQuestStatus.FINISHED;
                 GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
                 sync.quests.Add(quest);
                 Send(GC_SYNC_COMMON_QUEST_ID, Serialize(sync));

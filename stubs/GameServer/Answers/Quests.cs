@@ -175,7 +175,7 @@ namespace GameServer
                 if (m_player.Circle == null)
                 {
                     m_player.Circle = new _CircleQuest();
-                    m_player.Circle.status = 1;
+                    m_player.Circle.status = (int)Games.GlobeDefine.CircleQuestStatus.Selecting;
                     m_player.Circle.circle = 1;
                     m_player.Circle.point = 0;
                     foreach (string entry in m_server.m_settings.Get("circleQuests", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -198,12 +198,12 @@ namespace GameServer
             {
                 if (m_player.Guild != null && request.op != CircleQuestSelectType.CQST_Select && CircleShare(request))
                     return;
-                if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != 1 || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
+                if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != (int)Games.GlobeDefine.CircleQuestStatus.Selecting || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
                     return;
-                m_player.Circle.status = 2;
+                m_player.Circle.status = (int)Games.GlobeDefine.CircleQuestStatus.Going;
                 m_player.Circle.quest = new _Quest();
                 m_player.Circle.quest.id = request.id;
-                m_player.Circle.quest.status = 1;
+                m_player.Circle.quest.status = (int)Games.GlobeDefine.QuestStatus.Going;
                 m_player.Circle.quest.progress = 0;
                 SyncCircleQuest();
             }
@@ -222,7 +222,7 @@ namespace GameServer
                     }
                 }
                 _DBShareCircleQuest share = m_player.CircleShares.Find(q => q.shareId == request.id);
-                if (request.op == CircleQuestSelectType.CQST_Share && m_player.Circle.status == 2 && m_player.Circle.quest.id == request.id
+                if (request.op == CircleQuestSelectType.CQST_Share && m_player.Circle.status == (int)Games.GlobeDefine.CircleQuestStatus.Going && m_player.Circle.quest.id == request.id
                     && !m_player.CircleShares.Exists(q => q.shareGuid == m_player.User.guid && q.id == request.id))
                     m_player.CircleShares.Add(NewShare(request.id, m_player.Circle.randomQuest.Find(q => q.id == request.id).award, m_player.User.guid, m_player.User.name));
                 else if (request.op == CircleQuestSelectType.CQST_Accept_Share && share != null && share.shareGuid != m_player.User.guid && share.accptGuid == ulong.MaxValue)

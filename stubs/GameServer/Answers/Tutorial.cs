@@ -38,7 +38,7 @@ namespace GameServer
             {
                 List<_Quest> quests = new List<_Quest>();
                 foreach (string q in m_server.m_settings.Get(key, string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
-                    quests.Add(new _Quest { id = int.Parse(q.Split(':')[0]), status = m_player.TutorialQuestsDone.Contains(int.Parse(q.Split(':')[0])) ? 2 : int.Parse(q.Split(':')[1]), progress = 0 });
+                    quests.Add(new _Quest { id = int.Parse(q.Split(':')[0]), status = m_player.TutorialQuestsDone.Contains(int.Parse(q.Split(':')[0])) ? (int)Games.GlobeDefine.QuestStatus.Deliver : int.Parse(q.Split(':')[1]), progress = 0 });
                 return quests;
             }
 
@@ -53,10 +53,10 @@ namespace GameServer
                 foreach (_Quest quest in quests)
                 {
                     string[] row = TableRow("TutorialQuest", quest.id);
-                    if (row == null || int.Parse(row[3]) != request.updateType || quest.status != 1)
+                    if (row == null || int.Parse(row[3]) != request.updateType || quest.status != (int)Games.GlobeDefine.QuestStatus.Executing)
                         continue;
                     m_player.TutorialQuestsDone.Add(quest.id);
-                    Send(GC_TUTORIAL_QUEST_UPDATE_ID, Serialize(new GC_TUTORIAL_QUEST_UPDATE { quest = new _Quest { id = quest.id, status = 2, progress = int.Parse(row[12]) } }));
+                    Send(GC_TUTORIAL_QUEST_UPDATE_ID, Serialize(new GC_TUTORIAL_QUEST_UPDATE { quest = new _Quest { id = quest.id, status = (int)Games.GlobeDefine.QuestStatus.Deliver, progress = int.Parse(row[12]) } }));
                 }
             }
 
