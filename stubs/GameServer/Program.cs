@@ -56,7 +56,7 @@ namespace GameServer
         }
     }
 
-    // the player's state; a job's own file (Jobs/*.cs) adds what its answers keep
+    // the player's state; a game part's own file (Answers/*.cs) adds what its answers keep
     partial class Player
     {
         public _User User;
@@ -80,6 +80,8 @@ namespace GameServer
         public const int GC_SYN_ATTR_ID = 19, CG_CREATE_USER_ID = 20, GC_CREATE_USER_RET_ID = 21;
         public const int GC_STAMINA_ID = 61, GC_ENTER_CONTAINER_ID = 69, GC_CHANGE_SCENE_ID = 471;
         public const int GC_MAIL_ID = 71, GC_CARD_SYNC_ID = 136, GC_HERO_SYNC_ID = 167;
+        // the game config, which the answers of several game parts send with their settings
+        public const int GC_SYNC_GAMECONFIG_ID = 153;
 
         readonly Settings m_settings;
         readonly TcpListener m_listener;
@@ -183,7 +185,7 @@ namespace GameServer
             }
         }
 
-        // a job's own file (Jobs/*.cs) adds to a connection, found by name:
+        // a game part's own file (Answers/*.cs) adds to a connection, found by name:
         //   void On_CG_X(CG_X request, GC_X reply)  changes the generic reply before it goes, and may send more;
         //   void On_CG_X(CG_X request)              answers a request that has no paired reply;
         //   void SyncX()                            sends what the player's entry into the main scene needs
@@ -490,7 +492,7 @@ namespace GameServer
                 {
                     if (answer != null)
                         answer.Invoke(this, new[] { request, reply });
-                    // under its case in PacketDispatcher: the request's number plus one, unless a job names it (GC_X_ID)
+                    // under its case in PacketDispatcher: the request's number plus one, unless a game part's file names it (GC_X_ID)
                     FieldInfo replyId = typeof(Server).GetField(replyType.Name + "_ID");
                     Send(replyId != null ? (int)replyId.GetValue(null) : id + 1, Serialize(reply));
                     Console.WriteLine("answered " + requestType.Name + " with " + replyType.Name);

@@ -1,4 +1,4 @@
-// The achievements' and stamina's answers of the game server stand-in (job 22): a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of its DailyStaminaGet row; the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on; in a guild, the circle quests shared there (circleShareN) and by the player, and one taken.
+// The achievements' and stamina's answers of the game server stand-in: a new player's achievements and their states (GameServer.txt achievements=id:state,...), an award taken, which ends its achievement; the day's stamina taken so far, and one taken, which gives the stamina of its DailyStaminaGet row; the stamina bought with bound diamonds (GameServer.txt staminaBuy*, bindYuanbao), as the game config prices it; the player's reputation (GameServer.txt reputation) and its awards taken; the training quests (trainingQuests=id:status,...) and a training's prize taken, which ends its quest; the daily circle's quests (circleQuests=id:points,...) and the one chosen, which goes on; in a guild, the circle quests shared there (circleShareN) and by the player, and one taken.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -71,14 +71,13 @@ namespace GameServer
             // the price of the stamina bought (the game config), and the player's bound diamonds
             void SyncStaminaBuy()
             {
-                const int GC_SYNC_GAMECONFIG_MSG = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.StaminaBuyValue = s.GetInt("staminaBuyValue", 0);
                 config.StaminaBuyTimesPerday = s.GetInt("staminaBuyTimes", 0);
                 config.StaminaBuyParam1 = s.GetInt("staminaBuyStep", 0);
                 config.StaminaBuyParam2 = s.GetInt("staminaBuyCost", 0);
-                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
                 if (m_player.StaminaBuys == 0)
                     m_player.BindYuanBao = s.GetInt("bindYuanbao", 0);
                 GC_SYN_ATTR attr = new GC_SYN_ATTR();
@@ -176,7 +175,7 @@ namespace GameServer
                 if (m_player.Circle == null)
                 {
                     m_player.Circle = new _CircleQuest();
-                    m_player.Circle.status = 1;
+                    m_player.Circle.status = (int)Games.GlobeDefine.CircleQuestStatus.Selecting;
                     m_player.Circle.circle = 1;
                     m_player.Circle.point = 0;
                     foreach (string entry in m_server.m_settings.Get("circleQuests", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -199,12 +198,12 @@ namespace GameServer
             {
                 if (m_player.Guild != null && request.op != CircleQuestSelectType.CQST_Select && CircleShare(request))
                     return;
-                if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != 1 || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
+                if (request.op != CircleQuestSelectType.CQST_Select || m_player.Circle.status != (int)Games.GlobeDefine.CircleQuestStatus.Selecting || !m_player.Circle.randomQuest.Exists(q => q.id == request.id))
                     return;
-                m_player.Circle.status = 2;
+                m_player.Circle.status = (int)Games.GlobeDefine.CircleQuestStatus.Going;
                 m_player.Circle.quest = new _Quest();
                 m_player.Circle.quest.id = request.id;
-                m_player.Circle.quest.status = 1;
+                m_player.Circle.quest.status = (int)Games.GlobeDefine.QuestStatus.Going;
                 m_player.Circle.quest.progress = 0;
                 SyncCircleQuest();
             }
@@ -223,7 +222,7 @@ namespace GameServer
                     }
                 }
                 _DBShareCircleQuest share = m_player.CircleShares.Find(q => q.shareId == request.id);
-                if (request.op == CircleQuestSelectType.CQST_Share && m_player.Circle.status == 2 && m_player.Circle.quest.id == request.id
+                if (request.op == CircleQuestSelectType.CQST_Share && m_player.Circle.status == (int)Games.GlobeDefine.CircleQuestStatus.Going && m_player.Circle.quest.id == request.id
                     && !m_player.CircleShares.Exists(q => q.shareGuid == m_player.User.guid && q.id == request.id))
                     m_player.CircleShares.Add(NewShare(request.id, m_player.Circle.randomQuest.Find(q => q.id == request.id).award, m_player.User.guid, m_player.User.name));
                 else if (request.op == CircleQuestSelectType.CQST_Accept_Share && share != null && share.shareGuid != m_player.User.guid && share.accptGuid == ulong.MaxValue)

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Games.GlobeDefine;
 using ProtobufPacket;
 
 namespace GameServer
@@ -184,7 +185,7 @@ namespace GameServer
                 config.IsDrawCardOpen_Advance_UP = m_server.m_settings.Get("drawCardUp", "false") == "true";
                 config.DrawCardAdvanceUpBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
                 config.DrawCardAdvanceUpEndTime = long.Parse(DateTime.Now.AddDays(30).ToString("yyyyMMdd000000"));
-                Send(153, Serialize(config));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(config));
             }
 
             // the card pieces of GameServer.txt (cardPieces=card:count,...) that a new player starts with
@@ -246,10 +247,10 @@ namespace GameServer
             // are not answered
             void On_CG_DRAWCARD_START(CG_DRAWCARD_START request)
             {
-                int type = request.DrawCardType;
-                int count = type == 4 || type == 6 ? 10 : 1;
-                _ITEM ticket = m_player.Items.Find(t => t.dataid == (type == 0 ? 194 : 195));
-                int slot = type == 2 || type == 3 || ticket == null ? -1 : TakeItem(ticket.guid, count);
+                DrawCardType type = (DrawCardType)request.DrawCardType;
+                int count = type == DrawCardType.Advance_combo || type == DrawCardType.UPWeightCombo ? 10 : 1;
+                _ITEM ticket = m_player.Items.Find(t => t.dataid == (int)(type == DrawCardType.Normal ? DrawCardMatType.PuTongXingYao : DrawCardMatType.GaoJiXingYao));
+                int slot = type == DrawCardType.Leader || type == DrawCardType.Team || ticket == null ? -1 : TakeItem(ticket.guid, count);
                 if (slot < 0)
                     return;
                 SendItemSlot(slot);
@@ -258,17 +259,17 @@ namespace GameServer
                 GC_DRAWCARD_FINISH finish = new GC_DRAWCARD_FINISH();
                 // the result's kind, as the client reads it: a ten-pull's is Advance_10 (8), an UP draw's the second kind
                 // (Advance_2 7, Advance_10_2 9)
-                finish.DrawCardType = type == 4 ? 8 : type == 5 ? 7 : type == 6 ? 9 : type;
+                finish.DrawCardType = (int)(type == DrawCardType.Advance_combo ? DrawCardType.Advance_10 : type == DrawCardType.UPWeightSingle ? DrawCardType.Advance_2 : type == DrawCardType.UPWeightCombo ? DrawCardType.Advance_10_2 : type);
                 finish.DrawCardInfo = new _DrawCard();
                 for (int i = 0; i < count; i++)
                 {
                     _CARD card = NewCard(m_server.m_settings.GetInt("drawCard", 1));
                     add.CardInfo.Add(card);
-                    (type == 0 ? finish.NormalCard : finish.AdvanceCard).Add(card);
+                    (type == DrawCardType.Normal ? finish.NormalCard : finish.AdvanceCard).Add(card);
                 }
                 Send(GC_CARD_ADD_ID, Serialize(add));
                 Send(GC_DRAWCARD_FINISH_ID, Serialize(finish));
-                if (type == 5 || type == 6)
+                if (type == DrawCardType.UPWeightSingle || type == DrawCardType.UPWeightCombo)
                     Send(GC_DRAWCARDUP_AWARD_ID, Serialize(new GC_DRAWCARDUP_AWARD { number = m_player.DrawCardUpNumber += count }));
             }
 
@@ -370,7 +371,7 @@ namespace GameServer
             void SyncCloudSummon()
             {
                 Settings s = m_server.m_settings;
-                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsOpenCloudSummon = s.Values.ContainsKey("cloudSummonBegin"), CloudSummonBeginTime = long.Parse(s.Get("cloudSummonBegin", "0")), CloudSummonEndTime = long.Parse(s.Get("cloudSummonEnd", "0")) }));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(new GC_SYNC_GAMECONFIG { IsOpenCloudSummon = s.Values.ContainsKey("cloudSummonBegin"), CloudSummonBeginTime = long.Parse(s.Get("cloudSummonBegin", "0")), CloudSummonEndTime = long.Parse(s.Get("cloudSummonEnd", "0")) }));
                 if (m_player.CloudSummonState < 0)
                     m_player.CloudSummonState = s.GetInt("cloudSummonState", 0);
                 Send(GC_CLOUDSUMMON_AWARD_ID, Serialize(new GC_CLOUDSUMMON_AWARD { awardState = m_player.CloudSummonState }));

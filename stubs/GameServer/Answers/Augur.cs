@@ -1,4 +1,4 @@
-// The augur's answers of the game server stand-in (job 24): the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
+// The augur's answers of the game server stand-in: the player's augur data, and a draw, which gives the main augur of GameServer.txt (augurMain) and takes the day's draw; the drawn augur comes switched off, and the player switches it on.
 // The draw also gives the common augurs (augurCommon) and the day's luck (augurLuck) with its reward (augurLuckDrop, drop channel 61); a won fight with the main augur switched on gives its surprise drop (augurDrop, channel 53).
 using System;
 using ProtobufPacket;
@@ -69,7 +69,7 @@ namespace GameServer
                 augur.LuckAugur = new _DBLuckAugur { PoemId = int.Parse(luck[0]), GoodId = int.Parse(luck[1]), BadId = int.Parse(luck[2]) };
                 augur.Effect = augur.LuckAugur.GoodId;
                 Send(GC_AUGUR_SYNC_ID, Serialize(new GC_AUGUR_SYNC { SyncType = AUGUR_SYNC_TYPE.AUGUR_DATA, AugurData = augur }));
-                SendAugurDrop(61, "augurLuckDrop");
+                SendAugurDrop((int)Games.GlobeDefine.DROP_CHANNEL.DROP_CHANEL_LUCK_AUGUR, "augurLuckDrop");
             }
 
             // the item of GameServer.txt (id:count) into the bag, told on the drop list's channel
@@ -86,7 +86,7 @@ namespace GameServer
             void AugurSurprise()
             {
                 if (m_player.Augur != null && m_player.Augur.MainAugur != null && m_player.Augur.MainAugur.Open)
-                    SendAugurDrop(53, "augurDrop");
+                    SendAugurDrop((int)Games.GlobeDefine.DROP_CHANNEL.DROP_CHANNEL_AUGUR_EXTRA, "augurDrop");
             }
 
             // an augur of the player's switched on or off

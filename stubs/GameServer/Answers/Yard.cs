@@ -1,4 +1,4 @@
-// The yard's answers of the game server stand-in (job 23): the rabbit of the player's own yard, opened and measured by the game config (GameServer.txt yardRabbit*, yardFoodValue), a feed, which takes its food from the bag, raises the rabbit's meters and counts, and fine food bought.
+// The yard's answers of the game server stand-in: the rabbit of the player's own yard, opened and measured by the game config (GameServer.txt yardRabbit*, yardFoodValue), a feed, which takes its food from the bag, raises the rabbit's meters and counts, and fine food bought.
 using ProtobufPacket;
 
 namespace GameServer
@@ -16,7 +16,6 @@ namespace GameServer
         {
             void SyncYardRabbit()
             {
-                const int GC_SYNC_GAMECONFIG_MSG = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsYardFeedRabbitOpen = s.Get("yardRabbitOpen", "false") == "true";
@@ -24,7 +23,7 @@ namespace GameServer
                 config.TodayYardRabbitOwnerFeedMaxTimes = s.GetInt("yardRabbitFeeds", 2);
                 config.YardRabbitSatietyMaxValue = config.YardRabbitNutritionMaxValue = config.YardRabbitMoodMaxValue = s.GetInt("yardRabbitMeterMax", 100);
                 config.YardPerFineFoodAddValue = s.GetInt("yardFoodValue", 0);
-                Send(GC_SYNC_GAMECONFIG_MSG, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+                Send(GC_SYNC_GAMECONFIG_ID, GC_SYNC_GAMECONFIG.SerializeToBytes(config));
 
                 if (m_player.Rabbit == null)
                 {

@@ -1,4 +1,4 @@
-// The activities' answers of the game server stand-in (job 21, second pass): the seven days' quests (GameServer.txt sevenDay*), an award taken adds the points of the quest's row; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day, and its quests (festivalQuests), a done quest's award taken for the items of its row; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
+// The activities' answers of the game server stand-in: the seven days' quests (GameServer.txt sevenDay*), an award taken adds the points of the quest's row; the level fund and the first purchase reward, open (the game config) and not bought, as nothing is paid here; the month poem, open from yesterday for a month, its missions' progress (monthPoemMissions), a mission's score taken by the score of its table row; the festival's exchange, its materials taken from the bag for the item of its table row, counted for the day, and its quests (festivalQuests), a done quest's award taken for the items of its row; the lottery's cells, their numbers hidden in the settings (lotteryNumbers), a cell opened for the ticket of the lottery's row; the celebration (celebrationId) and its personal goals, a goal's award taken for the items of its row.
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
@@ -73,7 +73,6 @@ namespace GameServer
             // the level fund and the first purchase reward: their switches, and neither bought
             void SyncFunds()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.IsChargeFundOpen = s.Get("chargeFundOpen", "false") == "true";
@@ -99,7 +98,6 @@ namespace GameServer
             // the month poem: its dates (numeral times as Utils reads them, 20240131235959) and price (the game config), the player's score and missions (id:progress)
             void SyncMonthPoem()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.MonthPoemBeginTime = long.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd000000"));
@@ -171,9 +169,9 @@ namespace GameServer
             void On_CG_FESTIVAL_QUEST_AWARD(CG_FESTIVAL_QUEST_AWARD request, GC_FESTIVAL_QUEST_AWARD reply)
             {
                 _CommonQuest quest = m_player.FestivalQuests.Find(q => q.quest.id == request.CommonQuestId);
-                if (quest == null || quest.quest.status != 1)
+                if (quest == null || quest.quest.status != (int)ENUM_QUEST_STATUS.ENUM_QUEST_STATUS_FINISH)
                     return;
-                quest.quest.status = 2;
+                quest.quest.status = (int)ENUM_QUEST_STATUS.ENUM_QUEST_STATUS_AWARD;
                 GiveDropPreview(int.Parse(TableRow("CommonQuest", quest.quest.id)[14]), 1);
                 GC_SYNC_COMMON_QUEST sync = new GC_SYNC_COMMON_QUEST();
                 sync.quests.Add(quest);

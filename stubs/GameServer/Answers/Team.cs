@@ -92,7 +92,7 @@ namespace GameServer
             // the social function is open (the game config; GameServer.txt socialOpen)
             void SyncSocialOpen()
             {
-                Send(153, Serialize(new GC_SYNC_GAMECONFIG { IsSocialOpen = m_server.m_settings.Get("socialOpen", "false") == "true" }));
+                Send(GC_SYNC_GAMECONFIG_ID, Serialize(new GC_SYNC_GAMECONFIG { IsSocialOpen = m_server.m_settings.Get("socialOpen", "false") == "true" }));
             }
 
             // a visit to a space: the player's own (its popularity, flowers and gifts from the settings) or another player's
@@ -106,7 +106,7 @@ namespace GameServer
                     return;
                 }
                 _DBRelation other = m_server.Others().Find(o => o.guid == request.SpaceOwnerGuid);
-                reply.UserInfo = other == null ? new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = (ulong)m_player.User.icon }
+                reply.UserInfo = other == null ? new _DBSocialSpaceUserInfo { guid = m_player.User.guid, Name = m_player.User.name, Level = m_player.User.level, icon = m_player.User.icon }
                     : new _DBSocialSpaceUserInfo { guid = other.guid, Name = other.name, Level = other.level, icon = other.icon };
                 reply.SpaceInfo = space;
                 reply.GiftDropPreviewID = -1;

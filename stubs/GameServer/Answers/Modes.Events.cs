@@ -1,4 +1,4 @@
-// The server stand-in's answers for the timed modes of job 13 (second share): the world boss, the luck emperor, the
+// The server stand-in's answers for the timed modes: the world boss, the luck emperor, the
 // wild treasure, the roguelike, spot the difference, the treasure hunt and the richman board.
 using System;
 using System.Collections.Generic;
@@ -38,7 +38,6 @@ namespace GameServer
             // the world boss's open time (the game config), and the player's energy and score; spot the difference's counts
             void SyncWorldBoss()
             {
-                const int GC_SYNC_GAMECONFIG_ID = 153;
                 Settings s = m_server.m_settings;
                 GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
                 config.WorldBossBeginTime = long.Parse(s.Get("worldBossBegin", "0"));
