@@ -2,7 +2,7 @@ using Games.GlobeDefine;
 
 /// <summary>
 /// The battle kinds as a battle's BattleRetType holds them, under the names the prepare windows
-/// use. No battle result type is a boss-skill arena yet, so that one matches none.
+/// use. BattleRetType has no boss-skill arena, so BT_BossSkillArena matches none.
 /// </summary>
 public static class BattleType
 {

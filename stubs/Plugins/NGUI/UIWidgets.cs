@@ -286,7 +286,7 @@ public class UITexture : UIBasicSprite
 
 public class UI2DSprite : UIBasicSprite
 {
-    // The engine stand-in has no Sprite type yet; any engine object may be shown here.
+    // The engine stand-in has no Sprite type, so any engine object may be shown here.
     public Object sprite2D;
 }
 
