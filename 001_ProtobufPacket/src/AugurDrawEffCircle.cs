@@ -66,7 +66,7 @@ public class AugurDrawEffCircle : MonoBehaviour
         int jiaziIdx = 0;
         foreach (var item in augurEffectTypeDict)
         {
-            if (item.Key == 9999 || item.Value == null)
+            if (item.Key == Games.GlobeDefine.GlobeVar.AUGUR_DRAWEFF_STARID || item.Value == null)
             {
                 continue;
             }

@@ -229,8 +229,8 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
                             && DrawCardMyRoomWindow.Instance.GetDrawCardRoomType() == DrawCardRoomType.Leader;
         // The share row is counted under the same conditions as in InitShowList.
         bool bShare = Games.GlobeDefine.GlobeVar._GameConfig.m_OpenTeamFriendInviteQQWX && Msdk.WGPlatform.Instance != null && PlatformHelper.RetData != null
-            && ((Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_Weixin) && PlatformHelper.RetData.platform == 1)
-            || (Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_QQ) && PlatformHelper.RetData.platform == 2));
+            && ((Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_Weixin) && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.WECHAT_PLATFORM)
+            || (Msdk.WGPlatform.Instance.WGIsPlatformInstalled(Msdk.ePlatform.ePlatform_QQ) && PlatformHelper.RetData.platform == (int)PlatformHelper.PLATFORM.QQ_PLATFORM));
         int nBase = bShare ? 1 : 0;
         if (hadCloudSummon && GameManager.PlayerDataPool.DrawCardData.IsOpenCloudSummon() && PlatformHelper.RetData != null)
         {
