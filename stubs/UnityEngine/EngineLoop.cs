@@ -162,8 +162,7 @@ namespace UnityEngine
                 {
                     mb.m_StartPending = false;
                     mb.m_Started = true;
-                    object r = Call(mb, "Start", null);
-                    IEnumerator routine = r as IEnumerator;
+                    IEnumerator routine = Call(mb, "Start", null) as IEnumerator;
                     if (routine != null && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) StartCoroutine(mb, routine);
                 }
 
@@ -248,8 +247,7 @@ namespace UnityEngine
         {
             try
             {
-                ParameterInfo[] ps = m.GetParameters();
-                return m.Invoke(mb, ps.Length == 0 ? null : new object[] { arg });
+                return m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { arg });
             }
             catch (TargetInvocationException e)
             {

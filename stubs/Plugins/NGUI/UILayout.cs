@@ -138,8 +138,7 @@ public class UIGrid : UIWidgetContainer
         int y = 0;
         foreach (Transform t in list)
         {
-            float z = t.localPosition.z;
-            t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, z);
+            t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, t.localPosition.z);
             if (++x >= maxPerLine && maxPerLine > 0)
             {
                 x = 0;

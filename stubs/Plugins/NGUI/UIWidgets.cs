@@ -202,8 +202,7 @@ public class UILabel : UIWidget
     {
         get
         {
-            string shown = processedText;
-            string[] lines = shown.Split('\n');
+            string[] lines = processedText.Split('\n');
             int perLine = mOverflow == Overflow.ResizeFreely ? int.MaxValue : Mathf.Max(1, mWidth / Mathf.Max(1, mFontSize));
             int lineCount = 0;
             int widest = 0;

@@ -132,8 +132,7 @@ namespace UnityEngine
                 list.CopyTo(arr, 0);
                 return arr;
             }
-            object obj = current ?? Create(t);
-            return ReadObject(e, obj, t);
+            return ReadObject(e, current ?? Create(t), t);
         }
 
         // as the engine's serializer makes an object: through its constructor without parameters, else without a constructor
