@@ -202,8 +202,7 @@ public class UILabel : UIWidget
     {
         get
         {
-            string shown = processedText;
-            string[] lines = shown.Split('\n');
+            string[] lines = processedText.Split('\n');
             int perLine = mOverflow == Overflow.ResizeFreely ? int.MaxValue : Mathf.Max(1, mWidth / Mathf.Max(1, mFontSize));
             int lineCount = 0;
             int widest = 0;
@@ -286,7 +285,7 @@ public class UITexture : UIBasicSprite
 
 public class UI2DSprite : UIBasicSprite
 {
-    // The engine stand-in has no Sprite type yet; any engine object may be shown here.
+    // The engine stand-in has no Sprite type, so any engine object may be shown here.
     public Object sprite2D;
 }
 
