@@ -80,7 +80,7 @@ namespace Games
             {
                 return null;
             }
-            GameObject obj = (GameObject)Object.Instantiate(prefab, parent, bWorldPositionStays);
+            GameObject obj = Object.Instantiate(prefab, parent, bWorldPositionStays);
             if (!string.IsNullOrEmpty(name))
             {
                 obj.name = name;

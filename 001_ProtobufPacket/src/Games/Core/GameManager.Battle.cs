@@ -121,8 +121,8 @@ public static partial class GameManager
         BattleRecord server = BattleRecord.Deserialize(File.ReadAllBytes(path));
         LogModule.DebugLog(string.Format("DiffClientServerRecord {0}: seed {1}/{2}, win side {3}/{4}", battleId,
             client.seed, server.seed,
-            null == client.result ? -1 : (int)client.result.winSide,
-            null == server.result ? -1 : (int)server.result.winSide), true);
+            null == client.result ? -1 : client.result.winSide,
+            null == server.result ? -1 : server.result.winSide), true);
     }
     #endregion
 
