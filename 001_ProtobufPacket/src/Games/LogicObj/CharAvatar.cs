@@ -62,8 +62,7 @@ namespace Games.LogicObj
             Transform node = m_Owner.Find(name);
             if (node == null)
             {
-                GameObject go = new GameObject(name);
-                node = go.transform;
+                node = new GameObject(name).transform;
                 node.SetParent(m_Owner, false);
             }
             return node;
@@ -91,8 +90,7 @@ namespace Games.LogicObj
             point = root.Find(pointName);
             if (point == null)
             {
-                GameObject go = new GameObject(pointName);
-                point = go.transform;
+                point = new GameObject(pointName).transform;
                 point.SetParent(root, false);
             }
             m_BindPointCache[pointName] = point;

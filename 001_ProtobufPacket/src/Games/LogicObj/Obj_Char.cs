@@ -150,8 +150,7 @@ namespace Games.LogicObj
             m_AnimLogic = gameObject.TryAddComponent<AnimationLogic>();
             m_HeadMove = gameObject.GetComponent<AvatarHeadMove>();
             m_NavAgent = gameObject.GetComponent<NavMeshAgent>();
-            Transform shadow = ObjTransform.Find("Shadow");
-            m_ShadowTrans = shadow;
+            m_ShadowTrans = ObjTransform.Find("Shadow");
             if (initData.m_nMinionID != -1)
             {
                 AddMinion(initData.m_nMinionID);
