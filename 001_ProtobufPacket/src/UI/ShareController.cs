@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using Games.GlobeDefine;
 using Games.Table;
 
 /// <summary>
@@ -8,9 +9,6 @@ using Games.Table;
 /// </summary>
 public class ShareController
 {
-    // The rarest card grade, UR.
-    const int RARE_UR = 4;
-
     public enum ShareBoardType
     {
         ScreenShot,
@@ -35,7 +33,7 @@ public class ShareController
             public bool IsUR()
             {
                 Tab_Card tabCard = TableManager.GetCardByID(cardId, 0);
-                return tabCard != null && tabCard.Rare == RARE_UR;
+                return tabCard != null && tabCard.Rare == (int)CARD_RARE.UR;
             }
         }
 
@@ -54,7 +52,7 @@ public class ShareController
 
         public bool IsUR()
         {
-            return card != null && card.GetRare() == RARE_UR;
+            return card != null && card.GetRare() == (int)CARD_RARE.UR;
         }
 
         /// <summary>

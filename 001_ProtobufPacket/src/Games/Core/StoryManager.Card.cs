@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;
 
@@ -67,7 +68,7 @@ namespace Games.LogicObj
 
         public static bool HasNewCardLegend(Card card)
         {
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < GlobeVar.CARD_MAX_LEGEND_COUNT; i++)
             {
                 if (IsCardLegendNew(card, i))
                 {

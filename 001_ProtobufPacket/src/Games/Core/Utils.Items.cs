@@ -146,19 +146,19 @@ namespace Games
             string text = string.Empty;
             switch (bubbleType)
             {
-                case 0:
+                case (int)BubbleType.BattleStart:
                     text = row.BattleStart;
                     break;
-                case 1:
+                case (int)BubbleType.UseSkill:
                     text = UnityEngine.Random.Range(0, 100) < row.UseSkillChance ? row.UseSkill : string.Empty;
                     break;
-                case 2:
+                case (int)BubbleType.Die:
                     text = UnityEngine.Random.Range(0, 100) < row.DieChance ? row.Die : string.Empty;
                     break;
-                case 3:
+                case (int)BubbleType.Win:
                     text = row.Win;
                     break;
-                case 4:
+                case (int)BubbleType.Lose:
                     text = row.Lose;
                     break;
             }

@@ -1,3 +1,4 @@
+using Games.GlobeDefine;
 using Games.Table;
 
 namespace Games
@@ -7,7 +8,7 @@ namespace Games
     {
         private static bool IsNight()
         {
-            return null != GameManager.EnvManager && null != GameManager.EnvManager.CurEvnTable && GameManager.EnvManager.CurEvnTable.EnvirType == 1;
+            return null != GameManager.EnvManager && null != GameManager.EnvManager.CurEvnTable && GameManager.EnvManager.CurEvnTable.EnvirType == (int)SCENE_ENVIRONMENT_TYPE.NIGHT;
         }
 
         // the role data of a scene NPC: its night data at night when it has one

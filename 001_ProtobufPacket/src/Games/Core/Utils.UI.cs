@@ -175,7 +175,7 @@ namespace Games
                 case "2":
                     return SpaceSexType.Female;
             }
-            return (SpaceSexType)(-1);
+            return SpaceSexType.Invalid;
         }
 
         // a random head icon of a kind (Mark)

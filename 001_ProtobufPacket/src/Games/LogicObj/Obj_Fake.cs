@@ -20,7 +20,7 @@ namespace Games.LogicObj
         public bool IsReplaceShaderForRT = true;
 
         private int m_FakeObjId = -1;
-        private int m_Layer = 12;
+        private int m_Layer = GlobeVar.LAYER_FAKEOBJ;
         private bool m_bModelOver = false;
         private int m_CurAnimId = -1;
         private int m_OrnamentEffectId = -1;
