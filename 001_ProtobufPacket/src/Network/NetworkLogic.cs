@@ -14,9 +14,9 @@ namespace Network
     {
         public enum CloseReason
         {
-            CloseReason1 = 1,   // the server closed the connection or a read failed
-            CloseReason2 = 2,   // a send failed
-            CloseReason3 = 3,   // a header that no packet can have
+            RecvFailed = 1,     // the server closed the connection or a read failed
+            SendFailed = 2,     // a send failed
+            BadHeader = 3,      // a header that no packet can have
             CloseReason5 = 5,   // closed on purpose to test the reconnect
         }
 
@@ -122,7 +122,7 @@ namespace Network
                     int n = socket.Send(buf, sent, buf.Length - sent);
                     if (n <= 0)
                     {
-                        ConnectLost(CloseReason.CloseReason2);
+                        ConnectLost(CloseReason.SendFailed);
                         return;
                     }
                     sent += n;
@@ -153,7 +153,7 @@ namespace Network
             catch (Exception)
             {
                 // a socket closed under the blocking read ends here
-                LostBy(socket, CloseReason.CloseReason1);
+                LostBy(socket, CloseReason.RecvFailed);
             }
         }
 
@@ -164,20 +164,20 @@ namespace Network
             {
                 if (!RecvAll(socket, header))
                 {
-                    LostBy(socket, CloseReason.CloseReason1);
+                    LostBy(socket, CloseReason.RecvFailed);
                     return;
                 }
                 int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
                 int messageID = (short)((header[4] << 8) | header[5]);
                 if (length < 0 || length > MaxBodySize)
                 {
-                    LostBy(socket, CloseReason.CloseReason3);
+                    LostBy(socket, CloseReason.BadHeader);
                     return;
                 }
                 byte[] body = new byte[length];
                 if (!RecvAll(socket, body))
                 {
-                    LostBy(socket, CloseReason.CloseReason1);
+                    LostBy(socket, CloseReason.RecvFailed);
                     return;
                 }
                 lock (m_lock)
