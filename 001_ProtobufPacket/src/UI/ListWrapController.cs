@@ -184,12 +184,12 @@ public class ListWrapController : MonoBehaviour
 
     float ViewSize()
     {
-        UIPanel p = panel;
-        if (p == null)
+        UIPanel viewPanel = panel;
+        if (viewPanel == null)
         {
             return 0;
         }
-        return IsHorizontal() ? p.baseClipRegion.z : p.baseClipRegion.w;
+        return IsHorizontal() ? viewPanel.baseClipRegion.z : viewPanel.baseClipRegion.w;
     }
 
     int LineOf(int index)

@@ -109,10 +109,10 @@ namespace Games
             return GetAcrossDays(lastTime, nowTime) != 0;
         }
 
-        // the days from the one of time1 to the one of time2, on the server's calendar
-        public static int GetAcrossDays(long time1, long time2)
+        // the days from the one of fromTime to the one of toTime, on the server's calendar
+        public static int GetAcrossDays(long fromTime, long toTime)
         {
-            return (int)(GetServerAnsiDateTime(time2).Date - GetServerAnsiDateTime(time1).Date).TotalDays;
+            return (int)(GetServerAnsiDateTime(toTime).Date - GetServerAnsiDateTime(fromTime).Date).TotalDays;
         }
 
         public static DayOfWeek GetDayOfWeek(int year, int month, int day)
@@ -318,18 +318,18 @@ namespace Games
             int pos = 0;
             while (!string.IsNullOrEmpty(text) && pos < text.Length)
             {
-                int s = text.IndexOf(start, pos, StringComparison.Ordinal);
-                if (s < 0)
+                int startAt = text.IndexOf(start, pos, StringComparison.Ordinal);
+                if (startAt < 0)
                 {
                     break;
                 }
-                int e = text.IndexOf(end, s + start.Length, StringComparison.Ordinal);
-                if (e < 0)
+                int endAt = text.IndexOf(end, startAt + start.Length, StringComparison.Ordinal);
+                if (endAt < 0)
                 {
                     break;
                 }
-                parts.Add(text.Substring(s + start.Length, e - s - start.Length));
-                pos = e + end.Length;
+                parts.Add(text.Substring(startAt + start.Length, endAt - startAt - start.Length));
+                pos = endAt + end.Length;
             }
             return parts;
         }
