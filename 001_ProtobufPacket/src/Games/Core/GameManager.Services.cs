@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// GameManager's services that the code of the first commit holds or that come from outside.
+// GameManager's services: the player's data, the managers and windows kept on the host object, the
+// location service and the Lua environment.
 public static partial class GameManager
 {
     public static PlayerData PlayerDataPool { get; private set; }

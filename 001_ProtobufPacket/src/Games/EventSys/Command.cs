@@ -1,7 +1,7 @@
 namespace Games.EventSys
 {
     /// <summary>
-    /// A map event command; MapScene names it (as cmd) and holds none yet.
+    /// A map event command; MapScene imports the name (as cmd) and uses no member of it.
     /// </summary>
     public class Command
     {

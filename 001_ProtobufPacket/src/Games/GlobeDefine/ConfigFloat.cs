@@ -1,7 +1,7 @@
 namespace Games.GlobeDefine
 {
     /// <summary>
-    /// Float settings of the game; UploadImageManager names it and reads none yet.
+    /// Float settings of the game; UploadImageManager imports the name and reads none of them.
     /// </summary>
     public static class ConfigFloat
     {
