@@ -2,7 +2,7 @@ using ProtobufPacket;
 using UnityEngine;
 using Xunit;
 
-public class Rest1Tests
+public class AssetRefAndCollectionTests
 {
     [Fact]
     public void AnAssetRefLeavesItsManagerWhenItsLastUserLetsGo()

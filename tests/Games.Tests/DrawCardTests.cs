@@ -172,7 +172,7 @@ public class DrawRoomTests : IClassFixture<LobbyFixture>
         DrawCardPaperWindow.Instance.OnCloseClick();
 
         room.HandleControllerClose();
-        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && (list = DrawCardRoomListWindow.Instance) != null && DrawCardMyRoomWindow.Instance == null
+        Assert.True(LobbyFixture.RunFrames(() => TimedModesTests.Confirm() && (list = DrawCardRoomListWindow.Instance) != null && DrawCardMyRoomWindow.Instance == null
             && list.m_RoomItemList[0].m_RoomIdLabel.text == "8001", 5), "left, the list again");
         list.m_RoomItemList[0].OnJoinClick();
         Assert.True(LobbyFixture.RunFrames(() => (room = DrawCardMyRoomWindow.Instance) != null && room.m_MemberItem[1].m_PlayerName.text == LoginData.user.name, 5), "the room joined");

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("EngineLoop")]
-public class Rest2Tests
+public class GameTimerTests
 {
     [Fact]
     public void GameTimerFiresOnceAfterItsDelay()

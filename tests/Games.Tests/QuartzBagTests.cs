@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using ProtobufPacket;
 using Xunit;
 
-public class Own2Tests
+public class QuartzBagTests
 {
     static _QUARTZ MakeQuartz(ulong guid)
     {

@@ -7,7 +7,7 @@ using Xunit;
 // purchase reward (unpaid), the month poem, the festival's exchange, the lottery and the celebration. The program
 // starts once for the class; each test starts and ends in the main scene with its windows closed.
 [Collection("EngineLoop")]
-public class Activity2Tests : IClassFixture<LobbyFixture>
+public class RewardEventsTests : IClassFixture<LobbyFixture>
 {
     // the window's script once the window is open
     static T Open<T>(UIPathData window) where T : Component

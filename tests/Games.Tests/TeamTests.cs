@@ -48,7 +48,7 @@ public class TeamTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnOpenTeamUniteEntry();
         Assert.True(LobbyFixture.RunFrames(() => TeamController.Instance() != null && TeamController.Instance().gameObject.activeInHierarchy, 5), "the team window");
         TeamController.Instance().OnClickLeaveTeam();
-        Assert.True(Modes2Tests.MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
+        Assert.True(TimedModesTests.MessageBoxShows("确定离开" + TeamHandler.GetCopySceneName() + "的队伍吗？"));
         MessageBoxController.Instance.OnOKBtnClick();
         Assert.True(LobbyFixture.RunFrames(() => !TeamHandler.IsHaveTeam(), 5), "the team left");
     }
@@ -96,7 +96,7 @@ public class TeamTests : IClassFixture<LobbyFixture>
         circle.OnFlowerSetContainerClick();
         circle.OnZengSongFlowerAdd();
         circle.OnZengSongFlowerBtnBuy();
-        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && circle.m_flowerNumLabel.text == "4", 5), "the flowers");
+        Assert.True(LobbyFixture.RunFrames(() => TimedModesTests.Confirm() && circle.m_flowerNumLabel.text == "4", 5), "the flowers");
         Assert.Equal(bound - 10, GameManager.PlayerDataPool.GetBindYuanBao());
         UIManager.CloseUI(UIInfo.SocialIntercourseRoot);
         Assert.True(LobbyFixture.RunFrames(() => SocialController.Instance() == null, 5), "closed");

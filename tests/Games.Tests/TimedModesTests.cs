@@ -7,7 +7,7 @@ using Xunit;
 // Job 13, the timed modes (second share), each from its entry through its window's own handlers, against the
 // server stand-in (stubs/GameServer/Jobs/Modes2.cs, the settings of GameServer.txt) and the tables' rows.
 [Collection("EngineLoop")]
-public class Modes2Tests : IClassFixture<LobbyFixture>
+public class TimedModesTests : IClassFixture<LobbyFixture>
 {
     internal static bool MessageBoxShows(string text)
     {
@@ -314,7 +314,7 @@ public class Modes2Tests : IClassFixture<LobbyFixture>
 [Collection("EngineLoop")]
 public class WorldBossTests : IClassFixture<LobbyFixture>
 {
-    static bool MessageBoxShows(string text) { return Modes2Tests.MessageBoxShows(text); }
+    static bool MessageBoxShows(string text) { return TimedModesTests.MessageBoxShows(text); }
 
     [Fact]
     public void WorldBossListsTheBossesMakesThePlayersOwnAndAsksToBuyEnergyWhenShort()
@@ -349,7 +349,7 @@ public class WorldBossTests : IClassFixture<LobbyFixture>
         int energy = boss.ProWorldBossData.Energy;
         window.OnBattleClick();
         Assert.True(MessageBoxShows("精力不足，是否花费20元宝购买50点精力？"));
-        Assert.True(LobbyFixture.RunFrames(() => Modes2Tests.Confirm() && boss.ProWorldBossData.Energy == energy + 50, 5), "the energy bought");
+        Assert.True(LobbyFixture.RunFrames(() => TimedModesTests.Confirm() && boss.ProWorldBossData.Energy == energy + 50, 5), "the energy bought");
         BattleController battle = BattleTests.Fight(() => window.OnBattleClick());
         Assert.Equal((int)BattleRetType.WorldBoss, battle.BattleRetType);
         Assert.Equal(energy + 40, boss.ProWorldBossData.Energy);

@@ -5,9 +5,9 @@ using Xunit;
 // Jobs of the remaining own classes (issue 11, S-Z): the turntable ring, the scrolling textures
 // and the level-up counter that is cut short.
 [Collection("EngineLoop")]
-public class Rest3Tests : IDisposable
+public class WidgetTests : IDisposable
 {
-    public Rest3Tests()
+    public WidgetTests()
     {
         EngineLoop.Reset();
     }
