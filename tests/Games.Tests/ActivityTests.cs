@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 21-25 through their windows: the daily sign, the month's daily sign, an achievement's award, the yard's rabbit, the augur's draw and
+// Activities, the yard, the augur and the settings through their windows: the daily sign, the month's daily sign, an achievement's award, the yard's rabbit, the augur's draw and
 // a system setting. The program starts once for the class; each test starts and ends in the main scene.
 [Collection("EngineLoop")]
 public class ActivityTests : IClassFixture<LobbyFixture>

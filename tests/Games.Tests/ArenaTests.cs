@@ -5,7 +5,7 @@ using Games.LogicObj;
 using Games.GlobeDefine;
 using Xunit;
 
-// Job 12: the rank lists, the arena, async PVP and its robots, from the main window's entries, against the
+// The rank lists, the arena, async PVP and its robots, from the main window's entries, against the
 // server stand-in's answers (Jobs/Arena.cs) and the rows of the tables.
 [Collection("EngineLoop")]
 public class ArenaTests : IClassFixture<LobbyFixture>

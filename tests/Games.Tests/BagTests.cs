@@ -2,7 +2,7 @@ using Games.Item;
 using UnityEngine;
 using Xunit;
 
-// Job 19, items and bag: MainUI's bag button, the items that the server gives a new player, use, sell, the list by type.
+// Items and the bag: MainUI's bag button, the items that the server gives a new player, use, sell, the list by type.
 [Collection("EngineLoop")]
 public class BagTests : IClassFixture<LobbyFixture>
 {

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp), its level raised
+// Cards: a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp), its level raised
 // and a title of CardIntimacyTitle worn;
 // the collection hub and its pages, the card stories among them; the evaluations of a card's story and of the card.
 [Collection("EngineLoop")]

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards, third pass: the card theme day (GameServer.txt cardTheme=1, CardThemeDayRule row 1, one CardThemeHire row)
+// Cards: the card theme day (GameServer.txt cardTheme=1, CardThemeDayRule row 1, one CardThemeHire row)
 // and the craft cards.
 [Collection("EngineLoop")]
 public class CardThemeTests : IClassFixture<LobbyFixture>

@@ -2,7 +2,7 @@ using System.Linq;
 using ProtobufPacket;
 using Xunit;
 
-// Job 5, cards: the card bag from the main window, and a card's level raised with the player's other card as material.
+// Cards: the card bag from the main window, and a card's level raised with the player's other card as material.
 [Collection("EngineLoop")]
 public class CardsTests : IClassFixture<LobbyFixture>
 {
@@ -58,7 +58,7 @@ public class CardsTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 5, cards, with a program of its own (the bag's two cards): the first card's star raised with the other as material.
+// Cards, with a program of its own (the bag's two cards): the first card's star raised with the other as material.
 [Collection("EngineLoop")]
 public class CardStarTests : IClassFixture<LobbyFixture>
 {
@@ -109,7 +109,7 @@ public class CardStarTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 5, cards, with a program of its own (GameServer.txt cardPieces: ten pieces of card 7): the pieces made into a card,
+// Cards, with a program of its own (GameServer.txt cardPieces: ten pieces of card 7): the pieces made into a card,
 // which, fed to the other card 7, raises its skill (RoleBaseAttr row 3: one skill, SkillEx rows 7001 and 7002 its levels).
 [Collection("EngineLoop")]
 public class CardPieceTests : IClassFixture<LobbyFixture>
@@ -156,7 +156,7 @@ public class CardPieceTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 5, cards, with a program of its own: the first card's first awakening (Card row 1: three stages; CardAwakening row 1: a
+// Cards, with a program of its own: the first card's first awakening (Card row 1: three stages; CardAwakening row 1: a
 // spirit stone, three held; FunctionUnlock row 78 open at level 1).
 [Collection("EngineLoop")]
 public class CardAwakeningTests : IClassFixture<LobbyFixture>
@@ -195,7 +195,7 @@ public class CardAwakeningTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 5, cards, with a program of its own: the first card's skins (CardSkinData rows 2, 3; GameServer.txt cardSkins), one put on.
+// Cards, with a program of its own: the first card's skins (CardSkinData rows 2, 3; GameServer.txt cardSkins), one put on.
 [Collection("EngineLoop")]
 public class CardSkinTests : IClassFixture<LobbyFixture>
 {

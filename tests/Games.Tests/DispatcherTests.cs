@@ -10,7 +10,7 @@ using ProtobufPacket;
 using UnityEngine;
 using Xunit;
 
-// The protocol's receive path (issue 5): a server on a loopback socket writes frames (int32 big-endian
+// The protocol's receive path: a server on a loopback socket writes frames (int32 big-endian
 // body length, int16 big-endian id, body), NetworkLogic's reader cuts them out of the stream and
 // NetManager hands them to PacketDispatcher on the player loop.
 [Collection("EngineLoop")]

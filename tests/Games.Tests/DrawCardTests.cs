@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 7, drawing cards: the draw scene from the main window, a normal draw with the player's ticket, and one without;
+// Drawing cards: the draw scene from the main window, a normal draw with the player's ticket, and one without;
 // the advanced draw and its ten-pull.
 [Collection("EngineLoop")]
 public class DrawCardTests : IClassFixture<LobbyFixture>

@@ -2,7 +2,7 @@ using System.Linq;
 using Games.LogicObj;
 using Xunit;
 
-// Job 8, equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
+// Equipment: the hero window's talisman page (a talisman unlocked, put on, levelled up and taken off, and a level
 // with no cost row), ornament page and hang piece page, and a card's quartz strengthened in the orbment window, and taken off and put back
 // on with its scheme.
 [Collection("EngineLoop")]

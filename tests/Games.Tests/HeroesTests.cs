@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 6, heroes: the hero window from the main window, the second hero activated and taken into use; a won story fight's
+// Heroes: the hero window from the main window, the second hero activated and taken into use; a won story fight's
 // exp (GameServer.txt storyWinExp, 60 of HeroLevel row 1's 50) gives level 2, whose RoleAttrGrowUp_Hero row raises the attack.
 [Collection("EngineLoop")]
 public class HeroesTests : IClassFixture<LobbyFixture>
@@ -47,7 +47,7 @@ public class HeroesTests : IClassFixture<LobbyFixture>
     }
 }
 
-// Job 6, heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
+// Heroes, with a program of its own where the first hero stays in use: a skin put on (its two skins, GameServer.txt
 // heroSkins) and dyed, its trait skill's level (TraitSkill row 10, TraitSkillLevel rows 1000-1002: two spirit stones a level, three held),
 // its relax animation (RelaxAnim rows 1-2).
 [Collection("EngineLoop")]

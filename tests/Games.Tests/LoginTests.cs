@@ -4,7 +4,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-4 through their windows: the launch's server list and the login, a new player, a reconnect, the main
+// The program's start through its windows: the launch's server list and the login, a new player, a reconnect, the main
 // scene's red points, notices and marquee. The program starts once for the class; each test ends in the main scene.
 [Collection("EngineLoop")]
 public class LoginTests : IClassFixture<LobbyFixture>

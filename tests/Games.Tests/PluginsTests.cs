@@ -3,7 +3,7 @@ using System.Text;
 using UnityEngine;
 using Xunit;
 
-// Jobs of the first commit that run through the outside libraries' stand-ins (stubs/Plugins).
+// The game's own classes that run through the outside libraries' stand-ins (stubs/Plugins).
 [Collection("EngineLoop")]
 public class PluginsTests : IDisposable
 {

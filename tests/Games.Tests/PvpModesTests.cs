@@ -3,7 +3,7 @@ using System.Reflection;
 using Games.GlobeDefine;
 using Xunit;
 
-// Job 13, the timed modes melee, fair and bomb (fireworks; the defender is the guild's, GuildTests): each from its function entry and its
+// The timed modes melee, fair and bomb (fireworks; the defender is the guild's, GuildTests): each from its function entry and its
 // keeper's dialog (ArenaTests' helpers), its window's state, its join or play request and the answer of the
 // server stand-in (Jobs/Modes.cs).
 [Collection("EngineLoop")]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 8, equipment, with a program of its own (its one quartz is sold): the card's quartz taken off into the bag, put
+// Equipment, with a program of its own (its one quartz is sold): the card's quartz taken off into the bag, put
 // on the second card and taken off again in the orbment window's quartz tab, then sold in its sell tab (QuartzSell.txt's one star).
 [Collection("EngineLoop")]
 public class QuartzTests : IClassFixture<LobbyFixture>

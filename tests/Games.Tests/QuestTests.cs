@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Job 22's quests (second pass), each from its entry in the main window: the reputation awards of the mission
+// The quests, each from its entry in the main window: the reputation awards of the mission
 // window, the training's prize, the daily circle's quest. The program starts once for the class; each test starts and ends in the main scene, its windows closed.
 [Collection("EngineLoop")]
 public class QuestTests : IClassFixture<LobbyFixture>

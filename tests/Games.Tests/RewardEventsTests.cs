@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 21's sub-parts through their entries and windows: the seven days' quests, the level fund and the first
+// The events through their entries and windows: the seven days' quests, the level fund and the first
 // purchase reward (unpaid), the month poem, the festival's exchange, the lottery and the celebration. The program
 // starts once for the class; each test starts and ends in the main scene with its windows closed.
 [Collection("EngineLoop")]

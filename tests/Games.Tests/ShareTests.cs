@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// Job 18, sharing, with a program of its own (its world chat line): the player frame's photo, taken by the share window
+// Sharing, with a program of its own (its world chat line): the player frame's photo, taken by the share window
 // on its screen shot board, goes to the world chat, its picture through the picture cloud (the server stand-in's PicCloud).
 [Collection("EngineLoop")]
 public class ShareTests : IClassFixture<LobbyFixture>

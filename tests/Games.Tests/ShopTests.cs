@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 20, shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
+// Shops: MainUI's shop button, a good bought in the common shop (and its drop list), a good's preview, a good
 // that costs more diamonds than the player has, and a recharge that the billing stand-in answers unpaid; the exchange
 // (arena) and guild pages paid in tokens; the stamina store; the sticker shop; the appearance shop's ornament, hang piece and skins; the exchange shop.
 // The shops' program: diamonds (GameServer.txt yuanbao) enough for the appearance and treasure goods and for what the

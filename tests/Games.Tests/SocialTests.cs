@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 14 to 16 (mail, friends, chat) from the program's start, through their entries and the windows' handlers,
+// Mail, friends and chat from the program's start, through their entries and the windows' handlers,
 // against the server stand-in (its records of other players and the mails of GameServer.txt).
 [Collection("EngineLoop")]
 public class SocialTests : IClassFixture<LobbyFixture>

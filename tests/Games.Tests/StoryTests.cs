@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Job 10: the map, its story chapters and levels, and the copies, from the main window's entry, against the
+// The map, its story chapters and levels, and the copies, from the main window's entry, against the
 // server stand-in's answers (Jobs/Battle.cs) and the story tables' rows.
 [Collection("EngineLoop")]
 public class StoryTests : IClassFixture<LobbyFixture>

@@ -4,7 +4,7 @@ using ProtobufPacket;
 using UnityEngine;
 using Xunit;
 
-// Job 13, the timed modes (second share), each from its entry through its window's own handlers, against the
+// The timed modes besides the PvP ones (PvpModesTests), each from its entry through its window's own handlers, against the
 // server stand-in (stubs/GameServer/Jobs/Modes2.cs, the settings of GameServer.txt) and the tables' rows.
 [Collection("EngineLoop")]
 public class TimedModesTests : IClassFixture<LobbyFixture>

@@ -2,7 +2,7 @@ using System.Linq;
 using Games.GlobeDefine;
 using Xunit;
 
-// Job 11: the functions that the player's level opens (the FunctionUnlock and PreLock rows), from the main
+// The functions that the player's level opens (the FunctionUnlock and PreLock rows), from the main
 // window's pre-unlock button; the level comes with a won story fight (Jobs/Battle.cs).
 [Collection("EngineLoop")]
 public class TutorialTests : IClassFixture<LobbyFixture>

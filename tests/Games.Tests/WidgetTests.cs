@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs of the remaining own classes (issue 11, S-Z): the turntable ring, the scrolling textures
+// Widgets of the game's own: the turntable ring, the scrolling textures
 // and the level-up counter that is cut short.
 [Collection("EngineLoop")]
 public class WidgetTests : IDisposable

@@ -2,7 +2,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23, 24 and 19, second pass: the yard's fine food bought, the drawn augur switched on in the augur's backpack, and
+// The yard and the augur: the yard's fine food bought, the drawn augur switched on in the augur's backpack, and
 // its surprise reward after a won fight, whose results list the augurs. The program starts once for the class; each test starts
 // and ends in the main scene.
 [Collection("EngineLoop")]
