@@ -29,7 +29,7 @@ public class BagTests : IClassFixture<LobbyFixture>
         Assert.NotNull(Cell(bag, 10003));
         Assert.NotNull(Cell(bag, 194));
         Assert.NotNull(Cell(bag, 195));
-        Assert.Null(Cell(bag, 610));
+        Assert.Null(Cell(bag, Games.GlobeDefine.GlobeVar.ARENA_BADGE_ITEMID));
         Assert.Equal("体力药水", bag.currPitchOnItemName.text);
         Assert.Equal("5", bag.currPitchOnItemCount.text);
         Assert.True(bag.useBtn.activeSelf);

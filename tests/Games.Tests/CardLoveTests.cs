@@ -176,8 +176,8 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
     public void APredestinedLoveStartsAtTheMatchmaker()
     {
         Keepers.ToCity();
-        Keepers.Tap(1063);
-        ArenaTests.Talk(614);
+        Keepers.Tap(Games.GlobeDefine.GlobeVar.TutorialCardLove_SceneId_LuoYang);
+        ArenaTests.Talk(Games.GlobeDefine.GlobeVar.TutorialCardLove_DialogId);
         Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() != null, 5), "the predestined love");
         CardLoveController love = CardLoveController.Instance();
         Assert.Equal("1", love.m_HeadInfoLeft.m_UserLevel.text);

@@ -200,7 +200,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM) && LobbyFixture.RunFrames(() => GuildMainRoot.Ins != null, 5), "the guild room");
 
-        ToKeeper(3301, () => GuildMainRoot.Ins.OnContributeClick());
+        ToKeeper(GlobeVar.GUILD_CONTRIBUTE_NPC_ID, () => GuildMainRoot.Ins.OnContributeClick());
         GuildContributeControllerFish fish = Open<GuildContributeControllerFish>(UIInfo.GuildContributeFish);
         Assert.True(LobbyFixture.RunFrames(() => fish.m_personCount.text == "今日还可喂鱼1次", 5), "the fish left");
         Assert.Equal("商会今日鱼数：0", fish.m_todayGuildCount.text);
@@ -238,7 +238,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         guild.OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
 
-        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        ToKeeper(GlobeVar.DefenderSceneNpcId, () => GuildMainRoot.Ins.OnDefenderClick());
         MessageBoxController box = Open<MessageBoxController>(UIInfo.MessageBox);
         Assert.Equal("开启五谷争锋需要消耗商会资金1000", box.m_ContentLabel.text);
         box.OnOKBtnClick();
@@ -251,7 +251,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         Assert.True(LobbyFixture.RunFrames(() => MyGuild.IsDefenderOpenToday() && day.m_ChooseIcon.activeSelf, 5), "the day chosen");
         dates.OnCloseClick();
 
-        ToKeeper(3308, () => GuildMainRoot.Ins.OnDefenderClick());
+        ToKeeper(GlobeVar.DefenderSceneNpcId, () => GuildMainRoot.Ins.OnDefenderClick());
         Assert.True(LobbyFixture.RunFrames(() => DefenderController.Instance != null && DefenderController.Instance.m_StoneHPLabel.text != "", 15), "the guard");
         Assert.Equal("城石：75%", DefenderController.Instance.m_StoneHPLabel.text);
         Assert.Equal(1, DefenderController.Instance.m_MemberListWrap.ItemCount);
@@ -325,7 +325,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         MainUI.Ins.OnClickCreateGuild();
         JoinTheFirstGuild().OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
-        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
+        ToKeeper(GlobeVar.GUILD_BOSS_TRAIL_NPC_ID, () => GuildMainRoot.Ins.OnBossTrailClick());
         GuildBossTrailController trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余60%", 5), "the boss");
         Assert.Equal("小岚", trail.m_uiBossNameLabel.text);
@@ -337,7 +337,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         Assert.Equal(500, MyGuild.m_guildTrailLevelDataDic[1].bossBloodVolume);
 
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "back in the guild room");
-        ToKeeper(3302, () => GuildMainRoot.Ins.OnBossTrailClick());
+        ToKeeper(GlobeVar.GUILD_BOSS_TRAIL_NPC_ID, () => GuildMainRoot.Ins.OnBossTrailClick());
         trail = Open<GuildBossTrailController>(UIInfo.GuildBossTrailRoot);
         Assert.True(LobbyFixture.RunFrames(() => trail.m_uiBloodLabel.text == "剩余50%", 5), "the boss hit");
         trail.OnFightClick();
@@ -359,7 +359,7 @@ public class GuildTests : IClassFixture<GuildFixture>
         Open<UIGuildDetail>(UIInfo.GuildWindowRoot).OnClickScene();
         Assert.True(InScene(SCENE_DEFINE.SCENE_GUILDROOM), "the guild room");
 
-        ToKeeper(3309, () => GuildMainRoot.Ins.OnGVGClick());
+        ToKeeper(GlobeVar.GUILD_GVG_NPC_ID, () => GuildMainRoot.Ins.OnGVGClick());
         GVGController gvg = Open<GVGController>(UIInfo.GVGRoot);
         Assert.True(LobbyFixture.RunFrames(() => gvg.GetCurTotolTabName == "Wode" && gvg.m_DefendTips.text == "已选防守成员：0", 5), "the defenders");
 

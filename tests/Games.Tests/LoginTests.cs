@@ -106,7 +106,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
             EnterTheGame(server);
 
             // no role yet: the opening story takes the player into its scene, offline; its skip ends it
-            Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == 1281 && !GameManager.LoadingScene, 10), "the opening story");
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_BEFORELOGIN && !GameManager.LoadingScene, 10), "the opening story");
             Assert.True(BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.m_bOffLineMode && GameManager.storyManager.StoryMode);
             StoryHandler.ReqSkipTo(42, -1, true);
             Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());

@@ -94,7 +94,7 @@ public class RewardEventsTests : IClassFixture<LobbyFixture>
         MainUI.Ins.OnClickLevelFund();
         ActivityTabButton tab = null;
         Assert.True(LobbyFixture.RunFrames(() => ActivityRootController.Instance != null
-            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == 3)) != null, 5), "the fund's tab");
+            && (tab = ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == (int)EActivityID.ENUM_GROWUPFOUNDATION_TAB)) != null, 5), "the fund's tab");
         try
         {
             Assert.Equal("成长基金", tab.normalLabel.text);
@@ -320,7 +320,7 @@ public class RewardEventsTests : IClassFixture<LobbyFixture>
         try
         {
             ActivityTabButton Tab(int id) => ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == id);
-            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab(27) != null && Tab(3001) != null, 5), "the tabs");
+            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab((int)EActivityID.ENUM_WELFARESHARE) != null && Tab(3001) != null, 5), "the tabs");
 
             Tab(1701).OnTabClick();
             BlessBagItem[] bags = null;
@@ -334,7 +334,7 @@ public class RewardEventsTests : IClassFixture<LobbyFixture>
             bags[1].OnShareClick();
             Assert.True(Notice("完成任务后才能分享"));
 
-            Tab(27).OnTabClick();
+            Tab((int)EActivityID.ENUM_WELFARESHARE).OnTabClick();
             Assert.True(LobbyFixture.RunFrames(() => WelfareShareController.Inst != null && WelfareShareController.Inst.gameObject.activeInHierarchy, 5), "the welfare share's page");
             WelfareShareItem[] pictures = WelfareShareController.Inst.mainUI.m_listWrapScoll.GetComponentsInChildren<WelfareShareItem>();
             Assert.Equal(new[] { "山水图", "花鸟图" }, pictures.Select(p => p.lbTitle.text));
@@ -362,11 +362,11 @@ public class RewardEventsTests : IClassFixture<LobbyFixture>
         try
         {
             ActivityTabButton Tab(int id) => ActivityRootController.Instance.m_ItemListWrap.GetComponentsInChildren<ActivityTabButton>().FirstOrDefault(t => t.TabType == id);
-            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab(27) != null, 5), "the tabs");
+            Assert.True(LobbyFixture.RunFrames(() => Tab(1701) != null && Tab((int)EActivityID.ENUM_WELFARESHARE) != null, 5), "the tabs");
             Transform pages = ActivityRootController.Instance.m_TargetParent.transform;
 
             Tab(1701).OnTabClick();
-            Tab(27).OnTabClick();
+            Tab((int)EActivityID.ENUM_WELFARESHARE).OnTabClick();
             Assert.True(LobbyFixture.RunFrames(() => pages.GetComponentInChildren<WelfareShareController>() != null, 5), "the welfare share's page");
             Assert.Null(pages.GetComponentInChildren<BlessBagController>());
 

@@ -107,7 +107,7 @@ public class ShopTests : IClassFixture<ShopFixture>
         Good(0).SendMessage("OnClick");
         ShopController.Instance.ShopItemWindowN.OnClickBuy();
         // the good and the tokens taken come in two updates of the bag
-        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1 && pack.GetItemCountByDataId(610) == 30, 10), "the exchange");
+        Assert.True(LobbyFixture.RunFrames(() => pack.GetItemCountByDataId(10003) == tickets + 1 && pack.GetItemCountByDataId(Games.GlobeDefine.GlobeVar.ARENA_BADGE_ITEMID) == 30, 10), "the exchange");
         Assert.Equal("30", tokens.Num.text);
         CloseShop();
     }
