@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The events through their entries and windows: the seven days' quests, the level fund and the first
+// The activities' reward events through their entries and windows: the seven days' quests, the level fund and the first
 // purchase reward (unpaid), the month poem, the festival's exchange, the lottery and the celebration. The program
 // starts once for the class; each test starts and ends in the main scene with its windows closed.
 [Collection("EngineLoop")]
-public class RewardEventsTests : IClassFixture<LobbyFixture>
+public class ActivityRewardsTests : IClassFixture<LobbyFixture>
 {
     // the window's script once the window is open
     static T Open<T>(UIPathData window) where T : Component

@@ -374,7 +374,7 @@ public class ActivityTests : IClassFixture<LobbyFixture>
     }
 
     // The lottery's page of the events window left for another tab while a cell opens, and shown again: the page
-    // takes presses again (no ticket left: the offer). Here, as RewardEventsTests' lottery test draws the one ticket too.
+    // takes presses again (no ticket left: the offer). Here, as ActivityRewardsTests' lottery test draws the one ticket too.
     [Fact]
     public void LotteryPageLeftWhileACellOpensTakesPressesAgain()
     {
