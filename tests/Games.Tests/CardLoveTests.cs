@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 5, cards (third pass): a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp), its level raised
+// Cards: a card's intimacy, gifts given to it (CardIntimacyGift row 1, GameServer.txt intimacyGiftExp), its level raised
 // and a title of CardIntimacyTitle worn;
 // the collection hub and its pages, the card stories among them; the evaluations of a card's story and of the card.
 [Collection("EngineLoop")]
@@ -176,8 +176,8 @@ public class CardLoveTests : IClassFixture<LobbyFixture>
     public void APredestinedLoveStartsAtTheMatchmaker()
     {
         Keepers.ToCity();
-        Keepers.Tap(1063);
-        ArenaTests.Talk(614);
+        Keepers.Tap(Games.GlobeDefine.GlobeVar.TutorialCardLove_SceneId_LuoYang);
+        ArenaTests.Talk(Games.GlobeDefine.GlobeVar.TutorialCardLove_DialogId);
         Assert.True(LobbyFixture.RunFrames(() => CardLoveController.Instance() != null, 5), "the predestined love");
         CardLoveController love = CardLoveController.Instance();
         Assert.Equal("1", love.m_HeadInfoLeft.m_UserLevel.text);

@@ -4,7 +4,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-4 through their windows: the launch's server list and the login, a new player, a reconnect, the main
+// The program's start through its windows: the launch's server list and the login, a new player, a reconnect, the main
 // scene's red points, notices and marquee. The program starts once for the class; each test ends in the main scene.
 [Collection("EngineLoop")]
 public class LoginTests : IClassFixture<LobbyFixture>
@@ -106,7 +106,7 @@ public class LoginTests : IClassFixture<LobbyFixture>
             EnterTheGame(server);
 
             // no role yet: the opening story takes the player into its scene, offline; its skip ends it
-            Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == 1281 && !GameManager.LoadingScene, 10), "the opening story");
+            Assert.True(LobbyFixture.RunFrames(() => GameManager.RunningScene == (int)SCENE_DEFINE.SCENE_BEFORELOGIN && !GameManager.LoadingScene, 10), "the opening story");
             Assert.True(BeforeLoginSceneLogic.IsStoryBeforeLogin && GameManager.m_bOffLineMode && GameManager.storyManager.StoryMode);
             StoryHandler.ReqSkipTo(42, -1, true);
             Assert.True(PlayerPreferenceData.ReadIsPlayBattleBeforeLogin());
