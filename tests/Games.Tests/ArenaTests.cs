@@ -6,7 +6,7 @@ using Games.GlobeDefine;
 using Xunit;
 
 // The rank lists, the arena, async PVP and its robots, from the main window's entries, against the
-// server stand-in's answers (Jobs/Arena.cs) and the rows of the tables.
+// server stand-in's answers (Answers/Arena.cs) and the rows of the tables.
 [Collection("EngineLoop")]
 public class ArenaTests : IClassFixture<LobbyFixture>
 {

@@ -2,7 +2,7 @@ using System.Linq;
 using Games.GlobeDefine;
 using Xunit;
 
-// A story level's fight, played from the server stand-in's battle messages (Jobs/Battle.cs): the start,
+// A story level's fight, played from the server stand-in's battle messages (Answers/Battle.cs): the start,
 // the rounds, the finish and the results window, through the battle window's own buttons.
 [Collection("EngineLoop")]
 public class BattleTests : IClassFixture<LobbyFixture>

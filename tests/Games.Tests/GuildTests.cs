@@ -20,7 +20,7 @@ public class GuildFixture : LobbyFixture
     }
 }
 
-// The guild from the main window's guild entry, against the server stand-in's guild record (Jobs/Guild.cs,
+// The guild from the main window's guild entry, against the server stand-in's guild record (Answers/Guild.cs,
 // the guilds and applicants of GameServer.txt).
 [Collection("EngineLoop")]
 public class GuildTests : IClassFixture<GuildFixture>

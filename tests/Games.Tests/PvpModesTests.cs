@@ -5,7 +5,7 @@ using Xunit;
 
 // The timed modes melee, fair and bomb (fireworks; the defender is the guild's, GuildTests): each from its function entry and its
 // keeper's dialog (ArenaTests' helpers), its window's state, its join or play request and the answer of the
-// server stand-in (Jobs/Modes.cs).
+// server stand-in (Answers/Modes.cs).
 [Collection("EngineLoop")]
 public class PvpModesTests : IClassFixture<LobbyFixture>
 {

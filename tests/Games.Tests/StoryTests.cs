@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The map, its story chapters and levels, and the copies, from the main window's entry, against the
-// server stand-in's answers (Jobs/Battle.cs) and the story tables' rows.
+// server stand-in's answers (Answers/Battle.cs) and the story tables' rows.
 [Collection("EngineLoop")]
 public class StoryTests : IClassFixture<LobbyFixture>
 {

@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using UnityEngine;
 using Xunit;
 
-// Teaming up from the main window's team entry, against the server stand-in's teams (Jobs/Team.cs, the teams
+// Teaming up from the main window's team entry, against the server stand-in's teams (Answers/Team.cs, the teams
 // of GameServer.txt; the activity's rows in TeamUniteEntryGroup, TeamUniteEntry, CopyScene and CopySceneRule).
 [Collection("EngineLoop")]
 public class TeamTests : IClassFixture<LobbyFixture>

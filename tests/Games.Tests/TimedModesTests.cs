@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The timed modes besides the PvP ones (PvpModesTests), each from its entry through its window's own handlers, against the
-// server stand-in (stubs/GameServer/Jobs/Modes2.cs, the settings of GameServer.txt) and the tables' rows.
+// server stand-in (stubs/GameServer/Answers/Modes.Events.cs, the settings of GameServer.txt) and the tables' rows.
 [Collection("EngineLoop")]
 public class TimedModesTests : IClassFixture<LobbyFixture>
 {

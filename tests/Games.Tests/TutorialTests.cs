@@ -3,7 +3,7 @@ using Games.GlobeDefine;
 using Xunit;
 
 // The functions that the player's level opens (the FunctionUnlock and PreLock rows), from the main
-// window's pre-unlock button; the level comes with a won story fight (Jobs/Battle.cs).
+// window's pre-unlock button; the level comes with a won story fight (Answers/Battle.cs).
 [Collection("EngineLoop")]
 public class TutorialTests : IClassFixture<LobbyFixture>
 {
