@@ -165,10 +165,9 @@ public class CircleBoardWindow : MonoBehaviour
 
         for (int i = 0; i < boardList.Count; ++i)
         {
-            // Names are built from page and index, e.g. page 2, item 3 gives "23", for the table's
-            // name-based sort. At 10 per page, page 1 item 0 and page 2 would both start at "10",
-            // since the first page is 1, not 0.
-            GameObject boardGo = AssetManager.InstantiateObjToParent(m_BoardItem, boardParent, (m_CurPage * PageItemCount + i).ToString());
+            // Names are built from page and index, zero-padded to six digits, e.g. page 2, item 3
+            // gives "000023", so the table's name-based sort keeps page order past page 9.
+            GameObject boardGo = AssetManager.InstantiateObjToParent(m_BoardItem, boardParent, (m_CurPage * PageItemCount + i).ToString("D6"));
             if (boardGo == null)
             {
                 continue;

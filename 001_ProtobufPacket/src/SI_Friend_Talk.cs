@@ -79,8 +79,8 @@ public class SI_Friend_Talk : SI_TalkBase
             {
                 AssetManager.SetAtlas(icon, PHOTO_ATLAS);
             }
-            // Loads the local player's icon, not the sender's.
-            LoadTextureController.LoadTexture(GameManager.PlayerDataPool.Icon, LoadTextureController.BucketType.Head, Texture, icon, LoadIconFinish, LoadTextureController.LoadImageStyle.LITTLE);
+            // Loads the sender's icon.
+            LoadTextureController.LoadTexture(info.m_icon, LoadTextureController.BucketType.Head, Texture, icon, LoadIconFinish, LoadTextureController.LoadImageStyle.LITTLE);
         }
 
 

@@ -132,13 +132,12 @@ public class UIChatMini : MonoBehaviour
             return;
 
         // Once the list is full the oldest entry is dropped before appending, so UpdateChat shows
-        // the window shifted by one. Below the limit the item is not added to m_ChatDatas, only a
-        // new row is created.
+        // the window shifted by one. Below the limit the item is appended and a new row is created.
         if (m_ChatDatas.Count > 0 && m_ChatDatas.Count >= ChatHistory.NumLimit)
         {
             m_ChatDatas.RemoveAt(0);
-            m_ChatDatas.Add(pItem);
         }
+        m_ChatDatas.Add(pItem);
         AddChat(pItem);
     }
     /// <summary>
