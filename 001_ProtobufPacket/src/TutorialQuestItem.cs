@@ -74,11 +74,12 @@ public class TutorialQuestItem : MonoBehaviour
             int needCount = 0;
             int curCount = quest.progress;
 
-            // Every class currently needs a count of 1, so the slider reads progress out of 1.
+            // A draw quest needs a count of 1; every other class reads its target from the row's
+            // need parameter that TutorialQuestTool names for the class.
             switch ((TutorialQuestClassId)tutorialQuestRecord.ClassId)
             {
                 case TutorialQuestClassId.DrawCard: needCount = 1; break;
-                default: needCount = 1; break;
+                default: needCount = TutorialQuestTool.GetQuestNeedProgress(quest); break;
             }
 
             m_ProgressLabel.text = string.Format("{0}/{1}", curCount, needCount);
