@@ -64,6 +64,13 @@ public class StoryLevelListItem : MonoBehaviour
             return;
         }
 
+        // The story screen opens on this entry's chapter.
+        if (StoryLevelUI.cacheData == null)
+        {
+            StoryLevelUI.cacheData = new StoryLevelUI.CacheData();
+        }
+        StoryLevelUI.cacheData.chapterId = tab.ChapterId;
+
         ShowUI();
     }
 
