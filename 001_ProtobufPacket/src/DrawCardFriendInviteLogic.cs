@@ -442,7 +442,7 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         }
 
         CG_DRAWCARD_INVITE_PAK sPacket = new CG_DRAWCARD_INVITE_PAK();
-        // Only friend invites add to SelectGuids; world and guild sends are not recorded.
+        // Only friend invites add to SelectGuids; world, guild and group sends are not recorded.
         if (w.InviteItemType == InviteItem.ItemType.Friend)
         {
             sPacket.data.PlayerGuid.Add(item.CurGuid);
@@ -455,6 +455,10 @@ public class DrawCardFriendInviteLogic : FriendBaseInviteLogic
         else if (w.InviteItemType == InviteItem.ItemType.Guild)
         {
             sPacket.data.SendGuild = true;
+        }
+        else if (w.InviteItemType == InviteItem.ItemType.Group)
+        {
+            sPacket.data.GroupGuid.Add(item.CurGuid);
         }
 
         sPacket.SendPacket();
