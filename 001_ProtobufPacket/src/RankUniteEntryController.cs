@@ -49,7 +49,8 @@ public class RankUniteEntryController : MonoBehaviour
     }
 
     /// <summary>
-    /// Static so a choice cached by CacheChoose survives the panel being destroyed and rebuilt.
+    /// Static so a caller can name the group before the panel opens. A choice cached by CacheChoose
+    /// is kept while the panel is hidden under another window; OnDestroy drops it.
     /// INVALID and -1 mean "no remembered choice".
     /// </summary>
     public static RANK_TYPE m_DefaultOpenType = RANK_TYPE.INVALID;
