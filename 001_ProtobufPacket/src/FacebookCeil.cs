@@ -170,12 +170,6 @@ public static class FacebookManger
             return;
         }
 
-        if (m_nCurIndex < 0 || m_nCurIndex >= m_facebooks.Count)
-        {
-            OnShowOver();
-            return;
-        }
-
         if (m_LastShow == null)
         {
             OnShowOver();
@@ -185,6 +179,12 @@ public static class FacebookManger
         // Closes of other panels are ignored; only the panel this queue opened moves it on.
         if (pathData != m_LastShow.mUIPath)
         {
+            return;
+        }
+
+        if (m_nCurIndex < 0 || m_nCurIndex >= m_facebooks.Count)
+        {
+            OnShowOver();
             return;
         }
 

@@ -96,16 +96,17 @@ public class HouseARLogic : MonoBehaviour
             config.enableAutoFocus = enableAutoFocus;
             config.environmentTexturing = environmentTexturing;
 
-            // On an unsupported config the session is never run and the first-frame handler is
-            // never added, so m_ARSessionStarted stays false and HandleARClose returns early.
+            // On an unsupported config the session is never run, the first-frame handler is never
+            // added and the main camera stays shown, so m_ARSessionStarted stays false and
+            // HandleARClose returns early.
             if (config.IsSupported)
             {
                 m_ARSession.RunWithConfig(config);
                 // Subscribed only until the first tracked frame; the handler removes itself.
                 UnityARSessionNativeInterface.ARFrameUpdatedEvent += OnARFirstFrameUpdate;
-            }
 
-            UIManager.SetMainCameraStatesOnUIChange(MAINCAMERA_HIDE_UI.AR, true);
+                UIManager.SetMainCameraStatesOnUIChange(MAINCAMERA_HIDE_UI.AR, true);
+            }
         }
     }
 

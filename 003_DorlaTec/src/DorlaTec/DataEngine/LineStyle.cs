@@ -49,9 +49,7 @@ namespace DorlaTec.DataEngine
 			this.joinCap = node ["joincap"].AsInt;
 			this.zLineLevel = node ["zlinelevel"].AsInt;
 			this.styleName = (string)node ["stylename"];
-			// lineLevel reads the same "zlinelevel" key as zLineLevel, so the two are always equal
-			// after parsing.
-			this.lineLevel = node ["zlinelevel"].AsInt;
+			this.lineLevel = node ["linelevel"].AsInt;
 
 			// Scale range is stored on the base style and gates the zoom levels this style applies
 			// to.
