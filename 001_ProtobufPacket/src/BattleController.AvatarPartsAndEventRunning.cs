@@ -679,7 +679,7 @@ public partial class BattleController : MonoBehaviour
     /// <summary>
     /// Drains the queue front to back. An event is dequeued only after it has been handled, so
     /// IsProcessingEvents stays true while the current event is still playing. A null entry at the
-    /// head is never dequeued, so the loop would spin on it without yielding.
+    /// head is dequeued without being handled.
     /// </summary>
     protected virtual IEnumerator ProcessEvents()
     {
@@ -701,9 +701,9 @@ public partial class BattleController : MonoBehaviour
                         ExcuteBattleEventImm(e);
                     }
                 }
-
-                eventQueue.Dequeue();
             }
+
+            eventQueue.Dequeue();
         }
     }
 
