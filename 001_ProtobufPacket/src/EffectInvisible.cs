@@ -25,6 +25,10 @@ public class EffectInvisible : MonoBehaviour
                 GetInstanceID(), false,
                 Games.GlobeDefine.ObjVisible.Avatar,
                 Games.GlobeDefine.ObjVisible.Shadow);
+            if (animId != -1)
+            {
+                obj.PlayAnim(animId, true, true);
+            }
         }
     }
 
@@ -33,10 +37,6 @@ public class EffectInvisible : MonoBehaviour
         if (obj != null)
         {
             obj.SetVisible(GetInstanceID(), true);
-            if (animId != -1)
-            {
-                obj.PlayAnim(animId, true, true);
-            }
         }
     }
 }

@@ -132,7 +132,7 @@ public class GuildTreasure
 
                         if (curScene != null)
                         {
-                            curScene.CreateGuildTreasureNpc(ETreasureBoxEvent.EventSelect, packet.TableID, packet.TreasureSeq);
+                            curScene.CreateGuildTreasureNpc(ETreasureBoxEvent.Monster, packet.TableID, packet.TreasureSeq);
                         }
                     }
 
@@ -147,7 +147,7 @@ public class GuildTreasure
 
                         if (curScene != null)
                         {
-                            curScene.CreateGuildTreasureNpc(ETreasureBoxEvent.Monster, packet.TableID, packet.TreasureSeq);
+                            curScene.CreateGuildTreasureNpc(ETreasureBoxEvent.EventSelect, packet.TableID, packet.TreasureSeq);
                         }
                     }
 

@@ -122,10 +122,6 @@ public class SceneGrassTrigger : MonoBehaviour
         if (m_windTimer > 0 && fCoolDown > 0)
         {
             m_angle += fFreqDefault;
-            // Together with the loop, the timer is reduced twice per tick, so a gust lasts about
-            // half of fCoolDown.
-            m_windTimer -= deltaTime;
-
 
             //风力逐渐变小，方向也逐渐趋于稳定
             windLocal = m_curWind * (m_windTimer/fCoolDown) + IdleWind * IdleWindPower;
