@@ -111,6 +111,7 @@ public class CardAwakeningSkinWindow : MonoBehaviour
             return;
         }
 
+        m_PlayVoice = tCardEx.CardInfoSound;
         GameManager.SoundManager.PlayRealSound(m_PlayVoice, false);
     }
 }

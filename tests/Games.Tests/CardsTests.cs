@@ -189,6 +189,11 @@ public class CardAwakeningTests : IClassFixture<LobbyFixture>
         Assert.Equal("Card_Awake1", up.m_CurAwakeningIcon.spriteName);
         Assert.True(awakening.m_AwakeningTabItem[0].m_FinishBG.activeSelf);
         up.OnCloseClick();
+
+        // the awakening skin's model (CardSkinData row 7): a click on it plays its CardExtend row's voice
+        awakening.m_AwakeningTabItem[1].OnAwakeningSkinClick();
+        awakening.m_AwakeningSkinWindow.OnFakeClick();
+        Assert.Equal(301, GameManager.SoundManager.GetCurRealSoundId());
         bag.OnCloseClick();
         bag.OnCloseClick();
         bag.OnCloseClick();
