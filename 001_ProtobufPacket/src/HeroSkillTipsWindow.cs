@@ -65,11 +65,11 @@ public class HeroSkillTipsWindow : MonoBehaviour
         // 1000 reads 1001, 1002, ... until a row belongs to another base skill.
         int nId = sTab_SkillEx.Id + 1;
         // i only advances when a line is filled, so the loop ends either when all labels are used
-        // or on a break; a long gap of missing ids keeps it scanning.
+        // or on a break; the first missing id ends the list.
         for ( int i = 0; i < m_EnhanceDescLabel.Length; nId++ )
         {
             Tab_SkillEx sSkillEx = TableManager.GetSkillExByID( nId, 0 );
-            if ( null == sSkillEx ) continue;
+            if ( null == sSkillEx ) break;
             Tab_SkillDesc sSkillDesc = TableManager.GetSkillDescByID( nId, 0 );
             if ( null == sSkillDesc ) continue;
             if ( sSkillEx.BaseID != sTab_SkillEx.BaseID ) break;
