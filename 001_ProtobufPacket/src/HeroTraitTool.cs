@@ -398,9 +398,8 @@ public class HeroTraitTool
                 }
             }
 
-            // Returns true on the first award whose state is ALREADY_RECEIVE; any other state is
-            // ignored.
-            if (UITraitSkillAwardItem.GetAwardState(iter.Key) == UITraitSkillAwardItem.E_BtnState.Gotton)
+            // Returns true on the first award that can be claimed; any other state is ignored.
+            if (UITraitSkillAwardItem.GetAwardState(iter.Key) == UITraitSkillAwardItem.E_BtnState.CanGet)
             {
                 return true;
             }

@@ -113,6 +113,8 @@ public class HeroInUseTests : IClassFixture<LobbyFixture>
         UITraitSkill trait = UITraitSkill.Instance;
         Assert.Equal("勇气", trait.m_NameLab.text);
         Assert.Equal("0/2", trait.m_LevelLab.text);
+        // its award (TraitSkillAward row 101: growth 0, not yet taken) can be claimed: the red dot
+        Assert.True(trait.m_RedObj.activeSelf);
 
         // the levels: the first for two stones
         trait.OnClickManage();
