@@ -752,13 +752,13 @@ public class StarOfflineTeampPeviewController : MonoBehaviour
             // placed card becomes the current card. Loading stops when all slots are full.
             if (!GameManager.PlayerDataPool.SoulStarCopyScene.InDefenceByCardGuid(card.Guid))
             {
-                _selectGuids.Add(card.Guid);
                 if (CurCard == null)
                 {
                     CurCard = card;
                 }
                 if (index < _defenceTeamList.Count)
                 {
+                    _selectGuids.Add(card.Guid);
                     var teamItem = _defenceTeamList[index];
                     if (null != teamItem)
                     {
