@@ -131,15 +131,14 @@ public class EffectOption : MonoBehaviour
 
         EffectOptionItem[] effectItemList = m_WarpContent.GetComponentsInChildren<EffectOptionItem>();
 
-        // GetIndex can return -1, and its index into the child array assumes children follow the
-        // same order as m_EffectList.
-        int index = GetIndex();
-        if (index < 0 || index >= effectItemList.Length || effectItemList[index] == null)
+        // The wrap reuses its children, so the child showing the chosen effect is found by its id.
+        for (int i = 0; i < effectItemList.Length; i++)
         {
-            return;
+            if (effectItemList[i] != null && m_EffectInfo != null && effectItemList[i].Id == m_EffectInfo.PhotoEffectId)
+            {
+                effectItemList[i].UpdateChoose(true);
+            }
         }
-
-        effectItemList[index].UpdateChoose(true);
     }
 
     /// <summary>
@@ -184,12 +183,12 @@ public class EffectOption : MonoBehaviour
 
         for(int i = 0; i < effectItemList.Length; i++)
         {
-            if (m_EffectList[i] == null || effectItemList[i] == null)
+            if (effectItemList[i] == null)
             {
                 continue;
             }
 
-            Tab_PhotoEffect tEffect = TableManager.GetPhotoEffectByID(m_EffectList[i].PhotoEffectId, 0);
+            Tab_PhotoEffect tEffect = TableManager.GetPhotoEffectByID(effectItemList[i].Id, 0);
 
             if (tEffect == null)
             {

@@ -16,6 +16,7 @@ public class EffectOptionItem : MonoBehaviour
 
     private EffectOptionInfo m_Info;
     private int m_Id;
+    public int Id { get { return m_Id; } }
 
     public void InitNormal(EffectOptionInfo info, bool bChoose)
     {
